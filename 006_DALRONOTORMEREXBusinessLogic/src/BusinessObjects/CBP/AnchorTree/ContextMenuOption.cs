@@ -1,0 +1,51 @@
+using System.ComponentModel;
+
+namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorTree
+{
+    /// <summary>
+    /// Name/value pair for a context menu entry.
+    /// </summary>
+    public class ContextMenuOption : INotifyPropertyChanged
+    {
+        #region Declaration
+
+        private string _name;
+        private int _value;
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Name raises no change notification, so a binding to it won't see later edits.
+        /// </summary>
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                _name = value;
+            }
+        }
+
+        public int Value
+        {
+            get { return _value; }
+            set
+            {
+                _value = value;
+                RaisePropertyChanged("Value");
+            }
+        }
+        #endregion
+
+        #region Events
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+        #endregion
+    }
+}
