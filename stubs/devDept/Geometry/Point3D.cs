@@ -1,4 +1,30 @@
-// Stand-in for devDept.Geometry (Eyeshot geometry, not served): only the members this program calls.
+// Stand-in for devDept.Geometry.Point3D (Eyeshot geometry, not served): a point in space, only the members this program calls.
+using System;
+
 namespace devDept.Geometry
 {
+    [Serializable]
+    public class Point3D
+    {
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+
+        public Point3D() { }
+
+        public Point3D(double x, double y) : this(x, y, 0) { }
+
+        public Point3D(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public Point3D(Point3D other) : this(other.X, other.Y, other.Z) { }
+
+        public static Point3D Origin => new Point3D();
+
+        public override string ToString() => $"{X}, {Y}, {Z}";
+    }
 }
