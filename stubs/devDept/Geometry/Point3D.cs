@@ -4,20 +4,16 @@ using System;
 namespace devDept.Geometry
 {
     [Serializable]
-    public class Point3D
+    public class Point3D : Point2D
     {
-        public double X { get; set; }
-        public double Y { get; set; }
         public double Z { get; set; }
 
         public Point3D() { }
 
         public Point3D(double x, double y) : this(x, y, 0) { }
 
-        public Point3D(double x, double y, double z)
+        public Point3D(double x, double y, double z) : base(x, y)
         {
-            X = x;
-            Y = y;
             Z = z;
         }
 
