@@ -1,4 +1,5 @@
 using devDept.Geometry;
+using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.Interface.Resources;
 using System;
 using Point3D = devDept.Geometry.Point3D;

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BusinessObjects.BusinessObjects;
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
+using DALRONO.TORMEREX.Shared.Utility;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class SharedTests
+    {
+        [Fact]
+        public void DesignFileSavedThroughRepositoryOpensAgainWithItsContent()
+        {
+            Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var design = new HefHminCminSmin { Hef = 76.2, Hmin = 152.4, Cmin = 95.25, Smin = 101.6 };
+            var repository = new Repository();
+
+            repository.Save(design, "design.tormerex", DesignPresets.BaseMounted, "Pump skid", "Cbp");
+            SerializedContent content = repository.Load(Path.Combine(Globals.Default.AppSettingsFolderPath, "design.tormerex"));
+            var opened = repository.Load<HefHminCminSmin>(content.XML);
+
+            Assert.Equal(DesignPresets.BaseMounted, content.Presets);
+            Assert.Equal("Pump skid", content.DesignName);
+            Assert.Equal(76.2, opened.Hef);
+            Assert.Equal(101.6, opened.Smin);
+        }
+
+        [Fact]
+        public void MessengerDeliversByTypeAndTokenAndStopsAfterUnregister()
+        {
+            var received = new List<string>();
+            Messenger.Default.Register<string>("plain", m => received.Add("plain:" + m));
+            Messenger.Default.Register<string>("tokened", m => received.Add("tokened:" + m), "Completed");
+            Messenger.Default.Register<int>("number", m => received.Add("number:" + m));
+
+            Messenger.Default.Send("a");
+            Messenger.Default.Send("b", "Completed");
+            Messenger.Default.Unregister("tokened", "Completed");
+            Messenger.Default.Send("c", "Completed");
+            Messenger.Default.Unregister("plain");
+            Messenger.Default.Unregister("number");
+            Messenger.Default.Send("d");
+
+            Assert.Equal(new[] { "plain:a", "tokened:b" }, received);
+        }
+    }
+}
