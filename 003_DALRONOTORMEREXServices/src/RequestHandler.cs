@@ -1157,7 +1157,7 @@ namespace DALRONO.TORMEREX.Services
         /// Globals.Default.ProfileInformation, and re-encrypts it to the same file. The cached file
         /// is decrypted first, so any field the branches below do not touch keeps its stored value.
         /// </summary>
-        public ApplicationProfile SetApplicationProfileInformation(ApplicationProfile profileObj, LicenseInformation licenseInfoObj)
+        public ApplicationProfile SetApplicationProfileInformation(ApplicationProfile profileObj, LicenseInformation licenseInfoObj = null)
         {
             var repository = new Repository();
             var applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Northwind Fixings" + @"\PDA";
