@@ -46,7 +46,7 @@ namespace DALRONO.TORMEREX.Shared
         public string issued { get; set; }
 
         public string LicenseKey { get; set; }
-        public string ActivationDate { get; set; }
+        public DateTime ActivationDate { get; set; }
         public string ConfirmationCode { get; set; }
         public string RemainingDays { get; set; }
         public DateTime LastLicenseKeyCheck { get; set; }
