@@ -49,7 +49,7 @@ namespace DALRONO.TORMEREX.UIPresentation
             try
 	        {
                 string fileName = "SDF";
-                string applicationComanyFolderPath = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Contoso Tools"), "TORMEREX");
+                string applicationComanyFolderPath = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners"), "PDA");
                 // The SDF path is set before the network call, so it is available even when the
                 // feed check throws.
                 Globals.Default.SdfFilePath = Path.Combine(applicationComanyFolderPath, fileName);

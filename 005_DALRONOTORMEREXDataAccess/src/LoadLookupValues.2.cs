@@ -1,7 +1,6 @@
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Shared.Entities;
 using System.Data;
 using System.Data.SqlTypes;
 

@@ -50,12 +50,12 @@ namespace DALRONO.TORMEREX.DataAccess
             ChangeDecimalSeperatorToPeriod();
             string cbpMethod = string.Empty;
 
-            if (designPreset == DesignPresets.CBP)
+            if (designPreset == DesignPresets.RectangularSlab)
             {
                 // ID is not cast here, so Value keeps the column's own type, unlike the PIR list.
                 cbpMethod = "SELECT ID AS Value, Method AS Name,ImageID FROM DrillingMethod WHERE IsCBP = 1 AND IsEnabled = 1 Order by DisplayOrder";
             }
-            else if (designPreset == DesignPresets.CBPSoffit)
+            else if (designPreset == DesignPresets.SoffitOfDeckMember)
             {
                 cbpMethod = "SELECT ID AS Value, Method AS Name,ImageID FROM DrillingMethod WHERE IsSoffit = 1 AND IsEnabled = 1 Order by DisplayOrder";
             }            
@@ -115,7 +115,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             switch (anchorType)
             {
-                case AnchorTypes.AnchorWallInConcrete:
+                case AnchorTypes.All:
                     // The first half takes group 1 anchors that have ACIMechanicalDeck data. The
                     // second half adds group 3 families of type 11 with IsDuctile fixed at 0.
                     // UNION ALL keeps duplicates across the two halves, and DISTINCT removes them
@@ -197,7 +197,7 @@ namespace DALRONO.TORMEREX.DataAccess
                                                         AND Af.AnchorTypeID in (11)
 									 ");
                     break;
-                case AnchorTypes.AnchorWallOutsideConcrete:
+                case AnchorTypes.MechanicalAnchors:
                     // This is the same query as the first half of the in-concrete case, so only
                     // group 1 anchors with deck data are returned.
                     anchors = ExecuteQueryForDataSet(@"SELECT DISTINCT
@@ -238,7 +238,7 @@ namespace DALRONO.TORMEREX.DataAccess
 													Where AFBSL.IsActive = 1
 														AND AG.ID = 1");
                     break;
-                case AnchorTypes.CrackRepair:
+                case AnchorTypes.CastInPlaceAnchors:
                     // Only group 3 families of type 11 are returned, and IsDuctile is always 0.
                     // string.Format receives no arguments here, so any brace added to this SQL
                     // would make the format call throw.

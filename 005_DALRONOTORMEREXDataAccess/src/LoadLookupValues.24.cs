@@ -51,7 +51,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 // Mechanical families are those with anchor group 1. Only anchors with an
                 // ACIMechanical row, at least one embedment, and a material row for the requested
                 // base material qualify, because all three are INNER JOINs.
-                case AnchorTypes.Mechanical:
+                case AnchorTypes.MechanicalAnchors:
                     // DrillBit and DrillingMethod are LEFT JOINs here, but the WHERE clause
                     // requires DB.DrillingMethodID = selectedMethod. A mechanical anchor with no
                     // drill bit therefore never appears, whatever method is passed.
@@ -134,7 +134,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 // Chemical families are those with anchor group 2. baseMaterialID is ignored here:
                 // BM is joined only to require that a base material exists, and there is no filter
                 // on its ID.
-                case AnchorTypes.Chemical:
+                case AnchorTypes.ChemicalAnchors:
                     // The subquery SQ keeps, for each anchor and design type, only the approval
                     // link with the highest ApprovalId. An anchor linked to several approvals
                     // therefore yields only its highest-numbered approval for each design type.
@@ -216,7 +216,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 // Embedment families are those with anchor group 3. Two SELECTs are used because
                 // type 6 is stored through the mechanical tables, while types 8 and 12 are stored
                 // through the cast-in-place tables.
-                case AnchorTypes.Embedment:
+                case AnchorTypes.CastInPlaceAnchors:
 
                     // The first SELECT covers type 6 and filters by base material. The second
                     // SELECT covers types 8 and 12 and has no base material or drilling filter at

@@ -33,11 +33,11 @@ namespace DALRONO.TORMEREX.DataAccess
 
             switch (anchorType)
             {
-                case AnchorTypes.Adhesive:
+                case AnchorTypes.MechanicalAnchors:
                     // Adhesive and Bonded types return null without querying, so callers must
                     // handle a null DataSet for these two types.
                     return returnValue;
-                case AnchorTypes.Chemical:
+                case AnchorTypes.ChemicalAnchors:
 
 
                     // The query requires a row in the chemical PIR tables and in the insert,
@@ -114,7 +114,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
                     break;
                 // Bonded, like Adhesive, has no query and yields null.
-                case AnchorTypes.Bonded:
+                case AnchorTypes.CastInPlaceAnchors:
                     return returnValue;
                 // Every other anchor type, including values not named in the switch, runs the same
                 // chemical PIR query as the Chemical case.

@@ -1,5 +1,3 @@
-using SafeAndSEHelper;
-using DALRONO.TORMEREX.Shared.StatusList;
 using System.Data;
 using System.Windows.Forms;
 

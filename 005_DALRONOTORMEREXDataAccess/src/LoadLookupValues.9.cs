@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using DALRONO.TORMEREX.Sqltool;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Logging.Manager;
 
 namespace DALRONO.TORMEREX.DataAccess
 {

@@ -193,7 +193,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // Back mounted equipment shows only IsBME patterns and every other preset only non-BME
             // patterns. Pattern 20 is added to both lists through the OR clause, so it always
             // appears whichever preset is selected.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BackMountedEquipment)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 sqlString =
                     "Select ID as Value, Type as Name, Image,AnchorCount FROM AnchorPatterns WHERE IsBME = 1 OR ID = 20 Order By DisplayOrder";
@@ -309,12 +309,12 @@ namespace DALRONO.TORMEREX.DataAccess
             // DeckAndSlab, Cast_Metal_Deck and BackMountedEquipment share the IsCBP filter.
             // SteelOnSteel uses the IsSODM filter and also returns the four flute columns. Every
             // other preset keeps the unfiltered default query, which includes disabled forms.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.DeckAndSlab ||
-                Globals.Default.SelectedDesignPreset == DesignPresets.Cast_Metal_Deck || Globals.Default.SelectedDesignPreset == DesignPresets.BackMountedEquipment)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember || Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 sqlQuery = "Select ID as Value, Type as Name, Image FROM BaseMaterialForm WHERE ISEnabled = 1 AND IsCBP = 1  Order By DisplayOrder";
             }
-            else if (Globals.Default.SelectedDesignPreset == DesignPresets.SteelOnSteel)
+            else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 // The flute columns come back only for SteelOnSteel, so code reading
                 // FluteWidthUpper, FluteWidthLower, FluteDepth or FluteSpan must check the preset
@@ -461,7 +461,7 @@ namespace DALRONO.TORMEREX.DataAccess
         {
             ChangeDecimalSeperatorToPeriod();
             string sqlQuery = string.Empty;
-            if(designPreset == DesignPresets.SteelOnSteel)
+            if(designPreset == DesignPresets.SoffitOfDeckMember)
             {
                 sqlQuery = "Select HoleLocationID as Value, HoleLocationName as Name FROM HoleLocation Where IsDeck = 1 AND IsSlab = 0 AND IsEnabled = 1";
             }

@@ -12,7 +12,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// A preset with no matching case uses filePath, so it must be given for the default
         /// preset.
         /// </summary>
-        public static DataSet LoadDataFromExcel(DesignPresets presets = DesignPresets.Default, string filePath = "")
+        public static DataSet LoadDataFromExcel(DesignPresets presets = DesignPresets.RectangularSlab, string filePath = "")
         {
             #region intialize variables
             string filename = string.Empty;
@@ -27,8 +27,8 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                 case DesignPresets.LapSplice: filename = appPath + @"\TestData\SampleDataLapSplice.xlsx"; break;
                 case DesignPresets.ShearDowels: filename = appPath + @"\TestData\SampleDataShearDowels.xlsx"; break;
                 case DesignPresets.SpecialMomentFrame: filename = appPath + @"\TestData\SampleDataSpecialMomentFrame.xlsx"; break;
-                case DesignPresets.SpecialStructuralWalls: filename = appPath + @"\TestData\SampleDataSpecialStructuralWall.xlsx"; break;
-                case DesignPresets.StarterBar: filename = appPath + @"\TestData\SampleDataStarterBar.xlsx"; break;
+                case DesignPresets.SpecialStructuralWall: filename = appPath + @"\TestData\SampleDataSpecialStructuralWall.xlsx"; break;
+                case DesignPresets.StarterBars: filename = appPath + @"\TestData\SampleDataStarterBar.xlsx"; break;
                 default: filename = @"" + filePath; break;
             }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.Contracts;
 using System.Linq;
-using DALRONO.TORMEREX.DataAccess.Properties;
-using DALRONO.TORMEREX.FEAModel;
 using DALRONO.TORMEREX.Logging;
 
 namespace DALRONO.TORMEREX.DataAccess.Helper
@@ -21,10 +19,11 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// when no listener has subscribed.
         /// </summary>
         public static event PropertyChangedEventHandler GlobalPropertyChanged = (d, e) => { };
-        /// <summary>
-        /// A single lock object shared by every instance of the class, because it is static.
-        /// </summary>
-        private static readonly object CreationLock = new object();
+        // Built once in LocalizedTexts.2.cs; this repeat is left out:
+        // /// <summary>
+        // /// A single lock object shared by every instance of the class, because it is static.
+        // /// </summary>
+        // private static readonly object CreationLock = new object();
         /// <summary>
         /// Static, so every instance reads and writes the same dictionary rather than holding its
         /// own copy.

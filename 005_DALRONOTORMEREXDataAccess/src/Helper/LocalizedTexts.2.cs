@@ -23,17 +23,18 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// </summary>
         private static readonly object CreationLock = new object();
 
-        /// <summary>
-        /// Instance change event for a single text; each property setter raises it by name, so
-        /// bindings on one label refresh without touching the others.
-        /// </summary>
-        public new event PropertyChangedEventHandler PropertyChanged;
+        // Built once: PropertyChanged in LocalizedTexts.11.cs, the public GlobalPropertyChanged in LocalizedTexts.12.cs; these repeats are left out:
+        // /// <summary>
+        // /// Instance change event for a single text; each property setter raises it by name, so
+        // /// bindings on one label refresh without touching the others.
+        // /// </summary>
+        // public new event PropertyChangedEventHandler PropertyChanged;
 
-        /// <summary>
-        /// Static change event for the class as a whole; its sender is the type, since the change
-        /// concerns which instance LocalizedText returns.
-        /// </summary>
-        private static event PropertyChangedEventHandler GlobalPropertyChanged;
+        // /// <summary>
+        // /// Static change event for the class as a whole; its sender is the type, since the change
+        // /// concerns which instance LocalizedText returns.
+        // /// </summary>
+        // private static event PropertyChangedEventHandler GlobalPropertyChanged;
 
         /// <summary>
         /// Triggers notification of changed.

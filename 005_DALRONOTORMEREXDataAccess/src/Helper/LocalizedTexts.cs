@@ -10,18 +10,19 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
     public partial class LocalizedTexts : INotifyPropertyChanged
     {
         #region Private Fields
-        /// <summary>
-        /// Static, so one instance is shared by the whole process, and every screen that reads it
-        /// sees the same set of texts. It stays alive for as long as the process runs, not just
-        /// while a given screen is open.
-        /// </summary>
-        private static LocalizedTexts _loadLocalizedValues;
-        /// <summary>
-        /// Also static, so only one language is in force at a time for the whole process, not one
-        /// per window or per thread. Every instance text field below is meant to hold its text in
-        /// this culture.
-        /// </summary>
-        private static Cultures _currentCulture;
+        // Built once in LocalizedTexts.2.cs (with its English start value); this repeat is left out:
+        // /// <summary>
+        // /// Static, so one instance is shared by the whole process, and every screen that reads it
+        // /// sees the same set of texts. It stays alive for as long as the process runs, not just
+        // /// while a given screen is open.
+        // /// </summary>
+        // private static LocalizedTexts _loadLocalizedValues;
+        // /// <summary>
+        // /// Also static, so only one language is in force at a time for the whole process, not one
+        // /// per window or per thread. Every instance text field below is meant to hold its text in
+        // /// this culture.
+        // /// </summary>
+        // private static Cultures _currentCulture;
 
         /// <summary>
         /// From here on, each private string holds one user-facing text. A field stays null until

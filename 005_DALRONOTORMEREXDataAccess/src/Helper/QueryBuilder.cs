@@ -143,7 +143,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// </summary>
         private static void GetColumnNameBasedOnCulture(ref string englishColumnName, ref string localColumnName)
         {
-            if (Globals.Default.CurrentCulture == Cultures.en)
+            if (Globals.Default.CurrentCulture == Cultures.English)
             {
                 localColumnName = englishColumnName;
             }
