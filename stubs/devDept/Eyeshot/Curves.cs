@@ -62,6 +62,17 @@ namespace devDept.Eyeshot.Entities
 
         public Line(double x1, double y1, double x2, double y2) : this(new Point3D(x1, y1), new Point3D(x2, y2)) { }
 
+        /// <summary>A line given in the plane's own coordinates (z along its normal).</summary>
+        public Line(Plane plane, Point3D start, Point3D end) : this(OnPlane(plane, start), OnPlane(plane, end)) { }
+
+        private static Point3D OnPlane(Plane plane, Point3D p)
+        {
+            Vector3D n = plane.AxisZ;
+            return plane.PointAt(p.X, p.Y) + new Point3D(n.X * p.Z, n.Y * p.Z, n.Z * p.Z);
+        }
+
+        public Line(Segment2D segment) : this(new Point3D(segment.P0.X, segment.P0.Y), new Point3D(segment.P1.X, segment.P1.Y)) { }
+
         public Point3D StartPoint => Vertices[0];
         public Point3D EndPoint => Vertices[1];
 

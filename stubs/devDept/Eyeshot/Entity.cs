@@ -120,16 +120,9 @@ namespace devDept.Eyeshot.Entities
         public bool Lighted { get; set; } = true;
 
         public Picture(Plane plane, Point3D corner, double width, double height, Image image)
-            : base(new[] { corner, Along(plane, corner, width, height) })
+            : base(new[] { corner, new Plane(corner, plane.AxisX, plane.AxisY).PointAt(width, height) })
         {
             Image = image;
-        }
-
-        private static Point3D Along(Plane plane, Point3D corner, double width, double height)
-        {
-            return new Point3D(corner.X + plane.AxisX.X * width + plane.AxisY.X * height,
-                               corner.Y + plane.AxisX.Y * width + plane.AxisY.Y * height,
-                               corner.Z + plane.AxisX.Z * width + plane.AxisY.Z * height);
         }
     }
 

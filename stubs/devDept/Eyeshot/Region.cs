@@ -36,6 +36,8 @@ namespace devDept.Eyeshot.Entities
             Plane = plane;
         }
 
+        public Region(ICurve contour, Plane plane) : this(new[] { contour }, plane, false) { }
+
         public Region(ICurve contour, Plane plane, bool simplify) : this(new[] { contour }, plane, simplify) { }
 
         /// <summary>A circle's own plane, else the XY plane at the outline's height.</summary>
@@ -57,12 +59,6 @@ namespace devDept.Eyeshot.Entities
             return new PointD(Dot(d, Plane.AxisX), Dot(d, Plane.AxisY));
         }
 
-        private static Point3D From2D(Plane plane, PointD p)
-        {
-            Point3D o = plane.Origin;
-            return new Point3D(o.X + plane.AxisX.X * p.x + plane.AxisY.X * p.y, o.Y + plane.AxisX.Y * p.x + plane.AxisY.Y * p.y, o.Z + plane.AxisX.Z * p.x + plane.AxisY.Z * p.y);
-        }
-
         internal static double Dot(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
 
         /// <summary>Regions from Clipper's result: each outer path with the holes that follow it.</summary>
@@ -71,7 +67,7 @@ namespace devDept.Eyeshot.Entities
             List<Region> regions = new List<Region>();
             foreach (PathD path in paths)
             {
-                Curve contour = Closed(path.Select(p => From2D(plane, p)));
+                Curve contour = Closed(path.Select(p => plane.PointAt(p.x, p.y)));
                 if (Clipper.IsPositive(path) || regions.Count == 0)
                     regions.Add(new Region(new ICurve[] { contour }, plane, false));
                 else
@@ -104,7 +100,7 @@ namespace devDept.Eyeshot.Entities
         public Curve[] Offset(double amount, double tolerance)
         {
             PathsD result = Clipper.InflatePaths(ToPaths(), amount, JoinType.Round, EndType.Polygon, 2.0, Digits);
-            return result.Select(path => (Curve)Closed(path.Select(p => From2D(Plane, p)))).ToArray();
+            return result.Select(path => (Curve)Closed(path.Select(p => Plane.PointAt(p.x, p.y)))).ToArray();
         }
 
         internal static Curve[] OffsetContour(List<Point3D> outline, double amount) => new Region(Closed(outline)).Offset(amount, 0);

@@ -23,9 +23,6 @@ namespace devDept.Eyeshot
 
     public enum textureMappingType { none, Plate, Flat, Box, BoxTop, Cubic, Cubical, Cylindrical, cylindrical, Spherical, SphericalEnvironment, Triplanar }
 
-    /// <summary>The code names this type only in a using-alias.</summary>
-    public interface IContainer { }
-
     public class Camera : ICloneable
     {
         public projectionType ProjectionMode { get; set; } = projectionType.Perspective;
@@ -42,6 +39,11 @@ namespace devDept.Eyeshot
         {
             Pattern = pattern;
         }
+    }
+
+    public class LinePatternList : Dictionary<string, LinePattern>
+    {
+        public void Add(string name, float[] pattern) => Add(name, new LinePattern(pattern));
     }
 
     public class TextStyle

@@ -80,8 +80,21 @@ namespace devDept.Eyeshot.Entities
         public LinearDim(Plane plane, Point3D extLine1, Point3D extLine2, Point3D dimLinePosition, double textHeight)
             : base(plane, new[] { extLine1, extLine2, dimLinePosition }, textHeight) { }
 
-        public Point3D ExtLine1 => Vertices[0];
-        public Point3D ExtLine2 => Vertices[1];
+        /// <summary>The points given in the plane's own coordinates.</summary>
+        public LinearDim(Plane plane, Point2D extLine1, Point2D extLine2, Point2D dimLinePosition, double textHeight)
+            : this(plane, plane.PointAt(extLine1.X, extLine1.Y), plane.PointAt(extLine2.X, extLine2.Y), plane.PointAt(dimLinePosition.X, dimLinePosition.Y), textHeight) { }
+
+        public Point3D ExtLine1
+        {
+            get => Vertices[0];
+            set => Vertices[0] = new Point3D(value);
+        }
+
+        public Point3D ExtLine2
+        {
+            get => Vertices[1];
+            set => Vertices[1] = new Point3D(value);
+        }
 
         public double Distance => Math.Abs(Region.Dot(new Vector3D(ExtLine1, ExtLine2), Plane.AxisX));
 

@@ -29,7 +29,7 @@ namespace devDept.Eyeshot
 
         public EntityList Entities { get; } = new EntityList();
         public List<Label> Labels { get; } = new List<Label>();
-        public Dictionary<string, LinePattern> LineTypes { get; } = new Dictionary<string, LinePattern>();
+        public LinePatternList LineTypes { get; } = new LinePatternList();
         public Dictionary<string, Material> Materials { get; } = new Dictionary<string, Material>();
         public Dictionary<string, TextStyle> TextStyles { get; } = new Dictionary<string, TextStyle>();
         public Camera Camera { get; set; } = new Camera();

@@ -43,6 +43,12 @@ namespace devDept.Geometry
             AxisY = AxisY.Rotated(angle, axis);
         }
 
+        /// <summary>The point at plane coordinates (u along the x axis, v along the y axis).</summary>
+        internal Point3D PointAt(double u, double v)
+        {
+            return new Point3D(Origin.X + AxisX.X * u + AxisY.X * v, Origin.Y + AxisX.Y * u + AxisY.Y * v, Origin.Z + AxisX.Z * u + AxisY.Z * v);
+        }
+
         public static bool operator ==(Plane a, Plane b)
         {
             if (ReferenceEquals(a, b)) return true;

@@ -21,6 +21,14 @@ namespace devDept.Geometry
 
         public static Point3D Origin => new Point3D();
 
+        public static Point3D operator +(Point3D a, Point3D b) => new Point3D(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+
+        public static Point3D operator -(Point3D a, Point3D b) => new Point3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+
+        public static Point3D operator *(Point3D p, double factor) => new Point3D(p.X * factor, p.Y * factor, p.Z * factor);
+
+        public static Point3D operator /(Point3D p, double divisor) => new Point3D(p.X / divisor, p.Y / divisor, p.Z / divisor);
+
         public override string ToString() => $"{X}, {Y}, {Z}";
     }
 }

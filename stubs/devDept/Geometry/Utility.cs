@@ -1,5 +1,4 @@
-// Stand-in for devDept.Geometry.Utility, Size3D and PointRGB (Eyeshot geometry, not served), and the types
-// the code names only in using-aliases (Point, Vector, Polyline2D).
+// Stand-in for devDept.Geometry.Utility, Size3D and PointRGB (Eyeshot geometry, not served).
 using System;
 using System.Drawing;
 
@@ -35,10 +34,4 @@ namespace devDept.Geometry
             Color = color;
         }
     }
-
-    public class Point { }
-
-    public class Vector { }
-
-    public class Polyline2D { }
 }
