@@ -51,29 +51,31 @@ namespace devDept.Eyeshot.Entities
 
         private List<Point3D> Outline(ICurve c) => (c is Curve curve ? curve.Sample() : Enumerable.Range(0, 65).Select(i => c.PointAt(c.Domain.ParameterAt(i / 64.0)))).ToList();
 
-        private PathsD ToPaths() => new PathsD(ContourList.Select(c => new PathD(Outline(c).Select(To2D))));
+        /// <summary>The contours in the coordinates of a plane (the first region's, in booleans).</summary>
+        private PathsD ToPaths(Plane plane) => new PathsD(ContourList.Select(c => new PathD(Outline(c).Select(p => To2D(plane, p)))));
 
-        private PointD To2D(Point3D p)
+        private static PointD To2D(Plane plane, Point3D p)
         {
-            Vector3D d = new Vector3D(Plane.Origin, p);
-            return new PointD(Dot(d, Plane.AxisX), Dot(d, Plane.AxisY));
+            Vector3D d = new Vector3D(plane.Origin, p);
+            return new PointD(Dot(d, plane.AxisX), Dot(d, plane.AxisY));
         }
 
         internal static double Dot(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
 
-        /// <summary>Regions from Clipper's result: each outer path with the holes that follow it.</summary>
-        private static Region[] FromPaths(Plane plane, PathsD paths)
+        /// <summary>Regions from Clipper's result tree: each outer outline with its holes (islands in holes are regions again).</summary>
+        private static void Collect(Plane plane, PolyPathD node, List<Region> regions)
         {
-            List<Region> regions = new List<Region>();
-            foreach (PathD path in paths)
+            for (int i = 0; i < node.Count; i++)
             {
-                Curve contour = Closed(path.Select(p => plane.PointAt(p.x, p.y)));
-                if (Clipper.IsPositive(path) || regions.Count == 0)
-                    regions.Add(new Region(new ICurve[] { contour }, plane, false));
-                else
-                    regions[regions.Count - 1].ContourList.Add(contour);
+                PolyPathD outer = node[i];
+                Region region = new Region(new ICurve[] { Closed(outer.Polygon.Select(p => plane.PointAt(p.x, p.y))) }, plane, false);
+                regions.Add(region);
+                for (int j = 0; j < outer.Count; j++)
+                {
+                    region.ContourList.Add(Closed(outer[j].Polygon.Select(p => plane.PointAt(p.x, p.y))));
+                    Collect(plane, outer[j], regions);
+                }
             }
-            return regions.ToArray();
         }
 
         private static LinearPath Closed(IEnumerable<Point3D> points)
@@ -86,8 +88,11 @@ namespace devDept.Eyeshot.Entities
 
         private static Region[] Boolean(ClipType type, Region a, Region b)
         {
-            PathsD result = Clipper.BooleanOp(type, a.ToPaths(), b.ToPaths(), FillRule.EvenOdd, Digits);
-            return FromPaths(a.Plane, result);
+            PolyTreeD tree = new PolyTreeD();
+            Clipper.BooleanOp(type, a.ToPaths(a.Plane), b.ToPaths(a.Plane), tree, FillRule.EvenOdd, Digits);
+            List<Region> regions = new List<Region>();
+            Collect(a.Plane, tree, regions);
+            return regions.ToArray();
         }
 
         public static Region[] Union(Region a, Region b) => Boolean(ClipType.Union, a, b);
@@ -99,7 +104,7 @@ namespace devDept.Eyeshot.Entities
         /// <summary>The outline pushed out by amount (inward when negative).</summary>
         public Curve[] Offset(double amount, double tolerance)
         {
-            PathsD result = Clipper.InflatePaths(ToPaths(), amount, JoinType.Round, EndType.Polygon, 2.0, Digits);
+            PathsD result = Clipper.InflatePaths(ToPaths(Plane), amount, JoinType.Round, EndType.Polygon, 2.0, Digits);
             return result.Select(path => (Curve)Closed(path.Select(p => Plane.PointAt(p.x, p.y)))).ToArray();
         }
 
@@ -108,9 +113,9 @@ namespace devDept.Eyeshot.Entities
         /// <summary>Inside the outer contour and outside its holes (on the region's plane).</summary>
         public bool IsPointInside(Point3D point)
         {
-            PointD p = To2D(point);
+            PointD p = To2D(Plane, point);
             bool inside = false;
-            foreach (PathD path in ToPaths())
+            foreach (PathD path in ToPaths(Plane))
                 if (Clipper.PointInPolygon(p, path) != PointInPolygonResult.IsOutside)
                     inside = !inside;
             return inside;
