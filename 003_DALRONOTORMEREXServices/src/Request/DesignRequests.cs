@@ -37,29 +37,36 @@ namespace DALRONO.TORMEREX.Services.Request
     }
 
     /// <summary>
-    /// A concrete base plate design (api/Anchor/InsertCBP).
+    /// What the designs with a base plate (CBP, BME) add: the plate, its anchor pattern and moments.
     /// </summary>
-    public class AnchorForceRequest : AnchorDesignRequest
+    public abstract class AnchorPlateRequest : AnchorDesignRequest
     {
-        public RectangularSlabBusinessObjectData RectangularSlabBusinessObject { get; set; }
-        public AnchorForceData AnchorForceData { get; set; }
-        public OutputData OUTPUT { get; set; }
         public PlateShapeData SelectedPlateShape { get; set; }
         public HnomData SelectedHnom { get; set; }
         public StandoffTypeData SelectedStandoffType { get; set; }
-        public ProfileTypeData P_TYPE { get; set; }
         public ProfileMemberData SelectedProfileMember { get; set; }
         public PatternTypeData SelectedPatternType { get; set; }
         public EdgeData SelectedEdge { get; set; }
         public TemperatureRangeData SelectedTemperatureRange { get; set; }
         public BaseConditionData SelectedBaseCondition { get; set; }
+        public ObservableCollection<AnchorSpacingData> AnchorSpacings { get; set; }
+        public AnchorLocationData Moments { get; set; }
+        public AnchorLocationData Moments_R { get; set; }
+    }
+
+    /// <summary>
+    /// A concrete base plate design (api/Anchor/InsertCBP).
+    /// </summary>
+    public class AnchorForceRequest : AnchorPlateRequest
+    {
+        public RectangularSlabBusinessObjectData RectangularSlabBusinessObject { get; set; }
+        public AnchorForceData AnchorForceData { get; set; }
+        public OutputData OUTPUT { get; set; }
+        public ProfileTypeData P_TYPE { get; set; }
         public LoadStateData L_State { get; set; }
         public SeismicConditionNData L_SeismicN { get; set; }
         public SeismicConditionVData L_SeismicV { get; set; }
         public LoadCombinationData L_Combination { get; set; }
-        public ObservableCollection<AnchorSpacingData> AnchorSpacings { get; set; }
-        public AnchorLocationData Moments { get; set; }
-        public AnchorLocationData Moments_R { get; set; }
         public BreakoutData DCR_V_Breakout_1 { get; set; }
         public BreakoutData DCR_V_Breakout_2 { get; set; }
         public BreakoutData DCR_V_Breakout_F { get; set; }
@@ -86,19 +93,11 @@ namespace DALRONO.TORMEREX.Services.Request
     /// <summary>
     /// A base-mounted equipment design (api/Anchor/InsertBME).
     /// </summary>
-    public class BMEAnchorForceRequest : AnchorDesignRequest
+    public class BMEAnchorForceRequest : AnchorPlateRequest
     {
         public BaseMountedBusinessObjectData BaseMounted { get; set; }
         public AnchorForceData CalculationResult { get; set; }
-        public PlateShapeData SelectedPlateShape { get; set; }
-        public HnomData SelectedHnom { get; set; }
-        public StandoffTypeData SelectedStandoffType { get; set; }
         public ProfileTypeData SelectedProfileType { get; set; }
-        public ProfileMemberData SelectedProfileMember { get; set; }
-        public PatternTypeData SelectedPatternType { get; set; }
-        public EdgeData SelectedEdge { get; set; }
-        public TemperatureRangeData SelectedTemperatureRange { get; set; }
-        public BaseConditionData SelectedBaseCondition { get; set; }
         public SeismicConditionNData SelectedSeismicConditionN { get; set; }
         public SeismicConditionVData SelectedSeismicConditionV { get; set; }
         public LoadCombinationData SelectedLoadcombination { get; set; }
@@ -108,9 +107,6 @@ namespace DALRONO.TORMEREX.Services.Request
         public WindExposureData Wind_Exposure { get; set; }
         public SurfaceTypeData EQ_Surface { get; set; }
         public TTypeData T_Type { get; set; }
-        public ObservableCollection<AnchorSpacingData> AnchorSpacings { get; set; }
-        public AnchorLocationData Moments { get; set; }
-        public AnchorLocationData Moments_R { get; set; }
     }
 
     /// <summary>
