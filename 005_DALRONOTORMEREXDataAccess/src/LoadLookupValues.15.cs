@@ -10,7 +10,7 @@ namespace DALRONO.TORMEREX.DataAccess
             int materialID, string anchorDisplaySize, int anchorBrandID, double Embedement, double diameter, int BaseMaterialID,int unit)
         {
             string KuncrKcrValues = string.Empty;
-            if(unit == (int)Common.UnitOfMeasurementList.Metric)
+            if(unit == (int)Shared.Globals.Unit.Metric)
             {
                 KuncrKcrValues = ",ACIME.KuncrMetric AS Kuncr ,ACIME.KcrMetric AS Kcr ";
             }
@@ -20,7 +20,7 @@ namespace DALRONO.TORMEREX.DataAccess
             }
             ChangeDecimalSeperatorToPeriod();
 
-            if (anchorGroupId == (int)Common.AnchorGroupList.ACIMechanicalAnchor)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 string safeDisplaySize = (anchorDisplaySize ?? string.Empty).Replace("'", "''");
                 return ExecuteQueryForDataSet(string.Format(

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
-using DALRONO.TORMEREX.Shared; 
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.BusinessObject;
 
 namespace DALRONO.TORMEREX.DataAccess
 {
@@ -21,7 +22,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // the DataSet can then use one pair of names whatever the unit system. Any new
             // unit-dependent column should follow the same aliasing.
             string kcTempQuery = string.Empty;
-            if (unit == (int)Unit.METRIC)
+            if (unit == (int)Globals.Unit.Metric)
             {
                 // The leading comma is required because this fragment is inserted as {0} directly
                 // after ACIC.BaseMaterialID in the select list.

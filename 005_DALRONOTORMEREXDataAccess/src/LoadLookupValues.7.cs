@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using DALRONO.TORMEREX.BusinessObject;
 
 namespace DALRONO.TORMEREX.DataAccess
 {
@@ -14,7 +15,7 @@ namespace DALRONO.TORMEREX.DataAccess
             String unitColumns = String.Empty;
 
             // Any unit value other than Metric falls through to the non-metric Kc columns.
-            if (unit == (int)Unit.Metric)
+            if (unit == (int)Shared.Globals.Unit.Metric)
             {
                 // Both branches alias their columns to the same names, KcUncracked and KcCracked.
                 // Downstream code reads them the same way whatever unit is chosen.
@@ -42,7 +43,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Only the adhesive anchor group is supported. Any other group reaches the
             // NotImplementedException below, and no query is run for it.
-            if (anchorGroupId == GetAnchorGroup(LookupTables.AnchorGroup.Adhesive))
+            if (anchorGroupId == (int)AnchorGroup.SleeveType)
             {
                 // The two EN 1992-4 editions key the size on the anchor's display size. Every
                 // other design method keys it on the numeric insert geometry diameter.

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DALRONO.TORMEREX.Logging;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace DALRONO.TORMEREX.DataAccess.Helper
 {
@@ -1949,7 +1950,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
 
         #region INotifiyPropertyChanged implementation
         public event PropertyChangedEventHandler PropertyChanged;
-        private void RaisePropertyChanged(String propertyName)
+        private void RaisePropertyChanged([CallerMemberName] String propertyName = null)
         {
 
             // take a copy to prevent thread issues

@@ -926,13 +926,13 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             {
                 // Because this getter returns a value from SpacingTensionCEN or SpacingTensionACI,
                 // it inherits their fallback texts, "Spacing" and "Spacing Tension".
-                return Shared.Globals.Default.CurrentDesignMethodValue == Shared.Enums.eDesignMethod.CEN || Shared.Globals.Default.CurrentDesignMethodValue == Shared.Enums.eDesignMethod.CEN2023 ? SpacingTensionCEN : SpacingTensionACI;
+                return Shared.Globals.Default.CurrentDesignMethodValue == BusinessObject.DesignMethod.CEN || Shared.Globals.Default.CurrentDesignMethodValue == BusinessObject.DesignMethod.EN1992_4 ? SpacingTensionCEN : SpacingTensionACI;
             }
             // The setter stores into _spacingTension and raises SpacingTension for every design
             // method. The value returned by the getter comes from the CEN or ACI property instead.
             set
             {
-                if (Shared.Globals.Default.CurrentDesignMethodValue == Shared.Enums.eDesignMethod.CEN || Shared.Globals.Default.CurrentDesignMethodValue == Shared.Enums.eDesignMethod.CEN2023)
+                if (Shared.Globals.Default.CurrentDesignMethodValue == BusinessObject.DesignMethod.CEN || Shared.Globals.Default.CurrentDesignMethodValue == BusinessObject.DesignMethod.EN1992_4)
                 {
                     if (value != _spacingTension) _spacingTension = value;
                     RaisePropertyChanged("SpacingTension");

@@ -22,7 +22,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             double nominalDrillBitDiameter;
             double LessThan25mm, LaterThan25mm;
             //Based on design method convert values to inch or mm
-            if (Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.UnitSystems.Imperial))
+            if (Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Imperial))
             {
                 // The Imperial branch gives the limits in mm, 12.7 and 30; otherwise they are
                 // given in inches.
@@ -37,7 +37,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             //Get Nominal bit diameter by drill bitid
             nominalDrillBitDiameter = GetNominalDiameterForDrillBit(drillBitId);
             //If its as per 318 or 408 (AISC)
-            if (Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Cracked) && Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Prying_ByPass) && Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.UnitSystems.Imperial))
+            if (Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Cracked) && Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Prying_ByPass) && Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Imperial))
             {
                 //convert value to mm
                 nominalDrillBitDiameter = nominalDrillBitDiameter * 25.4;
@@ -112,5 +112,15 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             return ds;
         }
         #endregion
+
+        /// <summary>
+        /// Design-method IDs of the manual methods (AISC, 408) that Calc_Hmins_ADH treats apart; no
+        /// design method of the catalogue has them yet.
+        /// </summary>
+        private enum ManualMethodID
+        {
+            Cracked = 12,
+            Prying_ByPass = 13
+        }
     }
 }
