@@ -128,6 +128,6 @@ namespace devDept.Eyeshot.Entities
             Plane = plane;
         }
 
-        public Leader(Plane plane, double x1, double y1, double x2, double y2) : this(plane, new[] { new Point3D(x1, y1), new Point3D(x2, y2) }) { }
+        public Leader(Plane plane, Point3D p0, Point3D p1, Point3D p2) : this(plane, new[] { p0, p1, p2 }) { }
     }
 }
