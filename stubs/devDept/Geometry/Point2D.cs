@@ -25,8 +25,8 @@ namespace devDept.Geometry
 
     public class Vector2D
     {
-        public double X { get; set; }
-        public double Y { get; set; }
+        public double X { get; }
+        public double Y { get; }
 
         public Vector2D(double x, double y)
         {

@@ -5,9 +5,9 @@ namespace devDept.Geometry
 {
     public class Vector3D
     {
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Z { get; set; }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
 
         public Vector3D(double x, double y, double z)
         {
