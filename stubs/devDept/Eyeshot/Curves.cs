@@ -42,6 +42,10 @@ namespace devDept.Eyeshot.Entities
         /// <summary>Points along the curve, ends included.</summary>
         internal virtual IEnumerable<Point3D> Sample() => Enumerable.Range(0, 65).Select(i => PointAt(Domain.ParameterAt(i / 64.0)));
 
+        internal static IEnumerable<Point3D> Sample(ICurve c) => c is Curve curve ? curve.Sample() : Enumerable.Range(0, 65).Select(i => c.PointAt(c.Domain.ParameterAt(i / 64.0)));
+
+        internal override IEnumerable<Point3D> ExtentPoints() => Sample();
+
         public virtual void Reverse()
         {
             Array.Reverse(Vertices);
@@ -190,7 +194,7 @@ namespace devDept.Eyeshot.Entities
 
         internal override IEnumerable<Point3D> Sample()
         {
-            return CurveList.SelectMany(c => c is Curve curve ? curve.Sample() : Enumerable.Range(0, 17).Select(i => c.PointAt(c.Domain.ParameterAt(i / 16.0))));
+            return CurveList.SelectMany(Sample);
         }
 
         public override void Reverse()

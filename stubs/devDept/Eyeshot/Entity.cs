@@ -36,8 +36,17 @@ namespace devDept.Eyeshot.Entities
             Vertices = vertices.Select(p => new Point3D(p)).ToArray();
         }
 
-        public Point3D BoxMin => Vertices.Length == 0 ? new Point3D() : new Point3D(Vertices.Min(p => p.X), Vertices.Min(p => p.Y), Vertices.Min(p => p.Z));
-        public Point3D BoxMax => Vertices.Length == 0 ? new Point3D() : new Point3D(Vertices.Max(p => p.X), Vertices.Max(p => p.Y), Vertices.Max(p => p.Z));
+        /// <summary>The points that give the entity's extent: its vertices, or points along its outline.</summary>
+        internal virtual IEnumerable<Point3D> ExtentPoints() => Vertices;
+
+        public Point3D BoxMin => Corner(Enumerable.Min);
+        public Point3D BoxMax => Corner(Enumerable.Max);
+
+        private Point3D Corner(Func<IEnumerable<double>, double> pick)
+        {
+            List<Point3D> points = ExtentPoints().ToList();
+            return points.Count == 0 ? new Point3D() : new Point3D(pick(points.Select(p => p.X)), pick(points.Select(p => p.Y)), pick(points.Select(p => p.Z)));
+        }
         public Size3D BoxSize => new Size3D(BoxMax.X - BoxMin.X, BoxMax.Y - BoxMin.Y, BoxMax.Z - BoxMin.Z);
 
         /// <summary>Moves every defining point; kinds with more data (planes, centres) override to move that too.</summary>

@@ -22,7 +22,7 @@ namespace devDept.Eyeshot.Entities
     {
         private const int Digits = 6;
 
-        public List<ICurve> ContourList { get; private set; }
+        public List<ICurve> ContourList { get; }
 
         public Region() : this(new ICurve[0]) { }
 
@@ -49,7 +49,9 @@ namespace devDept.Eyeshot.Entities
             return new Plane(new Point3D(0, 0, first.Z), Vector3D.AxisX, Vector3D.AxisY);
         }
 
-        private List<Point3D> Outline(ICurve c) => (c is Curve curve ? curve.Sample() : Enumerable.Range(0, 65).Select(i => c.PointAt(c.Domain.ParameterAt(i / 64.0)))).ToList();
+        private static List<Point3D> Outline(ICurve c) => Curve.Sample(c).ToList();
+
+        internal override IEnumerable<Point3D> ExtentPoints() => ContourList.SelectMany(Curve.Sample);
 
         /// <summary>The contours in the coordinates of a plane (the first region's, in booleans).</summary>
         private PathsD ToPaths(Plane plane) => new PathsD(ContourList.Select(c => new PathD(Outline(c).Select(p => To2D(plane, p)))));

@@ -89,7 +89,7 @@ namespace devDept.Eyeshot
         /// <summary>Fits the given entities into the control, margin pixels from its edges.</summary>
         public void ZoomFit(IList<Entity> entities, bool selectedOnly = false, int margin = 0)
         {
-            Point3D[] points = entities.Where(e => e.Visible && (!selectedOnly || e.Selected)).SelectMany(e => e.Vertices).Where(p => p != null).ToArray();
+            Point3D[] points = entities.Where(e => e.Visible && (!selectedOnly || e.Selected)).SelectMany(e => e.ExtentPoints()).ToArray();
             if (points.Length == 0)
                 return;
             double minX = points.Min(p => p.X), maxX = points.Max(p => p.X), minY = points.Min(p => p.Y), maxY = points.Max(p => p.Y);
@@ -129,7 +129,7 @@ namespace devDept.Eyeshot
             for (int i = Entities.Count - 1; i >= 0; i--)
             {
                 Entity e = Entities[i];
-                if (!e.Visible || !e.Selectable || e.Vertices.Length == 0)
+                if (!e.Visible || !e.Selectable || !e.ExtentPoints().Any())
                     continue;
                 PointF a = ToScreen(e.BoxMin), b = ToScreen(e.BoxMax);
                 if (screen.X >= Math.Min(a.X, b.X) - 3 && screen.X <= Math.Max(a.X, b.X) + 3 && screen.Y >= Math.Min(a.Y, b.Y) - 3 && screen.Y <= Math.Max(a.Y, b.Y) + 3)
