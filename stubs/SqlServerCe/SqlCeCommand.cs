@@ -33,6 +33,10 @@ namespace System.Data.SqlServerCe
 
         internal SqliteCommand CreateSqliteCommand()
         {
+            if (string.IsNullOrWhiteSpace(CommandText))
+            {
+                throw new InvalidOperationException("The command text was not set.");
+            }
             SqliteCommand command = Connection.SqliteConnection.CreateCommand();
             command.CommandText = ToSqlite(CommandText);
             foreach (SqlCeParameter parameter in Parameters.Items)
