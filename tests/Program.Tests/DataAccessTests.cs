@@ -11,12 +11,20 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Lookups through 005 on the shipped database (SDF/Lookups.sdf beside the test binaries), set up as
-    /// MainWindow sets it up: the culture to use and the folder that holds the database.
+    /// Lookups through 005 on the shipped database (SDF/Lookups.sdf beside the test binaries).
     /// </summary>
     public class DataAccessTests
     {
         public DataAccessTests()
+        {
+            UseShippedLookups();
+        }
+
+        /// <summary>
+        /// Sets up what MainWindow sets up before the first lookup: the culture queries run under and the
+        /// folder that holds the database. Tests of other parts that read lookups call it first too.
+        /// </summary>
+        internal static void UseShippedLookups()
         {
             Globals.CurrentCultureInfo = (CultureInfo)CultureInfo.InvariantCulture.Clone();
             Globals.Default.CurrentCulture = Cultures.English;
