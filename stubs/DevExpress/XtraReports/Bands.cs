@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraReports.UI (not served): bands and the report. A report keeps its bands,
 // controls, bindings and rules; ExportToPdf lays them out over its data and writes a PDF of the texts,
 // lines, boxes and pictures they hold (see PdfReportWriter).
+using System.ComponentModel;
 using System.Drawing.Printing;
 using System.IO;
 using DevExpress.XtraPrinting;
@@ -81,7 +82,7 @@ namespace DevExpress.XtraReports.UI
         public int Level { get; set; }
     }
 
-    public class XtraReport : XtraReportBase
+    public class XtraReport : XtraReportBase, ISupportInitialize
     {
         public XtraReport()
         {
@@ -99,6 +100,10 @@ namespace DevExpress.XtraReports.UI
         public XRCrossBandControlCollection CrossBandControls { get; } = new XRCrossBandControlCollection();
 
         public FormattingRuleCollection FormattingRuleSheet { get; } = new FormattingRuleCollection();
+
+        void ISupportInitialize.BeginInit() { }
+
+        void ISupportInitialize.EndInit() { }
 
         /// <summary>Writes the report, over its data source, to a PDF file.</summary>
         public void ExportToPdf(string path, PdfExportOptions options)

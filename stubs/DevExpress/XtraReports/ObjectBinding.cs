@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace DevExpress.DataAccess.ObjectBinding
 {
     /// <summary>Holds the object (or list, or at design time the type) a report is bound to.</summary>
-    public class ObjectDataSource : Component
+    public class ObjectDataSource : Component, ISupportInitialize
     {
         public ObjectDataSource() { }
 
@@ -18,6 +18,10 @@ namespace DevExpress.DataAccess.ObjectBinding
         public object DataSource { get; set; }
 
         public ObjectConstructorInfo Constructor { get; set; }
+
+        void ISupportInitialize.BeginInit() { }
+
+        void ISupportInitialize.EndInit() { }
     }
 
     /// <summary>Names the constructor used to create the data object when only its type is given.</summary>

@@ -478,6 +478,7 @@ namespace DevExpress.XtraReports.UI
                 PdfContentByte canvas = writer.DirectContent;
                 foreach (Drawn item in pages[number - 1])
                     Draw(canvas, item, number, pages.Count);
+                writer.PageEmpty = false;
             }
             if (selected.Count == 0)
             {
