@@ -55,7 +55,7 @@ namespace DALRONO.TORMEREX.Services
             try
             {
                 var repository = new Repository();
-                var applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Northwind Fixings" + @"\PDA";
+                var applicationDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA");
                 var privateProfilePath = Path.Combine(applicationDataPath, "RestCaller.xml");
 
                 if (File.Exists(privateProfilePath))
@@ -203,7 +203,7 @@ namespace DALRONO.TORMEREX.Services
         {
             try
             {
-                var applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Northwind Fixings" + @"\PDA" + @"\CrashReports";
+                var applicationDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "CrashReports");
 
                 if (!Directory.Exists(applicationDataPath))
                 {
@@ -1160,7 +1160,7 @@ namespace DALRONO.TORMEREX.Services
         public ApplicationProfile SetApplicationProfileInformation(ApplicationProfile profileObj, LicenseInformation licenseInfoObj = null)
         {
             var repository = new Repository();
-            var applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Northwind Fixings" + @"\PDA";
+            var applicationDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA");
             var privateProfilePath = Path.Combine(applicationDataPath, "RestCaller.xml");
             var profilefInfo = repository.DecryptProfile<ApplicationProfile>(privateProfilePath);
 

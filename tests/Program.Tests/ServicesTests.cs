@@ -139,13 +139,14 @@ namespace Program.Tests
         [Fact]
         public void NewestCrashReportIsUploaded()
         {
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Northwind Fixings" + @"\PDA" + @"\CrashReports";
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "CrashReports");
             Directory.CreateDirectory(folder);
             string older = Path.Combine(folder, Guid.NewGuid() + ".log");
             string newest = Path.Combine(folder, Guid.NewGuid() + ".log");
             File.WriteAllText(older, "older crash");
             File.SetLastWriteTime(older, DateTime.Now.AddMinutes(-5));
             File.WriteAllText(newest, "System.NullReferenceException at Calculate");
+            File.SetLastWriteTime(newest, DateTime.Now.AddMinutes(5));
             try
             {
                 IRestResponse response = handler.SendCarshData();
