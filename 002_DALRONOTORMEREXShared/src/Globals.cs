@@ -101,6 +101,16 @@ namespace DALRONO.TORMEREX.Shared
         public bool IsStrength_SingleAnchor_NoBP_forWarning { get; set; }
         public bool IsSteelProfileWarning { get; set; }
 
+        public bool IsHiltiFooteronCoverPage1 { get; set; }
+        public bool IsHiltiFooteronCoverPage2 { get; set; }
+        public bool IsHiltiFooteronCoverPage3 { get; set; }
+        public bool IsEltezaFooteronCoverPage1 { get; set; }
+        public bool IsEltezaFooteronCoverPage2 { get; set; }
+        public bool IsEltezaFooteronCoverPage3 { get; set; }
+        public string ApprovalReportNumber { get; set; }
+        public string AnchorBrandName { get; set; }
+        public int AnchorFamilyId { get; set; }
+
         [XmlIgnore]
         public List<string> ErrorList3D { get; set; } = new List<string>();
 
