@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
@@ -68,6 +69,13 @@ namespace DevExpress.Xpf.Grid
         {
             refreshing = true;
             list.ItemsSource = rows.ToList();
+            refreshing = false;
+            Select(focused);
+        }
+
+        internal void Select(int focused)
+        {
+            refreshing = true;
             list.SelectedItem = list.Items.OfType<Row>().FirstOrDefault(r => r.Handle == focused);
             refreshing = false;
         }
@@ -76,11 +84,10 @@ namespace DevExpress.Xpf.Grid
         {
             public int Handle;
             public bool IsGroup;
-            public object Value;
             public int Level;
+            public string Text;
 
-            public override string ToString() =>
-                new string(' ', Level * 4) + (IsGroup ? "\u25B8 " + Value : Convert.ToString(Value));
+            public override string ToString() => new string(' ', Level * 4) + (IsGroup ? "\u25B8 " + Text : Text);
         }
     }
 
@@ -90,7 +97,7 @@ namespace DevExpress.Xpf.Grid
         public const int InvalidRowHandle = int.MinValue;
 
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register(
-            "ItemsSource", typeof(IEnumerable), typeof(GridControl), new PropertyMetadata(null, (d, e) => ((GridControl)d).Rebuild()));
+            "ItemsSource", typeof(IEnumerable), typeof(GridControl), new PropertyMetadata(null, (d, e) => ((GridControl)d).OnItemsSourceChanged(e.OldValue, e.NewValue)));
 
         private readonly List<Group> groups = new List<Group>();
         private readonly List<object> records = new List<object>();
@@ -179,6 +186,7 @@ namespace DevExpress.Xpf.Grid
         internal void Focus(int rowHandle)
         {
             FocusedRowHandle = IsValidRowHandle(rowHandle) ? rowHandle : InvalidRowHandle;
+            view?.Select(FocusedRowHandle);
         }
 
         private void SetExpanded(int groupRowHandle, bool expanded)
@@ -190,6 +198,17 @@ namespace DevExpress.Xpf.Grid
         }
 
         private Group GroupOf(int handle) => groups[-handle - 1];
+
+        private void OnItemsSourceChanged(object oldValue, object newValue)
+        {
+            if (oldValue is INotifyCollectionChanged oldItems)
+                oldItems.CollectionChanged -= OnSourceCollectionChanged;
+            if (newValue is INotifyCollectionChanged newItems)
+                newItems.CollectionChanged += OnSourceCollectionChanged;
+            Rebuild();
+        }
+
+        private void OnSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => Rebuild();
 
         private void Rebuild()
         {
@@ -256,13 +275,18 @@ namespace DevExpress.Xpf.Grid
             {
                 if (node is Group group)
                 {
-                    rows.Add(new TableView.Row { Handle = group.Handle, IsGroup = true, Value = group.Value, Level = level });
+                    rows.Add(new TableView.Row { Handle = group.Handle, IsGroup = true, Text = Convert.ToString(group.Value), Level = level });
                     if (group.Expanded)
                         AddVisible(group.Children, level + 1, rows);
                 }
                 else
                 {
-                    rows.Add(new TableView.Row { Handle = node.Handle, Value = records[node.Handle], Level = level });
+                    object record = records[node.Handle];
+                    List<GridColumn> shown = Columns.Where(c => c.GroupIndex < 0).ToList();
+                    string text = shown.Count == 0
+                        ? Convert.ToString(record)
+                        : string.Join("   ", shown.Select(c => Convert.ToString(FieldValue(record, c.FieldName))));
+                    rows.Add(new TableView.Row { Handle = node.Handle, Text = text, Level = level });
                 }
             }
         }
