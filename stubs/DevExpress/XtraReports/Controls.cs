@@ -21,8 +21,6 @@ namespace DevExpress.XtraReports.UI
         public bool UseBorderWidth { get; set; } = true;
 
         public bool UsePadding { get; set; } = true;
-
-        public bool UseBackColor { get; set; } = true;
     }
 
     public class XRControl : Component
@@ -141,25 +139,15 @@ namespace DevExpress.XtraReports.UI
     {
         public Image Image { get; set; }
 
-        public ImageAlignment ImageAlignment { get; set; } = ImageAlignment.Default;
+        public ImageAlignment ImageAlignment { get; set; } = ImageAlignment.TopLeft;
 
         public ImageSizeMode Sizing { get; set; } = ImageSizeMode.Normal;
-    }
-
-    public enum PageInfo
-    {
-        None,
-        Number,
-        NumberOfTotal,
-        DateTime
     }
 
     /// <summary>Prints the page number (and page count) through Format: {0} the page, {1} the count.</summary>
     public class XRPageInfo : XRControl
     {
         public string Format { get; set; }
-
-        public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
     }
 
     public enum SummaryFunc
