@@ -14,6 +14,10 @@ namespace DALRONO.TORMEREX.Shared
     /// </summary>
     public static class Constants
     {
+        /// <summary>Values of Globals.Default.CurrentDesignUnit.</summary>
+        public enum DesignUnits { Imperial = 1, Metric = 2 }
+        /// <summary>PlateShape ID of "no base plate".</summary>
+        public enum RebarTypes { NoPlate = 1 }
         public static string UnitPSI = "PSI";
         /// <summary>
         /// Returns only the unit label, either "PSI" or "MPa". The numbers themselves are not

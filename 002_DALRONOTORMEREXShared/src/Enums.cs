@@ -223,7 +223,8 @@ namespace DALRONO.TORMEREX.Shared
         StartUpProject,
         WarningsAndErrors,
         Details,
-        Summary
+        Summary,
+        MaterialProperties
     }
 
     public enum AnchorTypes
@@ -231,7 +232,8 @@ namespace DALRONO.TORMEREX.Shared
         All,
         MechanicalAnchors,
         ChemicalAnchors,
-        CastInPlaceAnchors
+        CastInPlaceAnchors,
+        Post_Installed_Screw = -1
     }
     /// <summary>
     /// Numbering starts at 1, so DEWALT=1, POWERS=2, HILTI=3, GENERIC=4. A value of 0 matches no
@@ -464,5 +466,9 @@ namespace DALRONO.TORMEREX.Shared
         TopOfDeckMember,
         [Description("Base Mounted")]
         BaseMounted,
+        [Description("Elastic Anchor Forces")]
+        NEQ,
+        [Description("EN")]
+        EN,
     }
 }
