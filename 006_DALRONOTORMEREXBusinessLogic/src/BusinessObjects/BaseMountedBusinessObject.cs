@@ -1,6 +1,9 @@
+using DesignUnit = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.DesignUnit;
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using BusinessObjects.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
+using InsertSize = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize;
 
 using DALRONO.TORMEREX.Shared;
 
@@ -8,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using UnitsNet;
-using DALRONO.TORMEREX.BusinessLogic.Models.CBP.Report;
 using DALRONO.TORMEREX.BusinessObject;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
@@ -1611,7 +1613,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
             {
                 if (string.IsNullOrWhiteSpace(_additionalComments))
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CustomPreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         return BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance
                                    ._baseMountedBusinessObject.DesignNotes;
@@ -2058,13 +2060,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
             {
                 string EquipmentDimension = string.Empty;
 
-                if (SelectedEquipmentShape.Value == (int)EquipmentShape.Rectangular)
+                if (SelectedEquipmentShape.Value == 1) // rectangular, as in Calculations.9
                 {
                     EquipmentDimension = "Length" + "     " + (EquipmentLength) + "     " + ShortInch +
                     "      " + "Width" + "     " + (EquipmentWidth) + "     " + ShortInch +
                     "      " + "Height" + "     " + (EquipmentHeight) + "     " + (ShortInch);
                 }
-                else if (SelectedEquipmentShape.Value == (int)EquipmentShape.Round)
+                else if (SelectedEquipmentShape.Value == 2) // round
                 {
                     EquipmentDimension = "Diameter" + "     " + (EquipmentDiameter) + "     " + ShortInch +
                     "      " + "Height" + "     " + (EquipmentHeight) + "     " + ShortInch;

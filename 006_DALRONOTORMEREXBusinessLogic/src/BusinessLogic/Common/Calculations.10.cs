@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
@@ -352,7 +353,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         private double Calc_Heff_Prime(AnchorForce anchorForce)
         {
             // Deck anchors skip edge reduction entirely and keep the actual embedment.
-            if (anchorForce.SelectedDesignPreset == DesignPresets.Deck_Anchor)
+            if (anchorForce.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 return anchorForce.A_Heff;
             }
@@ -434,7 +435,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             {
                 // Post-installed kc comes from the product data for the concrete state; any group
                 // other than mechanical or adhesive leaves kc at 0.
-                if (anchorForce.SelectedState.Value == ((int)ConcreteStates.Uncracked).ToString())
+                if (anchorForce.SelectedState.Value == ((int)ConcreteStates.UnCracked).ToString())
                 {
                     if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                     {
@@ -529,13 +530,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     // Top and bottom eccentricities are each reduced separately and their factors
                     // multiplied.
-                    EN_Prime_Max = CALC_EN_Prime_N(anchorForce, Points.TOP, ShearTension.TENSION);
-                    EN_Prime_Min = CALC_EN_Prime_N(anchorForce, Points.BOTTOM, ShearTension.TENSION);
+                    EN_Prime_Max = CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension);
+                    EN_Prime_Min = CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension);
                 }
                 else
                 {
-                    EN_Prime_Max = CALC_EN_Prime_N(anchorForce, Points.TOP, ShearTension.TENSION_PRYOUT);
-                    EN_Prime_Min = CALC_EN_Prime_N(anchorForce, Points.BOTTOM, ShearTension.PRYOUT);
+                    EN_Prime_Max = CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension);
+                    EN_Prime_Min = CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension);
                 }
 
                 if (bond)
@@ -728,7 +729,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         {
             // Uncracked cast-in anchors get 1.25, uncracked mechanical anchors take the product
             // value, and uncracked adhesive anchors get 1; cracked concrete is always 1.
-            if (anchorForce.SelectedState.Value == Convert.ToInt32(ConcreteStates.Uncracked).ToString())
+            if (anchorForce.SelectedState.Value == Convert.ToInt32(ConcreteStates.UnCracked).ToString())
             {
                 if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
@@ -1006,7 +1007,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 A_Heff_Prime = Calc_Heff_Prime(anchorForce);
                 // Deck anchors use their own projected area routine instead of the edge-clipped
                 // 1.5 * hef' area.
-                if (anchorForce.SelectedDesignPreset == DesignPresets.Deck_Anchor)
+                if (anchorForce.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     Anc = Area_Anc_Deck(anchorForce);
                 }
@@ -1102,7 +1103,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 //Equation 104
                 return anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.NpEq;
             }
-            else if (anchorForce.SelectedState.Value == Convert.ToInt32(ConcreteStates.Uncracked).ToString())
+            else if (anchorForce.SelectedState.Value == Convert.ToInt32(ConcreteStates.UnCracked).ToString())
             {
 
                 //Equation 104

@@ -688,7 +688,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     //Basic Breakout Values.
                     double Lmbda = Calc_Lambda(anchorForce);
-                    double Lmbda_A = Calc_Lambda_A(Lmbda, anchorForce, isTensionCase: false);	//'Lmbda_A with variable as Nna
+                    double Lmbda_A = Calc_Lambda_A(Lmbda, anchorForce, IsBond: false);	//'Lmbda_A with variable as Nna
 
 
                     // Unit 1 uses 7 and 9; any other unit value uses 0.58 and 3.75.

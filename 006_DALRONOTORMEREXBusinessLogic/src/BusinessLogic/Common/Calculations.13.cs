@@ -1,17 +1,15 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DALRONO.TORMEREX.DataAccess.Repositories;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Shared;
 using UnitsNet;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Geometry;
 using BusinessObjects;
-using BusinessObjects.Geometry;
 using DALRONO.TORMEREX.DataAccess.Helper;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 {
@@ -651,8 +649,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                 // Load eccentricity is taken separately about both axes, and the two factors are
                 // multiplied.
-                Var_Psi_N_ECx = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.Center, ShearTension.Tension), Var_S_CR_N);
-                Var_Psi_N_ECy = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.Centerline, ShearTension.Tension), Var_S_CR_N);
+                Var_Psi_N_ECx = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension), Var_S_CR_N);
+                Var_Psi_N_ECy = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension), Var_S_CR_N);
                 Var_Psi_N_EC = Var_Psi_N_ECx * Var_Psi_N_ECy;
                 Var_Psi_N_M = CEN_Calc_EQ707(Math.Min(anchorForce.B_Cxm, Math.Min(anchorForce.B_Cxp, Math.Min(anchorForce.B_Cym, anchorForce.B_Cyp))), Var_Embedment, 0);
                 Var_N_RK_Concrete = CEN_Calc_EQ701(Var_N_RK_Concrete_0, Var_Area_ACT, Var_Area_REF, Var_Psi_N_S, Var_Psi_N_RE, Var_Psi_N_EC, Var_Psi_N_M);

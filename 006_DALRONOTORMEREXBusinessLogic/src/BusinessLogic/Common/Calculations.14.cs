@@ -1,6 +1,5 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.CommonConstants;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using System;
@@ -137,10 +136,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                 d_PSI_RE = CEN_Calc_EQ705(d_VCONC, anchorForce);
 
-                Double Psi_N_Prime_Point1_Bond = CALC_EN_Prime_N(anchorForce, Points.Point1, ShearTension.Tension);
+                Double Psi_N_Prime_Point1_Bond = CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension);
                 d_Temp_1 = CEN_Calc_EQ706(Psi_N_Prime_Point1_Bond, d_S_CR_NP);
 
-                Double Psi_N_Prime_Point2_Bond = CALC_EN_Prime_N(anchorForce, Points.Point2, ShearTension.Tension);
+                Double Psi_N_Prime_Point2_Bond = CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension);
                 d_Temp_2 = CEN_Calc_EQ706(Psi_N_Prime_Point2_Bond, d_S_CR_NP);
 
                 // The eccentricity factor is the product of the factors about the two points, so a
@@ -460,10 +459,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                 d_PSI_RE = CEN_Calc_EQ705(l_Hmax, anchorForce);
 
-                Double Psi_N_Prime_Point1_Split = CALC_EN_Prime_N(anchorForce, Points.Point1, ShearTension.Split);
+                Double Psi_N_Prime_Point1_Split = CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension);
                 Double l_Temp_1 = CEN_Calc_EQ706(Psi_N_Prime_Point1_Split, d_S_CR_SP);
 
-                Double Psi_N_Prime_Point2_Split = CALC_EN_Prime_N(anchorForce, Points.Point2, ShearTension.Pryout);
+                Double Psi_N_Prime_Point2_Split = CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension);
                 Double l_Temp_2 = CEN_Calc_EQ706(Psi_N_Prime_Point2_Split, d_S_CR_SP);
 
                 d_PSI_EC = l_Temp_1 * l_Temp_2;
@@ -682,8 +681,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             {
                 A_ACT = Area_Anc(anchorForce, C_CR_NP, true);
 
-                l_Temp_1 = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.Point1, ShearTension.Split), S_CR_NP);
-                l_Temp_2 = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.Point1, ShearTension.Pryout), S_CR_NP);
+                l_Temp_1 = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension), S_CR_NP);
+                l_Temp_2 = CEN_Calc_EQ706(CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension), S_CR_NP);
                 PSI_G_LV = CEN_Calc_EQ718(anchorForce.AnchorLocations.Count, Tau_RK, Tau_RK_C);
                 PSI_S_LV = CEN_Calc_EQ717(PSI_G_LV, anchorForce.Samin, S_CR_NP);
             }

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 {
-    public class Calculations
+    public partial class Calculations
     {
      
         private BusinessObjects.CBP.AnchorForce CEN_V_Breakout_Case1(BusinessObjects.CBP.AnchorForce anchorForce)
@@ -376,7 +376,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         {
             // This preset always uses the plain effective embedment and skips the multi-edge
             // reduction.
-            if (anchorForce.SelectedDesignPreset == Shared.DesignPresets.CorrigendumAndCurrentTabulator)
+            if (anchorForce.SelectedDesignPreset == Shared.DesignPresets.SoffitOfDeckMember)
             {
                 return anchorForce.A_Heff;
             }

@@ -4,7 +4,6 @@ using System;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using System.Linq;
 using System.Xml.Serialization;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Anchors;
 using System.Collections.Generic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.Shared;
@@ -241,8 +240,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             if (!Chk_Torsion(anchorForce))
             {
                 Area_ACT = Area_Anc(anchorForce, C_CR_N, true);
-                Psi_N_EC_x = CEN_Calc_EQ706((CALC_EN_Prime_N(anchorForce, Points.P2, ShearTension.Shear)), S_CR_NP);
-                Psi_N_EC_y = CEN_Calc_EQ706((CALC_EN_Prime_N(anchorForce, Points.P2, ShearTension.Tension)), S_CR_NP);
+                Psi_N_EC_x = CEN_Calc_EQ706((CALC_EN_Prime_N(anchorForce, Points.PointX, ShearTension.Tension)), S_CR_NP);
+                Psi_N_EC_y = CEN_Calc_EQ706((CALC_EN_Prime_N(anchorForce, Points.PointY, ShearTension.Tension)), S_CR_NP);
                 Psi_N_EC = Psi_N_EC_x * Psi_N_EC_y;
             }
             else
@@ -360,11 +359,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         #region Private Structs
 
-        private struct point
-        {
-            public double pointX;
-            public double pointY;
-        }
+        // Repeat of the nested class point in Calculations.8.cs (the fuller copy, kept there).
+        //private struct point
+        //{
+        //    public double pointX;
+        //    public double pointY;
+        //}
 
         #endregion Private Structs
     }

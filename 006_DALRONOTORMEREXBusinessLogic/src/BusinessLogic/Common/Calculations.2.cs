@@ -1,9 +1,9 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Common;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using UnitsNet.Units;

@@ -305,7 +305,7 @@ private double ConvertStrengthToAppropriateUnits(double value) {
     if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == 1)
         return value;
     else
-        return Math.Round(UnitsNet.UnitConverter.ConvertByName(value, UnitsNet.QuantityType.Pressure.ToString(), UnitsNet.Units.PressureUnit.Megapascal.ToString(), UnitsNet.Units.PressureUnit.Psi.ToString()));
+        return Math.Round(UnitsNet.UnitConverter.ConvertByName(value, UnitsNet.QuantityType.Pressure.ToString(), UnitsNet.Units.PressureUnit.Megapascal.ToString(), UnitsNet.Units.PressureUnit.PoundForcePerSquareInch.ToString()));
 }
 private void ComputeBPProperties(DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorForce anchorForce) {
     anchorForce.Temporary.MemberStrength = ConvertStrengthToAppropriateUnits(anchorForce.B_Strength);

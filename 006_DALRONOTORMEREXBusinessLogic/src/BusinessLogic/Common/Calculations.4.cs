@@ -6,6 +6,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using static System.Math;
+using Log = DALRONO.TORMEREX.Logging.Log;
 using LocalizedTexts = DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common

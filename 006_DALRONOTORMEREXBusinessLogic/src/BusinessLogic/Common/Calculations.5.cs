@@ -1,34 +1,14 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.Calculations;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.Database;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CPE;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Interfaces;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Serialization;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Serialization.CBP;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Serialization.CBP.Database;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Serialization.CPE;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Serialization.CPE.Database;
-using DALRONO.TORMEREX.BusinessLogic.Utilities;
-using DALRONO.TORMEREX.DataAccess.Entities.CBP;
-using DALRONO.TORMEREX.DataAccess.Entities.CPE;
 using DALRONO.TORMEREX.DataAccess.Helper;
-using DALRONO.TORMEREX.DataAccess.Helper.SerializableModels;
-using DALRONO.TORMEREX.DataAccess.IEntityServices;
-using DALRONO.TORMEREX.DataAccess.Repositories;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Constants;
-using DALRONO.TORMEREX.Shared.EnumConversions;
+using static DALRONO.TORMEREX.Shared.Constants;
 using MoreLinq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnitsNet;
 using UnitsNet.Units;
-using ComboBoxDataType = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.ComboBoxDataType;
-using DropdownList = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.DropdownList;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CPE.Database;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CPE.Calculations;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 {
@@ -588,7 +568,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             #region Design Preset 5  7  8
 
-            if (anchorForce.SelectedDesignPreset == DesignPresets.Concrete || anchorForce.SelectedDesignPreset == DesignPresets.PrecastConcrete || anchorForce.SelectedDesignPreset == DesignPresets.LightweightConcrete)
+            if (anchorForce.SelectedDesignPreset == DesignPresets.RectangularSlab || anchorForce.SelectedDesignPreset == DesignPresets.TopOfDeckMember || anchorForce.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 if (anchorForce.Demand_Steel_N > 0)
                 {
@@ -762,7 +742,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             #region Design Preset 6
 
-            else if (anchorForce.SelectedDesignPreset == DesignPresets.Masonry)
+            else if (anchorForce.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 if (anchorForce.Demand_Steel_N > 0)
                 {
@@ -834,7 +814,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             // The centroid of the loaded anchors along the requested axis. V2X weighs positive Vy
             // by PointX, and V2Y weighs positive Vx by PointY.
-            if (xy == Points.X && vn == ShearTension.N)
+            if (xy == Points.PointX && vn == ShearTension.Tension)
             {
                 for (int i = 0; i < anchorForce.AnchorLocations.Count; i++)
                 {
@@ -848,7 +828,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 }
 
             }
-            else if (xy == Points.Y && vn == ShearTension.N)
+            else if (xy == Points.PointY && vn == ShearTension.Tension)
             {
                 for (int i = 0; i < anchorForce.AnchorLocations.Count; i++)
                 {
@@ -861,7 +841,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
                 }
             }
-            else if (xy == Points.X && vn == ShearTension.V2X)
+            else if (xy == Points.PointX && vn == ShearTension.Vx)
             {
                 for (int i = 0; i < anchorForce.AnchorLocations.Count; i++)
                 {
@@ -880,7 +860,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
 
             }
-            else if (xy == Points.Y && vn == ShearTension.V2Y)
+            else if (xy == Points.PointY && vn == ShearTension.Vy)
             {
                 for (int i = 0; i < anchorForce.AnchorLocations.Count; i++)
                 {

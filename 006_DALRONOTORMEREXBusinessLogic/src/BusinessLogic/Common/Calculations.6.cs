@@ -4,31 +4,21 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
     using System.Collections.Generic;
     using System.Linq;
 
-    using ArrangementAlgorithm;
     using BusinessObjects;
+    using global::BusinessObjects.Messages.ErrorMessage;
     using BusinessObjects.CBP;
-    using BusinessObjects.Common;
-    using Caching.Approvals;
     using DataAccess;
-    using DataAccess.Datasets;
-    using DataAccess.Helper.LocalizedTexts;
-    using DataAccess.Providers.ContractDrawingBuilder;
-    using DataAccess.Providers.DesignEvaluations;
-    using Devdept.Geometry.Extrusions;
-    using Enums;
-    using ErrorMessage;
+    using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
-    using Globalization;
 
-    using Helpers;
     using Logging;
+    using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
     using MoreLinq;
     using Shared;
 
     using UnitsNet;
     using UnitsNet.Units;
 
-    using DesignEvaluationType = BusinessObjects.DesignEvaluationType;
 
     /// <summary>
     /// To expose methods to calculate CBP Calcs, Summary and Detail designs
@@ -575,7 +565,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // Vcbg = (Avc/Avco)·ψec·ψed·ψc·ψh·Vb. It is infinite or NaN if Caone_Max_Prime is
                 // 0.
                 Vcbg[i] = ((Avc_V[i] / Avco[i]) * PSI_EC_V[i] * PSI_ED_V[i] * PSI_C_V[i] * PSI_H_V[i] * Vb[i]);
-                var category = this.GetAnchorCategory(anchorForce);
+                var category = GetAnchorCategory(anchorForce);
                 Phi = this.Calc_PHI_General(category, "V", anchorForce);
 
                 PHI_Vcbg[i] = Phi * Vcbg[i];

@@ -1,8 +1,5 @@
 using MoreLinq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Helpers;
-using DALRONO.TORMEREX.DataAccess.Interfaces;
-using DALRONO.TORMEREX.DataAccess.Models;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using System;

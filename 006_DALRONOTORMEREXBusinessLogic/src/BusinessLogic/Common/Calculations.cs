@@ -27,7 +27,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 anchorForce = CalculateSpacingsAndEdges(anchorForce);
                 // This snapshot is taken before the main calculation. The reversal pass gets both
                 // the snapshot, with the tau values copied over, and the full result.
-                BusinessObjects.CBP.AnchorForce basic_result = Shared.ObjectCopier.Clone<BusinessObjects.CBP.AnchorForce>(anchorForce);
+                BusinessObjects.CBP.AnchorForce basic_result = ObjectCopier.Clone<BusinessObjects.CBP.AnchorForce>(anchorForce);
 
                 //Pre-Checks  
                 if (Globals.Default.CurrentDesignMethodValue != 3 && Globals.Default.CurrentDesignMethodValue != 38)
@@ -118,7 +118,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // Camin is the smallest edge distance. Min throws if EdgeSpacings is empty, so at
             // least one edge entry is assumed.
             anchorForce.Camin = anchorForce.EdgeSpacings.Min(T => T.Spacing);
-            if (anchorForce.SelectedDesignPreset == DesignPresets.ACI_318_14_D3)
+            if (anchorForce.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 if (anchorForce.SelectedLocation.Value == 4 || anchorForce.SelectedLocation.Value == 6)
                 {

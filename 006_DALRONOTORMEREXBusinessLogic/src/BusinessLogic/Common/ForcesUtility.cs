@@ -13,7 +13,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         /// rotated clockwise. Results are rounded to 12 decimals to remove floating-point noise
         /// such as 1e-17.
         /// </summary>
-        public static List<PointXY> RotateCoordinates(List<PointXY> CoordinatesOld, double ThetaI)
+        public static List<PointXY> RotateCoordinates(this List<PointXY> CoordinatesOld, double ThetaI)
         {
             var CoordinatesRotation = new List<PointXY>();
             foreach (PointXY point in CoordinatesOld)
@@ -31,7 +31,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return CoordinatesRotation;
         }
 
-        public static List<PointXY> TranslateCoordinates(List<PointXY> CoordinatesOld, PointXY Translation)
+        public static List<PointXY> TranslateCoordinates(this List<PointXY> CoordinatesOld, PointXY Translation)
         {
             //No translation is being applied
             if (Translation.X == 0 && Translation.Y == 0)
@@ -76,7 +76,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
          *
          */
 
-        public static PointXY ComputeCentroid(List<PointXY> Coordinates)
+        public static PointXY ComputeCentroid(this List<PointXY> Coordinates)
         {
             // Every point carries equal weight, so this is the plain average of the coordinates.
             // An empty list divides by zero and gives NaN.
@@ -95,7 +95,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return centroid;
         }
 
-        public static PointXY ComputeInertias(List<PointXY> Coordinates, PointXY Centroid)
+        public static PointXY ComputeInertias(this List<PointXY> Coordinates, PointXY Centroid)
         {
             var InertiaX = 0.0; var InertiaY = 0.0;
             foreach (PointXY point in Coordinates)
@@ -148,7 +148,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return Results;
         }
 
-        public static double ComputeMomentOfInertia(List<PointXY> Coordinates_R)
+        public static double ComputeMomentOfInertia(this List<PointXY> Coordinates_R)
         {
             var InertiaXY = 0.0;
 
@@ -290,7 +290,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return 0;
         }
 
-        public static Dictionary<string, PointXY> ComputeLimits(List<PointXY> Coordinates, bool ZeroLimit = false)
+        public static Dictionary<string, PointXY> ComputeLimits(this List<PointXY> Coordinates, bool ZeroLimit = false)
         {
             double maxX; double maxY; double minX; double minY;
             // With ZeroLimit the bounds always include the origin. Without it an empty list
@@ -327,7 +327,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         /// This reuses the point rotation, so the moment components are rotated and rounded the
         /// same way as coordinates.
         /// </summary>
-        public static PointXY RotateMoments(double MomentX, double MomentY, double Theta)
+        public static PointXY RotateMoments(this double MomentX, double MomentY, double Theta)
         {
             var Moments = new PointXY(MomentX, MomentY);
             var PointFM = new List<PointXY> { Moments };
@@ -338,7 +338,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         }
 
         // Steel Moments to Concrete Moments
-        public static PointXY TranslateMoments(PointXY Moments, double Tension, PointXY Centroid)
+        public static PointXY TranslateMoments(this PointXY Moments, double Tension, PointXY Centroid)
         {
             // Example: tension 10 with centroid (2, 3) adds 30 to MomentX and subtracts 20 from
             // MomentY.

@@ -1,7 +1,8 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using BusinessObjects.Messages.ErrorMessage;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -106,7 +107,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
 
                 // Only the single-anchor and two-anchor presets are told when validation finishes,
                 // and the design is taken from Globals.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SingleAnchorPreset || Globals.Default.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     Messenger.Default.Send((AnchorForce)Globals.Default.AnchorForceObj, "ValidationForUiComplete");
                 }
@@ -147,12 +148,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                     strMessage.ErrorMessages = null;
                 }
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SingleAnchorPreset || Globals.Default.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     Messenger.Default.Send((AnchorForce)Globals.Default.AnchorForceObj, "ValidationForUiComplete");
                 }
                 // The base material evaluator listens for its own message token.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMaterialEvaluator)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     Messenger.Default.Send((AnchorForce)Globals.Default.AnchorForceObj, "BME_ValidationForUiComplete");
                 }
@@ -233,7 +234,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 // Edge distance and spacing must each be at least four times the anchor diameter.
                 // Example: a 0.5 diameter needs 2.0. The edge check is skipped for the anchor
                 // evaluator preset.
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset &&
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember &&
                     anchorForce.Camin < (4 * anchorForce.A_Diameter))
                 {
                     if (Globals.Default.ErrorList3D != null && !Globals.Default.ErrorList3D.Contains("Result-NA-EdgeDistance"))
@@ -254,8 +255,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     anchorForce.CanContinueCalculations = false;
 
                 if (anchorForce.AnchorLocations.Count == 1 &&
-                    anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset &&
-                    anchorForce.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator)
+                    anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember &&
+                    anchorForce.SelectedDesignPreset != DesignPresets.BaseMounted)
                 {
                     // With a single anchor, shear in one direction is allowed only when the anchor
                     // sits at the profile eccentricity on the other axis.
@@ -303,7 +304,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 }
                 // A single anchor cannot take torsion Muz outside the evaluator presets.
                 // Calculation stops with no message.
-                if (anchorForce.AnchorLocations.Count == 1 && anchorForce.Muz != 0 && anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator)
+                if (anchorForce.AnchorLocations.Count == 1 && anchorForce.Muz != 0 && anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.SelectedDesignPreset != DesignPresets.BaseMounted)
                     anchorForce.CanContinueCalculations = false;
 
                 // The embedment range applies to adhesive anchors (group 2) and to the listed
@@ -318,7 +319,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 }
 
                 //Boundry Checks
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.BasePlatePoints != null && anchorForce.BasePlatePoints.Count > 0 && anchorForce.SelectedPlateShape != null && anchorForce.SelectedPlateShape.Value != 1)
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.BasePlatePoints != null && anchorForce.BasePlatePoints.Count > 0 && anchorForce.SelectedPlateShape != null && anchorForce.SelectedPlateShape.Value != 1)
                 {
                     bool pointXInLine = true;
                     bool pointYInLine = true;
@@ -371,7 +372,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                     // In the base material evaluator an anchor outside the plate is not reported,
                     // although the edge-distance step below still depends on it.
-                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator &&
+                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted &&
                      !boundryErrorExists)
                     {
                         anchorForce.CanContinueCalculations = false;
@@ -411,9 +412,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (anchorForce.SelectedDesignPreset == DesignPresets.SingleAnchorPreset ||
-                    anchorForce.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset ||
-                    anchorForce.SelectedDesignPreset == DesignPresets.BaseMaterialEvaluator)
+                if (anchorForce.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                    anchorForce.SelectedDesignPreset == DesignPresets.TopOfDeckMember ||
+                    anchorForce.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     // For method 3 only group 2 anchors of the listed families are accepted, and
                     // then only when SelectedState is not 1.
@@ -595,7 +596,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     anchorForce.CanContinueCalculations = false;
                     anchorForce.Errors.Add(string.Format(LocalizedText.ConcreteCompressiveStrengthErrorMessage, Constants.GetMaterialStrength()));
                 }
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.SelectedAnchor.AnchorGroupId == 1)
                 {
                     // Group 1 anchors may be up to half an inch (as converted by ConvertInchToMM)
                     // closer to the edge than A_Cmin_Disp.
@@ -606,7 +607,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.SelectedAnchor.AnchorGroupId == 2)
                 {
                     if (anchorForce.Camin < (anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.EdgeMinReduced))
                     {
@@ -615,7 +616,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.SelectedAnchor.AnchorGroupId == 3)
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.SelectedAnchor.AnchorGroupId == 3)
                 {
                     if (anchorForce.SelectedAnchor.AnchorTypeID == 8 || anchorForce.SelectedAnchor.AnchorTypeID == 12)
                     {
@@ -652,8 +653,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     anchorForce.CanContinueCalculations = false;
 
                 if (anchorForce.AnchorLocations != null && anchorForce.AnchorLocations.Count == 1 &&
-                    anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset &&
-                    anchorForce.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator)
+                    anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember &&
+                    anchorForce.SelectedDesignPreset != DesignPresets.BaseMounted)
                 {
                     if (Math.Round(anchorForce.AnchorLocations[0].PointX, 0) != anchorForce.Prof_e_X && anchorForce.Nuy != 0)
                     {
@@ -701,7 +702,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 }
 
                 if (anchorForce.AnchorLocations != null && anchorForce.AnchorLocations.Count == 1 && anchorForce.Muz != 0 &&
-                    anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator)
+                    anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.SelectedDesignPreset != DesignPresets.BaseMounted)
                     anchorForce.CanContinueCalculations = false;
 
                 if (anchorForce.SelectedAnchor.AnchorGroupId == 2 || anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
@@ -714,7 +715,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 }
 
                 //Boundry Checks
-                if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.BasePlatePoints != null && anchorForce.BasePlatePoints.Count > 0 && anchorForce.SelectedPlateShape != null && anchorForce.SelectedPlateShape.Value != 1)
+                if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.BasePlatePoints != null && anchorForce.BasePlatePoints.Count > 0 && anchorForce.SelectedPlateShape != null && anchorForce.SelectedPlateShape.Value != 1)
                 {
                     bool pointXInLine = true;
                     bool pointYInLine = true;
@@ -762,7 +763,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                             }
                         }
                     }
-                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMaterialEvaluator && !boundryErrorExists)
+                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted && !boundryErrorExists)
                     {
                         anchorForce.CanContinueCalculations = false;
                         anchorForce.Errors.Add(LocalizedText.AnchorOnBasePlateErrorMessage);
@@ -799,8 +800,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (anchorForce.SelectedDesignPreset == DesignPresets.SingleAnchorPreset ||
-                    anchorForce.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset)
+                if (anchorForce.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                    anchorForce.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     // Short-term loading cannot be combined with a sustained tension share. The
                     // message shows the share as a percentage, so 0.4 becomes 40.
@@ -812,9 +813,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (anchorForce.SelectedDesignPreset == DesignPresets.SingleAnchorPreset ||
-                    anchorForce.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset ||
-                    anchorForce.SelectedDesignPreset == DesignPresets.BaseMaterialEvaluator)
+                if (anchorForce.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                    anchorForce.SelectedDesignPreset == DesignPresets.TopOfDeckMember ||
+                    anchorForce.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     if (anchorForce.SelectedMethod.Value == 3)
                     {
@@ -887,7 +888,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     }
                 }
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMaterialEvaluator)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     Messenger.Default.Send(anchorForce, "BME_ValidationForUiComplete");
                 }
@@ -1000,7 +1001,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     anchorForce.Errors.Add(string.Format(LocalizedText.SpacingAndEdgeErrorMessageSmin1, anchorForce.Samin + " " + LocalizedText.ShortInchMeasurement, anchorForce.A_Smin_Active + " " + LocalizedText.ShortInchMeasurement));
                     anchorForce.DesignInvalid = true;
                 }
-                else if (anchorForce.SelectedDesignPreset != DesignPresets.AnchorEvaluatorPreset && anchorForce.Camin < anchorForce.A_Cmin_Active)
+                else if (anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember && anchorForce.Camin < anchorForce.A_Cmin_Active)
                 {
                     if (Globals.Default.ErrorList3D != null && !Globals.Default.ErrorList3D.Contains("Minimum-Edge-Distance"))
                     {
@@ -1022,8 +1023,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 // fixed 20.68 instead of the anchor's test strength.
                 if (Globals.Default.CurrentDesignUnit == UnitMeasures.Imperial)
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.AnchorEvaluatorPreset ||
-                        Globals.Default.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember ||
+                        Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         testStrength = 20.68;//fc= 3,000 psi
                     }
@@ -1078,12 +1079,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
 
                 // Each preset has its own message token, so only the screen for the active preset
                 // reacts.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SingleAnchorPreset ||
-                Globals.Default.SelectedDesignPreset == DesignPresets.TwoAnchorsPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     Messenger.Default.Send(anchorForce, "ValidationForUiComplete");
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMaterialEvaluator)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     Messenger.Default.Send(anchorForce, "BME_ValidationForUiComplete");
                 }

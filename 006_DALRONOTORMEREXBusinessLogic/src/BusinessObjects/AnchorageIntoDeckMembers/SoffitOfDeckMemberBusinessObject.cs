@@ -1,8 +1,8 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.Models.Base;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Validation;
+using InsertSize = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.Shared;
 using System;
@@ -1555,10 +1555,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
 					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
 				{
-					if (CalculationResult.L_State.Value == (int)LoadState.Cracked ||
-						CalculationResult.L_State.Value == (int)LoadState.CrackedAndSeismic ||
-						CalculationResult.L_State.Value == (int)LoadState.Uncracked ||
-						CalculationResult.L_State.Value == (int)LoadState.UncrackedAndSeismic)
+					if (CalculationResult.L_State.Value == (int)LoadStates.Cracked ||
+						CalculationResult.L_State.Value == (int)LoadStates.CrackedAndSeismic ||
+						CalculationResult.L_State.Value == (int)LoadStates.Uncracked ||
+						CalculationResult.L_State.Value == (int)LoadStates.UncrackedAndSeismic)
 					{
 						if (CalculationResult.L_SeismicV.Name != "None")
 						{
@@ -1569,10 +1569,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 				}
 				else
 				{
-					if (CalculationResult.L_State.Value == (int)LoadState.Cracked ||
-						CalculationResult.L_State.Value == (int)LoadState.CrackedAndSeismic ||
-						CalculationResult.L_State.Value == (int)LoadState.Uncracked ||
-						CalculationResult.L_State.Value == (int)LoadState.UncrackedAndSeismic)
+					if (CalculationResult.L_State.Value == (int)LoadStates.Cracked ||
+						CalculationResult.L_State.Value == (int)LoadStates.CrackedAndSeismic ||
+						CalculationResult.L_State.Value == (int)LoadStates.Uncracked ||
+						CalculationResult.L_State.Value == (int)LoadStates.UncrackedAndSeismic)
 					{
 						if (CalculationResult.L_SeismicV.Name != "None")
 						{

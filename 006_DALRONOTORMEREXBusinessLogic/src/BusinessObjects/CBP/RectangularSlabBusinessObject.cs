@@ -2,6 +2,7 @@ using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
+using InsertSize = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP.LoadWizard;
 using System;
 using System.Collections.Generic;
@@ -1361,7 +1362,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
                 {
                     DesignPresets selectedDesignPresets = Globals.Default.SelectedDesignPreset;
 
-                    if (selectedDesignPresets == DesignPresets.RectangularSlab || selectedDesignPresets == DesignPresets.CBPRectangularSlab)
+                    if (selectedDesignPresets == DesignPresets.RectangularSlab || selectedDesignPresets == DesignPresets.TopOfDeckMember)
                     {
                         return BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes;
                     }

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -7,16 +8,14 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 using devDept.Geometry;
-using BusinessObjects.Masters;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using BusinessObjects.Messages.ErrorMessage;
  using BusinessObjects.BusinessObjects;
-using BusinessObjects.Masters.ANCHOR_LOCATION;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember
 {
@@ -234,7 +233,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             // carry over.
             anchorForce.Errors = new List<string>();
             anchorForce.ErrorMessage = new ErrorMessages();
-            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.Error;
+            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.SODM;
 
             #region Inputs
 
@@ -362,7 +361,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             anchorForce.A_GROUPING = (anchorForce.AnchorLocations.Count > 1) ? true : false;
             anchorForce.SelectedHoleCondition = Instance._soffitOfDeckMemberBusinessObject.SelectedHoleCondition;
             anchorForce.SelectedInsertMaterialType = Instance._soffitOfDeckMemberBusinessObject.SelectedInsertMaterialType;
-            anchorForce.SelectedDesignPreset = DesignPresets.NA;
+            anchorForce.SelectedDesignPreset = DesignPresets.SoffitOfDeckMember;
             anchorForce.SelectedBaseMaterialFormType = Instance._soffitOfDeckMemberBusinessObject.SelectedBaseMaterialFormType;
             anchorForce.SelectedLocation = Instance._soffitOfDeckMemberBusinessObject.SelectedLocation;
             anchorForce.CurrentDesignUnit = Globals.Default.CurrentDesignUnit;
@@ -703,7 +702,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             AnchorForce anchorForce = new AnchorForce();
             anchorForce.Errors = new List<string>();
             anchorForce.ErrorMessage = new ErrorMessages();
-            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.Error;
+            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.SODM;
             //--------For Fixing Hole Location in Base Materials
             var matchingHoleLocation = nearestMinHmins.Where(t =>
                                     t.HoleLocationID == Instance._soffitOfDeckMemberBusinessObject.SelectedLocation.Value).ToList();
@@ -749,7 +748,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             AnchorForce anchorForce = new AnchorForce();
             anchorForce.Errors = new List<string>();
             anchorForce.ErrorMessage = new ErrorMessages();
-            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.Error;
+            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.SODM;
             //--------For Fixing Hole Location in Base Materials
             var matchingHoleLocation = nearestMinHmins.Where(t =>
                                     t.HoleLocationID == Instance._soffitOfDeckMemberBusinessObject.SelectedLocation.Value).ToList();

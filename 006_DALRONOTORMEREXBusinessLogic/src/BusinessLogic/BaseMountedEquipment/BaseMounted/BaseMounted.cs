@@ -125,7 +125,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
         {
             anchorForce.Temporary = new Temporary();
             anchorForce.Errors = new List<string>();
-            anchorForce.ErrorMessage = new ErrorMessages() { ErrorMessageType = ErrorMessageType.CalculationError };
+            anchorForce.ErrorMessage = new ErrorMessages() { ErrorMessageType = ErrorMessageType.BaseMounted };
             // Set variable values
             // Base Axial Force
             anchorForce.Nuz = Instance._baseMountedBusinessObject.ForceZAxis;
@@ -910,7 +910,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                 });
                 await Task.WhenAll(seismicTask, windTask);
                 //Find which is greatest
-                return MoreEnumerable.MaxBy(resultantForces, x => x.DCR_Interaction);
+                return MoreEnumerable.MaxBy(resultantForces, x => x.DCR_Interaction).First();
             }
             catch (Exception e)
             {

@@ -7,21 +7,22 @@ using System.Runtime.InteropServices;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
-using DALRONO.TORMEREX.BusinessLogic.Constants;
-using DALRONO.TORMEREX.Shared.Constants;
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
+using static DALRONO.TORMEREX.Shared.Constants;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
-using DALRONO.TORMEREX.Shared.Enums;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP.LoadWizard;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.DataAccess;
 using MoreLinq;
+using Utility = DALRONO.TORMEREX.DataAccess.Helper.Utility;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
 {
@@ -223,7 +224,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
             anchorForce.Errors = new List<string>();
 
             anchorForce.ErrorMessage = new ErrorMessages();
-            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.RectSlabCalculation;
+            anchorForce.ErrorMessage.ErrorMessageType = ErrorMessageType.RectangularSlabCalculations;
 
             anchorForce.Nuz = Instance._rectangularSlabBusinessObject.ForceZAxis;
             anchorForce.Nux = Instance._rectangularSlabBusinessObject.ForceXAxis;
@@ -831,10 +832,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
 
 
             //FINAL STEP:  LOAD COMBINATION FACTORS
-            if ((anchorForce.L_State.Value == (int)LoadState.SeismicFullExtendShortTerm ||
-                anchorForce.L_State.Value == (int)LoadState.SeismicFullExtendLongTerm ||
-                anchorForce.L_State.Value == (int)LoadState.SeismicFactoredExtendShortTerm ||
-                anchorForce.L_State.Value == (int)LoadState.SeismicFactoredExtendLongTerm
+            if ((anchorForce.L_State.Value == (int)LoadStates.SeismicFullExtendShortTerm ||
+                anchorForce.L_State.Value == (int)LoadStates.SeismicFullExtendLongTerm ||
+                anchorForce.L_State.Value == (int)LoadStates.SeismicFactoredExtendShortTerm ||
+                anchorForce.L_State.Value == (int)LoadStates.SeismicFactoredExtendLongTerm
                 )
                 && anchorForce.L_SeismicN.Value != (int)AnchorForceSeismicDc.B
                 && anchorForce.L_SeismicN.Value != (int)AnchorForceSeismicDc.E2
@@ -916,9 +917,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                     Instance._rectangularSlabBusinessObject.PlateAndAnchorData.Radius > 0 ||
                     Instance._rectangularSlabBusinessObject.SelectedPlateShape != null &&
                     Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value ==
-                    (int)PlateShape.Circular
+                    (int)PlateShapes.Circular
                     || Instance._rectangularSlabBusinessObject.SelectedPlateShape != null &&
-                    Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == (int)PlateShape.Custom &&
+                    Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == (int)PlateShapes.Custom &&
                     Instance._rectangularSlabBusinessObject.PlateAndAnchorData.Radius > 0)
                     basePlateCoordinates =
                         Instance.CalculationEngine.GenerateCirclePoints(
@@ -1000,12 +1001,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)ACIFamilyID.Threaded ||
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)ACIFamilyID.Deformed ||
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)ACIFamilyID.Undeformed
-                    || anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Adhesive
+                    || anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive
                     || (anchorForce.SelectedAnchorSize != null && anchorForce.SelectedAnchorSize.ConnectionStyleID ==
                         (int)AnchorConnectionStyle.Threads)
                     )
                 {
-                    if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Adhesive)
+                    if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                     {
                         if (anchorForce.SelectedInsertSize != null &&
                             anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors !=
@@ -1044,7 +1045,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                             : "";
                         diameterDisplay = anchorForce.SelectedInsertSize.DisplayNominalDiameter;
                     }
-                    else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Mechanical
+                    else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical
                              && anchorForce.SelectedAnchorSize != null &&
                              anchorForce.SelectedAnchorSize.ConnectionStyleID ==
                              (int)AnchorConnectionStyle.Threads
@@ -1059,7 +1060,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                             : "";
                         diameterDisplay = anchorForce.SelectedAnchorSize.AnchorDisplaySize;
                     }
-                    else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace
+                    else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace
                              && anchorForce.SelectedAnchorSize != null &&
                              anchorForce.SelectedAnchorSize.ConnectionStyleID ==
                              (int)AnchorConnectionStyle.Threads
@@ -1158,7 +1159,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
             anchorForce.DCR_Interaction = 0;
 
             // Check anchorGroupId to load data
-            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Mechanical)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 var anchorSizeAdditionalPropertiesForMechanicalAnchors =
                     LoadAdditionalPropertiesForMechanicalAnchorsOnACIMechanicalEmbedmentID(competitorId,
@@ -1207,7 +1208,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                 rectangularSlabBO.A_Smin =
                     anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.SminC;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Adhesive)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 var insertId = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors
                     .InsertId;
@@ -1268,7 +1269,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                 rectangularSlabBO.A_Smin =
                     anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.SpacingMin;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
             {
                 return competitorCalculationResult;
             }
@@ -1585,12 +1586,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
         /// </summary>
         private double Calc_Pullout_N_M(AnchorForce anchorForce)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Mechanical)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
-                if (anchorForce.L_State.Value == (int)LoadState.SeismicFullExtendShortTerm ||
-                    anchorForce.L_State.Value == (int)LoadState.SeismicFullExtendLongTerm ||
-                    anchorForce.L_State.Value == (int)LoadState.SeismicFactoredExtendShortTerm ||
-                    anchorForce.L_State.Value == (int)LoadState.SeismicFactoredExtendLongTerm)
+                if (anchorForce.L_State.Value == (int)LoadStates.SeismicFullExtendShortTerm ||
+                    anchorForce.L_State.Value == (int)LoadStates.SeismicFullExtendLongTerm ||
+                    anchorForce.L_State.Value == (int)LoadStates.SeismicFactoredExtendShortTerm ||
+                    anchorForce.L_State.Value == (int)LoadStates.SeismicFactoredExtendLongTerm)
                 {
                     return anchorForce.SelectedAnchorSize
                         .SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.NpEq;
@@ -1627,9 +1628,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
         /// </summary>
         private double Calc_PHI_N_Breakout(AnchorForce anchorForce)
         {
-            if (anchorForce.L_Combination.Value == (int)LoadCombination.Service ||
-                anchorForce.L_Combination.Value == (int)LoadCombination.Seismic ||
-                anchorForce.L_Combination.Value == (int)LoadCombination.Impact)
+            if (anchorForce.L_Combination.Value == (int)LoadCombinations.Service ||
+                anchorForce.L_Combination.Value == (int)LoadCombinations.Seismic ||
+                anchorForce.L_Combination.Value == (int)LoadCombinations.Impact)
             {
                 if (anchorForce.R_SpacingN.Value == (int)AnchorForceReliabilityToConditionalMin.S75p)
                 {
@@ -1656,7 +1657,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                     return 0.70;
                 }
             }
-            else if (anchorForce.L_Combination.Value == (int)LoadCombination.ServiceAndSeismic)
+            else if (anchorForce.L_Combination.Value == (int)LoadCombinations.ServiceAndSeismic)
             {
                 if (anchorForce.R_SpacingN.Value == (int)AnchorForceReliabilityToConditionalMin.S75p)
                 {
@@ -1694,9 +1695,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
         /// </summary>
         private double Calc_PHI_N_Steel(AnchorForce anchorForce)
         {
-            if ((anchorForce.L_Combination.Value == (int)LoadCombination.Service) ||
-                (anchorForce.L_Combination.Value == (int)LoadCombination.Impact) ||
-                (anchorForce.L_Combination.Value == (int)LoadCombination.Seismic))
+            if ((anchorForce.L_Combination.Value == (int)LoadCombinations.Service) ||
+                (anchorForce.L_Combination.Value == (int)LoadCombinations.Impact) ||
+                (anchorForce.L_Combination.Value == (int)LoadCombinations.Seismic))
             {
                 if (anchorForce.SelectedAnchor
                     .IsDuctile
@@ -1709,7 +1710,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                     return 0.65;
                 }
             }
-            else if (anchorForce.L_Combination.Value == (int)LoadCombination.ServiceAndSeismic)
+            else if (anchorForce.L_Combination.Value == (int)LoadCombinations.ServiceAndSeismic)
             {
                 if (anchorForce.SelectedAnchor
                     .IsDuctile)
@@ -1797,7 +1798,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
             anchorForce.DCR_Interaction = 0;
 
             // Check anchorGroupId to load data
-            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Mechanical)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 ObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors> anchorSizeAdditionalPropertiesForMechanicalAnchors =
                     LoadAdditionalPropertiesForMechanicalAnchorsOnACIMechanicalEmbedmentID(selectedAnchorId,
@@ -1836,7 +1837,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                 rectangularSlabBO.A_Smin =
                     anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.SminC;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.Adhesive)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 int insertId = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors
                     .InsertId;
@@ -1894,7 +1895,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                 rectangularSlabBO.A_Smin =
                     anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.SpacingMin;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
             {
                 return competitorCalculationResult;
             }

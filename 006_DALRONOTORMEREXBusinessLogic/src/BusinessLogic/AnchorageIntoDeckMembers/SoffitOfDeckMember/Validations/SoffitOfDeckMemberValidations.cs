@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using BusinessObjects.Messages.ErrorMessage;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 
@@ -49,7 +49,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
 
                 // Only this preset signals the UI, sending the current anchor force under the
                 // completion token.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Preset25TensionInDeck)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     Messenger.Default.Send<AnchorForce>((AnchorForce)(object)Globals.Default.AnchorForceObj, "SODM_ValidationForUiComplete");
                 }

@@ -1,14 +1,15 @@
 #region
 
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using BusinessObjects.Messages.ErrorMessage;
 using MoreLinq;
-using DALRONO.TORMEREX.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.BusinessObject;
 using Constants = DALRONO.TORMEREX.Shared.Constants;
 
 #endregion
@@ -226,7 +227,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                  // standoffCondition is non-empty and standoff is
                                                  // permitted.
                                                  if (RectangularSlab.Instance._rectangularSlabBusinessObject
-                                                         .SelectedAnchor.AnchorGroupId == (int)AnchorGroup.AdhesiveAnchor &&
+                                                         .SelectedAnchor.AnchorGroupId == (int)AnchorGroups.AdhesiveAnchors &&
                                                      RectangularSlab.Instance._rectangularSlabBusinessObject
                                                                 .SelectedInsertSize != null
                                                      && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors != null
@@ -271,7 +272,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                  // anchor-size extras can then override them, in that
                                                  // order.
                                                  if (RectangularSlab.Instance._rectangularSlabBusinessObject
-                                                         .SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlaceAnchors)
+                                                         .SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                                                  {
                                                      if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null)
                                                      {
@@ -369,8 +370,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                  // The clamping minimums apply only under these two
                                                  // presets. Under any other preset the standoff
                                                  // passes once it is within range.
-                                                 if (Globals.Default.SelectedDesignPreset == DesignPresets.TensionNoPrying ||
-                                                     Globals.Default.SelectedDesignPreset == DesignPresets.EpoxyAnchorRodSteelStrength)
+                                                 if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                                                     Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                                                  {
                                                      // SelectedStandoffType must be non-null here. A type
                                                      // value not listed below leaves ErrorMessages as the
