@@ -1,6 +1,6 @@
 using CustomControls;
 using DALRONO.TORMEREX.AutoUpdate;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;

@@ -902,7 +902,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                     }
                     else if (Globals.Default.ProfileInformation == null)
                     {
-                        var folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "TORMEREX", "RestCaller.xml");
+                        var folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "RestCaller.xml");
                         if (File.Exists(folderPath))
                         {
                             File.Delete(folderPath);
@@ -990,7 +990,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                 System.Threading.Thread.Sleep(3000);
                 try
                 {
-                    var folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "TORMEREX", "RestCaller.xml");
+                    var folderPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "RestCaller.xml");
                     if (File.Exists(folderPath))
                     {
                         File.Delete(folderPath);

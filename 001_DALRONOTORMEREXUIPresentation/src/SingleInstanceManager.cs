@@ -3,6 +3,7 @@ using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
+using SerializeObjectToXML = DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.UIPresentation.UserControls;
 using System;
 using System.Windows;
@@ -38,7 +39,7 @@ namespace DALRONO.TORMEREX.UIPresentation
         {
             try
             {
-                Log.WriteLog("Application has launched", LogType.Trace);
+                Logging.Log.WriteLog("Application has launched", LogType.Trace);
                 // Tooltips stay open for 10 seconds on every UIElement; OverrideMetadata may only
                 // be called once per type.
                 System.Windows.Controls.ToolTipService.ShowDurationProperty.OverrideMetadata(typeof(UIElement), new FrameworkPropertyMetadata(10000));
@@ -62,7 +63,7 @@ namespace DALRONO.TORMEREX.UIPresentation
             }
             catch (Exception ex)
             {
-                Log.WriteLog("Application Crashed.", LogType.Error, ex);
+                Logging.Log.WriteLog("Application Crashed.", LogType.Error, ex);
                 try
                 {
                     // A failure while saving during a crash is swallowed so the crash report can
@@ -127,7 +128,7 @@ namespace DALRONO.TORMEREX.UIPresentation
             }
             catch (Exception ex)
             {
-                Log.WriteLog("Error occurred during ShowCrashReportInfo", LogType.Error, ex);
+                Logging.Log.WriteLog("Error occurred during ShowCrashReportInfo", LogType.Error, ex);
             }
         }
     }

@@ -23,21 +23,21 @@ namespace DALRONO.TORMEREX.UIPresentation.Converters
 
             switch (type)
             {
-                case (ProgressBarParameters.Steel):
+                case (ProgressBarParameters.TensionUtilizationBar):
                     var roundSteel = Math.Round(2 * (val / 100), 2);
 
                     if (val > 100)
                         brush = (Brush)bc.ConvertFrom("#000000");
 
                     break;
-                case (ProgressBarParameters.Shear):
+                case (ProgressBarParameters.ShearUtilizationBar):
                     var roundShear = Math.Round(2 * (val / 100), 2);
 
                     if (val > 100)
                         brush = (Brush)bc.ConvertFrom("#000000");
 
                     break;
-                case (ProgressBarParameters.Concrete):
+                case (ProgressBarParameters.InteractionUtilizationBar):
                     var roundConcrete = Math.Round(2 * (val / 100), 2);
 
                     if (val > 100)

@@ -1,7 +1,7 @@
 using CustomControls;
 using DevExpress.Xpf.Docking;
 using devDept.Eyeshot.Entities;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using System;
@@ -12,7 +12,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Line = System.Windows.Shapes.Line;
-using DevExpress.Xpf.DemoBase.Helpers;
 using DevExpress.Xpf.DocumentViewer;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls

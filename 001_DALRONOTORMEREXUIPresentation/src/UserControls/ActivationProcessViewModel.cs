@@ -1,4 +1,5 @@
 using System;
+using CustomControls;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -18,7 +19,7 @@ using DALRONO.TORMEREX.UIPresentation.UserControls.TORMEREXUserDetails.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.EULAScreen.View;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using Newtonsoft.Json;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using RestSharp;
 

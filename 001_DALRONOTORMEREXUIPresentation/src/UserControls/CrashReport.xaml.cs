@@ -1,5 +1,5 @@
 using System.Windows.Controls;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using System.Windows;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls

@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using CustomControls;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Shared;
@@ -255,7 +255,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         {
             try
             {
-                string reportDirectory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Tools", "PDA", "CrashReports");
+                string reportDirectory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "CrashReports");
                 string fileName = "";
 
                 if (!System.IO.Directory.Exists(reportDirectory))

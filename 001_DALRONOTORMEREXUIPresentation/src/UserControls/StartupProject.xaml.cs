@@ -21,9 +21,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
     using DALRONO.TORMEREX.Logging;
     using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations;
     using DALRONO.TORMEREX.UIPresentation.Utility;
+    using static DALRONO.TORMEREX.UIPresentation.Utility.RecentFileList;
     using CustomControls;
     using Shared.Utility;
-    using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+    using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
     #endregion
 
     public class StartupProjectViewModel : INotifyPropertyChanged, INotifyDataErrorInfo
@@ -915,7 +916,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         // is moved up the list.
                         StartUpProjectMessage message = _repositoryViewModel.FileOpen(fileContent.FilePath, null);
                         fileContent.Presets = message.SelectedDesignPreset;
-                        _recentFileList.InsertFile(fileContent);                        
+                        RecentFileList.InsertFile(fileContent);                        
                         Messenger.Default.Send<StartUpProjectMessage>(message); 
                         Messenger.Default.Send<TORMEREXMenuBarFilePath>(new TORMEREXMenuBarFilePath { FilePath = fileContent.FilePath});
                     }
@@ -1063,5 +1064,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         }
 
         #endregion INotifyPropertyChanged Members
+    }
+
+    /// <summary>
+    /// Start screen: a new design from method, unit, type and preset, or a recent project.
+    /// </summary>
+    public partial class StartupProject : System.Windows.Controls.UserControl
+    {
+        public StartupProject()
+        {
+            InitializeComponent();
+        }
     }
 }

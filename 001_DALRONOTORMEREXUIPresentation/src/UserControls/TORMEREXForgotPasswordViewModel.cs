@@ -1,5 +1,5 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Services.Request;
@@ -9,6 +9,7 @@ using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Messages;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System;
+using CustomControls;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

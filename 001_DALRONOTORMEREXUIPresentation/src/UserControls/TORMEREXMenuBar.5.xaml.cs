@@ -37,7 +37,7 @@ using DevExpress.Xpf.DocumentViewer;
 
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
 using VerticalAlignment = System.Windows.VerticalAlignment;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using RestSharp;
 using System.Net;
 
@@ -655,9 +655,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             bool successResponse = false;
             UpdateUserVersionRequestModel requestModel = new UpdateUserVersionRequestModel();
             // The profile is read from RestCaller.xml under LocalApplicationData\Northwind
-            // Fastening\PDA. The email stored there is used rather than the one in the global
+            // Fasteners\PDA. The email stored there is used rather than the one in the global
             // profile.
-            string path = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fastening"), "PDA"), "RestCaller.xml");
+            string path = Path.Combine(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners"), "PDA"), "RestCaller.xml");
             ApplicationProfile restCaller = r.DecryptProfile<ApplicationProfile>(path);
             IRestResponse entryResponse = Request.GetUserVersion(restCaller.PrimaryEmail);
 

@@ -8,7 +8,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Services.Request;
@@ -80,9 +80,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 ProcessingVisibility = System.Windows.Visibility.Collapsed;
 
                 SerializeObjectToXML.Repository rep = new SerializeObjectToXML.Repository();
-                // The profile lives at LocalApplicationData\Northwind Tooling\PDA\RestCaller.xml.
+                // The profile lives at LocalApplicationData\Northwind Fasteners\PDA\RestCaller.xml.
                 // DoDeleteProfile rebuilds the same path, so the two must be changed together.
-                string FilePath = System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Northwind Tooling"), "PDA");
+                string FilePath = System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners"), "PDA");
                 string userInfoFileName = System.IO.Path.Combine(FilePath, "RestCaller.xml");
                 // If the file is missing or cannot be decrypted, the exception goes to the catch
                 // below. The fields then keep whatever the constructor set.
@@ -592,7 +592,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             // successful delete.
                             if (response.Content != null && response.Content.Contains("SC5000"))
                             {
-                                string FilePath = System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Northwind Tooling"), "PDA");
+                                string FilePath = System.IO.Path.Combine(System.IO.Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners"), "PDA");
                                 string userInfoFileName = Path.Combine(FilePath, "RestCaller.xml");
 
                                 // The local profile is removed only after the server confirms the

@@ -36,6 +36,10 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             }
         }
 
+        public string ZalmeTo { get; set; } = "ZALMETO";
+
+        public bool IsPipeConnectionDoubler { get; set; }
+
         public string PowersDesignAssist
         {
             get

@@ -1,4 +1,5 @@
 using System;
+using CustomControls;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections;

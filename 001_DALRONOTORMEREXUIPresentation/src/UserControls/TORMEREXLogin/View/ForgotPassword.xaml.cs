@@ -11,15 +11,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.TORMEREXLogin.View
     public partial class ForgotPassword : UserControl
     {
         /// <summary>
-        /// The wizard starts on the e-mail step; the other two panels share the same grid cell and
-        /// stay hidden until shown.
+        /// The three steps share one grid cell; the view model shows one at a time, starting on the
+        /// e-mail step.
         /// </summary>
         public ForgotPassword()
         {
             InitializeComponent();
-            EmailPanel.Visibility = Visibility.Visible;
-            SecurityQuestionPanel.Visibility = Visibility.Hidden;
-            PasswordPanel.Visibility = Visibility.Hidden;
         }
         /// <summary>
         /// PasswordBoxEdit does not push edits to its binding source on its own, so each change is
