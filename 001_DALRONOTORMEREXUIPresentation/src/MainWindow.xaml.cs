@@ -282,7 +282,7 @@ namespace DALRONO.TORMEREX.UIPresentation
             {
                 //Load File
                 StartupProjectViewModel startupProject = new StartupProjectViewModel();
-                startupProject.BrowseProject(new RecentFileContent() { DesignType = "Project", FilePath = _startFileName, Presets = DesignPresets.PostInstalledRebar },
+                startupProject.BrowseProject(new RecentFileContent() { DesignType = "Project", FilePath = _startFileName, Presets = DesignPresets.StarterBars },
                     false);
             }
         }
@@ -418,7 +418,7 @@ namespace DALRONO.TORMEREX.UIPresentation
 
                         // For every PIR preset the same selected-anchor control type is created
                         // again inside the switch.
-                        if (designPreset == DesignPresets.PostInstalledRebar
+                        if (designPreset == DesignPresets.StarterBars
                           || designPreset == DesignPresets.LapSplice
                           || designPreset == DesignPresets.ShearDowels
                           || designPreset == DesignPresets.SpecialMomentFrame
@@ -431,7 +431,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                         switch (designPreset)
                         {
                             #region PIR
-                            case DesignPresets.PostInstalledRebar:
+                            case DesignPresets.StarterBars:
                             case DesignPresets.LapSplice:
                             case DesignPresets.ShearDowels:
                             case DesignPresets.SpecialMomentFrame:
@@ -466,8 +466,8 @@ namespace DALRONO.TORMEREX.UIPresentation
                             #endregion PIR
 
                             #region CBP
-                            case DesignPresets.CBPRectangularSlabLayout:
-                            case DesignPresets.FabricatedSlabsAndDecksCalculator:
+                            case DesignPresets.RectangularSlab:
+                            case DesignPresets.TopOfDeckMember:
 
                                 // The working slab object is restored from its stored copy before
                                 // the input panel and the calculation read it.
@@ -515,12 +515,12 @@ namespace DALRONO.TORMEREX.UIPresentation
                                 WarningErrorsGroup.Children.Add(_warningsandErrors);
                                 break;
 
-                            case DesignPresets.CBPSlabCalculator:
+                            case DesignPresets.SoffitOfDeckMember:
 
                                 ((ProjectInputInformation)_projectCondition).Globals_DesignPresetChanged(sender, eargs);
                                 AnchorTreeLayoutGroup.Visibility = Visibility.Visible;
                                 AnchorSelectionLayoutGroup.Orientation = Orientation.Horizontal;
-                                _anchorTree = new AnchorTree(DesignPresets.CBPSlabCalculator);
+                                _anchorTree = new AnchorTree(DesignPresets.SoffitOfDeckMember);
                                 AnchorTreeElement.Children.Clear();
                                 AnchorTreeElement.Children.Add(_anchorTree);
                                 PIRSelectedAnchorElement.Children.Clear();
@@ -544,11 +544,11 @@ namespace DALRONO.TORMEREX.UIPresentation
                             #endregion CBP
 
                             #region BME
-                            case DesignPresets.BaseMountedEquipment:
+                            case DesignPresets.BaseMounted:
                                 ((ProjectInputInformation)_projectCondition).Globals_DesignPresetChanged(sender, eargs);
                                 AnchorTreeLayoutGroup.Visibility = Visibility.Visible;
                                 AnchorSelectionLayoutGroup.Orientation = Orientation.Horizontal;
-                                _anchorTree = new AnchorTree(DesignPresets.BaseMountedEquipment);
+                                _anchorTree = new AnchorTree(DesignPresets.BaseMounted);
                                 AnchorTreeElement.Children.Clear();
                                 AnchorTreeElement.Children.Add(_anchorTree);
                                 PIRSelectedAnchorElement.Children.Clear();
@@ -695,7 +695,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                 {
                     //Load File
                     StartupProjectViewModel startupProject = new StartupProjectViewModel();
-                    startupProject.BrowseProject(new RecentFileContent() { DesignType = "Project", FilePath = _startFileName, Presets = DesignPresets.PostInstalledRebar },
+                    startupProject.BrowseProject(new RecentFileContent() { DesignType = "Project", FilePath = _startFileName, Presets = DesignPresets.StarterBars },
                         false);
                 }
             }
@@ -755,20 +755,20 @@ namespace DALRONO.TORMEREX.UIPresentation
                     {
                         isModified = SpecialStructuralWall.Instance.IsDirty();
                     }
-                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.PostInstalledRebar)
+                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.StarterBars)
                     {
                         isModified = StarterBar.Instance.IsDirty();
                     }
-                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabLayout ||
-                        Globals.Default.SelectedDesignPreset == DesignPresets.FabricatedSlabsAndDecksCalculator)
+                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                        Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         isModified = RectangularSlab.Instance.IsDirty();
                     }
-                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPSlabCalculator)
+                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                     {
                         isModified = SoffitOfDeckMember.Instance.IsDirty();
                     }
-                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                    else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         isModified = BaseMounted.Instance.IsDirty();
                     }

@@ -973,14 +973,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         }
         public void OnSwitchPanel(ActivationProcessMessage ObjMessage)
         {
-            if (ObjMessage.panelVisibility == VisibilePanel.LoginPanel)
+            if (ObjMessage.panelVisibility == VisibilePanel.UserLoginPanelVisibility)
             {
                 this.ActivateKeyPanelVisibility = System.Windows.Visibility.Collapsed;
                 this.UserRegistrationPanelVisibility = System.Windows.Visibility.Collapsed;
                 this.UserLoginPanelVisibility = System.Windows.Visibility.Visible;
                 this.ForgotPasswordPanelVisibility = System.Windows.Visibility.Collapsed;
 
-                if (ObjMessage.buttonVisibility == ButtonVisibility.LoginbtnCollapsed)
+                if (ObjMessage.buttonVisibility == ButtonVisibility.Collapsed)
                 {
                     this.BackVisibility = System.Windows.Visibility.Collapsed;
                 }
@@ -1180,7 +1180,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         {
             ProcessingVisibility = Visibility.Collapsed;
             var pdaUserDetailsViewModel = new TORMEREXUserDetailsViewModel();
-            ((TORMEREXUserDetails)((MainWindow)Application.Current.MainWindow)._topMenu.FindName("DetailsPopup")).DataContext = pdaUserDetailsViewModel;
+            ((TORMEREXUserDetails.View.TORMEREXUserDetails)((MainWindow)Application.Current.MainWindow)._topMenu.FindName("DetailsPopup")).DataContext = pdaUserDetailsViewModel;
         }
 
         #endregion
@@ -1653,7 +1653,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         {
             ProcessingVisibility = Visibility.Collapsed;
             var pdaUserDetailsViewModel = new TORMEREXUserDetailsViewModel();
-            ((TORMEREXUserDetails)((MainWindow)Application.Current.MainWindow)._topMenu.FindName("DetailsPopup")).DataContext = pdaUserDetailsViewModel;
+            ((TORMEREXUserDetails.View.TORMEREXUserDetails)((MainWindow)Application.Current.MainWindow)._topMenu.FindName("DetailsPopup")).DataContext = pdaUserDetailsViewModel;
         }
         #endregion
         #region cancel
@@ -1849,7 +1849,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 Window window = Application.Current.Windows.OfType<Window>().SingleOrDefault(x => x.IsActive);
                 string url = Utilities.GetApplicationFolder() + @"\Resources\Documents\LicenseE.pdf";
 
-                var eulaScreenWindow = new EULAScreen(true, url);
+                var eulaScreenWindow = new EULAScreen.View.EULAScreen(true, url);
 
                 IDialogManager _dialogManager = new DialogManager(window, eulaScreenWindow.Dispatcher);
                 dialog = _dialogManager.CreateCustomContentDialog(eulaScreenWindow, DialogMode.Cancel);

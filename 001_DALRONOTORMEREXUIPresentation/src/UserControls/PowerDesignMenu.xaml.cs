@@ -8,16 +8,12 @@ using System.Windows.Media.Media3D;
 using DevExpress.Xpf.Docking;
 using DALRONO.TORMEREX.UIPresentation;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.BusinessLogic.Helpers;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.Shared.Extensions;
 
 using devDept.Eyeshot;
-using devDept.Eyeshot.Control;
 using devDept.Geometry;
 using devDept.Graphics;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.Views;
 using DALRONO.TORMEREX.Services.Request;
 using System.Collections.ObjectModel;
 using DevExpress.Xpf.Bars;

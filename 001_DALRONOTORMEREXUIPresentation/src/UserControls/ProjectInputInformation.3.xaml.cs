@@ -7,15 +7,9 @@ using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR_LapSlice;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.Models.Reports.PIR.PIRModule.LapSplice;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.AnchorageIntoDeckMembers.SoffitOfDeckMember.Actions;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.AnchorageIntoDeckMembers.SoffitOfDeckMember.Geometric;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.CBP.Geometric.RectangularSlab;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.Menu;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.LapSplice;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.ShearDowels;
@@ -26,25 +20,10 @@ using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.LapSlice;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.ShearDowels;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.SpecialMomentFrame;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.SpecialStructuralWall;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR_ShearDowels;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR_SMF;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR_SSW;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR_StarterBars;
-using DevExpress.Data;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.NavBar;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.CBP.Actions.RectangularSlab;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.AnchorageIntoDeckMembers._3DVisualModel.SoffitOfDeckMember;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.AnchorageIntoDeckMembers.SoffitOfDeckMember.Installation;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.StarterBars;
-using DevExpress.Xpf.Docking.Base;
-using FESI;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.BaseMountedEquipment.Installation;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.BaseMountedEquipment.Geometric;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.BaseMountedEquipment.Loads;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.BaseMountedEquipment._3DVisualModel;
-using DALRONO.TORMEREX.BusinessObject._PIR.LoadConditions.LapSlice;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.LapSplice;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR;
@@ -60,7 +39,6 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.ViewModel;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.SoffitOfDeckMember;
-using DALRONO.TORMEREX.BusinessObject.AnchorageintoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.Installation.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.Installation.View;
@@ -367,8 +345,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     break;
 
                 // Both slab presets share one business object and one set of panels.
-                case DesignPresets.SlabOnGradeCoverPlate:
-                case DesignPresets.SlabOnGrade:
+                case DesignPresets.RectangularSlab:
+                case DesignPresets.TopOfDeckMember:
                     try
                     {
                         //1. installation condition for slab on grade
@@ -684,7 +662,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
 
 
-                case DesignPresets.SoffitOfConcreteDeck:
+                case DesignPresets.SoffitOfDeckMember:
                     try
                     {
                         //1. installation condition for soffit of concrete deck

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using DevExpress.Mvvm.Native;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
@@ -51,24 +50,14 @@ using DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.SpecialStr
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.StarterBars;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.Geometric;
 using DevExpress.Xpf.NavBar;
-using DevExpress.Xpf.Ribbon.ViewInfo;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
-using DALRONO.TORMEREX.UIPresentation.Views;
 using CustomControls;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_LapSplice;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_ShearDowels;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_SMF;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_SSW;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_StarterBars;
-using DALRONO.TORMEREX.UIPresentation.UserControls._3DModel.BaseMountedEquipment;
-using DALRONO.TORMEREX.UIPresentation.UserControls._3DModel.RectangularSlab;
-using DALRONO.TORMEREX.Services.ParameterFile;
-using DALRONO.TORMEREX.Shared.Enumerations;
 using System.Windows.Threading;
-using DALRONO.TORMEREX.AutoUpdate.Review;
-using DALRONO.TORMEREX.AutoUpdate.RestClient.Proxy;
-using DALRONO.TORMEREX.AutoUpdate.Bcms;
-using DALRONO.TORMEREX.Shared.Extensions;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
 {
@@ -179,7 +168,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // The SMF message sends wall thickness as Thickness, together with one
                         // edge distance, one spacing and the selected insert's diameter.
-                        case DesignPresets.SMF:
+                        case DesignPresets.SpecialMomentFrame:
                             navBarGroupInstallationConditions.Items.Add(new userControlPIRSpecialMomentFrame());
                             navBarGroupGeometricConditions.Items.Add(new PIR_SMF_UCGeometricConditions());
                             navBarGroupLoadConditions.Items.Add(new userControlLoadConditionsSpecialMomentFrame());
@@ -187,9 +176,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             navBarCalculationSummary.Items.Add(new CalculationSummary_SMF());
                             navBarGroupProjectDetails.Items.Add(new DesignSummary());
                             PIR_Layout.Instance.Se2DImage(designPreset);
-                            PopulateData(DesignPresets.SMF);
+                            PopulateData(DesignPresets.SpecialMomentFrame);
                             SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.CanCalculate = true;
-                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedDesignPreset = DesignPresets.SMF;
+                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedDesignPreset = DesignPresets.SpecialMomentFrame;
                             // This runs after CanCalculate and SelectedDesignPreset are set.
                             // Reordering those lines would change what this call sees.
                             SpecialMomentFrame.Instance.CalculateSpecialMomentFrame();
@@ -202,7 +191,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // The SSW message takes the YE variants of edge distance and spacing, and
                         // takes BMThickness as Thickness.
-                        case DesignPresets.SSW:
+                        case DesignPresets.SpecialStructuralWall:
                             navBarGroupInstallationConditions.Items.Add(new userControlPIRSpecialStructuralWall());
                             navBarGroupGeometricConditions.Items.Add(new PIR_SSW_UCGeometricConditions());
                             navBarGroupLoadConditions.Items.Add(new userControlLoadConditionsSpecialStructuralWall());
@@ -210,9 +199,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             navBarCalculationSummary.Items.Add(new CalculationSummary_SSW());
                             navBarGroupProjectDetails.Items.Add(new DesignSummary());
                             PIR_Layout.Instance.Se2DImage(designPreset);
-                            PopulateData(DesignPresets.SSW);
+                            PopulateData(DesignPresets.SpecialStructuralWall);
                             SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.CanCalculate = true;
-                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedDesignPreset = DesignPresets.SSW;
+                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedDesignPreset = DesignPresets.SpecialStructuralWall;
                             // Calculation happens before the message is built, as in the other PIR
                             // cases.
                             SpecialStructuralWall.Instance.CalculateSpecialStructuralWall();
@@ -259,7 +248,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // For the slab, IsDataPopulationComplete is cleared first and is not set
                         // again here. This case does not touch CanCalculate.
-                        case DesignPresets.RectangularConcreteSlab:
+                        case DesignPresets.RectangularSlab:
                             // The flag is lowered before any control is created or populated.
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.IsDataPopulationComplete = false;
                             navBarGroupInstallationConditions.Items.Add(new userControlRectangularslabInstallation());
@@ -273,11 +262,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             navBarGroupProjectDetails.Items.Add(new DesignSummary());
                             // No 2D PIR image is set here. The 3D slab is set up after
                             // PopulateData instead.
-                            PopulateData(DesignPresets.RectangularConcreteSlab);
-                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = DesignPresets.RectangularConcreteSlab;
+                            PopulateData(DesignPresets.RectangularSlab);
+                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = DesignPresets.RectangularSlab;
                             // The 3D slab is set up for the preset before its values message is
                             // sent.
-                            CBP_Layout.Instance.Se3DConcreteSlab(DesignPresets.RectangularConcreteSlab);                            
+                            CBP_Layout.Instance.Se3DConcreteSlab(DesignPresets.RectangularSlab);                            
                             // Unlike the PIR cases, this message is built and sent before
                             // CalculateRectangularSlab runs. The 3D view therefore gets the values
                             // as populated, not the values after calculation.
@@ -322,7 +311,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // The deck member case clears IsDataPopulationComplete first, as the slab
                         // case does, and never sets CanCalculate.
-                        case DesignPresets.AnchorageinConcreteOnorInCompositeDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.IsDataPopulationComplete = false;
                             navBarGroupInstallationConditions.Items.Add(new userControlSODMInstallationView());
                             navBarGroupGeometricConditions.Items.Add(new userControlGeometricSODM());
@@ -333,10 +322,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             // base-mounted summaries.
                             navBarCalculationSummary.GroupScrollMode = ScrollMode.DeferredWithVirtualScrollBar;
                             navBarGroupProjectDetails.Items.Add(new DesignSummary());
-                            PopulateData(DesignPresets.AnchorageinConcreteOnorInCompositeDeckMember);
+                            PopulateData(DesignPresets.SoffitOfDeckMember);
                             // The preset is set on the main object after population, but every
                             // message field below is read from the copy object.
-                            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignPreset = DesignPresets.AnchorageinConcreteOnorInCompositeDeckMember;
+                            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignPreset = DesignPresets.SoffitOfDeckMember;
                             // The 3D deck object is set up from the preset before the message is
                             // built.
                             userControl3DSODM.Instance.SoffitDeck3DObject(designPreset);
@@ -381,7 +370,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         // object and 3D setup. It differs only in the preset passed to them and
                         // stored on the object, so any change to the slab case has to be made here
                         // too.
-                        case DesignPresets.GraniteAnchor:
+                        case DesignPresets.TopOfDeckMember:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.IsDataPopulationComplete = false;
                             navBarGroupInstallationConditions.Items.Add(new userControlRectangularslabInstallation());
                             navBarGroupGeometricConditions.Items.Add(new userControlRectangularslabGeometric());
@@ -390,12 +379,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             navBarCalculationSummary.Items.Add(new CalculationSummary_RectangularSlab());
                             navBarCalculationSummary.GroupScrollMode = ScrollMode.DeferredWithScrollButtons;
                             navBarGroupProjectDetails.Items.Add(new DesignSummary());
-                            PopulateData(DesignPresets.GraniteAnchor);
+                            PopulateData(DesignPresets.TopOfDeckMember);
                             // The GraniteAnchor preset is stored on the slab business object that
                             // both cases share.
-                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = DesignPresets.GraniteAnchor;
+                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = DesignPresets.TopOfDeckMember;
                             // The 3D slab is set up with the GraniteAnchor preset.
-                            CBP_Layout.Instance.Se3DConcreteSlab(DesignPresets.GraniteAnchor);                            
+                            CBP_Layout.Instance.Se3DConcreteSlab(DesignPresets.TopOfDeckMember);                            
                             CBPLayoutViewModel layoutmsg7 = new CBPLayoutViewModel();
                             layoutmsg7.ForceXAxis = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ForceXAxis;
                             layoutmsg7.ForceYAxis = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ForceYAxis;
@@ -430,7 +419,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // For base-mounted equipment the message is built from the main object,
                         // and no calculation is called in this case.
-                        case DesignPresets.EquipmentConnectionsToBasePlate:
+                        case DesignPresets.BaseMounted:
                             try
                             {
                                 //Base Mounted Equipment
@@ -446,8 +435,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 navBarGroupProjectDetails.Items.Add(new DesignSummary());
                                 // The data is populated after all six sections are added and
                                 // before the preset is stored.
-                                PopulateData(DesignPresets.EquipmentConnectionsToBasePlate);
-                                BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignPreset = DesignPresets.EquipmentConnectionsToBasePlate;
+                                PopulateData(DesignPresets.BaseMounted);
+                                BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignPreset = DesignPresets.BaseMounted;
                                 // The 3D equipment object is set up from the preset before the
                                 // message is filled.
                                 userControl3DBME.Instance.BME3DObject(designPreset);

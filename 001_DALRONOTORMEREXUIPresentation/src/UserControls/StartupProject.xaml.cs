@@ -1026,10 +1026,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 try
                 {
 
-                    // Matching is by enum name, so renaming a DesignPresets member without
-                    // updating the removal lists would let it show up again.
+                    // Only the nine design presets are offered; the members added after BaseMounted
+                    // are not designs. Matching is by enum name, so renaming a DesignPresets member
+                    // without updating the removal lists would let it show up again.
                     List<object> lstItems = (from object enumVal in enumValues.Cast<object>()
-                                             where !removalList.Contains((Enum.GetName(enumType, enumVal)))
+                                             where (int)enumVal <= (int)Shared.DesignPresets.BaseMounted && !removalList.Contains((Enum.GetName(enumType, enumVal)))
                                              select enumVal).ToList<object>();
                     foreach (object item in lstItems)
                     {

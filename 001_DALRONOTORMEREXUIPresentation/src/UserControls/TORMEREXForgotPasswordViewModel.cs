@@ -243,8 +243,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             try
             {
                 ActivationProcessMessage ObjMessage = new ActivationProcessMessage();
-                ObjMessage.panelVisibility = VisibilePanel.DefaultLogin;
-                ObjMessage.buttonVisibility = ButtonVisibility.Show;
+                ObjMessage.panelVisibility = VisibilePanel.UserLoginPanelVisibility;
+                ObjMessage.buttonVisibility = ButtonVisibility.Visible;
                 callClear();
                 // The login screen reacts to this message through Messenger. DefaultLogin with
                 // Show brings back the normal login panel and its buttons.
@@ -616,8 +616,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (CanCloseForgotPasswordWindow)
                 {
                     ActivationProcessMessage ObjMessage = new ActivationProcessMessage();
-                    ObjMessage.panelVisibility = VisibilePanel.DefaultLogin;
-                    ObjMessage.buttonVisibility = ButtonVisibility.Show;
+                    ObjMessage.panelVisibility = VisibilePanel.UserLoginPanelVisibility;
+                    ObjMessage.buttonVisibility = ButtonVisibility.Visible;
                     NavigateToLogin(ObjMessage);
                 }
             }

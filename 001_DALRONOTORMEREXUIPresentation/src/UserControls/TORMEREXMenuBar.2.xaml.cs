@@ -14,22 +14,15 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWalls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
-using DALRONO.TORMEREX.Services.Model;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Attributes;
 using DALRONO.TORMEREX.Shared.Helpers;
-using DALRONO.TORMEREX.UIPresentation.Pages;
-using DALRONO.TORMEREX.UIPresentation.PDFExport;
-using DALRONO.TORMEREX.UIPresentation.UserControls.ViewModels;
+using SerializeObjectToXML = DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
-using DALRONO.TORMEREX.UIPresentation.WPFMessageboxCustomControl;
 using System.IO.Compression;
 using CustomControls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.CurbAngle;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.ShearStud;
 using DALRONO.TORMEREX.Shared.GlobalResources;
 using DALRONO.TORMEREX.Shared.Utility;
 
@@ -156,7 +149,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                             }
                             break;
-                        case DesignPresets.ShearAndTensionDowels:
+                        case DesignPresets.ShearDowels:
                             ShearDowelsBusinessObject shearDowelsBusinessObject = BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -193,7 +186,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                             }
                             break;
-                        case DesignPresets.SpecialStructuralWalls:
+                        case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWallBusinessObject specialStructuralWallsBO = BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -265,7 +258,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                             }
                             break;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             StarterBarBusinessObject starterBarsBusinessObject = BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -303,8 +296,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             break;
                         // Both post-installed horizontal anchor and shear lug presets use the same
                         // RectangularSlab business object.
-                        case DesignPresets.PostInstalledHorizontalAnchor:
-                        case DesignPresets.PostInstalledShearLug:
+                        case DesignPresets.RectangularSlab:
+                        case DesignPresets.TopOfDeckMember:
                             RectangularSlabBusinessObject rectangularSlabBusinessObject = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -340,7 +333,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                             }
                             break;
-                        case DesignPresets.AnchorageIntoSOD:
+                        case DesignPresets.SoffitOfDeckMember:
                             SoffitOfDeckMemberBusinessObject soffitOfDeckMemberBusinessObject = BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -376,7 +369,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                             }
                             break;
-                        case DesignPresets.BaseMountedEquipmentPostInstalled:
+                        case DesignPresets.BaseMounted:
                             BaseMountedBusinessObject baseMountedBusinessObject = BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
                             {
@@ -463,7 +456,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.ApplicationName = ProgramConstants.AnalyticsApplicationNames.PDA;
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                             break;
-                        case DesignPresets.ShearAndTensionDowels:
+                        case DesignPresets.ShearDowels:
                             ShearDowelsBusinessObject shearDowelsBusinessObject = BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject;
                             string ShearAndTensionDowelsUserEmail = shearDowelsBusinessObject.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
@@ -494,7 +487,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.ApplicationName = ProgramConstants.AnalyticsApplicationNames.PDA;
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                             break;
-                        case DesignPresets.SpecialStructuralWalls:
+                        case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWallBusinessObject specialStructuralWallsBO = BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject;
                             string PIRSpecialStructuralWallUserEmail = specialStructuralWallsBO.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
@@ -556,7 +549,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.ApplicationName = ProgramConstants.AnalyticsApplicationNames.PDA;
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                             break;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             StarterBarBusinessObject starterBarsBusinessObject = BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject;
                             string PIRStarterBarUserEmail = starterBarsBusinessObject.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
@@ -587,8 +580,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.ApplicationName = ProgramConstants.AnalyticsApplicationNames.PDA;
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                             break;
-                        case DesignPresets.PostInstalledHorizontalAnchor:
-                        case DesignPresets.PostInstalledShearLug:
+                        case DesignPresets.RectangularSlab:
+                        case DesignPresets.TopOfDeckMember:
                             RectangularSlabBusinessObject rectangularSlabBusinessObject = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject;
                             string CBPUserEmail = rectangularSlabBusinessObject.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
@@ -619,7 +612,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.ApplicationName = ProgramConstants.AnalyticsApplicationNames.PDA;
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                             break;
-                        case DesignPresets.AnchorageIntoSOD:
+                        case DesignPresets.SoffitOfDeckMember:
                             SoffitOfDeckMemberBusinessObject soffitOfDeckMemberBusinessObject = BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
                             string SODMUserEmail = soffitOfDeckMemberBusinessObject.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)
@@ -651,7 +644,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.DesignLanguage = Globals.Default.CurrentCulture.ToString();
 
                             break;
-                        case DesignPresets.BaseMountedEquipmentPostInstalled:
+                        case DesignPresets.BaseMounted:
                             BaseMountedBusinessObject baseMountedBusinessObject = BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject;
                             string BMEUserEmail = baseMountedBusinessObject.Email;
                             if (isSaveAs && Globals.Default.SaveTriggerType == 2)

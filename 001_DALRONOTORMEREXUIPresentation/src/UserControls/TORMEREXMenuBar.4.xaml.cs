@@ -28,14 +28,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
     using System.Threading;
     using System.Threading.Tasks;
     using System.Xml;
-    using DataAccess.DataAccess;
     using SevenZip;
-    using Helper;
-    using Helper.CurrentProject;
-    using Helper.CurrentProject.Save;
-    using Helper.CurrentProject.Quit;
-    using Helper.CurrentProject.Open;
-    using DataAccess.Helper.LocalizedTexts;
+    using static DataAccess.Helper.LocalizedTexts;
     using Logging;
     using CustomControls;
     using DevExpress.Xpf.Docking;
@@ -45,7 +39,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
     using UIPresentation.UserControls.CBP.CalculationDummy.View;
     using UIPresentation.UserControls.CBP.CalculationDummy.Testing.View;
     using UIPresentation.UserControls.GeneralNotes.View;
-    using ProductVersion = DALRONO.TORMEREX.UIPresentation.Helper.ProductVersion;
     using System.Deployment.Application;
 
     /// <summary>
@@ -66,7 +59,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // not listed leave their stored images unchanged.
                 switch (Globals.Default.SelectedDesignPreset)
                 {
-                    case DesignPresets.LapSpliceStraightBarBetweenConcreteMembers:
+                    case DesignPresets.LapSplice:
 
                         // Only Image is null-checked. SelectedAnchor itself must be non-null, or
                         // the catch below logs the failure.
@@ -104,7 +97,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                         break;
 
-                    case DesignPresets.ShearDowelsBarBetweenConcreteMembers:
+                    case DesignPresets.ShearDowels:
 
                         if (ShearDowels.Instance._shearDowelsBusinessObject.SelectedAnchor.Image != null)
                         {
@@ -200,7 +193,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                         break;
 
-                    case DesignPresets.StarterBarBetweenConcreteMembers:
+                    case DesignPresets.StarterBars:
 
                         if (StarterBar.Instance._starterBarBusinessObject.SelectedAnchor.Image != null)
                         {
@@ -233,7 +226,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         break;
 
                     //Added for CBP Rectangular Slab
-                    case DesignPresets.CBPRectangularSlab:
+                    case DesignPresets.RectangularSlab:
 
                         if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image != null)
                         {
@@ -269,7 +262,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         break;
 
                     //Added for CBP Composite Slab
-                    case DesignPresets.CompositeSlab:
+                    case DesignPresets.TopOfDeckMember:
 
                         if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image != null)
                         {
@@ -287,7 +280,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         break;
 
                     //Added for CBP Base Mounted Equipment Anchor
-                    case DesignPresets.BaseMountedEquipment:
+                    case DesignPresets.BaseMounted:
 
                         if (DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.Image != null)
                         {
@@ -511,7 +504,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 switch (((MenuItem)sender).Header.ToString())
                 {
                     case "Chinese":
-                        Globals.Default.CurrentCulture = Cultures.ChineseChina;
+                        Globals.Default.CurrentCulture = Cultures.Chinese;
                         break;
                     default:
                         Globals.Default.CurrentCulture = Cultures.English;

@@ -16,7 +16,6 @@ using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.StartProject;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using System;
@@ -333,7 +332,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     isDirty = LapSplice.Instance.IsDirty();
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.ShearTab)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.ShearDowels)
                 {
                     isDirty = ShearDowels.Instance.IsDirty();
                 }
@@ -349,15 +348,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     isDirty = StarterBar.Instance.IsDirty();
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.CBP_Side || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.CBP_Top)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     isDirty = RectangularSlab.Instance.IsDirty();
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.CBP_Deck)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     isDirty = SoffitOfDeckMember.Instance.IsDirty();
                 }
-                else if (Shared.Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                else if (Shared.Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     isDirty = BaseMounted.Instance.IsDirty();
                 }
@@ -456,7 +455,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.Instance._lapspliceBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
-                        case DesignPresets.ShearTab:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.Instance._shearDowelsBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
                         case DesignPresets.SpecialStructuralWall:
@@ -468,14 +467,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.StarterBars:
                             StarterBar.Instance._starterBarBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
-                        case DesignPresets.CBP_Side:
-                        case DesignPresets.CBP_Top:
+                        case DesignPresets.RectangularSlab:
+                        case DesignPresets.TopOfDeckMember:
                             RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
-                        case DesignPresets.CBP_Deck:
+                        case DesignPresets.SoffitOfDeckMember:
                             SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
+                        case DesignPresets.BaseMounted:
                             BaseMounted.Instance._baseMountedBusinessObject.DesignName = Globals.Default.DesignName;
                             break;
                     }
@@ -662,7 +661,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 Globals.Default.IsApplicationStart = true;
                 // The deck flag is based on the preset passed in. For a file opened through the
                 // dialog, that is the value set by the caller, not the value read from the file.
-                if (fileContent.Presets == DesignPresets.CBP_Top)
+                if (fileContent.Presets == DesignPresets.TopOfDeckMember)
                 {
                     Globals.Default.IsTopoftheDeckSelected = true;
                 }
@@ -673,7 +672,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 fileContent.Presets = _viewModel.FileOpen(fileContent.FilePath);
                 // The custom anchor menu is enabled only for CBP_Side designs.
-                if (fileContent.Presets != DesignPresets.CBP_Side)
+                if (fileContent.Presets != DesignPresets.RectangularSlab)
                     Messenger.Default.Send<bool>(false, "IsCustomAnchorMenu");
                 else
                     Messenger.Default.Send<bool>(true, "IsCustomAnchorMenu");

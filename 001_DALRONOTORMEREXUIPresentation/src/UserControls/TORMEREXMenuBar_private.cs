@@ -638,23 +638,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             // preset's business object. Presets not listed keep whatever image they already had.
             switch (Shared.Globals.Default.SelectedDesignPreset)
             {
-                case Shared.DesignPresets.PIR_LapSplice:
-                case Shared.DesignPresets.PIR_ShearDowels:
-                case Shared.DesignPresets.PIR_SpecialMomentFrame:
-                case Shared.DesignPresets.PIR_SpecialStructuralWall:
-                case Shared.DesignPresets.PIR_StarterBars:
+                case Shared.DesignPresets.LapSplice:
+                case Shared.DesignPresets.ShearDowels:
+                case Shared.DesignPresets.SpecialMomentFrame:
+                case Shared.DesignPresets.SpecialStructuralWall:
+                case Shared.DesignPresets.StarterBars:
                     GetVisualModel();
                     break;
-                case Shared.DesignPresets.CBP_RectangularSlab:
+                case Shared.DesignPresets.RectangularSlab:
                 // Both CBP presets are drawn in the CBP layout, and the image is always stored on
                 // the RectangularSlab business object.
-                case Shared.DesignPresets.CBP_RoundConcreteFilledPipe:
+                case Shared.DesignPresets.TopOfDeckMember:
                     Get3DModel();
                     break;
-                case Shared.DesignPresets.SODM:
+                case Shared.DesignPresets.SoffitOfDeckMember:
                     GetDeck3DModel();
                     break;
-                case Shared.DesignPresets.BME:
+                case Shared.DesignPresets.BaseMounted:
                     GetBME3DModel();
                     break;
                 default:
@@ -690,19 +690,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     // renders and compresses, but the result is dropped.
                     switch (Shared.Globals.Default.SelectedDesignPreset)
                     {
-                        case Shared.DesignPresets.PIR_LapSplice:
+                        case Shared.DesignPresets.LapSplice:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.VisualImage = imageCompressedFinalByte;
                             break;
-                        case Shared.DesignPresets.PIR_ShearDowels:
+                        case Shared.DesignPresets.ShearDowels:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.VisualImage = imageCompressedFinalByte;
                             break;
-                        case Shared.DesignPresets.PIR_SpecialMomentFrame:
+                        case Shared.DesignPresets.SpecialMomentFrame:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.VisualImage = imageCompressedFinalByte;
                             break;
-                        case Shared.DesignPresets.PIR_SpecialStructuralWall:
+                        case Shared.DesignPresets.SpecialStructuralWall:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.VisualImage = imageCompressedFinalByte;
                             break;
-                        case Shared.DesignPresets.PIR_StarterBars:
+                        case Shared.DesignPresets.StarterBars:
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.VisualImage = imageCompressedFinalByte;
                             break;
                         default:

@@ -14,6 +14,7 @@ using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers;
+using SerializeObjectToXML = DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.UserControls.TORMEREXUserDetails.View;
 using DALRONO.TORMEREX.UIPresentation.Utility;
@@ -339,7 +340,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 // it is refreshed elsewhere.
                                 switch (Globals.Default.SelectedDesignPreset)
                                 {
-                                    case DesignPresets.Starterbar:
+                                    case DesignPresets.StarterBars:
                                         StarterBar.Instance._starterBarBusinessObject.Phone = phoneNumbers;
                                         StarterBar.Instance._starterBarBusinessObject.ProjectEngineer = UserInformation.FirstName + " " + UserInformation.LastName;
                                         // The address is built by joining the parts with single
@@ -380,14 +381,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                                     // The CBP preset writes to the same RectangularSlab object as
                                     // the RectangularSlab preset below.
-                                    case DesignPresets.CBP:
+                                    case DesignPresets.TopOfDeckMember:
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = phoneNumbers;
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = UserInformation.FirstName + " " + UserInformation.LastName;
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.Address = UserInformation.AddressLine1 + " " + UserInformation.AddressLine2 + " " + UserInformation.City + " " + UserInformation.State + " " + UserInformation.Zip;
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.Company = UserInformation.OrganizationName;
                                         break;
 
-                                    case DesignPresets.AnchorageIntoDeckMember:
+                                    case DesignPresets.SoffitOfDeckMember:
                                         SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone = phoneNumbers;
                                         SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer = UserInformation.FirstName + " " + UserInformation.LastName;
                                         SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address = UserInformation.AddressLine1 + " " + UserInformation.AddressLine2 + " " + UserInformation.City + " " + UserInformation.State + " " + UserInformation.Zip;
@@ -401,7 +402,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.Company = UserInformation.OrganizationName;
                                         break;
 
-                                    case DesignPresets.BaseMountedLoads:
+                                    case DesignPresets.BaseMounted:
                                         BaseMounted.Instance._baseMountedBusinessObject.Phone = phoneNumbers;
                                         BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer = UserInformation.FirstName + " " + UserInformation.LastName;
                                         BaseMounted.Instance._baseMountedBusinessObject.Address = UserInformation.AddressLine1 + " " + UserInformation.AddressLine2 + " " + UserInformation.City + " " + UserInformation.State + " " + UserInformation.Zip;
@@ -495,7 +496,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             TORMEREXUserDetailsViewModel obj = new TORMEREXUserDetailsViewModel();
             // This cast assumes the main window is a MainWindow whose top menu contains an element
             // named "DetailsPopup".
-            TORMEREXUserDetails popup = (TORMEREXUserDetails)((App.Current.MainWindow as MainWindow)._topMenu.FindName("DetailsPopup"));
+            TORMEREXUserDetails.View.TORMEREXUserDetails popup = (TORMEREXUserDetails.View.TORMEREXUserDetails)((App.Current.MainWindow as MainWindow)._topMenu.FindName("DetailsPopup"));
             popup.DataContext = obj;
         }
 

@@ -31,7 +31,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         /// preset, unit and custom-anchor flag and returns the project header for the startup
         /// screen.
         /// </summary>
-        internal BusinessLogic.Messages.StartUpProjectMessage FileOpen(String filePath,BusinessLogic.Models.DesignUnit designUnit)
+        internal BusinessLogic.Messages.StartUpProjectMessage FileOpen(String filePath,BusinessLogic.Models.DesignUnit designUnit = null)
         {
             Repository _repository = new Repository();
             SerializedContent fileContent = _repository.Load(filePath);
@@ -41,13 +41,13 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             // preset is overwritten near the end of the method, because it reads that global to
             // decide what to clear.
             switch (Globals.Default.SelectedDesignPreset) {
-                case DesignPresets.StarterBar:
+                case DesignPresets.StarterBars:
                     StarterBar.Instance = null;
                     break;
                 case DesignPresets.LapSplice:
                     LapSplice.Instance = null;                    
                     break;
-                case DesignPresets.ShearDowel:
+                case DesignPresets.ShearDowels:
                     ShearDowels.Instance = null;
                     break;
                 case DesignPresets.SpecialMomentFrame:
@@ -56,7 +56,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 case DesignPresets.SpecialStructuralWall:
                     SpecialStructuralWall.Instance = null;
                     break;
-                case DesignPresets.RectSlab:
+                case DesignPresets.RectangularSlab:
                     RectangularSlab.Instance = null;
                     break;
                 case DesignPresets.SoffitOfDeckMember:
@@ -64,7 +64,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     break;
                 // Truss seat designs share the rectangular slab singleton, so this clears the same
                 // instance as the RectSlab case.
-                case DesignPresets.TrussSeat:
+                case DesignPresets.TopOfDeckMember:
                     RectangularSlab.Instance = null;
                     break;
                 case DesignPresets.BaseMounted:
@@ -76,7 +76,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             // The file's own preset picks which design is loaded, independent of the preset that
             // was active before the open.
             switch (fileContent.Presets) {
-                case DesignPresets.StarterBar:
+                case DesignPresets.StarterBars:
                     // The working object and its reference copy are deserialized separately from
                     // the same XML, so they are two distinct object graphs. Edits made through the
                     // working object leave the copy unchanged, and the copy stays the baseline for
@@ -103,7 +103,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     fileContent.ProjectAddress = LapSplice.Instance._lapspliceBusinessObjectCopy.ProjectAddress;
                     fileContent.DesignNotes = LapSplice.Instance._lapspliceBusinessObjectCopy.DesignNotes;
                     break;
-                case DesignPresets.ShearDowel:
+                case DesignPresets.ShearDowels:
                     ShearDowels.Instance._shearDowelsBusinessObject = _repository.Load<ShearDowelsBusinessObject>(fileContent.XML);
                     ShearDowels.Instance._shearDowelsBusinessObjectCopy = _repository.Load<ShearDowelsBusinessObject>(fileContent.XML);
 
@@ -133,7 +133,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     fileContent.ProjectAddress = SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy.ProjectAddress;
                     fileContent.DesignNotes = SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy.DesignNotes;
                     break;
-                case DesignPresets.RectSlab:
+                case DesignPresets.RectangularSlab:
                     RectangularSlab.Instance._rectangularSlabBusinessObject = _repository.Load<RectangularSlabBusinessObject>(fileContent.XML);
                     RectangularSlab.Instance._rectangularSlabBusinessObjectCopy = _repository.Load<RectangularSlabBusinessObject>(fileContent.XML);
 
@@ -167,7 +167,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         Globals.Default.SelectedDesignMethod = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy.SelectedDesignMethod;
                     }
                     break;
-                case DesignPresets.TrussSeat:
+                case DesignPresets.TopOfDeckMember:
                     // Truss seat files are stored as RectangularSlabBusinessObject XML and load
                     // into the rectangular slab singleton.
                     RectangularSlab.Instance._rectangularSlabBusinessObject = _repository.Load<RectangularSlabBusinessObject>(fileContent.XML);
@@ -251,7 +251,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             Repository _repository = new Repository();
             switch (Globals.Default.SelectedDesignPreset)
             {
-                case DesignPresets.StarterBar:
+                case DesignPresets.StarterBars:
                     // A "save as" always writes, even with no changes, so the new path gets a
                     // file.
                     if (isSaveAs || StarterBar.Instance.IsDirty())
@@ -273,7 +273,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         LapSplice.Instance._lapspliceBusinessObjectCopy = _repository.Load<LapSpliceBusinessObject>(xml);
                     }
                     break;
-                case DesignPresets.ShearDowel:
+                case DesignPresets.ShearDowels:
                     if (isSaveAs || ShearDowels.Instance.IsDirty())
                     {
                         string xml = _repository.Save<ShearDowelsBusinessObject>(ShearDowels.Instance._shearDowelsBusinessObject, filepath, Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, "Project");
@@ -294,7 +294,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy = _repository.Load<SpecialStructuralWallBusinessObject>(xml);
                     }
                     break;
-                case DesignPresets.RectSlab:
+                case DesignPresets.RectangularSlab:
                     if (isSaveAs || RectangularSlab.Instance.IsDirty())
                     {
                         string xml = _repository.Save<RectangularSlabBusinessObject>(RectangularSlab.Instance._rectangularSlabBusinessObject, filepath, Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, "Project");
@@ -311,7 +311,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 // Truss seat saves write the shared rectangular slab object, but they are tagged
                 // with the TrussSeat preset taken from the globals. That tag is what routes the
                 // file back to the TrussSeat case when it is opened.
-                case DesignPresets.TrussSeat:
+                case DesignPresets.TopOfDeckMember:
                     if (isSaveAs || RectangularSlab.Instance.IsDirty())
                     {
                         string xml = _repository.Save<RectangularSlabBusinessObject>(RectangularSlab.Instance._rectangularSlabBusinessObject, filepath, Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, "Project");

@@ -30,7 +30,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         /// </summary>
         private void setSelectedMenu(bool obj)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.CustomAnchorDesign)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab)
             {
                 ShowSelectedMenu = System.Windows.Visibility.Collapsed;
             }
