@@ -99,6 +99,14 @@ namespace DALRONO.TORMEREX.UIPresentation
         }
 
 
+        public static userControlLoadConditionsSpecialMomentFrameViewModel LoadConditionsPIRSpecialMomentFrame
+        {
+            get
+            {
+                return loadConditionsPIRSpecialMomentFrame;
+            }
+        }
+
         public static userControlLoadConditionsStarterBarsViewModel LoadConditionsStarterBarsViewModel
         {
             get
