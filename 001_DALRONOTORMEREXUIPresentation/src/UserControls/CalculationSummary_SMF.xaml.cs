@@ -1,18 +1,5 @@
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using System.Windows.Interop;
-using System.Windows.Controls.Primitives;
-using DALRONO.TORMEREX.BusinessLogic.Events;
-using DALRONO.TORMEREX.BusinessLogic.Logic;
-using DALRONO.TORMEREX.BusinessLogic.Model;
-using DALRONO.TORMEREX.BusinessLogic.Base;
-// Usings for using logging structure
-using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.ViewModels;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CalculationSummary.PIR.ViewModel;
-using Windows = System.Windows;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.CalculationSummary;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
 {
@@ -22,14 +9,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
     public partial class CalculationSummary_SMF : UserControl
     {
         /// <summary>
-        /// The code-behind only loads the XAML, so any data this summary shows must come from a
-        /// DataContext set elsewhere.
+        /// The summary's view model is created with it and fills from the result messages.
         /// </summary>
         public CalculationSummary_SMF()
         {
             // InitializeComponent must run first, since the named elements from the XAML exist
             // only after it.
             InitializeComponent();
+            DataContext = new SMF_CalculationSummaryViewModel();
         }
     }
 }

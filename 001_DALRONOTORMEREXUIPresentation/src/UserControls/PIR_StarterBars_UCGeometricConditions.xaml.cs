@@ -1,4 +1,3 @@
-using System.Windows;
 using System.Windows.Controls;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
@@ -15,6 +14,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         public PIR_StarterBars_UCGeometricConditions()
         {
             InitializeComponent();
+            DataContext = ViewModelLocator.PIRStarterBarsGeometricConditionsViewModel;
         }
     }
 }

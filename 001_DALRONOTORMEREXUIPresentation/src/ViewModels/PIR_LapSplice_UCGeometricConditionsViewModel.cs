@@ -287,7 +287,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 bool bHasErrors = ErrorsPresent();
                 // The global error state is updated as a side effect every time the binding engine
                 // reads this getter.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.SelectedDesignCondition, bHasErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, bHasErrors);
 
                 if (bHasErrors)
                 {
@@ -302,7 +302,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                             Messenger.Default.Send(new ErrorMessages
                             {
                                 ErrorMessage = _PropertyErrors,
-                                ErrorMessageType = ErrorMessageType.FailedDesignCode
+                                ErrorMessageType = ErrorMessageType.GeometricCondition
                             });
                         });
                     }

@@ -187,7 +187,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 // A list that is present but empty counts as no error here, yet it still makes the
                 // value returned below true.
                 bool bHasErrors = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.SelectedDesignCondition, bHasErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, bHasErrors);
 
                 if (bHasErrors)
                 {
@@ -201,7 +201,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                             Messenger.Default.Send(new ErrorMessages
                             {
                                 ErrorMessage = _PropertyErrors,
-                                ErrorMessageType = ErrorMessageType.FailedDesignCode
+                                ErrorMessageType = ErrorMessageType.GeometricCondition
                             });
                         });
                     }

@@ -192,7 +192,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 // Reading HasErrors also reports the geometric error state globally and may
                 // broadcast the error dictionary, so the getter has side effects on every read.
                 bool errorsPresent = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricConditions, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricCondition, errorsPresent);
                 if (errorsPresent)
                 {
                     try
@@ -201,7 +201,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         // concurrent dictionary lets receivers read it while setters keep writing.
                         Task.Factory.StartNew(() =>
                         {
-                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.UserControl });
+                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.GeometricCondition });
                         });
 
                     }

@@ -245,7 +245,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 // HasErrors behaves the same as in the lap splice panel: it updates global state
                 // and may post an error message on a background thread.
                 bool bHasErrors = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.SelectedDesignCondition, bHasErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, bHasErrors);
 
                 if (bHasErrors)
                 {
@@ -259,7 +259,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                             Messenger.Default.Send(new ErrorMessages
                             {
                                 ErrorMessage = _PropertyErrors,
-                                ErrorMessageType = ErrorMessageType.FailedDesignCode
+                                ErrorMessageType = ErrorMessageType.GeometricCondition
                             });
                         });
                     }

@@ -214,7 +214,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             get
             {
                 bool errorsPresent = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricConditions, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricCondition, errorsPresent);
                 if (errorsPresent)
                 {
                     try
@@ -224,7 +224,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         Task.Factory.StartNew(() =>
                         {
 
-                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors1, ErrorMessageType = Shared.ErrorMessageType.UserControl });
+                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors1, ErrorMessageType = Shared.ErrorMessageType.GeometricCondition });
                         });
 
                     }

@@ -21,14 +21,12 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.Resources;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.ViewModel;
 using CustomControls;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.View.Helpers;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 {
@@ -314,7 +312,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
             // selectedPreset. Se2DImage must have run for the same preset first, because the
             // dimension fields it fills are only created by the matching Show...Diagram method;
             // until then they are null.
-            if (DesignPresets.LapSliceAssist == _designpersistes)
+            if (DesignPresets.LapSplice == _designpersistes)
             {
                 #region lapspliceentity
 
@@ -326,8 +324,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 lps_C1.TextOverride = Convert.ToString(_pIR_LayoutViewModel.BMEndCover);
                 lps_sb_PI_CIP_AnchorPlate_Vertical.TextOverride = Convert.ToString(_pIR_LayoutViewModel.PIBSpacingPIToCI);
                 lps_sb_PI_Horizontal.TextOverride = Convert.ToString(_pIR_LayoutViewModel.PIBSpacing);
-                CIPReinforcement_Diameter.Text = Convert.ToString(_pIR_LayoutViewModel.PIRNominalDiameter);
-                PIReinforcement_Diameter.Text = Convert.ToString(_pIR_LayoutViewModel.CIPNominalDiameter);
+                PIReinforcement_Diameter.Text = Convert.ToString(_pIR_LayoutViewModel.PIRNominalDiameter);
+                CIPReinforcement_Diameter.Text = Convert.ToString(_pIR_LayoutViewModel.CIPNominalDiameter);
 
                 lps_le_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DrillingLength);
                 lps_ld_spi_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
@@ -356,7 +354,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion lapspliceentity
             }
-            else if (DesignPresets.StarterBarsAssist == _designpersistes)
+            else if (DesignPresets.StarterBars == _designpersistes)
             {
                 #region starterbars
 
@@ -367,7 +365,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 ssb_PIReinforcement_Diameter.Text = Convert.ToString(_pIR_LayoutViewModel.StbnominalDiameter);
 
-                ssb_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssb_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
 
                 var = new Entity[]
                 {
@@ -380,11 +378,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion starterbars
             }
-            else if (DesignPresets.SpecialStructuralWallAssist == _designpersistes)
+            else if (DesignPresets.SpecialStructuralWall == _designpersistes)
             {
                 #region shearwall
 
-                ssw_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssw_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
 
                 ssw_sb_PI_Horizontal.TextOverride = Convert.ToString(_pIR_LayoutViewModel.PIBSpacing);
                 ssw_cb_PI_Horizontal.TextOverride = Convert.ToString(_pIR_LayoutViewModel.PIBEdgeDistance);
@@ -404,11 +402,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion shearwall
             }
-            else if (DesignPresets.ShearDowelsAssist == _designpersistes)
+            else if (DesignPresets.ShearDowels == _designpersistes)
             {
                 #region shearduels
 
-                ssd_ld_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssd_ld_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
 
                 ssd_ww_Horizontal.TextOverride = Convert.ToString(_pIR_LayoutViewModel.WallWidth);
                 ssd_c1_Horizontal.TextOverride = Convert.ToString(_pIR_LayoutViewModel.BMEndCover);
@@ -430,7 +428,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion shearduels
             }
-            else if (DesignPresets.SpecialMomentFrameAssist == _designpersistes)
+            else if (DesignPresets.SpecialMomentFrame == _designpersistes)
             {
                 #region spmoment
 
@@ -477,7 +475,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
             // Same rule as in OnPIRLapSpliceMessageReceived: the sketch last drawn by Se2DImage
             // decides which set of dimensions gets the results. The fields for the other presets
             // may still be null.
-            if (DesignPresets.LapSliceAssist == _designpersistes)
+            if (DesignPresets.LapSplice == _designpersistes)
             {
                 #region lapspliceentity
 
@@ -494,10 +492,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 lps_sb_PI_CIP_AnchorPlate_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.PIBSpacingPIToCI);
                 lps_sb_PI_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.PIBSpacing);
 
-                CIPReinforcement_Diameter.Text = Convert.ToString(
+                PIReinforcement_Diameter.Text = Convert.ToString(
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.DisplayNominalDiameter);
 
-                PIReinforcement_Diameter.Text = Convert.ToString(
+                CIPReinforcement_Diameter.Text = Convert.ToString(
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize.DisplayNominalDiameter);
                 if (DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.CalculateTraverseReinforcement == false)
                 {
@@ -524,11 +522,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion lapspliceentity
             }
-            else if (DesignPresets.StarterBarsAssist == _designpersistes)
+            else if (DesignPresets.StarterBars == _designpersistes)
             {
                 #region starterbars
 
-                ssb_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssb_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
                 ssb_h_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.Thickness);
                 ssb_c1_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.EndCover);
                 ssb_sb_PI_Horizontal_Anchor.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.PI_Spacing);
@@ -548,11 +546,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion starterbars
             }
-            else if (DesignPresets.SpecialStructuralWallAssist == _designpersistes)
+            else if (DesignPresets.SpecialStructuralWall == _designpersistes)
             {
                 #region specialstructural wall
 
-                ssw_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssw_ld_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
                 ssw_sb_PI_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.PIBSpacingYE);
                 ssw_cb_PI_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.PIBEdgeDistanceYE);
                 ssw_h_Vertical.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.BMThickness);
@@ -573,11 +571,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion specialstructural wall
             }
-            else if (DesignPresets.ShearDowelsAssist == _designpersistes)
+            else if (DesignPresets.ShearDowels == _designpersistes)
             {
                 #region shearduels
 
-                ssd_ld_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DevelopmentLength);
+                ssd_ld_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.PirResultMessage?.DevelopmentLength ?? 0);
                 ssd_ww_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.WallWidth);
                 ssd_c1_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.EndCover);
                 ssd_edge_Horizontal.TextOverride = Convert.ToString(DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.EdgeDistance);
@@ -599,7 +597,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
                 #endregion shearduels
             }
-            else if (DesignPresets.SpecialMomentFrameAssist == _designpersistes)
+            else if (DesignPresets.SpecialMomentFrame == _designpersistes)
             {
                 #region spmoment
 
@@ -641,23 +639,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
             _designpersistes = designPreset;
             switch (designPreset)
             {
-                case DesignPresets.LapSliceAssist:
+                case DesignPresets.LapSplice:
                     ShowLapSliceDiagram(viewportLayout_PIR);
                     break;
 
-                case DesignPresets.ShearDowelsAssist:
+                case DesignPresets.ShearDowels:
                     ShowShearDowelsDialgram(viewportLayout_PIR);
                     break;
 
-                case DesignPresets.SpecialMomentFrameAssist:
+                case DesignPresets.SpecialMomentFrame:
                     ShowSPMomentDialgram(viewportLayout_PIR);
                     break;
 
-                case DesignPresets.SpecialStructuralWallAssist:
+                case DesignPresets.SpecialStructuralWall:
                     ShowSPStructuralDialgram(viewportLayout_PIR);
                     break;
 
-                case DesignPresets.StarterBarsAssist:
+                case DesignPresets.StarterBars:
                     ShowStarterBarsDialgram(viewportLayout_PIR);
                     break;
 

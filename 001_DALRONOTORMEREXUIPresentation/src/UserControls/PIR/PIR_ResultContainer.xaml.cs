@@ -1,15 +1,5 @@
-using DevExpress.Xpf.DocumentViewer;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Services;
-using DALRONO.TORMEREX.Shared.AppVariables;
-using DALRONO.TORMEREX.Shared.TORMEREXHelper;
-using DALRONO.TORMEREX.Shared.ReportGeneration;
-using DALRONO.TORMEREX.Shared.ReportGeneration.Enums;
-using DALRONO.TORMEREX.Shared.ReportGeneration.Helpers;
-using System.Windows;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.Shared.ReportGeneration.ContractDocuments;
 using System.Windows.Controls;
+using DALRONO.TORMEREX.UIPresentation.UserControls.PIR.ResultSection.ViewModel;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR
 {
@@ -21,14 +11,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR
 
         #region CONSTRUCTOR
         /// <summary>
-        /// The constructor only builds the visual tree, so the two result rows start empty. Values
-        /// and unit labels are assigned elsewhere through the named labels.
+        /// The two result rows show the lengths of the latest PIR result, through the view model
+        /// created here.
         /// </summary>
         public PIR_ResultContainer()
         {
             // InitializeComponent must run first; until it does, fields such as txtLdBarLength are
             // null.
             InitializeComponent();
+            DataContext = new PIR_ResultContainerViewModel();
         }
         #endregion
 

@@ -14,9 +14,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.CalculationSummary
     {
         public SMF_CalculationSummaryViewModel()
         {
-            // The key is built from the SSW class name plus a random 1 to 99, so it can match a
-            // key registered by an SSW_CalculationSummaryViewModel.
-            Messenger.Default.Register<PIRResultMessage>("SSW_CalculationSummaryViewModel" + new Random().Next(1, 100), OnPIRResultMessageReceived);
+            // The key is built from this class name plus a random 1 to 99.
+            Messenger.Default.Register<PIRResultMessage>("SMF_CalculationSummaryViewModel" + new Random().Next(1, 100), OnPIRResultMessageReceived);
         }
         /// <summary>
         /// Copies the subset of the PIR result used by this summary; the other message fields are

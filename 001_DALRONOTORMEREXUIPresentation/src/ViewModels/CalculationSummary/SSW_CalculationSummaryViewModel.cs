@@ -16,8 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.CalculationSummary
         public SSW_CalculationSummaryViewModel()
         {
             // The suffix range 1 to 9 here and 11 to 19 below keeps this instance's two keys
-            // distinct, but the first can still match keys that other summary view models draw
-            // from 1 to 99.
+            // distinct.
             Messenger.Default.Register<PIRResultMessage>("SSW_CalculationSummaryViewModel"+new Random().Next(1, 10), OnPIRResultMessageReceived);
             Messenger.Default.Register<YieldExpected>("SSW_CalculationSummaryViewModel" + new Random().Next(11, 20), OnYieldExpectedMessageReceived);
         }
@@ -37,7 +36,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.CalculationSummary
             PsiS = obj.PsiS;
             // YieldingFactor comes with the result, while YieldingExpected arrives separately
             // through the YieldExpected message.
-            YieldingFactor = obj.YieldingFactor;
+            YieldingFactor = obj.IncreasingFactorDuetoYielding;
         }
 
         private void OnYieldExpectedMessageReceived(YieldExpected obj)

@@ -31,11 +31,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
             // Each LoadProducts call reads or writes its own cache file keyed by the anchor type,
             // so these three lists may come from different sources.
             _anchors = LoadProducts(AnchorTypes.All);
-            _mechanicalAnchors = LoadProducts(AnchorTypes.Mechanical);
+            _mechanicalAnchors = LoadProducts(AnchorTypes.MechanicalAnchors);
             // The chemical list shares the same collection instance as Anchors, so a change to one
             // is a change to the other.
             _chemicalAnchors = _anchors;
-            _castInPlaceAnchors = LoadProducts(AnchorTypes.Bonded);
+            _castInPlaceAnchors = LoadProducts(AnchorTypes.CastInPlaceAnchors);
             LoadCommands();
         }
         #endregion Constructors
@@ -256,7 +256,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                         ChemicalAnchors = _anchors;
                         // Rebuilding the cast-in-place list gives that tab new instances, so its
                         // old selection no longer matches anything in it.
-                        CastInPlaceAnchors = LoadProducts(AnchorTypes.Bonded);
+                        CastInPlaceAnchors = LoadProducts(AnchorTypes.CastInPlaceAnchors);
                     }
 
                     // The backing fields are set directly, so no change notification is raised for
@@ -297,8 +297,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                         this.SelectedAnchor = SelectedChemicalAnchor;
                         // The mechanical and cast-in-place lists are reloaded while the chemical
                         // list stays as it is, so only the chosen tab keeps its selection.
-                        MechanicalAnchors = LoadProducts(AnchorTypes.Mechanical);
-                        CastInPlaceAnchors = LoadProducts(AnchorTypes.Bonded);
+                        MechanicalAnchors = LoadProducts(AnchorTypes.MechanicalAnchors);
+                        CastInPlaceAnchors = LoadProducts(AnchorTypes.CastInPlaceAnchors);
                     }
                 }
             }
@@ -324,7 +324,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                     if (value != null)
                     {
                         this.SelectedAnchor = SelectedCastInPlaceAnchor;
-                        MechanicalAnchors = LoadProducts(AnchorTypes.Mechanical);
+                        MechanicalAnchors = LoadProducts(AnchorTypes.MechanicalAnchors);
                         ChemicalAnchors = _anchors;
                     }
                 }
@@ -369,7 +369,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                 }
                 else
                 {
-                    anchors = new Repository().DecryptProfile<ObservableCollection<AnchorModel>>(anchorCacheFile).Where(t => t.AnchorBrandName != "Hilti®").ToObservableCollection();
+                    anchors = new Repository().Load<ObservableCollection<AnchorModel>>(File.ReadAllText(anchorCacheFile)).Where(t => t.AnchorBrandName != "Hilti®").ToObservableCollection();
                 }
 
                 //Loading Image from the DB

@@ -13,7 +13,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
 {
     /// <summary>
     /// Insert selector for the cast-in-place case; choosing a material or size writes straight into
-    /// the shared LapSplice and StarterBar business objects.
+    /// the shared LapSplice business object.
     /// </summary>
     public class userControlInsertSelectorCIPViewModel : INotifyPropertyChanged
     {
@@ -188,10 +188,6 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                     if (value != null)
                     {
                         DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize = value;
-                        // value is non-null here, so the fallback of 1 is never used; PI_Diameter
-                        // takes the size's NominalDiameter.
-                        BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.PI_Diameter = SelectedInsertSize != null ? SelectedInsertSize.NominalDiameter : 1;
-                        BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize = value;
                     }
                 }
             }

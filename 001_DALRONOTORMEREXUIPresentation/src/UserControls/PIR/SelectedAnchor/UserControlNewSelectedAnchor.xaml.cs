@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor;
 using System.Windows.Controls;
@@ -12,7 +12,6 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
-using DALRONO.TORMEREX.Shared.Locators;
 using CustomControls;
 using DALRONO.TORMEREX.Logging;
 
@@ -40,6 +39,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.SelectedAnchor
         public userControlNewSelectedAnchor()
         {
             InitializeComponent();
+            DataContext = new userControlSelectedAnchorViewModel();
 
             Globals.DesignPresetChanged += Globals_DesignPresetChanged;
         }

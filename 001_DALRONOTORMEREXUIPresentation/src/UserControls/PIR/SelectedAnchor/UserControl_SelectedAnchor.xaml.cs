@@ -21,13 +21,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.SelectedAnchor
 		public userControlSelectedAnchor()
 		{
 			InitializeComponent();
+			DataContext = new userControlSelectedAnchorViewModel();
 			// Only these five presets restore a saved selection; any other preset leaves the
 			// selectors at their own defaults. PopulateData's switch has a case for each of them.
-			if (Globals.Default.SelectedDesignPreset == DesignPresets.StarterBar
+			if (Globals.Default.SelectedDesignPreset == DesignPresets.StarterBars
 				|| Globals.Default.SelectedDesignPreset == DesignPresets.LapSplice
 				|| Globals.Default.SelectedDesignPreset == DesignPresets.ShearDowels
 				|| Globals.Default.SelectedDesignPreset == DesignPresets.SpecialMomentFrame
-				|| Globals.Default.SelectedDesignPreset == DesignPresets.SpecialReinforcedWall)
+				|| Globals.Default.SelectedDesignPreset == DesignPresets.SpecialStructuralWall)
 			{
 				// Runs here and again from UserControl_Loaded, so a preset's saved choices are
 				// applied twice. The second pass re-applies the same matches.
@@ -87,16 +88,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.SelectedAnchor
 							userControlPostInstalledReinforcementBarContext.SelectedInsertSize = userControlPostInstalledReinforcementBarContext.InsertSizes.Where(t => t.NominalDiameter == BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObjectCopy.SelectedInsertSize.NominalDiameter).FirstOrDefault();
 						}
 						break;
-					case DesignPresets.SpecialReinforcedWall:
+					case DesignPresets.SpecialStructuralWall:
 						{
-							// The SpecialReinforcedWall preset reads from the
-							// SpecialStructuralWall business object.
 							anchorSelectorContext.SelectedAnchor = anchorSelectorContext.Anchors.Where(t => t.AnchorFamilyID == BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy.SelectedAnchor.AnchorFamilyID).FirstOrDefault();
 							userControlPostInstalledReinforcementBarContext.SelectedInsertMaterial = userControlPostInstalledReinforcementBarContext.InsertMaterials.Where(t => t.ProductMaterial == BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy.SelectedInsertMaterial.ProductMaterial).FirstOrDefault();
 							userControlPostInstalledReinforcementBarContext.SelectedInsertSize = userControlPostInstalledReinforcementBarContext.InsertSizes.Where(t => t.NominalDiameter == BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObjectCopy.SelectedInsertSize.NominalDiameter).FirstOrDefault();
 						}
 						break;
-					case DesignPresets.StarterBar:
+					case DesignPresets.StarterBars:
 						{
 							anchorSelectorContext.SelectedAnchor = anchorSelectorContext.Anchors.Where(t => t.AnchorFamilyID == BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObjectCopy.SelectedAnchor.AnchorFamilyID).FirstOrDefault();
 							userControlPostInstalledReinforcementBarContext.SelectedInsertMaterial = userControlPostInstalledReinforcementBarContext.InsertMaterials.Where(t => t.ProductMaterial == BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObjectCopy.SelectedInsertMaterial.ProductMaterial).FirstOrDefault();

@@ -1,5 +1,5 @@
-using System.Windows;
 using System.Windows.Controls;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.LapSplice;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.LapSplice
 {
@@ -9,11 +9,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationCondition
     public partial class userControlPIRLapSplice : UserControl
     {
         /// <summary>
-        /// No DataContext is set here; this panel relies on the context inherited from its parent.
+        /// The panel's view model is created with it.
         /// </summary>
         public userControlPIRLapSplice()
         {
             InitializeComponent();
+            DataContext = new userControlPIRLapSpliceViewModel();
         }
     }
 }

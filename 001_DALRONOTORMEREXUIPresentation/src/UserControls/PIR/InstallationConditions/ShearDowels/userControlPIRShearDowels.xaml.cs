@@ -1,5 +1,5 @@
-using System.Windows;
 using System.Windows.Controls;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.ShearDowels;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.ShearDowels
 {
@@ -9,12 +9,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationCondition
     public partial class userControlPIRShearDowels : UserControl
     {
         /// <summary>
-        /// Sets no DataContext; bindings inherit the parent's context, unlike the anchor and insert
-        /// selectors.
+        /// The panel's view model is created with it, as for the anchor and insert selectors.
         /// </summary>
         public userControlPIRShearDowels()
         {
             InitializeComponent();
+            DataContext = new userControlPIRShearDowelsViewModel();
         }
     }
 }

@@ -1,5 +1,5 @@
-using System.Windows;
 using System.Windows.Controls;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.SpecialMomentFrame;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.SpecialMomentFrame
 {
@@ -9,12 +9,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationCondition
     public partial class userControlPIRSpecialMomentFrame : UserControl
     {
         /// <summary>
-        /// Sets no DataContext here, so any bindings in this panel depend on whatever context the
-        /// parent supplies.
+        /// The panel's view model is created with it.
         /// </summary>
         public userControlPIRSpecialMomentFrame()
         {
             InitializeComponent();
+            DataContext = new userControlPIRSpecialMomentFrameViewModel();
         }
     }
 }

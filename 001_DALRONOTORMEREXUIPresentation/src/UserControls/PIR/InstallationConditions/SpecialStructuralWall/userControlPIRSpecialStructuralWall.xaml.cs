@@ -1,13 +1,5 @@
-using DevExpress.Mvvm.Native;
-using DALRONO.TORMEREX.BusinessUnit.Sections.PIR.StructuralWall;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.DataAccess.EF;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.InstallationConditions.PIR.StructuralWall;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.PIR.StructuralWall;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.SpecialStructuralWall;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.SpecialStructuralWall
 {
@@ -24,6 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationCondition
         {
             // The YE suffixed controls exist only after this call; nothing sets their state here.
             InitializeComponent();
+            DataContext = new userControlPIRSpecialstructuralWallViewModel();
         }
 
     }

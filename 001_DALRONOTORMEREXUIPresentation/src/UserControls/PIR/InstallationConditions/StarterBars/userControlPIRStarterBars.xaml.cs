@@ -1,16 +1,5 @@
-using DALRONO.TORMEREX.BusinessLogic.Sections.Anchors.StarterBars;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.DataAccess.EF;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.Shared.Enums.CP.UserGroup;
-using DALRONO.TORMEREX.Shared.UIServices;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.InstallationConditions.Anchors.StarterBars;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.Anchors.StarterBars;
-using DALRONO.TORMEREX.Services;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.StarterBars;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationConditions.StarterBars
 {
@@ -32,6 +21,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.InstallationCondition
             // Field names here use the cmb, txt and cbk prefixes, unlike the label and comboBox
             // names in the structural wall panel.
             InitializeComponent();
+            DataContext = new userControlPIRStarterBarsViewModel();
         }
 
 

@@ -1,14 +1,4 @@
-using DevExpress.XtraPrinting.Shape.Native;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.AppVariables;
-using DALRONO.TORMEREX.Shared.DataAccess.EF;
-using DALRONO.TORMEREX.Shared.DataAccess.EF.Responses;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.Anchors.LapSlice;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
-using System.Windows.Threading;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.LapSlice
 {
@@ -25,6 +15,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.LapSli
         {
             // Both design class combo boxes exist only after this call.
             InitializeComponent();
+            DataContext = ViewModelLocator.LoadConditionsPIRLapSpliceViewModel;
         }
     }
 }

@@ -1,12 +1,4 @@
-using DALRONO.TORMEREX.BusinessLogic.DesignCriteria.StarterBars;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.Anchors.ShearDowels;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
-
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.ShearDowels
 {
@@ -23,6 +15,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.ShearD
         {
             // Builds the header, label and single selector; items are not loaded here.
             InitializeComponent();
+            DataContext = ViewModelLocator.LoadConditionsPIRShearDowels;
         }
     }
 }

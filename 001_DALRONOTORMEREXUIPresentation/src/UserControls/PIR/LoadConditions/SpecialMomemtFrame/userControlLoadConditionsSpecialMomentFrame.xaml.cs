@@ -1,12 +1,4 @@
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.Anchors.SpecialMomemtFrame;
-using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.BusinessLogic.Sections.Anchors.SpecialMomentFrame;
-using DALRONO.TORMEREX.Shared.Enums;
-using System.Windows.Threading;
-using System.Windows.Interop;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.SpecialMomemtFrame
 {
@@ -24,6 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.Specia
             // Until this runs, comboBoxLoadCondition is null, so selection handling must not be
             // attached earlier.
             InitializeComponent();
+            DataContext = ViewModelLocator.LoadConditionsPIRSpecialMomentFrame;
         }
     }
 }

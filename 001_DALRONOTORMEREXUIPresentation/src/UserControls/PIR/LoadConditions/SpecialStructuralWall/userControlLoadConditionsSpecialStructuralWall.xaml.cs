@@ -1,11 +1,4 @@
-using DALRONO.TORMEREX.BusinessLogic.Sections.Anchors.StarterBars;
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.PIR.StructuralWall;
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Interop;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.SpecialStructuralWall
 {
@@ -23,6 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.Specia
             // Creates the named labels and combo boxes that outside code fills; nothing is
             // populated here.
             InitializeComponent();
+            DataContext = ViewModelLocator.LoadConditionsPIRSpecialstructuralWall;
         }
 
     }

@@ -1,12 +1,4 @@
-using DALRONO.TORMEREX.LogAndValidation.TraceAndDebug;
-using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.LoadConditions.Anchors.StarterBars;
-using DALRONO.TORMEREX.BusinessLogic.Sections.Anchors.StarterBars;
-using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.Shared.Enums;
-using System.Windows.Threading;
-using System.Windows.Interop;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.StarterBars
 {
@@ -24,6 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.PIR.LoadConditions.Starte
             // Named controls like comboBoxDesignClass1 exist only after this call, so any
             // populating code must run afterwards.
             InitializeComponent();
+            DataContext = ViewModelLocator.LoadConditionsStarterBarsViewModel;
         }
     }
 }

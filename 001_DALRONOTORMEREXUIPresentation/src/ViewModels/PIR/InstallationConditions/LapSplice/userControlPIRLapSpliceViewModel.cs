@@ -185,9 +185,9 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
         private void OnPIRLoadConditionReceivedLS(DALRONO.TORMEREX.BusinessLogic.Messages.PIRSelectedLoadCondition1 obj)
         {
-            // Load-condition changes are applied only under the SD design preset. Under any other
+            // Load-condition changes are applied only under the lap splice preset. Under any other
             // preset the cached value and the strength error stay as they were.
-            if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.SD)
+            if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.LapSplice)
             {
                 ((LookupsBase<LoadCondition>)DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value = ((LookupsBase<LoadCondition>)obj.SelectedLoadCondition).Value.GetValueOrDefault();
                 // The value is copied from the incoming message into the shared business object.
@@ -695,7 +695,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                 // Every read of HasErrors reports this screen's state to the global
                 // strength-design error flag and queues a message. Bindings may read the property
                 // often, so each read has side effects.
-                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.StrengthDesign, flag);
+                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.InstallationCondition, flag);
                 try
                 {
                     // The error dictionary itself is sent on a background task, not a snapshot of
@@ -706,7 +706,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                     Task.Factory.StartNew(() =>
                     {
 
-                        Messenger.Default.Send<BusinessLogic.Messages.ErrorMessages>(new BusinessLogic.Messages.ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.PIR });
+                        Messenger.Default.Send<BusinessLogic.Messages.ErrorMessages>(new BusinessLogic.Messages.ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.InstallationCondition });
 
                     });
 

@@ -2,7 +2,6 @@ using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.Utility;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -476,7 +475,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                 // The global PIR error flag counts only non-empty error lists, while the value
                 // returned below counts any non-null list, even an empty one. Keep this in mind
                 // before merging the two checks.
-                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.PIR, hasErrors);
+                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, hasErrors);
 
                 // The try only covers starting the task. An exception thrown inside the task body
                 // is not caught or logged here.
@@ -487,7 +486,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                     // ConcurrentDictionary.
                     Task.Factory.StartNew(() =>
                     {
-                        Messenger.Default.Send<BusinessLogic.Messages.ErrorMessages>(new BusinessLogic.Messages.ErrorMessages() { ErrorMessage = this._PropertyErrors, ErrorMessageType = ErrorMessageType.PropertyErrors });
+                        Messenger.Default.Send<BusinessLogic.Messages.ErrorMessages>(new BusinessLogic.Messages.ErrorMessages() { ErrorMessage = this._PropertyErrors, ErrorMessageType = ErrorMessageType.InstallationCondition });
                     });
                 }
                 catch (Exception ex)

@@ -353,7 +353,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
                 // The global flag ignores empty lists, but the return value counts any non-null
                 // list as an error, even an empty one, so the two can differ.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.DesignAssistant, anyErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, anyErrors);
 
                 try
                 {
@@ -362,7 +362,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                         Messenger.Default.Send(new ErrorMessages
                         {
                             ErrorMessage = _PropertyErrors,
-                            ErrorMessageType = ErrorMessageType.PIR
+                            ErrorMessageType = ErrorMessageType.InstallationCondition
                         });
                     });
                 }

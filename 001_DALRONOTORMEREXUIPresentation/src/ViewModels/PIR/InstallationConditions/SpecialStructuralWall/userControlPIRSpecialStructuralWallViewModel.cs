@@ -352,7 +352,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                 // The global flag uses ErrorsPresent, which ignores empty lists, but the returned
                 // value uses PropertyErrorsPresent, which counts an empty list as an error. The
                 // two can disagree.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.DesignAssistant, anyErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, anyErrors);
 
                 try
                 {
@@ -361,7 +361,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                         Messenger.Default.Send(new ErrorMessages
                         {
                             ErrorMessage = _PropertyErrors,
-                            ErrorMessageType = ErrorMessageType.PIR
+                            ErrorMessageType = ErrorMessageType.InstallationCondition
                         });
                     });
                 }

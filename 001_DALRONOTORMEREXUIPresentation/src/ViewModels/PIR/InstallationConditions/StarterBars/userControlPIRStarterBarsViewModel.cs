@@ -100,9 +100,9 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
         private void OnPIRLoadConditionReceivedSB(PIRSelectedLoadCondition1 obj)
         {
 
-            // Load-condition changes are applied here only under the Detailed preset. Otherwise
+            // Load-condition changes are applied here only under the starter bars preset. Otherwise
             // the stored load condition and the strength errors stay as they were.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.Detailed)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.StarterBars)
             {
                 StarterBar.Instance._starterBarBusinessObject.SelectedLoadCondition.Value = obj.SelectedLoadCondition.Value ?? default;
                 // This must be refreshed before ValidateStrength, because the validation reads
@@ -704,7 +704,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
                     // Every time WPF queries HasErrors, the application-wide error state for PIR
                     // is updated.
-                    Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.PIR, blnRetValue);
+                    Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, blnRetValue);
 
                 try
                 {
@@ -713,7 +713,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                     // exceptions raised while starting the task, not those thrown inside it.
                     Task.Factory.StartNew(() =>
                     {
-                        Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.PIR });
+                        Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.InstallationCondition });
                     });
                 }
                 catch (Exception ex)

@@ -165,7 +165,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.StarterB
         {
             get
             {
-                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.LoadConditions, ErrorsPresent());
+                Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.LoadCondition, ErrorsPresent());
                 // Material property errors are always reported as none from here, whatever their
                 // state.
                 Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.MaterialProperties, false);
@@ -178,7 +178,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.StarterB
                     {
                         // UserControl1 distinguishes this broadcast from the geometry view models'
                         // UserControl messages.
-                        Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.UserControl1 });
+                        Messenger.Default.Send<ErrorMessages>(new ErrorMessages() { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.LoadCondition });
                     });
 
                 }

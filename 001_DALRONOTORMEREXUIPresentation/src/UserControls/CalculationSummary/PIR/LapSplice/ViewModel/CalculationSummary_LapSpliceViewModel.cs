@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using DALRONO.TORMEREX.Logging.Framework;
-using DALRONO.TORMEREX.BusinessLogic.Design;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.Shared.Utility;
 using System;
