@@ -49,6 +49,7 @@ using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.AutoUpdate;
 using DALRONO.TORMEREX.UIPresentation.Messages;
 using DALRONO.TORMEREX.UIPresentation.Utility;
+using static DALRONO.TORMEREX.UIPresentation.Utility.RecentFileList;
 using CustomControls;
 
 namespace DALRONO.TORMEREX.UIPresentation

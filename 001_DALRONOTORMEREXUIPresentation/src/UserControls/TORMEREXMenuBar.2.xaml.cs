@@ -19,6 +19,7 @@ using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers;
 using SerializeObjectToXML = DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.UIPresentation.Utility;
+using static DALRONO.TORMEREX.UIPresentation.Utility.RecentFileList;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using System.IO.Compression;
 using CustomControls;
