@@ -18,6 +18,10 @@ namespace DALRONO.TORMEREX.Shared
         public enum DesignUnits { Imperial = 1, Metric = 2 }
         /// <summary>PlateShape ID of "no base plate".</summary>
         public enum RebarTypes { NoPlate = 1 }
+        /// <summary>LoadCondition IDs of the deck membrane conditions.</summary>
+        public enum LoadCondition { UprightMembraneDown = 7, UprightMembraneUp = 8, SidelapMembraneUp = 9, SidelapMembraneDown = 10 }
+        /// <summary>Token of the message a calculation sends when it has run.</summary>
+        public const string CALCULATIONS_COMPLETED = "CalculationsCompleted";
         public static string UnitPSI = "PSI";
         /// <summary>
         /// Returns only the unit label, either "PSI" or "MPa". The numbers themselves are not

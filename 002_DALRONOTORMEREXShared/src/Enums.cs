@@ -471,4 +471,11 @@ namespace DALRONO.TORMEREX.Shared
         [Description("EN")]
         EN,
     }
+
+    /// <summary>Pressure units a value is shown in (Quantity attribute targets).</summary>
+    public enum DisplayUnitsOfPressure
+    {
+        PoundForcePerSquareInch = 16,
+        MpaMegapascal = 22
+    }
 }

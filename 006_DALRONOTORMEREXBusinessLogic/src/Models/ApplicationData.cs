@@ -8,7 +8,6 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.CustomAttributes;
-using DALRONO.TORMEREX.Shared.Enums;
 using UnitsNet;
 
 namespace DALRONO.TORMEREX.BusinessLogic.Models

@@ -16,6 +16,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
     /// </summary>
     public class DesignUnit
     {
+        // Values of Globals.Default.CurrentDesignUnit, under the names the code compares them by.
+        public const int Imperial = 1, UnitEnglish = 1, USCustomary = 1;
+        public const int SI = 2, UnitMetric = 2;
+
         public string Name { get; set; }
 
         public int Value { get; set; }

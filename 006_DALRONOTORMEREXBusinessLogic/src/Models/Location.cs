@@ -51,16 +51,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
 
             try
             {
-                // For CBP_ACI_Strength the list comes from the database.
-                if (designPreset == DesignPresets.CBP_ACI_Strength)
+                // For SoffitOfDeckMember the list comes from the database.
+                if (designPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     allLoadStates =
                         LoadLookupValues.GetLocations(designPreset).Tables[0].ToObservableCollection<Location>();
                 }
 
-                else if (designPreset == DesignPresets.CB_ACI_Strength)
+                else if (designPreset == DesignPresets.RectangularSlab)
                 {
-                    // For CB_ACI_Strength four fixed entries are built in code, named "Location 1"
+                    // For RectangularSlab four fixed entries are built in code, named "Location 1"
                     // to "Location 4" with values 1 to 4. Any other preset returns an empty list.
                     for (int i = 0; i < 4; i++)
                     {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -6,6 +7,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
     /// <summary>
     /// Base model for retrieving lookup tables
     /// </summary>
+    [Serializable]
     public abstract class LookupsBase<T> : INotifyPropertyChanged
     {
         //Private variables
@@ -50,6 +52,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
         /// <summary>
         /// Setters raise the event on every assignment, even when the value is the same.
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propertyName)

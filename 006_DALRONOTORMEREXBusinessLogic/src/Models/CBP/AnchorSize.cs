@@ -4,7 +4,6 @@ using DALRONO.TORMEREX.Shared.CustomAttributes;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using DALRONO.TORMEREX.BusinessLogic.AnchorCalc.CastInPlace;
 using BusinessObjects.BusinessObjects;
 using UnitsNet;
 

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using BusinessObjects.BusinessObjects;
+using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;

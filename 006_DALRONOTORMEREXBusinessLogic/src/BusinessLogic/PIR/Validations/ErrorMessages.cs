@@ -1,4 +1,3 @@
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
 
 namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using LocalizedTextsData = DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts.LocalizedText;
 using DALRONO.TORMEREX.Shared;
 using Material = DALRONO.TORMEREX.BusinessLogic.Models.Material;
 using DataAccess = DALRONO.TORMEREX.DataAccess;
@@ -16,6 +15,14 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations
     /// </summary>
     public static class PIRValidations
     {
+        /// <summary>
+        /// The texts of the current culture.
+        /// </summary>
+        private static DataAccess.Helper.LocalizedTexts LocalizedTextsData
+        {
+            get { return DataAccess.Helper.LocalizedTexts.LocalizedText; }
+        }
+
 
 
         /// <summary>
