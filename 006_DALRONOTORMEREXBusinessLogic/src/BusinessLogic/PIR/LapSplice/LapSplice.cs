@@ -394,7 +394,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice
                 msg.AnchorImage = _lapspliceBusinessObject.SelectedAnchor.Image;
                 msg.InsertImage = _lapspliceBusinessObject.SelectedPIRInsertMaterial.Image;
 
-                msg.DrillBitDiameter = _lapspliceBusinessObject.SelectedCIPInsertSize.DrillBitName;
+                msg.DrillBitDiameter = _lapspliceBusinessObject.SelectedPIRInsertSize.DrillBitName;
                 msg.DrillMethod = _lapspliceBusinessObject.SelectedDrillBitType.Name;
                 msg.BaseMaterialType = _lapspliceBusinessObject.SelectedMaterial.Name;
                 msg.ConcreteState = _lapspliceBusinessObject.SelectedState.Name;

@@ -185,8 +185,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels
                 pirResultMessage.PsiE = PsiE;
                 pirResultMessage.PsiS = PsiS;
                 pirResultMessage.PsiT = PsiT;
-                // Rounded through a three-decimal string, e.g. 0.83333 gives 0.833; the assignment
-                // further down replaces this value.
+                // Rounded through a three-decimal string, e.g. 0.83333 gives 0.833.
                 pirResultMessage.AreaRatio = Convert.ToDouble(Area_Ratio.ToString("N3"));
                 pirResultMessage.Cb = Cb;
                 pirResultMessage.C1 = _shearDowelsBusinessObject.EdgeDistance;
@@ -197,9 +196,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels
                 pirResultMessage.VarC = Convert.ToDouble(Math.Ceiling(Var_C).ToString("N1"));
                 pirResultMessage.AsProvided = _shearDowelsBusinessObject.RPIAsProv;
                 pirResultMessage.AsRequired = _shearDowelsBusinessObject.RPIAsReq;
-                // Replaces the three-decimal value above with the ratio rounded up, so any ratio
-                // between 0 and 1 reports as 1.
-                pirResultMessage.AreaRatio = Convert.ToDouble(Math.Ceiling(Area_Ratio).ToString("N1"));
                 pirResultMessage.LdMin = Constants.LdMinValue();
                 pirResultMessage.LdCalc = LdCalc;
                 try
