@@ -7,7 +7,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -494,8 +494,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
 
                 // The slab business object keeps its own copy of the selection, but only for the
                 // concrete beam and steel member presets.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.ConcreteBeam ||
-                    Globals.Default.SelectedDesignPreset == DesignPresets.SteelMember)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                    Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertFamilyType = value;
                 }
@@ -613,8 +613,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                 RaisePropertyChanged("SelectedInsertMaterialType");
                 IsPopUpOpen = false;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.ConcreteBeam ||
-                    Globals.Default.SelectedDesignPreset == DesignPresets.SteelMember)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                    Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertMaterialType = value;
                 }
@@ -723,8 +723,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                     _selectedInsertSize = value;
                     RaisePropertyChanged("SelectedInsertSize");
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.ConcreteBeam ||
-                        Globals.Default.SelectedDesignPreset == DesignPresets.SteelMember)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                        Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize = value;
                     }
@@ -737,8 +737,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                                 InsertMaterialType.LoadAllInsertMaterialTypeForCIPB(value.InsertFamilyId, value.OriginalDiameter, _selectedAnchorFamily.AnchorGroupId,
                                                                                     _selectedAnchorFamily.AnchorFamilyID);
                         }
-                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.ConcreteBeam ||
-                                 Globals.Default.SelectedDesignPreset == DesignPresets.SteelMember)
+                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                                 Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             // SelectedMethod must have a value here. A missing anchor material is
                             // passed as specification 0.

@@ -52,7 +52,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
             {
                 // Only these two slab presets restore earlier choices; every other preset leaves
                 // the selectors untouched.
-                if (designPresets == DesignPresets.ACI_Anchor_Checking_for_Slab || designPresets == DesignPresets.ACI_Anchor_Checking_between_face_Slab_Open_End_Corner)
+                if (designPresets == DesignPresets.RectangularSlab || designPresets == DesignPresets.TopOfDeckMember)
                 {
                     // The initial-load flag and CanCalculate = false are set before any selection
                     // changes, so the assignments below do not each start a calculation.

@@ -173,7 +173,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.CanCalculate = true;
                 // The 3D view is refreshed from the values just stored. The explicit calculation
                 // then runs once for the complete load set.
-                OnSourceUpdate(CBPProperties.CBPLoadWizard);
+                OnSourceUpdate(CBPProperties.DataPopulatedFromLoadWizard);
                 RectangularSlabBusinessObject.Instance.CalculateRectangularSlab();
             }
             catch (Exception ex)
@@ -198,7 +198,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.ForceXAxis = this.ForceXAxis;
-                    OnSourceUpdate(CBPProperties.Force_X);
+                    OnSourceUpdate(CBPProperties.ForceXAxis);
                 }
             }
             if (_objCBPLayoutValues._cBP_LayoutInputName == Constants.Const_ForceYAxis)
@@ -207,7 +207,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.ForceYAxis = this.ForceYAxis;
-                    OnSourceUpdate(CBPProperties.Force_Y);
+                    OnSourceUpdate(CBPProperties.ForceYAxis);
                 }
             }
             if (_objCBPLayoutValues._cBP_LayoutInputName == Constants.Const_ForceZAxis)
@@ -216,7 +216,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.ForceZAxis = this.ForceZAxis;
-                    OnSourceUpdate(CBPProperties.Force_Z);
+                    OnSourceUpdate(CBPProperties.ForceZAxis);
                 }
             }
 
@@ -226,7 +226,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.MomentXAxis = this.MomentXAxis;
-                    OnSourceUpdate(CBPProperties.Moment_X);
+                    OnSourceUpdate(CBPProperties.MomentXAxis);
                 }
             }
             if (_objCBPLayoutValues._cBP_LayoutInputName == Constants.Const_MomentYAxis)
@@ -235,7 +235,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.MomentYAxis = this.MomentYAxis;
-                    OnSourceUpdate(CBPProperties.Moment_Y);
+                    OnSourceUpdate(CBPProperties.MomentYAxis);
                 }
             }
             if (_objCBPLayoutValues._cBP_LayoutInputName == Constants.Const_MomentZAxis)
@@ -244,7 +244,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 if (_objCBPLayoutValues.isCallBackRequired)
                 {
                     CBP_Layout.Instance._valuesTo3D.MomentZAxis = this.MomentZAxis;
-                    OnSourceUpdate(CBPProperties.Moment_Z);
+                    OnSourceUpdate(CBPProperties.MomentZAxis);
                 }
             }
         }
@@ -313,15 +313,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 {
                     // After a wizard result, the layout is told about all six load components in
                     // turn so that the 3D view matches the values set from the wizard.
-                    case Shared.CBPProperties.CBPLoadWizard:
+                    case Shared.CBPProperties.DataPopulatedFromLoadWizard:
 
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Force_Z);
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Force_X);
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Force_Y);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.ForceZAxis);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.ForceXAxis);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.ForceYAxis);
 
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Moment_Z);
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Moment_X);
-                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.Moment_Y);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.MomentZAxis);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.MomentXAxis);
+                        CBP_Layout.Instance.OnVauesReceived(Shared.CBPProperties.MomentYAxis);
                         break;
 
                     // Changes to embedment depth, actual embedment depth, dry condition and
@@ -344,15 +344,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
 
                     // These properties need only a recalculation. They do not go through the
                     // layout notification.
-                    case Shared.CBPProperties.Load_Reversal_X:
+                    case Shared.CBPProperties.LoadReversalX:
                         RectangularSlabBusinessObject.Instance.CalculateRectangularSlab();
                         break;
 
-                    case Shared.CBPProperties.Load_Reversal_Y:
+                    case Shared.CBPProperties.LoadReversalY:
                         RectangularSlabBusinessObject.Instance.CalculateRectangularSlab();
                         break;
 
-                    case Shared.CBPProperties.Trilinear_Interaction_Factors:
+                    case Shared.CBPProperties.IsTrilinear:
                         RectangularSlabBusinessObject.Instance.CalculateRectangularSlab();
                         break;
 
@@ -547,7 +547,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                         // Only the rectangular slab and panel-wide presets write into the shared
                         // business object. Under any other preset the value stays in this view
                         // model and the 3D values.
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SelectedLoadcombination = value;
                         }
@@ -582,7 +582,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 {
                     try
                     {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.IsResultsinASD = value;
                         }
@@ -622,7 +622,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
 
                 try
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.ForceZAxis = value;
                     }
@@ -655,7 +655,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
 
                 try
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.ForceXAxis = value;
                     }
@@ -689,7 +689,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
 
                 try
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.ForceYAxis = value;
                     }
@@ -734,7 +734,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
                     // The business object receives the moment after validation, even when
                     // validation reported an error.
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.MomentZAxis = value;
                     }
@@ -772,7 +772,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     this._PropertyErrors["MomentXAxis"] = results.Result.ErrorMessages;
                     this.ErrorsChanged(this, new DataErrorsChangedEventArgs("MomentXAxis"));
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.MomentXAxis = value;
                     }
@@ -810,7 +810,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     this._PropertyErrors["MomentYAxis"] = results.Result.ErrorMessages;
                     this.ErrorsChanged(this, new DataErrorsChangedEventArgs("MomentYAxis"));
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.MomentYAxis = value;
                     }
@@ -844,7 +844,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
 
                 try
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.CombinationSet = value;
                     }
@@ -971,7 +971,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 // and reversal values have been set.
                 Shared.Utility.Messenger.Default.Send<LoadStateRectangularSlab>(new LoadStateRectangularSlab { SelectedLoadState = SelectedLoadState });
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SelectedLoadState = value;
                 }
@@ -1020,7 +1020,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     try
                     {
                         CBP_Layout.Instance._valuesTo3D.SelectedSeismicConditionN = value;
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SelectedSeismicConditionN = value;
                         }
@@ -1110,7 +1110,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.SelectedSeismicConditionV = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SelectedSeismicConditionV = value;
                         }
@@ -1181,7 +1181,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 try
                 {
                     CBP_Layout.Instance._valuesTo3D.LoadReversalX = value;
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.LoadReversalX = value;
                     }
@@ -1216,7 +1216,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 try
                 {
                     CBP_Layout.Instance._valuesTo3D.LoadReversalY = value;
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.LoadReversalY = value;
                     }
@@ -1258,7 +1258,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.SustainedLoadN = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SustainedLoadN = value;
                         }
@@ -1335,7 +1335,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.IsShorttermLoading = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.IsShorttermLoading = value;
                         }
@@ -1444,7 +1444,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.IsTorquedAnchor = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.IsTorquedAnchor = value;
                         }
@@ -1564,7 +1564,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.SelectedBaseCondition = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.SelectedBaseCondition = value;
                         }
@@ -1642,7 +1642,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.CoverBase = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.CoverBase = value;
                         }
@@ -1722,7 +1722,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     {
                         CBP_Layout.Instance._valuesTo3D.CoverEdge = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.CoverEdge = value;
                         }
@@ -1982,7 +1982,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 // Displacement values and filled holes go to the business object only under the
                 // panel-wide preset. Under the rectangular slab preset they stay in this view
                 // model.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.DisplacementN = value;
                 }
@@ -2005,7 +2005,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 }
                 RaisePropertyChanged("DisplacementV");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.DisplacementV = value;
                 }
@@ -2028,7 +2028,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 }
                 RaisePropertyChanged("IsFilledHoles");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.IsFilledHoles = value;
                 }
@@ -2053,7 +2053,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 // The tooltip text is fixed, but raising it here keeps the binding in step with
                 // the trilinear toggle.
                 RaisePropertyChanged("TrilinearTooltip");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlabPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CBPPanelwidePreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.IsTrilinearInteraction = value;
                 }
@@ -2356,7 +2356,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 // type, whether any list contains at least one message.
                 bool bErrorsPresent = ErrorsPresent();
 
-                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DALRONO.TORMEREX.Shared.DesignConditionTypes.Seismic, bErrorsPresent);
+                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DALRONO.TORMEREX.Shared.DesignConditionTypes.LoadCondition, bErrorsPresent);
 
                 // The returned value counts any non-null list, including an empty one. This can
                 // differ from the flag reported above.

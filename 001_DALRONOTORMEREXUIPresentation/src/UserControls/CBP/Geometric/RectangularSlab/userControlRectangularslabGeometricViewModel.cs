@@ -35,7 +35,7 @@ using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectangula
 using BusinessObjects.Messages.ErrorMessage;
 using Messages = DALRONO.TORMEREX.BusinessLogic.Messages;
 using CreationVM = DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Creation.userControlCreationViewModel;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using BusinessObjects.BusinessObjects;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.RectangularSlab { 
@@ -235,7 +235,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 this.StandoffDistance =Convert.ToDouble(_objInputValues._cBP_LayoutInputValue);
                 if (_objInputValues.isCallBackRequired) {
                     CBP_Layout.Instance._valuesTo3D.StandoffDistance = Convert.ToDouble(_objInputValues._cBP_LayoutInputValue);
-                    OnSourceUpdate(CBPProperties.StandoffDistance_LOC);
+                    OnSourceUpdate(CBPProperties.StandoffDistance);
                 }
             }
         }
@@ -289,7 +289,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     // The standoff distance only refreshes the layout under the _LOC key. No slab
                     // calculation is started on this branch.
                     case CBPProperties.StandoffDistance:
-                        CBP_Layout.Instance.OnVauesReceived(CBPProperties.StandoffDistance_LOC);
+                        CBP_Layout.Instance.OnVauesReceived(CBPProperties.StandoffDistance);
                         break;
 
                     // Every other property refreshes the layout and then recalculates the slab.
@@ -324,11 +324,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
             try {
                 if (rotationValue == 0) {
                     CBP_Layout.Instance._valuesTo3D.RotationValue = rotationValue;
-                    OnSourceUpdate(CBPProperties.RotationValue);
+                    OnSourceUpdate(CBPProperties.Rotation90);
                     rotationValue = rotationValue + 1;
                 } else if (rotationValue == 1) {
                     CBP_Layout.Instance._valuesTo3D.RotationValue = rotationValue;
-                    OnSourceUpdate(CBPProperties.RotationValue);
+                    OnSourceUpdate(CBPProperties.Rotation90);
                     rotationValue = 0;
                 }
             } catch (Exception ex) {
@@ -372,7 +372,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 // guaranteed.
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedType = value;
                         }
                     } catch (Exception ex) {
@@ -398,7 +398,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     double hMin = 0;
                     // Outside the two seismic presets hMin stays 0, so thickness is validated
                     // against a zero minimum.
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         // The business object is written only when the value differs, so setting
                         // the same thickness again does not trigger any side effects of that
                         // property.
@@ -441,7 +441,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.BasePlateThickness = value;
                         }
                         // This reads SelectedPlateShape from the worker thread. A null plate shape
@@ -544,7 +544,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                     ShowWarningOnBasePlateNotSelected();
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedPlateShape = value;
                     }
                     // Calculation is re-enabled here, before the "None" profile or the default
@@ -604,7 +604,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.Strength = value;
                         }
                         // The strength check is relaxed when there is no base plate, because the
@@ -654,7 +654,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 CBP_Layout.Instance._valuesTo3D.EdgeCxMinus = Utilities.GetDoubleValueOrPositiveInfinity(value);
                 RaisePropertyChanged("EdgeCxMinus");
                 try {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCxMinus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(value);
@@ -700,7 +700,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         }
 
                     }
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.IsEdgeCxMinus = value;
                     }
 
@@ -724,7 +724,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 CBP_Layout.Instance._valuesTo3D.EdgeCxPlus = Utilities.GetDoubleValueOrPositiveInfinity(value);
                 RaisePropertyChanged("EdgeCxPlus");
                 try {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCxPlus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxPlusEmptyCheck(value);
@@ -763,7 +763,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                             this.EdgeCxPlus = _edgeCxPlus;
                         }
                     }
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.IsEdgeCxPlus = value;
                     }
 
@@ -788,7 +788,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 CBP_Layout.Instance._valuesTo3D.EdgeCyMinus = Utilities.GetDoubleValueOrPositiveInfinity(value);
                 RaisePropertyChanged("EdgeCyMinus");
                 try {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCyMinus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyMinusEmptyCheck(value);
@@ -826,7 +826,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                             this.EdgeCyMinus = _edgeCyMinus;
                         }
                     }
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.IsEdgeCyMinus = value;
                     }
 
@@ -850,7 +850,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 CBP_Layout.Instance._valuesTo3D.EdgeCyPlus = Utilities.GetDoubleValueOrPositiveInfinity(value);
                 RaisePropertyChanged("EdgeCyPlus");
                 try {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCyPlus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyPlusEmptyCheck(value);
@@ -888,7 +888,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                             this.EdgeCyPlus = _edgeCyPlus;
                         }
                     }
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.IsEdgeCyPlus = value;
                     }
 
@@ -942,7 +942,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 //Binding Values
                 CBP_Layout.Instance._valuesTo3D.SelectedStandoffType = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedStandoffType = value;
                 }
                 try {
@@ -991,7 +991,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.GroutStrength = value;
                         }
                         // This reads GroutStrength and IsGroutStrenghtVisible on the worker
@@ -1051,7 +1051,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         // validation receives an empty context otherwise.
                         string baseContent = string.Empty;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.StandoffDistance = value;
                             baseContent = "STAND_OFF_CONDITION";
                         }
@@ -1153,7 +1153,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         }
 
                         if (value) {
-                            if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                                 RectangularSlab.Instance._rectangularSlabBusinessObject.StandoffDistance = this.StandoffDistance;
                                 baseContent = "STAND_OFF_CONDITION";
                             }
@@ -1194,7 +1194,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.DegofRestraint = value;
                         }
                     } catch (Exception ex) {
@@ -1274,7 +1274,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     //Handling the warning when there is no base plate
                     ShowWarningOnBasePlateNotSelected();
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileType = value;
                     }
                 } catch (Exception ex) {
@@ -1313,7 +1313,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 Task.Factory.StartNew(() => {
                     try {
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileMember = value;
                         }
                     } catch (Exception ex) {
@@ -1362,7 +1362,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.Rotation = value;
                         }
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateBaseSteelProfileRotation(value);
@@ -1406,7 +1406,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.LocationX = value;
                         }
                     } catch (Exception ex) {
@@ -1444,7 +1444,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 Task.Factory.StartNew(() => {
                     try {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.LocationY = value;
                         }
                     } catch (Exception ex) {
@@ -1498,7 +1498,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     // Calculation is suppressed only while the pattern is copied into the business
                     // object. Count is assigned after CanCalculate is set back to true.
                     RectangularSlab.Instance._rectangularSlabBusinessObject.CanCalculate = false;
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedPatternType = value;
                     }
                     RectangularSlab.Instance._rectangularSlabBusinessObject.CanCalculate = true;
@@ -1542,7 +1542,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
 
                 // Count is mirrored to the business object only for the seismic presets. The value
                 // 3D view does not receive it from this setter.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic || Globals.Default.SelectedDesignPreset == DesignPresets.DALRONO_20_17Seismic_Canada_V1_1) {
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember) {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.Count = value;
                 }
             }
@@ -1748,7 +1748,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
         public bool HasErrors {
             get {
                 bool hasError = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GEOMETRY, hasError);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, hasError);
                 return PropertyErrorsPresent();
             }
         }

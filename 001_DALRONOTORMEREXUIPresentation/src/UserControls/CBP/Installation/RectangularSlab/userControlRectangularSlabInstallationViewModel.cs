@@ -17,7 +17,7 @@ using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.Constants;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -220,7 +220,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                 // the cast, and that exception is caught and logged below. Only ReducedTorque
                 // starts a recalculation. Other properties send their values through their own
                 // setters.
-                if ((CBPProperties)obj == CBPProperties.ReducedTorque)
+                if ((CBPProperties)obj == CBPProperties.IsReducedTorque)
                 {
                     //trigger result again
                     TriggerCminCalculation();
@@ -293,7 +293,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                 // other setters, this one does not wait for the background task.
                 _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedBaseMaterialType = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedBaseMaterialType = value;
                 }
@@ -309,7 +309,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                 {
                     try
                     {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             // The business object receives the same value again from the
                             // background task.
@@ -357,7 +357,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.BaseMaterialStrength = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.BaseMaterialStrength = value;
                         }
@@ -414,7 +414,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedState = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedState = value;
                         }
@@ -493,7 +493,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.IsSupplemental =
                                 value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsSupplemental = value;
                         }
@@ -531,7 +531,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.IsCENSupplemental =
                                                     value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsCENSupplemental = value;
                         }
@@ -627,7 +627,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedEdge = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedEdge = value;
                         }
@@ -685,7 +685,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedSpacingTension = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedSpacingTension = value;
                         }
@@ -743,7 +743,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedSpacingShear = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedSpacingShear = value;
                         }
@@ -780,7 +780,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.IsAnchorTension = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsAnchorTension = value;
                         }
@@ -837,7 +837,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.IsAnchorShear = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsAnchorShear = value;
                         }
@@ -947,7 +947,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                             IsShortTermLongTermEnabled = false;
                         }
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedTemperatureRange = value;
                         }
@@ -1014,7 +1014,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                         // value.
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.ShortTerm = (value);
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.ShortTerm = value;
                         }
@@ -1086,7 +1086,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     try
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.LongTerm= value;
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.LongTerm = value;
                         }
@@ -1183,8 +1183,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                             case WPFMessageBoxResult.Yes:
                                 //trigger notify
                                 RaisePropertyChanged("SelectedMethod");
-                                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP ||
-                                    Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                                    Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                                 {
                                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod = value;
                                 }
@@ -1227,7 +1227,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                             {
                                 _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedMethod = value;
 
-                                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                                 {
                                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod = value;
                                 }
@@ -1291,7 +1291,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedDirection = value;
 
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDirection = value;
                         }
@@ -1348,7 +1348,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     try
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedLocation = value;
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedLocation = value;
                         }
@@ -1411,8 +1411,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                             case WPFMessageBoxResult.Yes:
                                 //trigger notify
                                 RaisePropertyChanged("SelectedHoleCondition");
-                                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP ||
-                                    Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
+                                    Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                                 {
                                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedHoleCondition = value;
                                 }
@@ -1453,7 +1453,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                         {
                             _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.SelectedHoleCondition = value;
 
-                            if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                             {
                                 RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedHoleCondition = value;
                             }
@@ -1493,7 +1493,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                     try
                     {
                         _3DVisualModel.RectangularSlab.View.CBP_Layout.Instance._valuesTo3D.IsCloslySpaced = value;
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsCloslySpaced = value;
                         }
@@ -1717,7 +1717,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                         // Only the business object is updated here, and the 3D view gets no
                         // reduced-torque value. Recalculation starts separately through
                         // OnSourceUpdated.
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             //set the value
                             RectangularSlab.Instance._rectangularSlabBusinessObject.IsReducedTorque = value;
@@ -1969,13 +1969,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
             TemperatureRanges = TemperatureRange.GetTemperatureRanges();
 
             //Method
-            Methods = Method.GetMethods(DesignPresets.CBP);
+            Methods = Method.GetMethods(DesignPresets.RectangularSlab);
 
             //Direction
             ObservableCollection<Direction> directions= Direction.GetDirections();
             // ADXE offers only the tension-only direction, and every other preset gets the full
             // list.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.ADXE)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
                 Directions = directions.Where(x => x.Value == (int)Directions_ASDEdge.TensionOnly).ToObservableCollection();
             }
@@ -1985,7 +1985,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
             }
 
             //Location
-            Locations = Location.GetLocations(DesignPresets.CBP);
+            Locations = Location.GetLocations(DesignPresets.RectangularSlab);
 
             //Condition
             HoleConditions = HoleCondition.GetHoleConditions(Globals.Default.SelectedDesignMethod.Value);
@@ -2076,7 +2076,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
 
                 // This runs on every read of HasErrors, so every read also reports the current
                 // error state for installation conditions to Globals.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationConditions, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, errorsPresent);
 
                 if (errorsPresent)
                 {

@@ -182,7 +182,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularA
             get
             {
                 bool errorsPresent = ErrorsPresent();
-                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.WARNINGS, errorsPresent);
+                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricCondition, errorsPresent);
                 if (errorsPresent)
                 {
                     try
@@ -191,7 +191,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularA
                         // the catch below.
                         Task.Factory.StartNew(() =>
                         {
-                            Messenger.Default.Send(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.FieldValidation });
+                            Messenger.Default.Send(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.GeometricCondition });
                         });
                     }
                     catch (Exception ex)

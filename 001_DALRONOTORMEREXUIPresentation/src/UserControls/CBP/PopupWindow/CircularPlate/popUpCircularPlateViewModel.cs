@@ -131,7 +131,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularP
                 bool errorsPresent = ErrorsPresent();
                 // Called on every read, so the global warning flag is cleared again as soon as no
                 // list holds a message.
-                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.WARNINGS, errorsPresent);
+                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricCondition, errorsPresent);
                 if (errorsPresent)
                 {
                     try
@@ -140,7 +140,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularP
                         // scheduling failures, not exceptions thrown by Send itself.
                         Task.Factory.StartNew(() =>
                         {
-                            Messenger.Default.Send(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.FieldValidation });
+                            Messenger.Default.Send(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = Shared.ErrorMessageType.GeometricCondition });
                         });
                     }
                     catch (Exception ex)

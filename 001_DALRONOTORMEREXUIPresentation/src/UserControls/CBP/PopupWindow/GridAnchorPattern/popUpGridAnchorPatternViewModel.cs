@@ -599,7 +599,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAncho
                 var isErrorsPresent = ErrorsPresent();
                 //if there is erro or warning change in the Command Manager, 
                 // and it will enable or disable validate and analyse befor calculation or code check 
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.FinPlate, isErrorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, isErrorsPresent);
                 // Global error state is updated on every read of HasErrors, before the message is
                 // sent, whether or not anything changed.
                 if (isErrorsPresent)
@@ -614,7 +614,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAncho
                         Messenger.Default.Send(new ErrorMessages()
                         {
                             ErrorMessage = _PropertyErrors,
-                            ErrorMessageType = ErrorMessageType.InputError,
+                            ErrorMessageType = ErrorMessageType.GeometricCondition,
                         });
                     }));
                     }

@@ -304,7 +304,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.LoadWizar
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(validate.Result.Key + "CLOmega", validate.Result.Value));
                 // The business object's CLOmega is written on every edit only for these two
                 // presets; for all others it is written only on Apply.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CSAPreset8 || Globals.Default.SelectedDesignPreset == DesignPresets.CSAPreset9)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     TORMEREX.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.CLOmega = value.ToString();
                 }
@@ -1977,10 +1977,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.LoadWizar
             get
             {
                 // Reading HasErrors reports the error state to Globals under
-                // DesignConditionTypes.Energy every time, so each binding query has this side
+                // DesignConditionTypes.LoadCondition every time, so each binding query has this side
                 // effect.
                 bool errorsPresent = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Energy, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.LoadCondition, errorsPresent);
                 if (errorsPresent)
                 {
                     try

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Utility;
@@ -153,7 +153,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RegularPo
             {
                 var isError = ErrorsPresent();
 
-                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Errors, isError);
+                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, isError);
                 if (isError)
                 {
                     try
@@ -161,7 +161,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RegularPo
 
                         Task.Factory.StartNew(() =>
                         {
-                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.PropertyError });
+                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.GeometricCondition });
                         });
 
                     }

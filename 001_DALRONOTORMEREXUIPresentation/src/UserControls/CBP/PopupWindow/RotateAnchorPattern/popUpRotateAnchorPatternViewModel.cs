@@ -228,7 +228,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RotateAnc
             {
                 var isError = ErrorsPresent();
 
-                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Errors, isError);
+                DALRONO.TORMEREX.Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, isError);
                 if (isError)
                 {
                     try
@@ -238,7 +238,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RotateAnc
                         // in starting the task, not in sending.
                         Task.Factory.StartNew(() =>
                         {
-                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.PropertyError });
+                            Messenger.Default.Send<ErrorMessages>(new ErrorMessages { ErrorMessage = _PropertyErrors, ErrorMessageType = ErrorMessageType.GeometricCondition });
                         });
 
 

@@ -240,7 +240,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RotateAnc
                 bool hasErrors = ErrorsPresent();
                 // Reported on every read, whether true or false, so the global state follows the
                 // latest query.
-                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.TAB_INPUT_ERROR, hasErrors);
+                Shared.Globals.OnErrorsAndWarningsChanged(Shared.DesignConditionTypes.GeometricCondition, hasErrors);
                 if (hasErrors)
                 {
                     try
@@ -253,7 +253,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RotateAnc
                             Shared.Utility.Messenger.Default.Send(new BusinessLogic.Messages.ErrorMessages()
                             {
                                 ErrorMessage = this._PropertyErrors,
-                                ErrorMessageType = Shared.ErrorMessageType.INPUT_SCREEN
+                                ErrorMessageType = Shared.ErrorMessageType.GeometricCondition
                             });
                         });
                     }

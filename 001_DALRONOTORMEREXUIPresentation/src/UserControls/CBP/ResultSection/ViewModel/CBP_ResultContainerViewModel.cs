@@ -823,7 +823,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                 // Each edge flag CA1 to CA4 reads the edge spacing toward one edge point: CA1 uses
                 // A5, CA2 uses A2, CA3 uses A4 and CA4 uses A3. Keep this mapping when adding or
                 // moving edges.
-                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.A5 && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.YM && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA1 = true;
                     CA1Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
@@ -836,7 +836,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                     new RandomErrorMessage("CA1", null);
                 }
 
-                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.A2 && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.XM && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA2 = true;
                     CA2Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
@@ -849,7 +849,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                     new RandomErrorMessage("CA2", null);
                 }
 
-                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.A4 && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.XP && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA3 = true;
                     CA3Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
@@ -862,7 +862,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                     new RandomErrorMessage("CA3", null);
                 }
 
-                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.A3 && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+                if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.YP && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA4 = true;
                     CA4Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
@@ -1023,7 +1023,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
 
                     // The standoff range is checked only for these two presets. Other presets
                     // leave the standoff flag as it was.
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         // Standoff types other than 5, 4 and 2 get no check.
                         switch (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedStandoffType.Value)
@@ -1104,7 +1104,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                 {
                     DesignValid = true;
                     DesignValidTooltip = string.Format(LocalizedText.InvalidDesign);
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.CalculationResult.IsDesignValid = false;
                     }
@@ -1113,7 +1113,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                 {
                     DesignValid = true;
                     DesignValidTooltip = string.Format(LocalizedText.InvalidDesign);
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.CalculationResult.IsDesignValid = false;
                     }
@@ -1122,7 +1122,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                 {
                     DesignValid = true;
                     DesignValidTooltip = string.Format(LocalizedText.InvalidDesign);
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         RectangularSlab.Instance._rectangularSlabBusinessObject.CalculationResult.IsDesignValid = false;
                     }
@@ -1135,7 +1135,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                     {
                         DesignValid = true;
                         DesignValidTooltip = string.Format(LocalizedText.InvalidDesign);
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.CalculationResult.IsDesignValid = false;
                         }
@@ -1150,7 +1150,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("DesignValid", null));
                         // IsDesignValid on the shared result object is written only for the two
                         // presets; other presets leave it untouched.
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.Dorravex || Globals.Default.SelectedDesignPreset == DesignPresets.ManualDorravex)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             RectangularSlab.Instance._rectangularSlabBusinessObject.CalculationResult.IsDesignValid = true;
                         }

@@ -7,7 +7,7 @@ using CustomControls;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using Region = devDept.Eyeshot.Entities.Region;
@@ -69,7 +69,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         private List<NodeNumber> m_listNodeNumbers = new List<NodeNumber>();
         private List<Quad> listNodesOnViewPort = new List<Quad>();
 
-        public eLayoutType m_eLayoutType = eLayoutType.Custom;
+        public eLayoutType m_eLayoutType = eLayoutType.eLayoutTypeCustom;
 
         private AnchorPlateRegion m_BasePlate;
 
@@ -311,7 +311,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     }
                 }
 
-                if (m_cmdState == eCommandState.DrawingLayout || m_cmdState == eCommandState.Modify)
+                if (m_cmdState == eCommandState.eStateAddNode || m_cmdState == eCommandState.eStateMoveNode)
                 {
                     var pt = devDept.Graphics.RenderContextUtility.ConvertPoint(GetMousePosition(e));
                     ScreenToPlane(pt, plane, out pCurretPoint);
@@ -325,7 +325,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
                 // Modify mode: the released mouse position becomes the new location of the
                 // selected corner.
-                if (m_cmdState == eCommandState.Modify)
+                if (m_cmdState == eCommandState.eStateMoveNode)
                 {
                     var pt = devDept.Graphics.RenderContextUtility.ConvertPoint(GetMousePosition(e));
                     ScreenToPlane(pt, plane, out pEndPoint);
@@ -433,7 +433,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     SnapToGrid(ref pEndPoint);
 
                     //If the layout mode is Custom, add new points
-                    if (m_eLayoutMode == eNodeDrawMode.AddNewNode)
+                    if (m_eLayoutMode == eNodeDrawMode.eNodeDrawModeNearestNode)
                     {
 
                         if (AddClickedNodeInList(pEndPoint, e) != true)
@@ -789,11 +789,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 {
                     double dXtranslateFactor = 0;
                     double dYtranslateFactor = 0;
-                    if (etransDir == eBeamProfTranlsateDir.XDir)
+                    if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirX)
                     {
                         dXtranslateFactor = dTranslateValue;
                     }
-                    else if (etransDir == eBeamProfTranlsateDir.YDir)
+                    else if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirY)
                     {
                         dYtranslateFactor = dTranslateValue;
                     }
@@ -810,14 +810,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 }
 
                 // Any direction other than X or Y is treated as the offset angle in degrees.
-                if (etransDir == eBeamProfTranlsateDir.XDir)
+                if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirX)
                 {
                     if (this.dBeamXOffset != dTranslateValue)
                     {
                         this.dBeamXOffset = dTranslateValue;
                     }
                 }
-                else if (etransDir == eBeamProfTranlsateDir.YDir)
+                else if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirY)
                 {
                     if (this.dBeamYOffset != dTranslateValue)
                     {
@@ -985,7 +985,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 {
                     return;
                 }
-                m_cmdState = eCommandState.ShowLayout;
+                m_cmdState = eCommandState.eStateNone;
 
                 if (Globals.Default.PlateAndAnchorData.plateData != null)
                 {
@@ -1018,7 +1018,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                         // 5.
                         if (nCoordinatesCount == 2)
                         {
-                            this.m_eLayoutType = eLayoutType.Circular;
+                            this.m_eLayoutType = eLayoutType.eLayoutTypeCircle;
                             m_dcircRegRadius =
                                 Globals.Default.PlateAndAnchorData.plateData.listPlateCoordiantes[1].X -
                                 Globals.Default.PlateAndAnchorData.plateData.listPlateCoordiantes[0].X;
@@ -1071,12 +1071,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                if (m_cmdState == eCommandState.ShowLayout || m_cmdState == eCommandState.Delete)
+                if (m_cmdState == eCommandState.eStateNone || m_cmdState == eCommandState.eStateDeleteNode)
                 {
                     return;
                 }
 
-                if (m_cmdState == eCommandState.Modify)
+                if (m_cmdState == eCommandState.eStateMoveNode)
                 {
                     if (e.LeftButton != MouseButtonState.Pressed)
                     {
@@ -1093,7 +1093,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     PutDynamicNodeOnViewPort(pCurretPoint, 1);
                 }
                 //if clicked points list has only one node-Paint the just a dynamic line
-                else if (m_listClickedPoints.Count == 1 && m_cmdState != eCommandState.Modify)
+                else if (m_listClickedPoints.Count == 1 && m_cmdState != eCommandState.eStateMoveNode)
                 {
                     if (NotNullEntity(lnFromFirstTwoPts))
                     {
@@ -1108,9 +1108,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 else
                 {
                     //Custom
-                    if (m_eLayoutMode == eNodeDrawMode.AddNewNode)
+                    if (m_eLayoutMode == eNodeDrawMode.eNodeDrawModeNearestNode)
                     {
-                        if (m_cmdState == eCommandState.Modify)
+                        if (m_cmdState == eCommandState.eStateMoveNode)
                         {
                             // While dragging a corner, the triangle is drawn between its two
                             // neighbours in list order. Index 0 and the last index wrap around to
@@ -1121,7 +1121,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                             {
                                 return;
                             }
-                            if (m_eLayoutType == eLayoutType.Circular)
+                            if (m_eLayoutType == eLayoutType.eLayoutTypeCircle)
                             {
                                 return;
                             }
@@ -1195,7 +1195,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     }
 
                     //Display the dynamic node
-                    if (m_cmdState == eCommandState.Modify)
+                    if (m_cmdState == eCommandState.eStateMoveNode)
                     {
                         PutDynamicNodeOnViewPort(pCurretPoint, nSelectedNodeIndex + 1);
                     }
@@ -1509,7 +1509,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
                             else
                             {
-                                if (m_cmdState == eCommandState.ShowLayout)
+                                if (m_cmdState == eCommandState.eStateNone)
                                 {
                                     UpdateAnchorHoleWithDefaultColor();
                                     Highlightnode(nSelectedNodeIndex);
@@ -1517,7 +1517,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                                     ent.Color = Color.Aqua;
                                     Invalidate();
                                 }
-                                else if (m_cmdState == eCommandState.Delete)
+                                else if (m_cmdState == eCommandState.eStateDeleteNode)
                                 {
                                     DeleteNode(nSelectedNodeIndex);
                                     Show2DLayout();
@@ -1622,7 +1622,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                if (m_eLayoutType == eLayoutType.Circular)
+                if (m_eLayoutType == eLayoutType.eLayoutTypeCircle)
                 {
                     this.ptPlateCentroidPrev = this.ptPlateCentroid = Point3D.Origin;
                     return Point3D.Origin;
@@ -1726,7 +1726,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                if (m_eLayoutType == eLayoutType.Circular)
+                if (m_eLayoutType == eLayoutType.eLayoutTypeCircle)
                 {
 
                     // A circle is dimensioned by its diameter: the extension lines run from
@@ -1902,7 +1902,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
                 Camera.ProjectionMode = devDept.Graphics.projectionType.Orthographic;
 
-                if (m_eLayoutType == eLayoutType.Circular)
+                if (m_eLayoutType == eLayoutType.eLayoutTypeCircle)
                 {
                     // The circular branch regenerates both point lists from the radius, so any
                     // polygon corners are dropped.
@@ -1953,7 +1953,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
                     // In Delete mode with fewer than three clicked corners, nodes and grid are
                     // refreshed even though no plate can be built.
-                    if (m_cmdState == eCommandState.Delete && m_listClickedPoints.Count < 3)
+                    if (m_cmdState == eCommandState.eStateDeleteNode && m_listClickedPoints.Count < 3)
                     {
                         UpdateNodesOnViewPort();
                         m_AppMainWnd.ClearNodeGrid();
@@ -2194,7 +2194,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                m_eLayoutType = eLayoutType.Circular;
+                m_eLayoutType = eLayoutType.eLayoutTypeCircle;
                 m_dcircRegRadius = dSize;
                 m_cirReg = new CircularAnchorPlateRegion(center, dSize);
 
@@ -2995,7 +2995,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
             try
             {
                 List<Point3D> passPts = new List<Point3D>();
-                if (m_eLayoutType == eLayoutType.Circular)
+                if (m_eLayoutType == eLayoutType.eLayoutTypeCircle)
                 {
                     ptLayoutInfo.Radius = m_dcircRegRadius;
                     passPts.Add(Point3D.Origin);

@@ -16,8 +16,6 @@ using Microsoft.Win32;
 using DALRONO.TORMEREX.Shared.Utility;
 using System.Runtime.CompilerServices;
 using DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole_Layout.View;
-using DALRONO.TORMEREX.BusinessLogic.Shared.Base_Plate_Layout;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Shared_Analysis;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 #endregion
@@ -26,12 +24,10 @@ using System.IO;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
 using System.ComponentModel;
-using DALRONO.TORMEREX.DataAccess.Helper.XmlStrings;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using CustomControls;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularPlate.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RegularPolygonPlate.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Warning.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Settings.View;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 
@@ -156,7 +152,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 m_iNodeCount = plate_Viewport.GetNodeCount();
                 // A circular plate is made by radius alone, so all node editing and rotation is
                 // turned off. Save stays on, because the node count does not apply to it.
-                if (plate_Viewport.GetCurrentLayoutType() == eLayoutType.Circular)
+                if (plate_Viewport.GetCurrentLayoutType() == eLayoutType.eLayoutTypeCircle)
                 {
                     buttonDeleteNode.IsEnabled = false;
                     buttonDeleteAllNodes.IsEnabled = false;
@@ -754,9 +750,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         private void ReSetCommandState(eCommandState eStateIn)
         {
             plate_Viewport.SetCommandState(eStateIn);
-            buttonAddNode.IsChecked = (eStateIn == eCommandState.AddNode);
-            buttonDeleteNode.IsChecked = (eStateIn == eCommandState.DeleteNode);
-            buttonMoveNode.IsChecked = (eStateIn == eCommandState.MoveNode);
+            buttonAddNode.IsChecked = (eStateIn == eCommandState.eStateAddNode);
+            buttonDeleteNode.IsChecked = (eStateIn == eCommandState.eStateDeleteNode);
+            buttonMoveNode.IsChecked = (eStateIn == eCommandState.eStateMoveNode);
             plate_Viewport.Show2DLayout(true);
         }
 
@@ -768,11 +764,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             if (buttonDeleteNode.IsChecked == true)
             {
-                ReSetCommandState(eCommandState.DeleteNode);
+                ReSetCommandState(eCommandState.eStateDeleteNode);
             }
             else
             {
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
             }
         }
 
@@ -782,11 +778,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
             {
                 if (buttonAddNode.IsChecked == true)
                 {
-                    ReSetCommandState(eCommandState.AddNode);
+                    ReSetCommandState(eCommandState.eStateAddNode);
                 }
                 else
                 {
-                    ReSetCommandState(eCommandState.Inert);
+                    ReSetCommandState(eCommandState.eStateNone);
                 }
             }
             catch (Exception ex)
@@ -799,25 +795,25 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             // Clears the viewport data and leaves any drawing mode.
             plate_Viewport.ClearAllData();
-            ReSetCommandState(eCommandState.Inert);
+            ReSetCommandState(eCommandState.eStateNone);
         }
 
         private void MoveNode_Click(object sender, RoutedEventArgs e)
         {
             if (buttonMoveNode.IsChecked == true)
             {
-                ReSetCommandState(eCommandState.MoveNode);
+                ReSetCommandState(eCommandState.eStateMoveNode);
             }
             else
             {
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
             }
         }
 
         private void RotateClockwise_Click(object sender, RoutedEventArgs e)
         {
             // Any active drawing mode ends before the plate rotates.
-            ReSetCommandState(eCommandState.Inert);
+            ReSetCommandState(eCommandState.eStateNone);
 
             double dAngle = 0;
             if (!double.TryParse(textboxRotationAngle.Text, out dAngle))
@@ -841,7 +837,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
         private void RotateAntiClockwise_Click(object sender, RoutedEventArgs e)
         {
-            ReSetCommandState(eCommandState.Inert);
+            ReSetCommandState(eCommandState.eStateNone);
 
             double dAngle = 0;
             if (!double.TryParse(textboxRotationAngle.Text, out dAngle))
@@ -867,7 +863,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
                 List<Point3D> listTmpPlatePoints = new List<Point3D>();
 
 
@@ -905,7 +901,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                         m_stPolygonData.dSideLength = popRegPlatePonts.dSideLength;
 
                         plate_Viewport.SetPlateCoordinates(popRegPlatePonts.m_listBasePlatePoints);
-                        plate_Viewport.SetLayoutType(eLayoutType.Polygon);
+                        plate_Viewport.SetLayoutType(eLayoutType.eLayoutTypeCustom);
                         // The layout type is set before the redraw, so the idle tick treats the
                         // plate as a polygon.
                         plate_Viewport.Show2DLayout(false);
@@ -926,7 +922,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
 
                 popUpCircularPlate circlePlate = new popUpCircularPlate(m_dCircPlateRadius);
                 Window window = new Window
@@ -948,7 +944,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 {
                     // The radius is kept so the popup opens with it next time.
                     m_dCircPlateRadius = circularzPlatePonts.GetRadius();
-                    plate_Viewport.SetLayoutType(eLayoutType.Circular);
+                    plate_Viewport.SetLayoutType(eLayoutType.eLayoutTypeCircle);
 
                     plate_Viewport.DrawCircularPlate(Point3D.Origin, m_dCircPlateRadius);
                 }
@@ -963,7 +959,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
 
                 popUpBasePlateSettings SettingsPopUp = new popUpBasePlateSettings();
                 Window window = new Window
@@ -1006,7 +1002,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
         public void Zoomfit_Click(object sender, RoutedEventArgs e)
         {
-            ReSetCommandState(eCommandState.Inert);
+            ReSetCommandState(eCommandState.eStateNone);
             // The zoom margin used is nZoomScale, -4000.
             plate_Viewport.ZoomFit(nZoomScale);
             plate_Viewport.Invalidate();
@@ -1095,11 +1091,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                             img.BorderWidthLeft = 1;
                             img.BorderWidthRight = 1;
                             img.BorderWidthTop = 1;
-                            img.BorderColor = iTextSharp.text.BaseColor.BLACK;
-                            img.BorderColorBottom = iTextSharp.text.BaseColor.BLACK;
-                            img.BorderColorLeft = iTextSharp.text.BaseColor.BLACK;
-                            img.BorderColorRight = iTextSharp.text.BaseColor.BLACK;
-                            img.BorderColorTop = iTextSharp.text.BaseColor.BLACK;
+                            img.BorderColor = iTextSharp.text.BaseColor.Black;
+                            img.BorderColorBottom = iTextSharp.text.BaseColor.Black;
+                            img.BorderColorLeft = iTextSharp.text.BaseColor.Black;
+                            img.BorderColorRight = iTextSharp.text.BaseColor.Black;
+                            img.BorderColorTop = iTextSharp.text.BaseColor.Black;
 
                         }
                     }
@@ -1173,7 +1169,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                if (plate_Viewport.GetCurrentLayoutType() == eLayoutType.Circular)
+                if (plate_Viewport.GetCurrentLayoutType() == eLayoutType.eLayoutTypeCircle)
                 {
                     MakeGridReadOnly(true);
                 }
@@ -1302,7 +1298,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
         public void EndDrawingOperation()
         {
-            ReSetCommandState(eCommandState.Inert);
+            ReSetCommandState(eCommandState.eStateNone);
         }
 
         /// <summary>
@@ -1467,7 +1463,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             try
             {
-                plate_Viewport.GetPlateData(ref Globals.Default.PlateAndAnchorData);
+                _2DLayoutData layoutData = Globals.Default.PlateAndAnchorData;
+                plate_Viewport.GetPlateData(ref layoutData);
+                Globals.Default.PlateAndAnchorData = layoutData;
                 Window thiswindow = Window.GetWindow(this);
                 if (thiswindow != null)
                 {
@@ -1499,7 +1497,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             // Escape ends any drawing mode.
             if (e.Key == Key.Escape)
-                ReSetCommandState(eCommandState.Inert);
+                ReSetCommandState(eCommandState.eStateNone);
         }
 
         private void Snaptogrid_Checked(object sender, RoutedEventArgs e)
@@ -1530,7 +1528,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
             {
                 // Plate data is saved to the globals and the slab business object before the next
                 // module is chosen.
-                plate_Viewport.GetPlateData(ref Globals.Default.PlateAndAnchorData);
+                _2DLayoutData layoutData = Globals.Default.PlateAndAnchorData;
+                plate_Viewport.GetPlateData(ref layoutData);
+                Globals.Default.PlateAndAnchorData = layoutData;
                 RectangularSlab.Instance._rectangularSlabBusinessObject.PlateAndAnchorData = Globals.Default.PlateAndAnchorData;
                 #region 2D Modelling Design Preset Options
                 // The design preset picks the next module: base plate material for the
@@ -1541,7 +1541,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 }
                 else
                 {
-                    Messenger.Default.Send(eActive2DModule.ANCHOR_LAYOUT);
+                    Messenger.Default.Send(eActive2DModule.eActive2DCBPModulePlateEditor);
                 }
                 #endregion
                 Window thiswindow = Window.GetWindow(this);

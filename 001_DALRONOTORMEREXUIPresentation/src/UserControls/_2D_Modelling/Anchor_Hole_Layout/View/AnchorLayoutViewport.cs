@@ -2,8 +2,7 @@ using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
-using DALRONO.TORMEREX.DataAccess.InterDBOperation.DTO;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -172,7 +171,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
         private estandardPatternType m_ePatternType;
         private ePredefinedLayoutType m_ePredefinedLayoutType;
-        public eLayoutType m_eLayoutType = eLayoutType.eLayoutCustom;    // Overall Layout Type
+        public eLayoutType m_eLayoutType = eLayoutType.eLayoutTypeCustom;    // Overall Layout Type
 
         private bool isRotateClicked = false;
 
@@ -282,7 +281,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             RemoveEntity(m_regDynamicAnchor);
             this.Invalidate();
             // A right click cancels the current command and removes the hole preview.
-            m_cmdState = eCommandState.eIdle;
+            m_cmdState = eCommandState.eStateNone;
             m_AppMainWnd.EndDrawingOperation();
 
             base.OnMouseRightButtonDown(e);
@@ -343,7 +342,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 bool isOverLap = false;
                 this.ScreenToPlane(RenderContextUtility.ConvertPoint(this.GetMousePosition(e)), plane, out pt);
                 pEndPoint = new AnchorPoint(pt);
-                if (m_cmdState == eCommandState.eMoveAnchor)
+                if (m_cmdState == eCommandState.eStateMoveNode)
                 {
                     int count = 0;
                     // The overlap test uses a plain circle at the drop point even when the moved
@@ -389,7 +388,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                 if (!isOverLap)
                 {
-                    if ((m_cmdState != eCommandState.eAddAnchor) && (m_cmdState != eCommandState.eMoveAnchor))
+                    if ((m_cmdState != eCommandState.eStateAddNode) && (m_cmdState != eCommandState.eStateMoveNode))
                     {
                         base.OnMouseUp(e);
                         return;
@@ -404,7 +403,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     }
 
                     // Add command
-                    if (m_cmdState == eCommandState.eAddAnchor)
+                    if (m_cmdState == eCommandState.eStateAddNode)
                     {
 
                         pEndPoint.m_bIsSlottAlongX = m_bAddSlottedAnchorAlongX;
@@ -421,7 +420,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                         {
                             WarnForAnchorOutsidePlate();
                         }
-                        else if (!(m_AnchorPlate.IsPointInside(pEndPoint)) && Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                        else if (!(m_AnchorPlate.IsPointInside(pEndPoint)) && Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                         {
                             WarnForAnchorOutsidePlate();
                         }
@@ -455,7 +454,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     {
                         WarnForAnchorOutsidePlate();
                     }
-                    else if (!(m_AnchorPlate.IsPointInside(pEndPoint)) && Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    else if (!(m_AnchorPlate.IsPointInside(pEndPoint)) && Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                     {
                         WarnForAnchorOutsidePlate();
                     }
@@ -727,14 +726,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                 // The preview follows the cursor only while it is inside the concrete. Outside it,
                 // the last preview stays where it was.
-                if (m_cmdState == eCommandState.eAddAnchor &&
+                if (m_cmdState == eCommandState.eStateAddNode &&
                     m_basePlate.IsPointInside(pCurretPoint))
                 {
                     PutDynamicHoleOnViewPort(pCurretPoint, m_listAnchorHoles.Count + 1);
                 }
 
                 // Condition for move anchor command
-                else if (m_cmdState == eCommandState.eMoveAnchor
+                else if (m_cmdState == eCommandState.eStateMoveNode
                         && e.LeftButton == MouseButtonState.Pressed &&
                         m_basePlate.IsPointInside(pCurretPoint))
                 {
@@ -1865,7 +1864,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                             {
                                 // With the custom displacement preset, anchors outside the anchor
                                 // plate are accepted without a warning.
-                                if(Globals.Default.SelectedDesignPreset == DesignPresets.eCustomDisplacementAnchorLayout)
+                                if(Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                                 {
                                     break;       // leave validation check, if the anchor points are falling outside of the anchor holes with bIsAnchorInputSatisfied - customdisplacementlayout is true. 
                                 }
@@ -1941,7 +1940,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                             // In delete mode the hole is not recoloured, because it is about to be
                             // removed.
-                            if (this.m_cmdState != eCommandState.eDeleteAnchor)
+                            if (this.m_cmdState != eCommandState.eStateDeleteNode)
                             {
                                 m_CurrentSelNode.Color = Color.Yellow;
                             }
@@ -1961,7 +1960,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
 
                             // Handle delete command
-                            if (this.m_cmdState == eCommandState.eDeleteAnchor)
+                            if (this.m_cmdState == eCommandState.eStateDeleteNode)
                             {
                                 // Deletion is by anchor-list index, which relies on holes being
                                 // drawn in list order.
@@ -1971,7 +1970,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                                 UpdateAnchorLayout();
                             }
                             // Handle move command
-                            else if (this.m_cmdState == eCommandState.eMoveAnchor)
+                            else if (this.m_cmdState == eCommandState.eStateMoveNode)
                             {
 
                             }
@@ -2057,7 +2056,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     return;
                 }
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.eCustomDisplacementAnchorLayout)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     // With the custom displacement preset the profile points are cleared, and the
                     // LinearPath is then built from null. The failure is caught and logged, so no
@@ -2364,11 +2363,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 //Dimensions between plate min x to anchor min x
                 if ((ptPlateMinX != null) && (ptAnchorMinX != null))
                 {
-                    if (Globals.Default.DesignType == m_nDimLineOffsete)
+                    if ((int)Globals.Default.DesignType == m_nDimLineOffsete)
                     {
                         m_nDimLineOffsete += (int)(2 * ScaleFactor);
                     }
-                    else if (Globals.Default.DesignType == 3)
+                    else if ((int)Globals.Default.DesignType == 3)
                     {
                         m_nDimLineOffsete += (int)(2 * ScaleFactor);
                         scalingFactor = 1;
@@ -2508,7 +2507,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             try
             {
-                if (m_ePatternType == estandardPatternType.eMatrixType)
+                if (m_ePatternType == estandardPatternType.estandardPatternTypeMatrix)
                 {
                     if (bShow)
                     {
@@ -2624,7 +2623,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                         }
                     }
                 }
-                else if ((m_ePatternType == estandardPatternType.eCircularType && m_listAnchorPoints.Count != 0 && m_cirPatternGrid != null))
+                else if ((m_ePatternType == estandardPatternType.estandardPatternTypeCircular && m_listAnchorPoints.Count != 0 && m_cirPatternGrid != null))
                 {
                     // The radius dimension runs from the guide circle's centre to the first
                     // anchor, which always sits at angle 0.
@@ -2736,7 +2735,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 {
                     int zoomOutFactor = -4000;
                     // Zoom fit - done only once the first time
-                    if (Globals.Default.DesignType == 3)
+                    if ((int)Globals.Default.DesignType == 3)
                     {
                         if(isRotateClicked == true)
                         {
@@ -3203,7 +3202,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                 if (bIsOutSidePlate)
                 {
-                    if (Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
 {
                     WarnForAnchorOutsidePlate();
                     }
@@ -3234,7 +3233,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                     // Dividing and multiplying by a scaling factor of 1 leaves the coordinates
                     // unchanged.
-                    if (Globals.Default.DesignType == 3)
+                    if ((int)Globals.Default.DesignType == 3)
                     {
                         scalingFactor = 1;
                         m_listAnchorPoints[nCnt].X = m_listAnchorPoints[nCnt].X / scalingFactor;
@@ -3252,7 +3251,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     {
                         bRetFlag = PutHoleOnViewPort(m_listAnchorPoints[nCnt], nCnt + 1, bValidateForOverlap);
                     }
-                    if (Globals.Default.DesignType == 3)
+                    if ((int)Globals.Default.DesignType == 3)
                     {
                         scalingFactor = 1;
                         m_listAnchorPoints[nCnt].X = m_listAnchorPoints[nCnt].X * scalingFactor;
@@ -3282,7 +3281,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 m_listAnchorLines.Clear();
 
                 // Draw point pointing to next point as a line
-                if (m_ePatternType == estandardPatternType.eMatrixType)
+                if (m_ePatternType == estandardPatternType.estandardPatternTypeMatrix)
                 {
                     // Lines are drawn only when the edge lists have a full row or column count.
                     // Corner-free patterns therefore leave out the lines they cannot pair.
@@ -3319,7 +3318,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                         }
                     }
                 }
-                else if (m_ePatternType == estandardPatternType.eCircularType && m_cirPatternGrid != null)
+                else if (m_ePatternType == estandardPatternType.estandardPatternTypeCircular && m_cirPatternGrid != null)
                 {
                     if (bShowLines)
                     {
@@ -3375,7 +3374,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     {
                         WarnForAnchorOutsidePlate();
                     }
-                    else if (!(m_AnchorPlate.IsPointInside(temp)) && Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    else if (!(m_AnchorPlate.IsPointInside(temp)) && Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                     {
                         WarnForAnchorOutsidePlate();
                     }
@@ -3551,7 +3550,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                             if (m_AnchorPlate != null)
                             {
-                            if (!(m_AnchorPlate.IsPointInside(changedNode)) && Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                            if (!(m_AnchorPlate.IsPointInside(changedNode)) && Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                             {
                                 ShowWarning("One or more anchors are either outside the base plate or too close to the edge of base plate! Hence, base plate size should be adjusted for a design to be valid.");
                             }
@@ -3886,8 +3885,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 AnchorPoint TempPoint = null;
 
                 bool bIsOutSidePlate = false;
-                m_ePatternType = estandardPatternType.eCircularType; //Setting the type as CIRCULAR 
-                m_ePredefinedLayoutType = ePredefinedLayoutType.eCircularPattern;
+                m_ePatternType = estandardPatternType.estandardPatternTypeCircular; //Setting the type as CIRCULAR 
+                m_ePredefinedLayoutType = ePredefinedLayoutType.ePredefinedLayoutCircle;
                 m_dCircPatternRad = nRadius; ;
                 m_nNumOfAnchors = nNumOfAnchors;
                 m_dEccentricityInX = dEccentricityInX;
@@ -3951,7 +3950,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 UpdateAnchorLayout(true);
                 if (bIsOutSidePlate)
                 {
-                    if (Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
 {
                         WarnForAnchorOutsidePlate();
                     }
@@ -4002,8 +4001,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 List<AnchorPoint> listTempAnchors = new List<AnchorPoint>();
 
                 // Set the current pattern type
-                m_ePredefinedLayoutType = ePredefinedLayoutType.eRectangularPattern;
-                m_ePatternType = estandardPatternType.eMatrixType;
+                m_ePredefinedLayoutType = ePredefinedLayoutType.ePredefinedLayoutMatrix;
+                m_ePatternType = estandardPatternType.estandardPatternTypeMatrix;
 
                 m_templistAnchors = m_listAnchorHoles;
 
@@ -4216,7 +4215,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 UpdateAnchorLayout();
                 if (bIsOutSidePlate)
                 {
-                    if (Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                     {
                     WarnForAnchorOutsidePlate();
                     }
@@ -4302,7 +4301,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                 if (bIsOutSidePlate)
                 {
-                    if(Globals.Default.SelectedDesignPreset != DesignPresets.eCustomDisplacementAnchorLayout)
+                    if(Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
                     {
                     WarnForAnchorOutsidePlate();
                     }

@@ -9,7 +9,7 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using CustomControls;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularAnchorPattern.View;
@@ -83,7 +83,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 hole_Viewport.RemoveEntity(hole_Viewport.tDynamicNodeText);
                 hole_Viewport.RemoveEntity(hole_Viewport.m_DynamicAnchorNumber);
                 hole_Viewport.Invalidate();
-                ResetCommandState(eCommandState.None);
+                ResetCommandState(eCommandState.eStateNone);
                 EndDrawingOperation();
             }
         }
@@ -156,7 +156,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 }
                 else
                 {
-                    listOffsetVal.Add(new OffsetVals(0d, 0d, eSlotDirection.X));
+                    listOffsetVal.Add(new OffsetVals(0d, 0d, eSlotDirection.eSlotAlongX));
                 }
             }
             catch (Exception ex)
@@ -181,7 +181,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 return;
             }
             // The new slot takes the direction currently shown in the offset grid.
-            hole_Viewport.ConvertCircularAnchorInToSlottedAnchor(nSelectedIndex, listOffsetVal[0].slotDir == eSlotDirection.X);
+            hole_Viewport.ConvertCircularAnchorInToSlottedAnchor(nSelectedIndex, listOffsetVal[0].slotDir == eSlotDirection.eSlotAlongX);
         }
 
         private void HoleDataGrid_OnSlotOptionUnSelected(object sender, RoutedEventArgs e)
@@ -576,35 +576,35 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             hole_Viewport.SetCommandState(estate);
             // Only one toggle button stays checked, matching the single command state held by the
             // viewport.
-            buttonAddAnchor.IsChecked = estate == eCommandState.AddNode;
-            buttonDeleteAnchor.IsChecked = estate == eCommandState.DeleteNode;
-            buttonMoveAnchor.IsChecked = estate == eCommandState.MoveNode;
+            buttonAddAnchor.IsChecked = estate == eCommandState.eStateAddNode;
+            buttonDeleteAnchor.IsChecked = estate == eCommandState.eStateDeleteNode;
+            buttonMoveAnchor.IsChecked = estate == eCommandState.eStateMoveNode;
         }
 
         private void DeleteNode_Click(object sender, RoutedEventArgs e)
         {
             if (buttonDeleteAnchor.IsChecked == true)
             {
-                ResetCommandState(eCommandState.DeleteNode);
+                ResetCommandState(eCommandState.eStateDeleteNode);
                 return;
             }
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
         }
 
         private void AddNode_Click(object sender, RoutedEventArgs e)
         {
             if (buttonAddAnchor.IsChecked == true)
             {
-                ResetCommandState(eCommandState.AddNode);
+                ResetCommandState(eCommandState.eStateAddNode);
                 return;
             }
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
         }
 
         private void DeleteAll_Click(object sender, RoutedEventArgs e)
         {
             hole_Viewport.ClearAllGraphics();
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
             ClearNodeGrid();
             hole_Viewport.UpdateAnchorLayout(true);
         }
@@ -613,7 +613,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             try
             {
-                ResetCommandState(eCommandState.None);
+                ResetCommandState(eCommandState.eStateNone);
                 Window patternWindow = new Window
                 {
                     Content = new popUpCircularAnchorPattern(m_circPatternData),
@@ -631,7 +631,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 // generated. The offsets are updated only when the viewport accepts the pattern.
                 if (circularPattern.bGeneratePattern)
                 {
-                    activeLayout = ePredefinedLayoutType.Circular;
+                    activeLayout = ePredefinedLayoutType.ePredefinedLayoutCircle;
                     m_circPatternData.nNumOfAnchors = circularPattern.nNumOfAnchors;
                     m_circPatternData.nRadius = circularPattern.nRadius;
                     m_circPatternData.dEccentricityInX = circularPattern.dEccentricityInX;
@@ -652,7 +652,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             try
             {
-                ResetCommandState(eCommandState.None);
+                ResetCommandState(eCommandState.eStateNone);
                 Window patternWindow = new Window
                 {
                     Content = new popUpGridAnchorPattern(m_stAnchorData),
@@ -672,11 +672,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     // set.
                     if (gridPattern.bShellPattern)
                     {
-                        hole_Viewport.SetMatrixpatternType(ePredefinedLayoutType.Shell);
+                        hole_Viewport.SetMatrixpatternType(ePredefinedLayoutType.ePredefinedLayoutRect);
                     }
                     else if (gridPattern.bNoCorners)
                     {
-                        hole_Viewport.SetMatrixpatternType(ePredefinedLayoutType.NoCorners);
+                        hole_Viewport.SetMatrixpatternType(ePredefinedLayoutType.ePredefinedLayoutRectNoConer);
                     }
                     // The dialog values are stored as new defaults only after the viewport accepts
                     // the pattern, so a rejected pattern does not reseed the next dialog.
@@ -690,7 +690,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                         m_stAnchorData.dEccentrictyY = gridPattern.dEccentrictyY;
                         m_stAnchorData.bShellPattern = gridPattern.bShellPattern;
                         m_stAnchorData.bExcludeCorners = gridPattern.bNoCorners;
-                        activeLayout = ePredefinedLayoutType.Grid;
+                        activeLayout = ePredefinedLayoutType.ePredefinedLayoutMatrix;
                         UpdateOffsetDataGrid(m_stAnchorData.dEccentrictyX, m_stAnchorData.dEccentrictyY);
                     }
                 }
@@ -705,15 +705,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             if (buttonMoveAnchor.IsChecked == true)
             {
-                ResetCommandState(eCommandState.MoveNode);
+                ResetCommandState(eCommandState.eStateMoveNode);
                 return;
             }
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
         }
 
         private void buttonClockwise_Click(object sender, RoutedEventArgs e)
         {
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
             double dAngle = 0d;
             if (!double.TryParse(textboxRotationAngle.Text, out dAngle))
             {
@@ -733,7 +733,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
         private void buttonCounterClockWise_Click(object sender, RoutedEventArgs e)
         {
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
             double dAngle = 0d;
             if (!double.TryParse(textboxRotationAngle.Text, out dAngle))
             {
@@ -750,7 +750,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
         public void Zoomfit_Click(object sender, RoutedEventArgs e)
         {
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
             hole_Viewport.ZoomFit(nZoomScale);
             hole_Viewport.Invalidate();
         }
@@ -823,11 +823,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                             layoutImage.BorderWidthLeft = 1f;
                             layoutImage.BorderWidthRight = 1f;
                             layoutImage.BorderWidthTop = 1f;
-                            layoutImage.BorderColor = iTextSharp.text.BaseColor.BLACK;
-                            layoutImage.BorderColorBottom = iTextSharp.text.BaseColor.BLACK;
-                            layoutImage.BorderColorLeft = iTextSharp.text.BaseColor.BLACK;
-                            layoutImage.BorderColorRight = iTextSharp.text.BaseColor.BLACK;
-                            layoutImage.BorderColorTop = iTextSharp.text.BaseColor.BLACK;
+                            layoutImage.BorderColor = iTextSharp.text.BaseColor.Black;
+                            layoutImage.BorderColorBottom = iTextSharp.text.BaseColor.Black;
+                            layoutImage.BorderColorLeft = iTextSharp.text.BaseColor.Black;
+                            layoutImage.BorderColorRight = iTextSharp.text.BaseColor.Black;
+                            layoutImage.BorderColorTop = iTextSharp.text.BaseColor.Black;
                         }
                     }
                 }
@@ -1057,7 +1057,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
         public void EndDrawingOperation()
         {
-            ResetCommandState(eCommandState.None);
+            ResetCommandState(eCommandState.eStateNone);
         }
 
         public void ResetCell()
@@ -1168,17 +1168,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 // Index 0 is X and index 1 is Y, following the order of Enum.GetValues used to
                 // fill the combo. Choosing the direction that is already set does nothing, so the
                 // viewport is not rebuilt for no change.
-                if (comboBox.SelectedIndex == 0 && listOffsetVal[0].slotDir != eSlotDirection.X)
+                if (comboBox.SelectedIndex == 0 && listOffsetVal[0].slotDir != eSlotDirection.eSlotAlongX)
                 {
                     bSlotInX = true;
-                    listOffsetVal[0].slotDir = eSlotDirection.X;
+                    listOffsetVal[0].slotDir = eSlotDirection.eSlotAlongX;
                     hole_Viewport.ChangeSlotDirection(bSlotInX, !bSlotInX);
                     return;
                 }
-                if (comboBox.SelectedIndex == 1 && listOffsetVal[0].slotDir != eSlotDirection.Y)
+                if (comboBox.SelectedIndex == 1 && listOffsetVal[0].slotDir != eSlotDirection.eSlotAlongY)
                 {
                     bSlotInX = false;
-                    listOffsetVal[0].slotDir = eSlotDirection.Y;
+                    listOffsetVal[0].slotDir = eSlotDirection.eSlotAlongY;
                     hole_Viewport.ChangeSlotDirection(bSlotInX, !bSlotInX);
                 }
             }
@@ -1567,8 +1567,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 {
                     // The viewport fills the shared plate and anchor data first. The offsets and
                     // slot direction from this grid are written on top of it below.
-                    hole_Viewport.GetAnchorData(ref Globals.Default.PlateAndAnchorData);
-                    if (Globals.Default.SelectedDesignPreset.Equals(DesignPresets.BaseMountedEquipment))
+                    _2DLayoutData layoutData = Globals.Default.PlateAndAnchorData;
+                    hole_Viewport.GetAnchorData(ref layoutData);
+                    Globals.Default.PlateAndAnchorData = layoutData;
+                    if (Globals.Default.SelectedDesignPreset.Equals(DesignPresets.BaseMounted))
                     {
                         DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.PlateAndAnchorData = Globals.Default.PlateAndAnchorData;
                         DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObjectCopy.PlateAndAnchorData = Globals.Default.PlateAndAnchorData;
@@ -1587,15 +1589,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     Globals.Default.PlateAndAnchorData.holeData.dEccentricInX = listOffsetVal[0].xOffset;
                     Globals.Default.PlateAndAnchorData.holeData.dEccentricInY = listOffsetVal[0].yOffset;
                     Globals.Default.PlateAndAnchorData.holeData.slotDir = listOffsetVal[0].slotDir;
-                    if (Globals.Default.SelectedDesignPreset.Equals(DesignPresets.BaseMountedEquipment))
+                    if (Globals.Default.SelectedDesignPreset.Equals(DesignPresets.BaseMounted))
                     {
                         // Tells the matching 2D module to redraw from the saved data before the
                         // window closes.
-                        DALRONO.TORMEREX.Shared.Utility.Messenger.Default.Send<eActive2DModule>(eActive2DModule.BaseMounted);
+                        DALRONO.TORMEREX.Shared.Utility.Messenger.Default.Send<eActive2DModule>(eActive2DModule.eActive2DBMEModuleLayoutEditor);
                     }
                     else
                     {
-                        DALRONO.TORMEREX.Shared.Utility.Messenger.Default.Send<eActive2DModule>(eActive2DModule.RectangularSlab);
+                        DALRONO.TORMEREX.Shared.Utility.Messenger.Default.Send<eActive2DModule>(eActive2DModule.eActive2DCBPModuleLayoutEditor);
                     }
                     Window parentWindow = Window.GetWindow(this);
                     if (parentWindow != null)
@@ -1623,7 +1625,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             try
             {
-                ResetCommandState(eCommandState.None);
+                ResetCommandState(eCommandState.eStateNone);
                 Window settingsWindow = new Window
                 {
                     Content = new popUpAnchorHoleSettings(),

@@ -9,7 +9,7 @@ using System.Windows.Input;
 
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.UIPresentation.Utility;
@@ -42,7 +42,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationDummy.Test
                 ObservableCollection<CBPModel> cbpData = new ObservableCollection<CBPModel>();
                 // The test workbook is read from a fixed path; if it is missing, the exception is
                 // reported through the catch below.
-                var dsSheet = LoadTestData.LoadDataFromExcel(DesignPresets.CBP, @"C:\TORMEREX Test Cases\CBP.xlsx");
+                var dsSheet = LoadTestData.LoadDataFromExcel(DesignPresets.RectangularSlab, @"C:\TORMEREX Test Cases\CBP.xlsx");
                 // A null result or a workbook with no sheets leaves Data null without showing an
                 // error.
                 if (dsSheet != null && dsSheet.Tables.Count > 0)
@@ -269,7 +269,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationDummy.Test
                     anchorForce.A_GROUPING = anchorForce.AnchorLocations.Count > 1;
                     anchorForce.SelectedHoleCondition = item.SelectedHoleCondition;
                     anchorForce.SelectedPlateShape = item.SelectedPlateShape;
-                    anchorForce.SelectedDesignPreset = Shared.DesignPresets.CBP;
+                    anchorForce.SelectedDesignPreset = Shared.DesignPresets.RectangularSlab;
 
                     // Calculate fills the DCR fields on anchorForce, which are read back right
                     // after it.

@@ -3462,7 +3462,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.Re
             get
             {
                 bool result = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Anchor, result);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Details, result);
                 return result;
             }
         }

@@ -7,12 +7,9 @@ using System.Windows.Threading;
 using devDept.Geometry;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.CbmGlobals;
 using DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole_Layout.View;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PowerCalculations;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Profile.StructuralProfiles.View;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAnchorPattern.View

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Interop;
 using CustomControls;
 using devDept.Geometry;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_Layout.View;
 

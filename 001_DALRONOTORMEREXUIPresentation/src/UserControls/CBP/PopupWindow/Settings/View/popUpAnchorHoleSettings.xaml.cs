@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.Shared.Interface;
 using DALRONO.TORMEREX.Shared;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Settings.View

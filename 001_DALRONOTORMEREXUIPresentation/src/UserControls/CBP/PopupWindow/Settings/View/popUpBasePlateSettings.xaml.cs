@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.Shared.Interface;
 using DALRONO.TORMEREX.Shared;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Settings.View
@@ -80,13 +79,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Settings.
         /// </summary>
         private void radiobtnLastNode_Checked(object sender, RoutedEventArgs e)
         {
-            drawMode = eNodeDrawMode.LAST_NODE;
+            drawMode = eNodeDrawMode.eNodeDrawModeLastNode;
             IsNearestNode = false;
         }
 
         private void radiobtnNearestNode_Checked(object sender, RoutedEventArgs e)
         {
-            drawMode = eNodeDrawMode.NEAREST_NODE;
+            drawMode = eNodeDrawMode.eNodeDrawModeNearestNode;
             IsLastNode = false;
         }
 

@@ -1,5 +1,4 @@
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Interface;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -107,8 +106,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.Settings.
             // Order matters here. Each assignment can clear the other flag only when it is true,
             // and at most one comparison can be true. If the mode is neither value, both flags end
             // up false.
-            IsLastNode = Shared.Globals.Default.PlateAndAnchorData.plateData.eNodeDrawMode == eNodeDrawMode.LAST_NODE;
-            IsNearestNode = Shared.Globals.Default.PlateAndAnchorData.plateData.eNodeDrawMode == eNodeDrawMode.NEAREST_NODE;
+            IsLastNode = Shared.Globals.Default.PlateAndAnchorData.plateData.eNodeDrawMode == eNodeDrawMode.eNodeDrawModeLastNode;
+            IsNearestNode = Shared.Globals.Default.PlateAndAnchorData.plateData.eNodeDrawMode == eNodeDrawMode.eNodeDrawModeNearestNode;
         }
 
         private bool CanClose(object obj)

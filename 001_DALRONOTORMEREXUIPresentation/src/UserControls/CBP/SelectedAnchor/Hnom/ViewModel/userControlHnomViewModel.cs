@@ -148,8 +148,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                     _selectedHnom = value;
                 }
                 RaisePropertyChanged("SelectedHnom");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CB
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     // The business object receives the selection before the recalculation below,
                     // so any branch that reads it sees the new Hnom.
@@ -506,8 +506,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                 // Reassigning the same Hef still resets Hmin.
                 RaisePropertyChanged("Hef");
                 HefString = Math.Round(_hef, 2).ToString();
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CB
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     // Hef, Hmin, Cmin and Smin are pushed into the slab business object only for
                     // the CB and SC presets. Under any other preset the values stay local to this
@@ -611,8 +611,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                 RaisePropertyChanged("Hmin");
 
                 HminString = Math.Round(_hmin, 2).ToString();
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CB
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.Hmin = value;
                 }
@@ -710,8 +710,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                 {
                     CminString = Math.Round(_cmin.Value, 2).ToString();
                 }
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CB
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.A_Cmin = value;
                 }
@@ -811,8 +811,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                 {
                     SminString = Math.Round(_smin.Value, 2).ToString();
                 }
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CB
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     RectangularSlab.Instance._rectangularSlabBusinessObject.A_Smin = value;
                 }
@@ -986,8 +986,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
         /// <param name="changed"></param>
         private void OnChangesTriggeredForAdhesiveAnchorsWithTorqueChecked(bool changed)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.CB // Rectangular Slab, Curved Slab
-                || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab // Rectangular Slab, Curved Slab
+                || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
                 // SelectedAnchor is not null-checked in these handlers.
                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 2) // Adhesive anchor
@@ -1004,8 +1004,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
         /// <param name="obj"></param>
         private void OnBaseMaterialThicknessChangeFlagReceived(double obj)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.CB // Rectangular Slab, Curved Slab
-                || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab // Rectangular Slab, Curved Slab
+                || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1) // Mechanical anchor
                 {
@@ -1023,8 +1023,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
         /// <param name="changed"></param>
         private void OnTorquedAnchorOrBaseConditionOrCoverBaseOrCoverEdgeChanged(bool changed)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.CB // Rectangular Slab, Curved Slab
-                || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab // Rectangular Slab, Curved Slab
+                || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
                 // Under CB/SC, only group 3 anchors outside families 20, 36, 37 and 38 return
                 // early. All others, and every other preset, go on to the bolt calculation, which
@@ -1059,8 +1059,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
         /// <param name="obj">The object.</param>
         private void OnAnchorSizeAdditionalPropertiesForMechanicalAnchorsReceived(ObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors> obj)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.CB // Rectangular Slab, Curved Slab
-                || Globals.Default.SelectedDesignPreset == DesignPresets.SC)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab // Rectangular Slab, Curved Slab
+                || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
                 try
                 {

@@ -6,7 +6,7 @@ using devDept.Geometry;
 using devDept.Graphics;
 using Newtonsoft.Json;
 using DALRONO.TORMEREX.BusinessLogic.CBP._3DVisualCalculator.RectangularModel;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.DataAccess.Repository.Calculations.Layers;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;

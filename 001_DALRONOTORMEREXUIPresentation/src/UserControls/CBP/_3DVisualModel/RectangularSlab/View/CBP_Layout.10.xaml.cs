@@ -2,10 +2,8 @@ using DevExpress;
 using DevExpress.Xpf.WindowsUI;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
+using Region = devDept.Eyeshot.Entities.Region;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Serializers;
-using devDept.Serialization;
 using devDept.Geometry;
 using devDept.Graphics;
 using System;
@@ -13,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using tetrasolid = devDept.Eyeshot.Entities.Tetrahedron;
 using solid = devDept.Eyeshot.Entities.Solid;
 using System.Windows.Documents;
 using System.Windows.Controls.Primitives;
@@ -35,7 +32,6 @@ using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using BP_Layout_UserControl.BasePlateLayoutClass;
 using Point2D = devDept.Geometry.Point2D;
-using Polyline2D = devDept.Geometry.Polyline2D;
 using DALRONO.TORMEREX.AutoUpdate;
 using System.Deployment.Application;
 using System.ComponentModel.DataAnnotations;
@@ -220,7 +216,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 else
                                     anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BPThickness, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             }
-                            else if (Globals.Default.SelectedDesignPreset == DesignPresets.SteelWelding || Globals.Default.SelectedDesignPreset == DesignPresets.Ice2013Two)
+                            else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                             {
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop + NutHeight + WasherThickness, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             }
@@ -244,7 +240,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, headoffset + (ScaleFactor * 0.03), (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             break;
                         default:
-                            if(Globals.Default.SelectedDesignPreset == DesignPresets.SteelWelding || Globals.Default.SelectedDesignPreset == DesignPresets.Ice2013Two)
+                            if(Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                             {
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop + NutHeight + WasherThickness, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             }
@@ -411,7 +407,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             // Only group-1 anchors under the SteelWelding or Ice2013Two presets
                             // lift the label above the nut and washer. All other anchors use
                             // BasePlateTop.
-                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1 && (Globals.Default.SelectedDesignPreset == DesignPresets.SteelWelding || Globals.Default.SelectedDesignPreset == DesignPresets.Ice2013Two))
+                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1 && (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop + NutHeight + WasherThickness, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             else
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));

@@ -9,7 +9,6 @@ using DALRONO.TORMEREX.BusinessLogic.Managers.ConcreteDesign;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Interface;
 using DALRONO.TORMEREX.UIPresentation.PresentationManager;
 using DALRONO.TORMEREX.UIPresentation.UserControls.ExtendedPlate;
 using DALRONO.TORMEREX.UIPresentation.UserControls.HSSColumn;

@@ -6,7 +6,7 @@ using devDept.Graphics;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.InputEntity;
 using DALRONO.TORMEREX.BusinessLogic.ProfileData;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.PIR.ModelingEngine;
 using DALRONO.TORMEREX.PIR.ModelingEngine.Model;

@@ -14,8 +14,6 @@ using DevExpress.Data;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
-using Point = devDept.Geometry.Point;
-using Vector = devDept.Geometry.Vector;
 
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Logging;

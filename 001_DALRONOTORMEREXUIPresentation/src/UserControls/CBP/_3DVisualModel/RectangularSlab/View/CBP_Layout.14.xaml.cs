@@ -8,7 +8,6 @@ using DevExpress.Xpf.NavBar;
 using DevExpress.Xpf.NavBar.Themes;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Entities.Utility;
 using devDept.Geometry;
 using DALRONO.TORMEREX.UIBusinessLogic._3DVisualModel.RectangularSlab.ViewModel;
 using DALRONO.TORMEREX.BusinessLogic._3DVisualModel;

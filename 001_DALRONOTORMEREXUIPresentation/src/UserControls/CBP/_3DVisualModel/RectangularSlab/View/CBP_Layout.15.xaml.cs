@@ -8,11 +8,8 @@ using System.Windows.Controls;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Rendering;
-using devDept.Eyeshot.Translators;
 using devDept.Geometry;
 using devDept.Graphics;
-using devDept.Serialization;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 #endregion

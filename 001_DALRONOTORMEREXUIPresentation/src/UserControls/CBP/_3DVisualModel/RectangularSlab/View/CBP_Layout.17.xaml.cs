@@ -332,7 +332,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 {
                     // Stand-off is validated only under Preset1b and Preset2b. Every other preset
                     // skips the block, and no alert is triggered.
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Preset1b || Globals.Default.SelectedDesignPreset == DesignPresets.Preset2b)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         StandoffType standofftype = RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedStandoffType;
                         // This flag stays false unless one of the property lookups below reports

@@ -24,7 +24,7 @@ using CustomControls;
 using System.Linq.Expressions;
 using DevExpress.XtraPrinting.Export.Pdf;
 using static DALRONO.TORMEREX.UIPresentation.UserControls.CBPBlowoutPreventer.FrmNewMainControlWindow;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

@@ -27,7 +27,7 @@ using DALRONO.TORMEREX.DataAccess.Helper.Entity;
 using DALRONO.TORMEREX.DataAccess.Helper.Entity.CBP;
 using System.Windows.Media.Effects;
 using CustomControls;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.View;
 using STAADCBP;
 using DALRONO.TORMEREX.BussinessLogic.CBP;

@@ -2,7 +2,6 @@ using CustomControls;
 using DevExpress.Xpf.Docking;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Translators;
 using devDept.Geometry;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
@@ -363,7 +362,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 _valuesTo3D = obj;
                 // ALL_CBPProperty sends this through the full first-use rebuild rather than a
                 // partial update.
-                OnVauesReceived(CBPProperties.ALL_CBPProperty);
+                OnVauesReceived(CBPProperties.Default);
             }));
         }
         /// <summary>
@@ -378,7 +377,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             {
                 // ALL_CBPProperty rebuilds everything from the stored values; any other property
                 // takes the partial update path.
-                if (prop == CBPProperties.ALL_CBPProperty)
+                if (prop == CBPProperties.Default)
                 {
                     Initialize3DObjectForFirstUse();
                 }

@@ -6,7 +6,7 @@ using FontAwesome.WPF;
 using DALRONO.TORMEREX.BusinessLogic.DetailingObjects;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.ShoppingObjects;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.LRFD.eDesign;
 using DALRONO.TORMEREX.Services.EquationManagers;

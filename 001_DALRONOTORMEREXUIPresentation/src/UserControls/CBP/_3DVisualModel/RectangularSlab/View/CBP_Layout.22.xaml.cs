@@ -1,7 +1,7 @@
 using CustomControls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DevExpress.Mvvm;

@@ -74,7 +74,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 }
                 // This keeps the shared hole data in step with the per-point flags set above.
-                Globals.Default.PlateAndAnchorData.holeData.slotDir = bIsSlott ? eSlotDirection.X : eSlotDirection.Y;
+                Globals.Default.PlateAndAnchorData.holeData.slotDir = bIsSlott ? eSlotDirection.eSlotAlongX : eSlotDirection.eSlotAlongY;
 
             }
             catch (Exception error)
@@ -212,7 +212,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             CircularAnchor.Translate(AnchorPoint.X, AnchorPoint.Y, (NutHeight - WasherThickness));
                         }
 
-                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.MechanicalAnchor || Globals.Default.SelectedDesignPreset == DesignPresets.ShearForceTransfer)
+                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             // The mechanical anchor and shear force transfer presets raise the
                             // shaft by a nut and washer above BasePlateTop.
@@ -249,7 +249,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 default:
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.MechanicalAnchor || Globals.Default.SelectedDesignPreset == DesignPresets.ShearForceTransfer)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         CircularAnchor.Translate(AnchorPoint.X, AnchorPoint.Y, (BasePlateTop + NutHeight + WasherThickness));
                     }

@@ -10,7 +10,6 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.RectangularSlab;
-using devDept.Eyeshot.Translators;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
@@ -108,7 +107,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     break;
                 // A shape change also carries the standoff distance and plate thickness, because
                 // rebuilding the plate needs its height as well as its outline.
-                case CBPProperties.BasePlateShape:
+                case CBPProperties.SelectedPlateShape:
                     output.CBP_LayoutComponent = TORMEREX.Shared.Constants.Const_Component_BasePlate;
                     output.CBP_LayoutOutputName = Instance._valuesTo3D.SelectedPlateShape.Name;
                     output.CBP_StandOffDistance = Instance._valuesTo3D.StandoffDistance;
@@ -116,27 +115,27 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     break;
                 // Anchor count and anchor rotation both pass the selected pattern type, so the
                 // anchor layout is rebuilt from the pattern rather than from a single value.
-                case CBPProperties.AnchorCount:
+                case CBPProperties.SelectedPatternType:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_AnchorCount;
                     output.CBP_LayoutPatternType = Instance._valuesTo3D.SelectedPatternType;
                     break;
                 // Rotation and eccentricity cases also pass the selected profile type and member,
                 // since moving the profile means regenerating it.
-                case CBPProperties.ProfileRotation:
+                case CBPProperties.Rotation:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_ProfileRotation;
                     output.CBP_LayoutOutputValue = Instance._valuesTo3D.Rotation;
                     output.CBP_LayoutProfileRotation = Instance._valuesTo3D.Rotation;
                     output.CBP_LayoutProfileType = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileType;
                     output.CBP_LayoutProfileMember = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileMember;
                     break;
-                case CBPProperties.ProfileEccentricityX:
+                case CBPProperties.LocationX:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_ProfileEccentrictyX;
                     output.CBP_LayoutOutputValue = Instance._valuesTo3D.LocationX;
                     output.CBP_LayoutProfileEccentrictyX = Instance._valuesTo3D.LocationX;
                     output.CBP_LayoutProfileType = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileType;
                     output.CBP_LayoutProfileMember = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileMember;
                     break;
-                case CBPProperties.ProfileEccentricityY:
+                case CBPProperties.LocationY:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_ProfileEccentrictyY;
                     output.CBP_LayoutOutputValue = Instance._valuesTo3D.LocationY;
                     output.CBP_LayoutProfileEccentrictyY = Instance._valuesTo3D.LocationY;
@@ -145,8 +144,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     break;
                 // ProfileType and ProfileMembers share one branch and pass rotation and both
                 // eccentricities, so the new profile is drawn at its current position and angle.
-                case CBPProperties.ProfileType:
-                case CBPProperties.ProfileMembers:
+                case CBPProperties.SelectedProfileType:
+                case CBPProperties.SelectedProfileMember:
                     output.CBP_LayoutComponent = TORMEREX.Shared.Constants.Const_Component_Profile;
                     output.CBP_LayoutProfileType = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileType;
                     output.CBP_LayoutProfileMember = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedProfileMember;
@@ -154,29 +153,29 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     output.CBP_LayoutProfileEccentrictyX = Instance._valuesTo3D.LocationX;
                     output.CBP_LayoutProfileEccentrictyY = Instance._valuesTo3D.LocationY;
                     break;
-                case CBPProperties.AnchorRotation:
+                case CBPProperties.Rotation90:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_Rotation90_Y;
                     output.CBP_LayoutPatternType = Instance._valuesTo3D.SelectedPatternType;
                     break;
                 // The standard edge property and its 3050 variant map to the same CX- output, so
                 // both update the same edge of the slab; the same holds for the other three edges.
-                case CBPProperties.EdgeCXMinus:
-                case CBPProperties.EdgeType_3050_CXMinus:
+                case CBPProperties.EdgeCxMinus:
+                case CBPProperties.IsEdgeCxMinus:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_CXMinus;
                     output.CBP_LayoutOutputValue = Convert.ToDouble(Instance._valuesTo3D.EdgeCxMinus);
                     break;
-                case CBPProperties.EdgeCXPlus:
-                case CBPProperties.EdgeType_3050_CXPlus:
+                case CBPProperties.EdgeCxPlus:
+                case CBPProperties.IsEdgeCxPlus:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_CXPlus;
                     output.CBP_LayoutOutputValue = Convert.ToDouble(Instance._valuesTo3D.EdgeCxPlus);
                     break;
-                case CBPProperties.EdgeCYMinus:
-                case CBPProperties.EdgeType_3050_CYMinus:
+                case CBPProperties.EdgeCyMinus:
+                case CBPProperties.IsEdgeCyMinus:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_CYMinus;
                     output.CBP_LayoutOutputValue = Convert.ToDouble(Instance._valuesTo3D.EdgeCyMinus);
                     break;
-                case CBPProperties.EdgeCYPlus:
-                case CBPProperties.EdgeType_3050_CYPlus:
+                case CBPProperties.EdgeCyPlus:
+                case CBPProperties.IsEdgeCyPlus:
                     output.CBP_LayoutOutputName = TORMEREX.Shared.Constants.Const_CYPlus;
                     output.CBP_LayoutOutputValue = Convert.ToDouble(Instance._valuesTo3D.EdgeCyPlus);
                     break;
@@ -186,7 +185,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     break;
                 // Only the selected Hnom is passed on for an anchor size change; the new Hnom() is
                 // replaced by the next assignment.
-                case CBPProperties.ANCHOR_SIZE:
+                case CBPProperties.SelectedHnom:
                     output.CBP_LayoutSelectedHnom = new Hnom();
                     output.CBP_LayoutSelectedHnom = Instance._valuesTo3D.SelectedHnom;
                     break;

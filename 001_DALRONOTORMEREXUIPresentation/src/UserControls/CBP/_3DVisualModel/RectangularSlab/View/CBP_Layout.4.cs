@@ -1,5 +1,6 @@
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
+using Region = devDept.Eyeshot.Entities.Region;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogicObjects;
@@ -234,8 +235,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             // For group 1 anchors in these two presets, the top is raised by the nut height plus
             // the washer thickness above BasePlateTop.
             if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1
-                && (Globals.Default.SelectedDesignPreset == DesignPresets.GussetBasePlatewithoutMBS
-                    || Globals.Default.SelectedDesignPreset == DesignPresets.PlateAndShellstenerCBPWithoutMBS))
+                && (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
+                    || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
             {
                 slottedAnchorMesh.Translate(AnchorPoint.X, AnchorPoint.Y, BasePlateTop + NutHeight + WasherThickness);
             }

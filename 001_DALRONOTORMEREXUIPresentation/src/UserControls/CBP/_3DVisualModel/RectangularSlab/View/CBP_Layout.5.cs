@@ -7,7 +7,7 @@ using DALRONO.TORMEREX.DataAccess.Helper.Model;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using devDept.Geometry;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using CustomControls;
 using System.Windows;
 using System.Drawing;

@@ -13,7 +13,7 @@ using DALRONO.TORMEREX.BusinessLogic.Helpers.RebarOptimization;
 using DALRONO.TORMEREX.BusinessLogic.Interface;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.ComparisonModels;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseplateThickness.DataGrids.View;
@@ -79,7 +79,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 //  switch between 2d modules
 
-                if (EActive2DModule == eActive2DModule.BasePlate)
+                if (EActive2DModule == eActive2DModule.eActive2DCBPModulePlateEditor)
                 {
                     IsCustomBP = true;
                     IsCustomStandardBP = false;
@@ -237,7 +237,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     // shape are settled, so they see the final state.
                     AssignValuesToGlobalVariables();
                 }
-                else if (EActive2DModule == eActive2DModule.Anchor)
+                else if (EActive2DModule == eActive2DModule.eActive2DCBPModuleLayoutEditor)
                 {
                     IsCustomStandardAnchorLayout = false;
                     IsCustomAnchorLayout = true;

@@ -34,7 +34,6 @@ using DALRONO.TORMEREX.Services.ResponseObjects;
 using devDept.Eyeshot.Labels;
 using RestSharp;
 using Newtonsoft.Json;
-using devDept.Geometry.Algorithms;
 using devDept.Eyeshot.Entities;
 using DALRONO.TORMEREX.UIBusinessLogic.AutoPopulateMethods.CBP;
 using DALRONO.TORMEREX.Logging;

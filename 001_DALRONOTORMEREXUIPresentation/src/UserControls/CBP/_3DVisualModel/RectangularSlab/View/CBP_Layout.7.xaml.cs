@@ -216,7 +216,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             }
             // The render-complete message is sent only for the two stud presets. It is sent even
             // after a failure, with is3DRendered false, so listeners can tell the two cases apart.
-            if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.Stud_1SP || Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.Stud_2SP)
+            if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.RectangularSlab || Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.TopOfDeckMember)
             {
                 Shared.Utility.Messenger.Default.Send(is3DRendered, "3DRenderCompleted");
             }

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Media3D;
 using DevExpress.Xpf.RichEdit;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Camera;
-using devDept.Eyeshot.Collections;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic;
@@ -19,7 +17,6 @@ using DALRONO.TORMEREX.DataAccess.DataTemplates.Repositories.CBP.RectangularSlab
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.Message;
 using Color = System.Drawing.Color;
-using IContainer = devDept.Eyeshot.IContainer;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.NonStandardCBP;
 using Point3D = devDept.Geometry.Point3D;

@@ -23,7 +23,6 @@ using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Enumerations;
 using DALRONO.TORMEREX.UIPresentation.Utility;
-using devDept.Serialization;
 using DevExpress.Xpf.Grid;
 using System.Management;
 using DevExpress.Xpf.CodeView.Java.Core.Native;
@@ -191,18 +190,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         private LeaderAndText SelectedLabel;
         private LeaderAndText entLabel;
 
-        internal DimensionPopup DimPopup;
-        internal ButtonEdit DimValue;
-        internal ButtonInfo btn_Apply;
-        internal ButtonInfo btn_Cancel;
-        internal ButtonInfo btn_Infinity;
-        internal System.Windows.Controls.Primitives.Popup HidePopup;
-        internal System.Windows.Controls.CheckBox btn_HideBMDimentions;
-        internal System.Windows.Controls.CheckBox btn_HideBPDimentions;
-        internal System.Windows.Controls.CheckBox btn_LoadsDimentions;
-        internal System.Windows.Controls.CheckBox btn_AnchorSpacing;
-        internal System.Windows.Controls.CheckBox btn_AnchorNumbering;
-        internal Custom3DViewportLayout ViewportLayout_CBP;
+        // These controls are declared by CBP_Layout.xaml (its generated part); this hand-written repeat is left out:
+        // internal DimensionPopup DimPopup;
+        // internal ButtonEdit DimValue;
+        // internal ButtonInfo btn_Apply;
+        // internal ButtonInfo btn_Cancel;
+        // internal ButtonInfo btn_Infinity;
+        // internal System.Windows.Controls.Primitives.Popup HidePopup;
+        // internal System.Windows.Controls.CheckBox btn_HideBMDimentions;
+        // internal System.Windows.Controls.CheckBox btn_HideBPDimentions;
+        // internal System.Windows.Controls.CheckBox btn_LoadsDimentions;
+        // internal System.Windows.Controls.CheckBox btn_AnchorSpacing;
+        // internal System.Windows.Controls.CheckBox btn_AnchorNumbering;
+        // internal Custom3DViewportLayout ViewportLayout_CBP;
 
         #endregion
 
