@@ -94,7 +94,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility
 
                     // Only the first table is read. A result with no tables throws here and the
                     // method returns false.
-                    ObservableCollection<BusinessLogic.Models.CBP.AnchorFamily> dataAnchor = ExtensionMethods.ToObservableCollection<BusinessLogic.Models.CBP.AnchorFamily>(result.Tables[0]);
+                    ObservableCollection<BusinessLogic.Models.CBP.AnchorFamily> dataAnchor = Utilities.ToObservableCollection<BusinessLogic.Models.CBP.AnchorFamily>(result.Tables[0]);
 
                     // Delete the existing Anchors file
                     if (File.Exists(AnchorFilePath))
@@ -137,7 +137,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility
                         result = DataAccess.Helper.Utility.ProductsWithoutHilti(result);
                     }
 
-                    ObservableCollection<BusinessLogic.Models.CBP.AnchorFamily> dataAnchor = ExtensionMethods.ToObservableCollection<BusinessLogic.Models.CBP.AnchorFamily>(result.Tables[0]);
+                    ObservableCollection<BusinessLogic.Models.CBP.AnchorFamily> dataAnchor = Utilities.ToObservableCollection<BusinessLogic.Models.CBP.AnchorFamily>(result.Tables[0]);
 
                     // Delete the existing Anchors file
                     if (File.Exists(AnchorFilePath))
@@ -179,7 +179,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility
                         result = DataAccess.Helper.Utility.ProductsWithoutHilti(result);
                     }
 
-                    ObservableCollection<BusinessLogic.Models.AnchorModel> dataAnchor = ExtensionMethods.ToObservableCollection<BusinessLogic.Models.AnchorModel>(result.Tables[0]);
+                    ObservableCollection<BusinessLogic.Models.AnchorModel> dataAnchor = Utilities.ToObservableCollection<BusinessLogic.Models.AnchorModel>(result.Tables[0]);
 
                     // Delete the existing Anchors file
                     if (File.Exists(AnchorFilePath))
