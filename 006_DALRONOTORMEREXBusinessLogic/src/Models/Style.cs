@@ -1,0 +1,80 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+using DALRONO.TORMEREX.DataAccess;
+using DALRONO.TORMEREX.Logging;
+using DALRONO.TORMEREX.Shared;
+using System.Collections.ObjectModel;
+
+namespace DALRONO.TORMEREX.BusinessLogic.Models
+{
+    /// <summary>
+    /// Lookup item for the connection styles of an anchor group and type under the chosen approvals.
+    /// </summary>
+    public class Style : INotifyPropertyChanged
+    {
+        private int _value;
+        public int Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                RaisePropertyChanged(value, ref _value);
+            }
+        }
+
+        private string _name;
+        public string Name
+        {
+            get
+            {
+                return _name;
+            }
+            set
+            {
+                RaisePropertyChanged(value, ref _name);
+            }
+        }
+
+        /// <summary>
+        /// Returns the rows of the first table, or an empty collection when the data is unusable
+        /// or an exception was logged.
+        /// </summary>
+        public static ObservableCollection<Style> GetStylesOnAnchorGroupAnchorTypeAndApprovalID(int anchorGroupId, int anchorTypeId, string approvalIds, int approvalConditionId)
+        {
+            ObservableCollection<Style> items = new ObservableCollection<Style>();
+            try
+            {
+                System.Data.DataSet data = LoadLookupValues.LoadApprovalsOnAnchorGroupandAnchorTypeID(anchorGroupId, anchorTypeId, approvalIds, approvalConditionId);
+                if (Utilities.IsDataSetUsable(data))
+                {
+                    items = data.Tables[0].ToObservableCollection<Style>();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog("Error while loading - GetStylesOnAnchorGroupAnchorTypeAndApprovalID()", LogType.Error, ex);
+            }
+            return items;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// The property name is supplied by CallerMemberName. There is no notification when the
+        /// value is unchanged.
+        /// </summary>
+        private void RaisePropertyChanged<T>(T value, ref T field, [CallerMemberName]string propertyName = "")
+        {
+            if (!Object.Equals(value, field))
+            {
+                field = value;
+                if (PropertyChanged != null)
+                    PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
