@@ -801,7 +801,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         private double Calc_PHI_N_General_9(AnchorForce anchorForce)
         {
 
-            int spacing = anchorForce.R_SpacingN.Value;
+            int spacing = (int)anchorForce.R_SpacingN.Value;
 
             int category = GetAnchorCategory(anchorForce);
 
@@ -926,7 +926,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         private double Calc_PHI_N_General_C(AnchorForce anchorForce)
         {
-            int spacing = anchorForce.R_SpacingN.Value;
+            int spacing = (int)anchorForce.R_SpacingN.Value;
 
             int category = GetAnchorCategory(anchorForce);
 
