@@ -12,6 +12,7 @@ using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling;
+using ErrorMessages = DALRONO.TORMEREX.BusinessLogic.Messages.ErrorMessages;
 
 namespace DALRONO.TORMEREX.UIPresentation.ViewModels
 {

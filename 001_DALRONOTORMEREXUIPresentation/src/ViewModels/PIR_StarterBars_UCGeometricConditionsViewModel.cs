@@ -11,6 +11,7 @@ using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
+using ErrorMessages = DALRONO.TORMEREX.BusinessLogic.Messages.ErrorMessages;
 
 namespace DALRONO.TORMEREX.UIPresentation.ViewModels
 {

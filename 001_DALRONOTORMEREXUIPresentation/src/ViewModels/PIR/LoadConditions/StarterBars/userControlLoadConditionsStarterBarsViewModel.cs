@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Threading.Tasks;
+using ErrorMessages = DALRONO.TORMEREX.BusinessLogic.Messages.ErrorMessages;
 
 namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.StarterBars
 {
