@@ -53,7 +53,9 @@ namespace DALRONO.TORMEREX.Shared
         Seismic_Acch,
         Seismic_Fv,
         Seismic_Accv,
-        Angle_Increment
+        Angle_Increment,
+        Paynter_Yes,
+        Paynter_No,
     }
 
     public enum ShearTension
@@ -160,6 +162,9 @@ namespace DALRONO.TORMEREX.Shared
         eActive2DCBPModuleLayoutEditor,
         eActive2DBMEModulePlateEditor,
         eActive2DBMEModuleLayoutEditor,
+        LoadsDialogWindow,
+        ForcesAction,
+        ConcreteMaterialAction,
     }
     public enum ProgressBarParameters
     {
@@ -360,6 +365,9 @@ namespace DALRONO.TORMEREX.Shared
         DataUpdatingResultantLoads,
         IsReducedTorque,
         IsTrilinear,
+        AnchorType,
+        NumberOfAnchorsX,
+        Safety_Factor,
     }
     /// <summary>
     /// Same rule as BMEProperties: append new members at the end to keep existing numeric values.
@@ -470,6 +478,8 @@ namespace DALRONO.TORMEREX.Shared
         NEQ,
         [Description("EN")]
         EN,
+        [Description("Cast In Place Anchor")]
+        CastInPlaceAnchor,
     }
 
     /// <summary>Pressure units a value is shown in (Quantity attribute targets).</summary>
