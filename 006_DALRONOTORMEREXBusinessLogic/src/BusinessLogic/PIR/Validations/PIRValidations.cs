@@ -23,8 +23,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations
             get { return DataAccess.Helper.LocalizedTexts.LocalizedText; }
         }
 
-
-
         /// <summary>
         /// For material value 1 lambdaA must be exactly 1.0; for value 2 it must lie in (0, 1]. Any
         /// other material passes. Runs on a worker task.
