@@ -23,9 +23,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     /// <summary>AnchorFamily IDs of the mechanical anchors offered for the soffit of deck.</summary>
     public enum AnchorFamilyIDs { HILTIK_MAXCBmainTemplate = 13, WedgeBolt = 14, ShallowEmbedmentWedgeBolt = 15, Kb3ConcreteScrew = 19 }
 
-    /// <summary>ConnectionStyle IDs.</summary>
-    public enum ConnectionStyles { Male = 1, ThroughUtensil = 3 }
-    public enum AnchorConnectionStyle { Threads = 1 }
+    /// <summary>
+    /// ConnectionStyle IDs. 2 is the internally threaded anchor that takes a rod: its rod properties
+    /// come from the selected insert material (BaseMounted.AssignVariablesForCalculation).
+    /// </summary>
+    public enum ConnectionStyles { Male = 2, ThroughUtensil = 2 }
+    public enum AnchorConnectionStyle { Threads = 2 }
     public enum ConnectionStyle { MechVaryBySel = 2 }
 
     /// <summary>Material IDs of the concrete types (normal-weight, sand-lightweight, all-lightweight).</summary>
