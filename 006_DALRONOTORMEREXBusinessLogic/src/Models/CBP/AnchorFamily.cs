@@ -187,7 +187,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         /// back at their defaults after XML deserialization.
         /// </summary>
         [XmlIgnore]
-        public AnchorSize ActiveAnchor { get; set; }
+        public BusinessObjects.AnchorTree.AnchorSize ActiveAnchor { get; set; }
 
         [XmlIgnore]
         public bool IsSetActiveFromAnchorTree { get; set; }

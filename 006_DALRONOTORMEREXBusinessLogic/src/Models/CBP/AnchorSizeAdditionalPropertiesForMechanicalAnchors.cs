@@ -2335,7 +2335,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         /// Gets or sets the active anchor size
         /// </summary>
         [Xml.XmlIgnore]
-        public AnchorSize ActiveAnchor
+        public BusinessObjects.AnchorTree.AnchorSize ActiveAnchor
         {
             // This property is marked XmlIgnore, so it is never written by the XML serializer.
             // After XML deserialization it is null until it is set again.
