@@ -18,6 +18,8 @@ namespace DALRONO.TORMEREX.Shared
         public enum DesignUnits { Imperial = 1, Metric = 2 }
         /// <summary>PlateShape ID of "no base plate".</summary>
         public enum RebarTypes { NoPlate = 1 }
+        /// <summary>How many trailing points a base-plate dimension edit leaves in place (the plate's closing copy of its first corner).</summary>
+        public static class ForceValues { public const int XPLUS = 1; }
         /// <summary>LoadCondition IDs of the deck membrane conditions.</summary>
         public enum LoadCondition { UprightMembraneDown = 7, UprightMembraneUp = 8, SidelapMembraneUp = 9, SidelapMembraneDown = 10 }
         /// <summary>Token of the message a calculation sends when it has run.</summary>

@@ -162,6 +162,7 @@ namespace DALRONO.TORMEREX.Shared
         eActive2DCBPModuleLayoutEditor,
         eActive2DBMEModulePlateEditor,
         eActive2DBMEModuleLayoutEditor,
+        BASE_PLATE_MATERIAL,
         LoadsDialogWindow,
         ForcesAction,
         ConcreteMaterialAction,
@@ -415,7 +416,15 @@ namespace DALRONO.TORMEREX.Shared
         DisplacementV,
         IsFilledHoles,
         LoadReversalY,
-        IsTrilinear
+        IsTrilinear,
+        Actual_Embedment_Depth,
+        Anchor,
+        Anchor_Diameter,
+        Ductility,
+        Embedment_Depth,
+        Hef,
+        IsDryCondition,
+        IsExteriorFace
     }
 
     /// <summary>
@@ -478,6 +487,8 @@ namespace DALRONO.TORMEREX.Shared
         NEQ,
         [Description("EN")]
         EN,
+        [Description("Baseplate and Weld Layout")]
+        BaseplateAndWeldLayout,
         [Description("Cast In Place Anchor")]
         CastInPlaceAnchor,
     }

@@ -69,7 +69,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     /// <summary>Design units as stored in Globals.Default.CurrentDesignUnit: 1 imperial, 2 SI.</summary>
     public static class DesignUnit
     {
-        public const int Imperial = 1, SI = 2;
+        public const int Imperial = 1, SI = 2, UnitEnglish = 1, UnitMetric = 2;
     }
 
     public static class Unit

@@ -3,11 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using DevExpress.Xpf.Core;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.Shared;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ViewModels;
-using DALRONO.TORMEREX.ViewModels.CBP.Filter;
-using DALRONO.TORMEREX.ViewModels.CBP.Results;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP
 {

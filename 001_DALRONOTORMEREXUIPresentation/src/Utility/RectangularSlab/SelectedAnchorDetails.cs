@@ -50,7 +50,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                 // preset the method searches whatever AnchorGroups was last assigned. If nothing
                 // was ever assigned, AnchorGroups is null, the Count check below throws, and the
                 // catch returns the earlier result.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.LRFDSodmPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DataSet ds = LoadLookupValues.GetSoffitAnchorData(Globals.Default.SelectedDesignMethod.Value);
                     AnchorGroups = ExtensionMethods.GetAnchorGroups(ds);
@@ -159,7 +159,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             try
             {
                 // Under other presets the previously assigned AnchorGroups is reused unchanged.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CbpPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CbpPrecastPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     DataSet ds = LoadLookupValues.GetAnchorTreeData(Globals.Default.SelectedDesignMethod.Value, (int)DeckType.Composite);
                     AnchorGroups = ExtensionMethods.GetAnchorGroups(ds);
@@ -256,7 +256,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             try
             {
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CbpPreset || Globals.Default.SelectedDesignPreset == DesignPresets.CbpPrecastPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     DataSet ds = LoadLookupValues.GetAnchorTreeDataCEN(Globals.Default.SelectedDesignMethod.Value, (int)DeckType.Composite);
                     AnchorGroups = ExtensionMethods.GetAnchorGroups(ds);
@@ -378,7 +378,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
         {
             try
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedPreset)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     DataSet ds = LoadLookupValues.GetAnchorTreeData(Globals.Default.SelectedDesignMethod.Value, (int)DeckType.Composite);
                     AnchorGroups = ExtensionMethods.GetAnchorGroups(ds);

@@ -1,6 +1,6 @@
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
 {
-    using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Hnom;
+    using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom;
     using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
     using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
     using Logging;

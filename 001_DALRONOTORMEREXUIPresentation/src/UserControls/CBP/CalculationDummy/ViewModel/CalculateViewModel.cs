@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using BusinessObjects.Temporary;
-using DALRONO.TORMEREX.UIPresentation.Base;
 using System.Collections.ObjectModel;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationDummy.ViewModel
@@ -11,7 +10,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationDummy.View
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using devDept.Eyeshot;
-    using ExtensionMethods = DALRONO.TORMEREX.UIPresentation.Base.ExtensionMethods;
     
 
     /// <summary>

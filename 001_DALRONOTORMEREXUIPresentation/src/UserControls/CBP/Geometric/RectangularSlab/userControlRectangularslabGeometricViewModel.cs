@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.ComponentModel;
 using System.Windows.Media.Media3D;
 
-using DevExpress.Xpf.DemoBase.Helpers;
 
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
@@ -22,19 +21,12 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations;
 
 using DALRONO.TORMEREX.UIPresentation.Utility;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.RaySlab;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.RectangularSlab;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RaySlab.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RaySlab.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Enumerations;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Creation;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Interfaces.RectangularSlab;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.Messages;
 
 using BusinessObjects.Messages.ErrorMessage;
 using Messages = DALRONO.TORMEREX.BusinessLogic.Messages;
-using CreationVM = DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Creation.userControlCreationViewModel;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using BusinessObjects.BusinessObjects;
 

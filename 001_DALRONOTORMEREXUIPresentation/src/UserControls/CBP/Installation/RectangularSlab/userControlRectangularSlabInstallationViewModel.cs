@@ -16,7 +16,6 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.Constants;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
@@ -99,7 +98,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
                 OnSelectedLoadStateReceived);
 
             //anchor type
-            Messenger.Default.Register<AnchorType>("userControlRectangularSlabInstallationViewModel" + new Random().Next(6, 10),
+            Messenger.Default.Register<DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType>("userControlRectangularSlabInstallationViewModel" + new Random().Next(6, 10),
                OnAnchorTypeReceived);
 
             //Unregister any older messages if registered for
@@ -125,7 +124,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
         }
 
         //OnAnchorTypeReceived
-        void OnAnchorTypeReceived(AnchorType obj)
+        void OnAnchorTypeReceived(DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType obj)
         {
             // The temperature range group follows the adhesive flag. Tension and shear
             // reinforcement can be checked only for cast-in-place anchors.

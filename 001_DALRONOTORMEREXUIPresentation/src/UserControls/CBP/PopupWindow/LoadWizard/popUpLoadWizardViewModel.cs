@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using BO = DALRONO.TORMEREX.BusinessLogic.Models;
-using USER = DALRONO.TORMEREX.Services.Models.Users.Model;
 using BOCBP = DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using BOCBP_LoadWizardDataCollection = DALRONO.TORMEREX.BusinessLogic.Models.CBP.LoadWizard.LoadWizardDataCollection;
 using DALRONO.TORMEREX.Shared.Utility;

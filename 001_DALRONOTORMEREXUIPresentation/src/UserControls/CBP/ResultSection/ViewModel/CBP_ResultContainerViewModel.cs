@@ -5,7 +5,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
     using BusinessObjects.Messages.ErrorMessage;
     using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
     using BusinessLogic.BusinessObjects.CBP;
-    using DataAccess.Helper.LocalizedTexts;
+    using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
     using Logging;
     using Shared;
     using Shared.Utility;

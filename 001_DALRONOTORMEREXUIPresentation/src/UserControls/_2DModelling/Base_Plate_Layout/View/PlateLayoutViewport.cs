@@ -194,7 +194,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         #region Constructor
         public PlateLayoutViewport()
         {
-            var ts = new TextStyle("Arial", FontStyle.Bold, 1);
+            var ts = new TextStyle("Arial", System.Drawing.FontStyle.Bold, 1);
             TextStyles.Add("customtext", ts);
 
             // Design unit 1 keeps ScaleFactor at 1. Design unit 2 multiplies every drawing size by

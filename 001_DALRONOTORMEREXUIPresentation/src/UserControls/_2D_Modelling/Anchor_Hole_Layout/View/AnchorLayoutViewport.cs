@@ -12,6 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Color = System.Drawing.Color;
+using DesignUnit = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.DesignUnit;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole_Layout.View

@@ -23,7 +23,7 @@ namespace DALRONO.TORMEREX.Shared
 
         public NodeData() { }
 
-        public NodeData(string num, string x, string y, bool slot)
+        public NodeData(string num, string x, string y, bool slot = false)
         {
             _num = num;
             _x = x;

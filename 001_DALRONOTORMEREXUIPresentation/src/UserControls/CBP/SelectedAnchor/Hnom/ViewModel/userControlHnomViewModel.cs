@@ -19,7 +19,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
     using System.ComponentModel;
     using System.Linq;
     using System.Collections.ObjectModel;
-    using BusinessObjects.BusinessObjects.CBP;
 
     public class userControlHnomViewModel : INotifyPropertyChanged
     {

@@ -5,19 +5,12 @@ using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
 using Newtonsoft.Json;
-using DALRONO.TORMEREX.BusinessLogic.CBP._3DVisualCalculator.RectangularModel;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
-using DALRONO.TORMEREX.DataAccess.Repository.Calculations.Layers;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.EntityFramework.GIN1.BusinessObjects;
-using DALRONO.TORMEREX.Shared.Messages;
-using DALRONO.TORMEREX.UIPresentation.ResourceFiles;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.DataModel;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using static DALRONO.TORMEREX.Shared.SlabEnums;
 
 #endregion
 

@@ -1,19 +1,11 @@
 #region Usings
 
-using DevExpress.Mvvm.Native;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
-using DALRONO.TORMEREX.BusinessLogic.Constants;
-using DALRONO.TORMEREX.BusinessLogic.Managers.ConcreteDesign;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.PresentationManager;
-using DALRONO.TORMEREX.UIPresentation.UserControls.ExtendedPlate;
-using DALRONO.TORMEREX.UIPresentation.UserControls.HSSColumn;
-using DALRONO.TORMEREX.UIPresentation.UserControls.TubeColumn.Model;
-using DALRONO.TORMEREX.UIPresentation.UserControls.TubeColumn.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System;
 using System.Collections.Generic;

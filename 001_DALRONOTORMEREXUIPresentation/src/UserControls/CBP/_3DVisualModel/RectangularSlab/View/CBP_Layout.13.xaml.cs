@@ -10,17 +10,14 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Data;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Shape;
 using devDept.Graphics;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-using BusinessObject = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlabData;
 using RectangularSlabLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab;
 #endregion
 

@@ -6,24 +6,15 @@ using devDept.Eyeshot;
 using devDept.Geometry;
 using devDept.Graphics;
 using DALRONO.TORMEREX.BusinessLogic;
-using DALRONO.TORMEREX.BusinessLogic.DBOperations;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Services.Helper;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.DataAccess.ApplicationSettings;
-using CBP_v4.Model;
-using DALRONO.TORMEREX.AutoUpdate.Helper;
 using DALRONO.TORMEREX.DataAccess;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.DataAccess.Entities;
 using System.Xml.Serialization;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AC;
 using System.Windows.Threading;
 using DALRONO.TORMEREX.Services;
 using CustomControls;
 using System.Linq.Expressions;
-using DevExpress.XtraPrinting.Export.Pdf;
-using static DALRONO.TORMEREX.UIPresentation.UserControls.CBPBlowoutPreventer.FrmNewMainControlWindow;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
@@ -34,11 +25,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     public partial class CBP_Layout : UserControl
     {
         #region Local member variables
-        private bool IsEccentricityShiftNeeded;
-        private bool IsCustomBP;
-        private bool IsCustomAnchorLayout;
+        // These fields are built once in CBP_Layout.xaml.cs and CBP_Layout.2.xaml.cs; this repeat is left out:
+        // private bool IsEccentricityShiftNeeded;
+        // private bool IsCustomBP;
+        // private bool IsCustomAnchorLayout;
 
-        private List<AnchorPoint> TempAnchorPointsList;
+        // private List<AnchorPoint> TempAnchorPointsList;
 
         /// <summary>
         /// Rotates every point in TempAnchorPointsList by -Angle about a centre built from the

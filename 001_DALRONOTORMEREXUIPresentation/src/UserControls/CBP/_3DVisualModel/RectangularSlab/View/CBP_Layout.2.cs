@@ -15,24 +15,16 @@ using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Labels;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.GeometricModeling;
 using DevExpress.Xpf.Docking;
 using devDept.Geometry;
-using DALRONO.TORMEREX.DataAccess.Helper.DynamicControlHelper;
 using System.Windows.Threading;
 using Color = System.Drawing.Color;
 using Cursors = System.Windows.Input.Cursors;
 using Point = devDept.Geometry.Point2D;
-using DALRONO.TORMEREX.DataAccess.Helper.Entity;
-using DALRONO.TORMEREX.DataAccess.Helper.Entity.CBP;
 using System.Windows.Media.Effects;
 using CustomControls;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.View;
-using STAADCBP;
-using DALRONO.TORMEREX.BussinessLogic.CBP;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View;
-using DALRONO.TORMEREX.DataAccess.Helper.Entity.Modeling.PIR;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

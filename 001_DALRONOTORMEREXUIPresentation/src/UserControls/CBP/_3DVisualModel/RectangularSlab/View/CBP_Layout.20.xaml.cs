@@ -2,18 +2,10 @@ using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using devDept.Graphics;
-using FontAwesome.WPF;
-using DALRONO.TORMEREX.BusinessLogic.DetailingObjects;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.ShoppingObjects;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.LRFD.eDesign;
-using DALRONO.TORMEREX.Services.EquationManagers;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.Enums;
-using DALRONO.TORMEREX.UIPresentation.LRFD.eDesign;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,7 +15,6 @@ using CustomControls;
 using static DALRONO.TORMEREX.Shared.Globals;
 using Point2D = devDept.Geometry.Point2D;
 using DALRONO.TORMEREX.BusinessLogic;
-using DALRONO.TORMEREX.BusinessLogic.Sketching;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

@@ -17,16 +17,11 @@ using System.Security.Authentication.ExtendedProtection.Configuration;
 using System.Security.Permissions;
 using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.UIPresentation.Exceptions;
 using DevExpress.Xpf.LayoutControl;
 using System.Windows.Media.Media3D;
 using System.Windows.Threading;
 using System.Windows.Interactivity;
 using DevExpress.Xpf.NavBar;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.ViewModels.CBP.ViewModels.RectangularSlab;
-using DALRONO.TORMEREX.ViewModels.CBP;
-using DALRONO.TORMEREX.UIBusiness.Braterio.NavigationTabs.ViewModels.CBP;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

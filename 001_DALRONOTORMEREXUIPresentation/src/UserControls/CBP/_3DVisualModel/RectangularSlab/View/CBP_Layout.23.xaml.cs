@@ -1,47 +1,21 @@
-using DevExpress.Xpf.Ribbon;
-using DALRONO.TORMEREX.BusinessLogic.APGeneration.DrawingAP.BLL.T4Templates.CSharpFiles;
-using DALRONO.TORMEREX.BusinessLogic.Calculations.StaadDataExtraction;
-using DALRONO.TORMEREX.BusinessLogic.Calculations.StaadDataExtraction.Models.StaadBeamForce;
-using DALRONO.TORMEREX.BusinessLogic.CommonUtilityMethods;
-using DALRONO.TORMEREX.BusinessLogic.ConcreteSection;
-using DALRONO.TORMEREX.BusinessLogic.ExcelProcessing.CBP;
-using DALRONO.TORMEREX.BusinessLogic.StaadWrappers.CommonData;
-using DALRONO.TORMEREX.CommonUtilities.Helpers;
-using DALRONO.TORMEREX.CommonUtilities.HelperUtilities;
-using DALRONO.TORMEREX.CommonUtilities.ItemModels;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.ConfigurationModels;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.Shared.HelperClasses;
-using DALRONO.TORMEREX.Shared.Service;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Model.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using CustomControls;
 using DevExpress.Xpf.Core;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.Model.ViewModel;
 using devDept.Eyeshot.Labels;
 using System.Drawing;
 using DevExpress.Xpf.Grid;
 using Color = System.Drawing.Color;
 using devDept.Geometry;
-using ApplicationResourceKey = DALRONO.TORMEREX.Shared.ApplicationResourceKey;
 using DALRONO.TORMEREX.BusinessLogic;
-using VolumeEntities = DALRONO.TORMEREX.BusinessLogic.VolumeCalculations;
-using DALRONO.TORMEREX.Shared.Printer;
-using DevExpress.Xpf.Printing;
-using DALRONO.TORMEREX.UIPresentation.Utilities;
 using System.Windows.Media;
 using System.Data.SqlClient;
 using DevExpress.Xpf.Docking;
-using DALRONO.TORMEREX.Shared.ConfigurationModels.UserControls;
 using devDept.Eyeshot;
-using UtilityHandler = DALRONO.TORMEREX.UIPresentation.Utilities;
-using DALRONO.TORMEREX.BusinessLogic.CBPVisualization;
-using DALRONO.TORMEREX.BusinessLogic.CBPVisualization.ModelViewModel.Design;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

@@ -7,7 +7,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     using DALRONO.TORMEREX.BusinessLogic;
     using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
     using DALRONO.TORMEREX.BusinessLogic.Models;
-    using DALRONO.TORMEREX.UIPresentation.CBP;
     using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers;
     using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.ViewModel;
     using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.ViewModel;

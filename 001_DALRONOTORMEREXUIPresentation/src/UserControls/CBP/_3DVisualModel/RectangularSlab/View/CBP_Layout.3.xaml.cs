@@ -9,7 +9,6 @@ using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.RectangularSlab;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View

@@ -3,7 +3,6 @@ using devDept.Eyeshot.Entities;
 using Region = devDept.Eyeshot.Entities.Region;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogicObjects;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using System;

@@ -5,34 +5,15 @@ using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.ModelManager;
-using DALRONO.TORMEREX.BusinessLogic.Helpers;
-using DALRONO.TORMEREX.BusinessLogic.Helpers.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Helpers.ModelAnalysis;
-using DALRONO.TORMEREX.BusinessLogic.Helpers.RebarOptimization;
-using DALRONO.TORMEREX.BusinessLogic.Interface;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.Models.ComparisonModels;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseplateThickness.DataGrids.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.AxisForceMoment;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.InputModeler.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_PlateLayout;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_PostLayout;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_TransitionLayout;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_UnitLayout;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_UnitPostRequest;
 using Constants = DALRONO.TORMEREX.Shared.Constants;
 using Point3D = devDept.Geometry.Point3D;
 using CustomControls;
 using DevExpress.Xpf.Core;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_AnchorLayout;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.UC_AnchorLayout.Pagination;
-using DataGridView = DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.UI_Grids.View.DataGridView;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.UI_2DLayout;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

@@ -18,68 +18,69 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     {
         #region Private Members
 
-        LinearDim CyMinusEdgeDim, CyPlusEdgeDim, CxMinusEdgeDim, CxPlusEdgeDim;
-        Point3D BMMinXPoint, BMMaxYPoint;
-        DALRONO.TORMEREX.BusinessLogic.Models.ProfileType PT;
-        DALRONO.TORMEREX.BusinessLogic.Models.ProfileMember PM;
+        // The fields below are built once, with their start values, in CBP_Layout.xaml.cs, CBP_Layout.2.xaml.cs and CBP_Layout.xaml (the viewport); this repeat is left out:
+        // LinearDim CyMinusEdgeDim, CyPlusEdgeDim, CxMinusEdgeDim, CxPlusEdgeDim;
+        // Point3D BMMinXPoint, BMMaxYPoint;
+        // DALRONO.TORMEREX.BusinessLogic.Models.ProfileType PT;
+        // DALRONO.TORMEREX.BusinessLogic.Models.ProfileMember PM;
 
         //For Dim
-        Line CyMinusDimensionConnector, CyPlusDimensionConnector, CxMinusDimensionConnector, CxPlusDimensionConnector;
-        double EdgeCxMinusValue, EdgeCxPlusValue, EdgeCyMinusValue, EdgeCyPlusValue;
-        double BPThickness, AnchorXMaxDistance, AnchorXMinDistance, AnchorYMaxDistance, AnchorYMinDistance, BPXMaxDistance, BPXMinDistance, BPYMaxDistance, BPYMinDistance;
-        double BMXMaxDistance, BMXMinDistance, BMYMaxDistance, BMYMinDistance;
-        double AngleOfRotationForProfile;
-        bool ExecAxisForceMoment = false;
-        bool ExecAxisForceMomentDirty = false;
-        bool NoBP = false;
-        bool NoAnchorOnXPlus = false;
-        bool NoAnchorOnXMinus = false;
-        bool NoAnchorOnYPlus = false;
-        bool NoAnchorOnYMinus = false;
-        string SelectedAnchorPatternName;
+        // Line CyMinusDimensionConnector, CyPlusDimensionConnector, CxMinusDimensionConnector, CxPlusDimensionConnector;
+        // double EdgeCxMinusValue, EdgeCxPlusValue, EdgeCyMinusValue, EdgeCyPlusValue;
+        // double BPThickness, AnchorXMaxDistance, AnchorXMinDistance, AnchorYMaxDistance, AnchorYMinDistance, BPXMaxDistance, BPXMinDistance, BPYMaxDistance, BPYMinDistance;
+        // double BMXMaxDistance, BMXMinDistance, BMYMaxDistance, BMYMinDistance;
+        // double AngleOfRotationForProfile;
+        // bool ExecAxisForceMoment = false;
+        // bool ExecAxisForceMomentDirty = false;
+        // bool NoBP = false;
+        // bool NoAnchorOnXPlus = false;
+        // bool NoAnchorOnXMinus = false;
+        // bool NoAnchorOnYPlus = false;
+        // bool NoAnchorOnYMinus = false;
+        // string SelectedAnchorPatternName;
         #endregion
         #region Internal Members
-        internal Custom3DViewportLayout ViewportLayout_CBP;
+        // internal Custom3DViewportLayout ViewportLayout_CBP;
         #endregion
         #region Private Methods        
-        private Plane BasePlane;
+        // private Plane BasePlane;
         /// <summary>
         /// list of Eyeshot Entity objects to be drawn into the 3DViewport
         /// this list will be cleared out when the selected base material changes
         /// but will be preserved through updates to the properties of the base material (including size, ordinate, etc.)
         /// </summary>
-        List<Entity> GraphicalEntityList;
+        // List<Entity> GraphicalEntityList;
         /// <summary>
         /// list of Eyeshot Entity objects to be drawn into the 3DViewport ONLY when the AxisForceMoment conditions are met.
         /// when the user deselects the conditions to draw the AxisForceMoment, this list will be made invisible but will not be cleared
         /// </summary>
-        List<Entity> AxisForceMomentEntityList;
+        // List<Entity> AxisForceMomentEntityList;
         /// <summary>
         /// temporary list of AnchorPoint objects
         /// </summary>
-        List<AnchorPoint> TempAnchorPointsList;
+        // List<AnchorPoint> TempAnchorPointsList;
         /// <summary>
         /// list of AnchorPoint objects.  These points are used to track the anchor point blocks on the surface of the base material
         /// </summary>
-        List<AnchorPoint> AnchorPointList;
+        // List<AnchorPoint> AnchorPointList;
         /// <summary>
         /// the 3d coordinate point where the profile meets the base material
         /// </summary>
-        Point3D ProfileEccentricity;
+        // Point3D ProfileEccentricity;
 
-        double DimensionFontSize;
-        double DefaultDimTextGap;
-        float LineThickness;
-        bool IsEdgeCxMinusInfinity, IsEdgeCxPlusInfinity, IsEdgeCyMinusInfinity, IsEdgeCyPlusInfinity;
-        Color EdgeDimensionColor;
-        Color PelratecBlackColor;
+        // double DimensionFontSize;
+        // double DefaultDimTextGap;
+        // float LineThickness;
+        // bool IsEdgeCxMinusInfinity, IsEdgeCxPlusInfinity, IsEdgeCyMinusInfinity, IsEdgeCyPlusInfinity;
+        // Color EdgeDimensionColor;
+        // Color PelratecBlackColor;
 
-        double ScaleFactor;
-        double DimensionCorrectionFactor;
-        double DimensionCorrectionFactor2;
-        float DimensionlineThickness;
-        float arrowHeadSize;
-        bool is3DRendered;
+        // double ScaleFactor;
+        // double DimensionCorrectionFactor;
+        // double DimensionCorrectionFactor2;
+        // float DimensionlineThickness;
+        // float arrowHeadSize;
+        // bool is3DRendered;
 
         /// <summary>
         /// checks the fiels in order to draw the dimensions

@@ -15,10 +15,7 @@ using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Labels;
 using System.Windows.Threading;
 using CustomControls;
-using DALRONO.TORMEREX.BusinessLogic.CBP;
 using DALRONO.TORMEREX.BusinessLogic;
-using DALRONO.TORMEREX.Shared.Serialize;
-using DALRONO.TORMEREX.UIPresentation.Helper;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using System.Windows.Shell;
 using System.Windows.Media.Effects;
@@ -26,7 +23,6 @@ using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers;
-using DALRONO.TORMEREX.BusinessLogic.AISC;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {
