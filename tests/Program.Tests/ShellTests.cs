@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.LapSplice;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWalls;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Design files as the shell saves and opens them: File > Save and File > Open go through
+    /// RepositoryViewModel (WPF, not loadable under Mono), which calls Repository as done here.
+    /// </summary>
+    public class ShellTests
+    {
+        private static Type DesignTypeOf(DesignPresets preset)
+        {
+            switch (preset)
+            {
+                case DesignPresets.StarterBars: return typeof(StarterBarBusinessObject);
+                case DesignPresets.LapSplice: return typeof(LapSpliceBusinessObject);
+                case DesignPresets.ShearDowels: return typeof(ShearDowelsBusinessObject);
+                case DesignPresets.SpecialMomentFrame: return typeof(SpecialMomentFrameBusinessObject);
+                case DesignPresets.SpecialStructuralWall: return typeof(SpecialStructuralWallBusinessObject);
+                case DesignPresets.SoffitOfDeckMember: return typeof(SoffitOfDeckMemberBusinessObject);
+                case DesignPresets.BaseMounted: return typeof(BaseMountedBusinessObject);
+                default: return typeof(RectangularSlabBusinessObject);
+            }
+        }
+
+        /// <summary>File > Open: the wrapper, then the design of the wrapper's preset from its XML.</summary>
+        private static object Open(string path, out SerializedContent content)
+        {
+            var repository = new Repository();
+            content = repository.Load(path);
+            foreach (var m in typeof(Repository).GetMethods())
+            {
+                if (m.Name == "Load" && m.IsGenericMethodDefinition && m.GetParameters().Length == 1)
+                {
+                    return m.MakeGenericMethod(DesignTypeOf(content.Presets)).Invoke(repository, new object[] { content.XML });
+                }
+            }
+            return null;
+        }
+
+        private static string Xml(Type type, object design)
+        {
+            foreach (var m in typeof(Serialize).GetMethods())
+            {
+                if (m.Name == "SerializeObject" && m.IsGenericMethodDefinition)
+                {
+                    return (string)m.MakeGenericMethod(type).Invoke(null, new[] { design });
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The start screen's choice of method comes before any design opens.</summary>
+        private static void StartScreenMethod()
+        {
+            Globals.Default.SelectedDesignMethod = new DALRONO.TORMEREX.BusinessObject.DesignMethod { Name = "318-11", Value = 1 };
+            Globals.Default.CurrentDesignUnit = 1;
+        }
+
+        private static string Bundled(string name)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "001_DALRONOTORMEREXUIPresentation")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return Path.Combine(dir, "001_DALRONOTORMEREXUIPresentation", "TestData", name + ".tormerex");
+        }
+
+        [Theory]
+        [InlineData("SampleDataStarterBar", DesignPresets.StarterBars)]
+        [InlineData("SampleDataLapSplice", DesignPresets.LapSplice)]
+        [InlineData("SampleDataShearDowels", DesignPresets.ShearDowels)]
+        [InlineData("SampleDataSpecialMomentFrame", DesignPresets.SpecialMomentFrame)]
+        [InlineData("SampleDataSpecialStructuralWall", DesignPresets.SpecialStructuralWall)]
+        [InlineData("DefaultValuesforCBPRectangularSlab", DesignPresets.RectangularSlab)]
+        [InlineData("DefaultValuesforSoffitOfDeckMember", DesignPresets.SoffitOfDeckMember)]
+        [InlineData("DefaultValuesforTopOfDeckMember", DesignPresets.TopOfDeckMember)]
+        [InlineData("DefaultValuesforBaseMounted", DesignPresets.BaseMounted)]
+        public void DesignSavedAlongFileSaveOpensAgainEqual(string bundled, DesignPresets preset)
+        {
+            StartScreenMethod();
+            Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string path = Path.Combine(Globals.Default.AppSettingsFolderPath, "design.pda");
+            Type type = DesignTypeOf(preset);
+            // A design starts from its preset's bundled file, as the start screen opens it.
+            object design = Open(Bundled(bundled), out SerializedContent _);
+            type.GetProperty("DesignName").SetValue(design, "Level 2 " + preset);
+            type.GetProperty("ProjectName").SetValue(design, "North annex");
+
+            // File > Save: Repository.Save<T>(design, path, preset, design name, "Project").
+            foreach (var m in typeof(Repository).GetMethods())
+            {
+                if (m.Name == "Save" && m.GetParameters().Length == 5)
+                {
+                    m.MakeGenericMethod(type).Invoke(new Repository(), new object[] { design, path, preset, "Level 2 " + preset, "Project" });
+                }
+            }
+            object opened = Open(path, out SerializedContent content);
+
+            Assert.Equal(preset, content.Presets);
+            Assert.Equal("Level 2 " + preset, content.DesignName);
+            Assert.Equal("North annex", type.GetProperty("ProjectName").GetValue(opened));
+            Assert.Equal(Xml(type, design), Xml(type, opened));
+        }
+
+        [Theory]
+        [InlineData("SampleDataStarterBar", DesignPresets.StarterBars)]
+        [InlineData("SampleDataLapSplice", DesignPresets.LapSplice)]
+        [InlineData("SampleDataShearDowels", DesignPresets.ShearDowels)]
+        [InlineData("SampleDataSpecialMomentFrame", DesignPresets.SpecialMomentFrame)]
+        [InlineData("SampleDataSpecialStructuralWall", DesignPresets.SpecialStructuralWall)]
+        [InlineData("DefaultValuesforCBPRectangularSlab", DesignPresets.RectangularSlab)]
+        [InlineData("DefaultValuesforCENRectangularSlab", DesignPresets.RectangularSlab)]
+        [InlineData("DefaultValuesforSoffitOfDeckMember", DesignPresets.SoffitOfDeckMember)]
+        [InlineData("DefaultValuesforTopOfDeckMember", DesignPresets.TopOfDeckMember)]
+        [InlineData("DefaultValuesforBaseMounted", DesignPresets.BaseMounted)]
+        public void BundledDefaultDesignOpens(string name, DesignPresets preset)
+        {
+            StartScreenMethod();
+            foreach (string unit in new[] { "", "Metric" })
+            {
+                object opened = Open(Bundled(name + unit), out SerializedContent content);
+
+                Assert.Equal(preset, content.Presets);
+                Assert.IsType(DesignTypeOf(preset), opened);
+                Assert.Equal(unit == "" ? 1 : 2, content.DesignUnitValue);
+            }
+        }
+    }
+}
