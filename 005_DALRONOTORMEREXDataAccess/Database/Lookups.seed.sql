@@ -1613,7 +1613,9 @@ INSERT INTO DrillBit (ID, DrillBitName, DrillingMethodID, NominalDiameter, Lengt
     (5, '7/8" Carbide', 1, 0.875, 18.0),
     (12, '5/8" Hollow', 2, 0.625, 18.0),
     (13, '3/4" Hollow', 2, 0.75, 18.0),
-    (14, '7/8" Hollow', 2, 0.875, 18.0);
+    (14, '7/8" Hollow', 2, 0.875, 18.0),
+    (6, '1" Carbide', 1, 1.0, 24.0),
+    (7, '1-1/8" Carbide', 1, 1.125, 24.0);
 INSERT INTO HoleCondition (ID, HoleConditionName, ImageID) VALUES
     (1, 'Dry', 1),
     (2, 'Water-Saturated', 1),
@@ -1804,7 +1806,7 @@ INSERT INTO Approval (ID, OrganizationID, BaseMaterialID, ApprovalReportNumber, 
 -- ====================================================================================================
 -- Anchors (one row per size) and their design data
 -- ====================================================================================================
--- family 1 wedge 101-103, 2 screw 111-113, 3 epoxy rods 121-123 and bars 131-133, 4 hybrid rods 141-143 and bars 151-153, 20 headed 201-203, 36 hooked 361-363
+-- family 1 wedge 101-103, 2 screw 111-113, 3 epoxy rods 121-123 and bars 131-133, 4 hybrid rods 141-143 and bars 151-155, 20 headed 201-203, 36 hooked 361-363
 INSERT INTO Anchor (ID, AnchorFamilyID, AnchorDisplaySize, AnchorDiameter, AnchorDiameterFixture, AnchorDiameterInsert, ConnectionStyleID, InteractionExponet, IsAnchorActive, IsAnchorCrackApproved, IsClampingRequired, IsFlushMounted, IsPrePositioned, IsStandoffPermitted, IsThroughFixtured) VALUES
     (101, 1, '3/8"', 0.375, 0.4375, NULL, 1, 1.6667, 1, 1, 0, 0, 1, 0, 1),
     (102, 1, '1/2"', 0.5, 0.5625, NULL, 1, 1.6667, 1, 1, 0, 0, 1, 0, 1),
@@ -1829,7 +1831,9 @@ INSERT INTO Anchor (ID, AnchorFamilyID, AnchorDisplaySize, AnchorDiameter, Ancho
     (203, 20, '3/4"', 0.75, 0.8125, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 1, 0),
     (361, 36, '1/2"', 0.5, 0.5625, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 1, 0),
     (362, 36, '5/8"', 0.625, 0.6875, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 1, 0),
-    (363, 36, '3/4"', 0.75, 0.8125, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 1, 0);
+    (363, 36, '3/4"', 0.75, 0.8125, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 1, 0),
+    (154, 4, '#7', 0.875, 0.9375, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 0, 0),
+    (155, 4, '#8', 1.0, 1.0625, NULL, 3, 1.6667, 1, 1, 0, 0, 1, 0, 0);
 INSERT INTO AnchorApprovalLink (AnchorID, ApprovalID, DesignTypeID) VALUES
     (101, 1, 1),
     (101, 1, 2),
@@ -1926,7 +1930,15 @@ INSERT INTO AnchorApprovalLink (AnchorID, ApprovalID, DesignTypeID) VALUES
     (363, 4, 1),
     (363, 4, 2),
     (363, 4, 3),
-    (363, 4, 4);
+    (363, 4, 4),
+    (154, 3, 1),
+    (154, 3, 2),
+    (154, 3, 3),
+    (154, 3, 4),
+    (155, 3, 1),
+    (155, 3, 2),
+    (155, 3, 3),
+    (155, 3, 4);
 -- one row per mechanical anchor size; screws are not ductile
 INSERT INTO ACIMechanical (ID, AnchorID, DrillBitID, MaterialID, MaterialSteelID, AseN, AseV, Abrg, PsiCN, PsiCP, SettingAccessoryID, IsDuctile) VALUES
     (1, 101, 1, 4, NULL, 0.0775, 0.0775, NULL, 1.0, 1.0, NULL, 1),
@@ -1971,8 +1983,10 @@ INSERT INTO InsertGeometry (ID, InsertFamilyID, DisplayNominalDiameter, NominalD
     (23, 3, '3/4"', 0.75, 0.334, 10.0, 0.654, NULL),
     (31, 4, '1/2"', 0.5, 0.1419, 13.0, NULL, 2.25),
     (32, 4, '5/8"', 0.625, 0.226, 11.0, NULL, 2.8125),
-    (33, 4, '3/4"', 0.75, 0.334, 10.0, NULL, 3.375);
--- rods 1-3 A193 B7 zinc plated and 4-6 F1554 Gr 55 galvanized; bars 11-13 A615 Gr 60; headed bolts 21-23 F1554 Gr 36 and 24-26 Gr 55 galvanized; hooked 31-33
+    (33, 4, '3/4"', 0.75, 0.334, 10.0, NULL, 3.375),
+    (14, 2, '#7', 0.875, 0.6, NULL, NULL, NULL),
+    (15, 2, '#8', 1.0, 0.79, NULL, NULL, NULL);
+-- rods 1-3 A193 B7 zinc plated and 4-6 F1554 Gr 55 galvanized; bars 11-15 A615 Gr 60; headed bolts 21-23 F1554 Gr 36 and 24-26 Gr 55 galvanized; hooked 31-33
 INSERT INTO [Insert] (ID, CoatingID, InsertGeometryID, MaterialSteelID) VALUES
     (1, 1, 1, 1),
     (2, 1, 2, 1),
@@ -1991,7 +2005,9 @@ INSERT INTO [Insert] (ID, CoatingID, InsertGeometryID, MaterialSteelID) VALUES
     (26, 2, 23, 4),
     (31, 3, 31, 2),
     (32, 3, 32, 2),
-    (33, 3, 33, 2);
+    (33, 3, 33, 2),
+    (14, 3, 14, 3),
+    (15, 3, 15, 3);
 INSERT INTO HeadNutFamily (NutFamilyID) VALUES
     (1);
 -- heavy hex nuts 3/8" to 3/4"
@@ -2084,21 +2100,25 @@ INSERT INTO ACIChemicalInsertLink (ACIChemicalID, InsertID, AlphaSeismicV, Alpha
     (5, 5, 0.8, 0.6),
     (6, 3, 0.8, 0.6),
     (6, 6, 0.8, 0.6);
--- bars #4-#6, drilled one size up; CCMin is the minimum clear cover
+-- bars #4-#6 (the hybrid also #7-#8), drilled one size up; CCMin is the minimum clear cover
 INSERT INTO ACIChemicalPIR (ID, AnchorID, BarDiameter, CCMin, DrillBitID) VALUES
     (1, 131, 0.5, 2.0, 3),
     (2, 132, 0.625, 2.125, 4),
     (3, 133, 0.75, 2.25, 5),
     (4, 151, 0.5, 2.0, 3),
     (5, 152, 0.625, 2.125, 4),
-    (6, 153, 0.75, 2.25, 5);
+    (6, 153, 0.75, 2.25, 5),
+    (7, 154, 0.875, 2.375, 6),
+    (8, 155, 1.0, 2.5, 7);
 INSERT INTO ACIChemicalPIRInsertLink (ACIChemicalPIRID, InsertID) VALUES
     (1, 11),
     (2, 12),
     (3, 13),
     (4, 11),
     (5, 12),
-    (6, 13);
+    (6, 13),
+    (7, 14),
+    (8, 15);
 
 -- ====================================================================================================
 -- Cast-in-place anchor bolts (families 20 and 36)

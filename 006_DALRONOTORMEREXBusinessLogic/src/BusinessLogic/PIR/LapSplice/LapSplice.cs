@@ -286,8 +286,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice
                 {
                     // Infinity is replaced before the end cover is added. NaN is not, and
                     // Convert.ToInt32 throws on it, which only gets logged and leaves
-                    // DrillingLength unset.
-                    msg.DrillingLength = Convert.ToInt32(double.IsInfinity(developmentLength) ? 0 : developmentLength + _lapspliceBusinessObject.BMEndCover);
+                    // DrillingLength unset. Rounded up like Ldrill below.
+                    msg.DrillingLength = Convert.ToInt32(double.IsInfinity(developmentLength) ? 0 : Math.Ceiling(developmentLength + _lapspliceBusinessObject.BMEndCover));
                 }
                 catch (System.Exception ex)
                 {
