@@ -691,10 +691,10 @@ namespace DALRONO.TORMEREX.Shared
 
 
         // Edge positions
-        public static string Right_Edge = "RE";
-        public static string Left_Edge = "LE";
-        public static string Front_Edge = "FE";
-        public static string Back_Edge = "BE";
+        public const string Right_Edge = "RE";
+        public const string Left_Edge = "LE";
+        public const string Front_Edge = "FE";
+        public const string Back_Edge = "BE";
         /// <summary>
         /// An empty string means no edge. Check for it before treating a value as an edge code.
         /// </summary>

@@ -1,4 +1,3 @@
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.SelectedAnchor.AnchorSelector.ViewModel;
 using System.Windows.Controls;
 
 

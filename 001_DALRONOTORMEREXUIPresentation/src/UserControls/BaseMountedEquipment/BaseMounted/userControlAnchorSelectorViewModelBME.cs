@@ -13,12 +13,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
     using CustomControls;
 
     using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
-    using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
     using DALRONO.TORMEREX.BusinessLogic.Models;
     using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
+    using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
     using DALRONO.TORMEREX.DataAccess;
     using DALRONO.TORMEREX.DataAccess.Helper;
-    using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+    using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
     using DALRONO.TORMEREX.Logging;
     using DALRONO.TORMEREX.Shared;
     using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
@@ -325,7 +325,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
             // The choice is pushed into the calculation object and the calculation reruns only in
             // the base-mounted preset.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountEquipment)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize
                     .SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors = obj;
@@ -343,7 +343,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         {
             this.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = obj;
 
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountEquipment)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize
                     .SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = obj;
@@ -583,7 +583,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 // The design calculation object is updated only in the base-mounted preset. In
                 // other presets, the choice stays local to this view model.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor = value;
                 }
@@ -650,7 +650,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 {
                     this.AnchorMaterials = this.LoadAnchorMaterials(
                         this.SelectedAnchor,
-                        Globals.Default.DesignType,
+                        (int)Globals.Default.DesignType,
                         Globals.Default.SelectedDesignMethod.Value);
                 }
             }
@@ -737,7 +737,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
  
                 this.RaisePropertyChanged("SelectedAnchorMaterial");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorMaterial = value;
                 }
@@ -990,7 +990,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 this.RaisePropertyChanged("SelectedAnchorSize");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize = value;
                 }
@@ -1220,7 +1220,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     selectedAnchorSize.AnchorDisplaySize,
                     Globals.Default.CurrentDesignUnit,
                     1,
-                    Globals.Default.DesignType,
+                    (int)Globals.Default.DesignType,
                     baseMaterialId,"");
 
                 if (dataSet != null)
@@ -1350,7 +1350,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 // A null material is sent as material ID 0. The trailing 1 is a fixed lookup
                 // argument.
-                DataSet dataset = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(selectedAnchor.AnchorFamilyID, selectedAnchor.AnchorGroupId, selectedAnchor.AnchorTypeID, selectedAnchorMaterial == null ? 0 : selectedAnchorMaterial.MaterialID, Globals.Default.DesignType, Globals.Default.SelectedDesignMethod.Value, 1);
+                DataSet dataset = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(selectedAnchor.AnchorFamilyID, selectedAnchor.AnchorGroupId, selectedAnchor.AnchorTypeID, selectedAnchorMaterial == null ? 0 : selectedAnchorMaterial.MaterialID, (int)Globals.Default.DesignType, Globals.Default.SelectedDesignMethod.Value, 1);
                 if (dataset != null)
                 {
                     anchorSizes = dataset.Tables[0].ToObservableCollection<AnchorSize>();
@@ -1403,7 +1403,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     anchorType,
                     (selectedMethod == null ? 0 : Convert.ToInt32(selectedMethod.Value)),
                     Globals.Default.SelectedDesignMethod.Value,
-                    Globals.Default.DesignType,
+                    (int)Globals.Default.DesignType,
                     baseMaterialId);
 
                     if (dataset != null)
@@ -1411,7 +1411,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // Do not display Hilti Product for PDA
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
-                            dataset = dataset.ProductsWithoutHilti();
+                            dataset = DataAccess.Helper.Utility.ProductsWithoutHilti(dataset);
                         }
 
                         anchors = dataset.Tables[0].ToObservableCollection<AnchorFamily>();

@@ -2,13 +2,14 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.UIPresentation.AuxilliaryEnums;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted
 {
+    using BaseMounted = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
+
     /// <summary>
     /// Interaction logic for userControlHnom.xaml
     /// </summary>

@@ -8,7 +8,6 @@ using System.Linq;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Connection;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
@@ -127,7 +126,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         /// </summary>
         private void OnChangesTriggeredForAdhesiveAnchorsWithTorqueChecked(bool changed)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted
                 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 2)
             {
                 CalculateCminForReducedTorqueAdhesiveAnchors();
@@ -140,7 +139,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         /// </summary>
         private void OnBaseMaterialThicknessChangeFlagReceived(double obj)
         {
-            if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMountedEquipment)
+            if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted)
             {
                 return;
             }
@@ -159,7 +158,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         /// </summary>
         private void OnTorquedAnchorOrBaseConditionOrCoverBaseOrCoverEdgeChanged(bool changed)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment &&
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted &&
                 BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId != 3 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 20 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 36 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 37 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 38)
             {
                 return;
@@ -321,7 +320,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     Hef = Hnoms[0].Value;
                     // Hmin must be assigned after Hef, because the Hef setter overwrites Hmin with
                     // Hef.
-                    Hmin = Utility.Calc_Hmins_ADH(
+                    Hmin = DataAccess.Helper.Utility.Calc_Hmins_ADH(
                         adProp.DrillBitID, Hef,
                         BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize.AnchorDiameter);
                     // Reduced-torque installations use their own minimum edge distance.
@@ -525,7 +524,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("SelectedHnom");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     //To set back to the calculation page
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedHnom = SelectedHnom;
@@ -586,7 +585,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                     Cmin = addProp.EdgeMin;
                                 }
                                 Smin = addProp.SpacingMin;
-                                Hmin = Utility.Calc_Hmins_ADH(addProp.DrillBitID, Hef,
+                                Hmin = DataAccess.Helper.Utility.Calc_Hmins_ADH(addProp.DrillBitID, Hef,
                                     BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize
                                         .AnchorDiameter);
                                 DrillBitId = addProp.DrillBitID;
@@ -831,7 +830,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 RaisePropertyChanged("Hef");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     //To set back to the calculation page
                     BaseMounted.Instance._baseMountedBusinessObject.Hef = value;
@@ -870,7 +869,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _hmin = value;
                 RaisePropertyChanged("Hmin");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     //To set back to the calculation page
                     BaseMounted.Instance._baseMountedBusinessObject.Hmin = value;
@@ -910,7 +909,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _cmin = value;
                 RaisePropertyChanged("Cmin");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     //To set back to the calculation page
                     BaseMounted.Instance._baseMountedBusinessObject.A_Cmin = value;
@@ -946,7 +945,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _smin = value;
                 RaisePropertyChanged("Smin");
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     //To set back to the calculation page
                     BaseMounted.Instance._baseMountedBusinessObject.A_Smin = value;

@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic;
-using DALRONO.TORMEREX.Shared.Extensions;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
-using DALRONO.TORMEREX.BusinessLogic.Models.BaseMounted;
 
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;

@@ -10,7 +10,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using BusinessObjects.BusinessObjects;
@@ -156,7 +156,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 {
                     // Mechanical anchors take an insert only with the under-head connection style.
                     IsEnabled = obj.ConnectionStyleId ==
-                                (int) TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead;
+                                (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel;
 
                 }
                 else if (obj.AnchorGroupID == Numbers.AdhesiveAnchorId)
@@ -169,7 +169,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // are not one of the four bolt-like families. Those families are loaded
                     // through OnSelectedAnchorReceived instead.
                     IsEnabled = obj.ConnectionStyleId ==
-                                (int)TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead 
+                                (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel 
                                 && obj.SelectedAnchorSize.AnchorFamilyID != Numbers.CastInPlaceBoltAnchorFamilyId
                                 && obj.SelectedAnchorSize.AnchorFamilyID != Numbers.CastInPlaceBoltSkydriveAnchorFamilyId
                                 && obj.SelectedAnchorSize.AnchorFamilyID != Numbers.CastInPlaceTieWireAnchorFamilyId
@@ -257,13 +257,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         {
             if (_selectedAnchorSize != null && _selectedAnchorSize.AnchorGroupId == Numbers.CastInPlaceAnchorId
                                             && SelectedInsertMaterialType != null &&
-                                            _selectedAnchorSize.ConnectionStyleID == (int)TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead
+                                            _selectedAnchorSize.ConnectionStyleID == (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel
                                             && _selectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors != null)
             {
                 BaseMounted.Instance.CalculateBaseMounted();
             }
             else if (_selectedAnchorSize != null && _selectedAnchorSize.AnchorGroupId == Numbers.MechanicalAnchorId
-                     && SelectedInsertMaterialType != null && _selectedAnchorSize.ConnectionStyleID == (int)TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead
+                     && SelectedInsertMaterialType != null && _selectedAnchorSize.ConnectionStyleID == (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel
                      && _selectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors != null)
             {
                 BaseMounted.Instance.CalculateBaseMounted();
@@ -496,7 +496,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
 
                 RaisePropertyChanged("SelectedInsertFamilyType");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedInsertFamilyType = value;
                 }
@@ -542,7 +542,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         {
                             if (_activeAnchorFromAnchorTree.AnchorGroupId == Numbers.AdhesiveAnchorId ||
                                 (_activeAnchorFromAnchorTree.AnchorGroupId == Numbers.MechanicalAnchorId &&
-                                 _activeAnchorFromAnchorTree.ConnectionStyleId == (int)TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead))
+                                 _activeAnchorFromAnchorTree.ConnectionStyleId == (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel))
                             {
                                 SelectedInsertSize = InsertSizes.Where(x => x.DisplayNominalDiameter == _activeAnchorFromAnchorTree.AnchorDisplaySize).FirstOrDefault();
                                 return;
@@ -633,7 +633,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // Choosing a material closes the popup.
                 IsPopUpOpen = false;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedInsertMaterialType = value;
                 }
@@ -769,7 +769,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
 
                 RaisePropertyChanged("SelectedInsertSize");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedInsertSize = value;
                 }
@@ -801,7 +801,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             // return skips the default below.
                             if (_activeAnchorFromAnchorTree.AnchorGroupId == Numbers.AdhesiveAnchorId ||
                                 (_activeAnchorFromAnchorTree.AnchorGroupId == Numbers.MechanicalAnchorId &&
-                                 _activeAnchorFromAnchorTree.ConnectionStyleId == (int)TORMEREX.Shared.Models.CalculationInput.ConnectionStyle.UnderHead) || 
+                                 _activeAnchorFromAnchorTree.ConnectionStyleId == (int)TORMEREX.BusinessLogic.CatalogueIds.ConnectionStyle.MechVaryBySel) || 
                                  (_activeAnchorFromAnchorTree.AnchorGroupId == Numbers.CastInPlaceAnchorId &&
                                  ( _activeAnchorFromAnchorTree.AnchorFamilyId == Numbers.CastInPlaceBoltAnchorFamilyId 
                                  || _activeAnchorFromAnchorTree.AnchorFamilyId == Numbers.CastInPlaceBoltSkydriveAnchorFamilyId

@@ -4,13 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Linq;
-using DALRONO.TORMEREX.BusinessLogic.Models.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic;
-using DALRONO.TORMEREX.Shared.Extensions;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.ViewModelExtensions;
 using DALRONO.TORMEREX.Logging;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted

@@ -1,6 +1,5 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CustomControls.CustomMessageBox.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System;
 using System.Linq;
@@ -10,13 +9,9 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMoun
 using System.Windows.Controls.Primitives;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using System.ComponentModel;
-using DALRONO.TORMEREX.Shared.ViewModelExtensions;
-using DALRONO.TORMEREX.UIPresentation.Utility.EquationsViewer;
-using DALRONO.TORMEREX.Shared.Extensions;
 using DALRONO.TORMEREX.Shared;
 using DevExpress.Xpf.Docking;
 using System.Windows.Media;
-using DevExpress.Xpf.Core.ServerMode;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View;
 using System.Windows.Controls;
 

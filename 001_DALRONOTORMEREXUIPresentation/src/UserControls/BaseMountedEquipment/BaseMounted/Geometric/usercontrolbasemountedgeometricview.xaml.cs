@@ -23,6 +23,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             InitializeComponent();
         }
 
+        private void OnBindingSourceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
+        {
+            SourceUpdatedTags.Forward<BMEProperties>(e, ((ViewModel.userControlBaseMountedGeometricViewModel)DataContext).OnSourceUpdated);
+        }
+
         private void buttonEditLayout_Click(object sender, RoutedEventArgs e)
         {
             try
@@ -41,7 +46,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.CanResizeWithGrip,
                     Owner = System.Windows.Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri((path + "/Images/Icon.jpg"), System.UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri((path + "/Images/Icon.jpg"), System.UriKind.Absolute)),
                     Title = "ANCHOR HOLE LAYOUT",
                     AllowsTransparency = true,
                     MaxWidth = SystemParameters.WorkArea.Width * 0.9,// 90% of screen width

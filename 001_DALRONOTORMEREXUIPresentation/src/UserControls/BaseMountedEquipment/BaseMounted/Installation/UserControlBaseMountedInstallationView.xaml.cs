@@ -1,5 +1,7 @@
-using DALRONO.TORMEREX.BusinessLogic.Bridging.BaseMountedEquipment.BaseMounted.Installation.Navigation.ViewModel;
 using System.Windows.Controls;
+using System.Windows.Data;
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.Installation.ViewModel;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.Installation
 {
@@ -16,6 +18,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 			// InitializeComponent builds the XAML-declared controls; the named fields stay null
 			// until it runs.
 			InitializeComponent();
+		}
+
+		private void OnBindingSourceUpdated(object sender, DataTransferEventArgs e)
+		{
+			SourceUpdatedTags.Forward<BMEProperties>(e, ((userControlBaseMountedInstallationViewModel)DataContext).OnSourceUpdated);
 		}
 	}
 }

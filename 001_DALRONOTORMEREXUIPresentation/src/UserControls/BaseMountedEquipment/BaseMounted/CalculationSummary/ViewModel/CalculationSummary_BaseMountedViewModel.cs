@@ -799,7 +799,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 bool hasErrors = ErrorsPresent();
 
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.CalculationSummary, hasErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Details, hasErrors);
                 return hasErrors;
             }
         }

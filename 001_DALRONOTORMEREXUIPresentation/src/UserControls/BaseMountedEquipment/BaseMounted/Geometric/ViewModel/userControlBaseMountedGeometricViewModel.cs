@@ -13,7 +13,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMoun
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessObject;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -329,7 +329,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMaterialThickness = obj.PropertyValue;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.Base_Material_Thickness_Values);
+                            OnSourceUpdate(BMEProperties.BaseMaterialThickness);
                         }
                         break;
                     case "CylinderEquipmentHeight":
@@ -402,7 +402,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // Unlike the other cases, this one calls OnSourceUpdate whether or not a
                         // callback was requested. A change in the number of sides therefore always
                         // refreshes the 3D view and recalculates.
-                        OnSourceUpdate(BMEProperties.SelectedBPNumberOfSides);
+                        OnSourceUpdate(BMEProperties.BPCustomNumberOfSides);
                         break;
                     case "BasePlateThickness":
                         BasePlateThickness = obj.PropertyValue;
@@ -431,7 +431,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         SelectedPlateShape = PlateShapes.Where(t => t.Name == obj.StringPropertyValue.ToString()).FirstOrDefault();
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.Plate_Shape);
+                            OnSourceUpdate(BMEProperties.SelectedPlateShape);
                         }
                         break;
                     case "EdgeCXMinus":
@@ -459,7 +459,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // the design is recalculated.
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.EdgeCXMinus);
+                            OnSourceUpdate(BMEProperties.EdgeCxMinus);
                         }
                         else
                         {
@@ -481,7 +481,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.EdgeCXPlus);
+                            OnSourceUpdate(BMEProperties.EdgeCxPlus);
                         }
                         else
                         {
@@ -503,7 +503,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.EdgeCYMinus);
+                            OnSourceUpdate(BMEProperties.EdgeCyMinus);
                         }
                         else
                         {
@@ -525,7 +525,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.EdgeCYPlus);
+                            OnSourceUpdate(BMEProperties.EdgeCyPlus);
                         }
                         else
                         {
@@ -546,7 +546,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         userControl3DBME.Instance._bMEValuesTo3D.SelectedCustomPatternType.AnchorCount = Count;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.Anchor_Count);
+                            OnSourceUpdate(BMEProperties.SelectedPatternType);
                         }
                         else
                         {
@@ -560,7 +560,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         userControl3DBME.Instance._bMEValuesTo3D.SelectedPlateShape = SelectedPlateShape;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.Plate_Shape);
+                            OnSourceUpdate(BMEProperties.SelectedPlateShape);
                         }
                         else
                         {
@@ -582,7 +582,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.Centroid);
+                            OnSourceUpdate(BMEProperties.CGx);
                         }
                         else
                         {
@@ -609,7 +609,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                         if (obj.IsCallBackRequired)
                         {
-                            OnSourceUpdate(BMEProperties.CGz_Value);
+                            OnSourceUpdate(BMEProperties.CGz);
                         }
                         else
                         {
@@ -739,7 +739,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 BMEProperties property = (BMEProperties)obj;
                 switch (property)
                 {
-                    case BMEProperties.Base_Material_Thickness_Values:
+                    case BMEProperties.BaseMaterialThickness:
                         // The 3D view is refreshed before the recalculation, so the recalculation
                         // reads the new thickness from the 3D values.
                         userControl3DBME.Instance.OnVauesReceived(property);
@@ -751,14 +751,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         }
                         break;
                     // Changing the material type recalculates without refreshing the 3D view.
-                    case BMEProperties.Base_Material_Type:
+                    case BMEProperties.SelectedBaseMaterialType:
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
-                    case BMEProperties.Plate_Shape:
+                    case BMEProperties.SelectedPlateShape:
                         userControl3DBME.Instance.OnVauesReceived(property);
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
-                    case BMEProperties.SelectedBPNumberOfSides:
+                    case BMEProperties.BPCustomNumberOfSides:
                         userControl3DBME.Instance.OnVauesReceived(property);
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
@@ -783,7 +783,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     case BMEProperties.EquipmentWeight:
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
-                    case BMEProperties.Anchor_Count:
+                    case BMEProperties.SelectedPatternType:
                         // The 3D view is updated first, so the hole data below reflects the new
                         // count.
                         userControl3DBME.Instance.OnVauesReceived(property);
@@ -824,10 +824,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
                     // Rotation only redraws the 3D view. The recalculation is left to the caller.
-                    case BMEProperties.Rotation:
+                    case BMEProperties.Rotation90:
                         userControl3DBME.Instance.OnVauesReceived(property);
                         break;
-                    case BMEProperties.Centroid:
+                    case BMEProperties.CGx:
                         // Takes CGx back from the 3D view's values, so this form and the 3D view
                         // agree before recalculating.
                         CGx = userControl3DBME.Instance._bMEValuesTo3D.CGx;
@@ -839,7 +839,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         userControl3DBME.Instance.OnVauesReceived(property);
                         BaseMounted.Instance.CalculateBaseMounted();
                         break;
-                    case BMEProperties.CGz_Value:
+                    case BMEProperties.CGz:
                         CGz = userControl3DBME.Instance._bMEValuesTo3D.CGz;
                         userControl3DBME.Instance.OnVauesReceived(property);
                         BaseMounted.Instance.CalculateBaseMounted();
@@ -871,7 +871,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 if (rotationValue == 0 || rotationValue == 1)
                 {
                     userControl3DBME.Instance._bMEValuesTo3D.RotationValue = rotationValue;
-                    OnSourceUpdate(BMEProperties.Rotation);
+                    OnSourceUpdate(BMEProperties.Rotation90);
                     // Marks the rotation change after the 3D view has been updated. The
                     // SelectedPatternType setter clears this flag.
                     Globals.Default.IsRotationChange = true;
@@ -962,7 +962,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // The business object only follows this form under the Anchor_And_Base_Material
                 // preset. Other presets change only the view and the 3D view. The same rule
                 // applies in each setter below.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedPatternType = value;
                 }
@@ -1026,7 +1026,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 
                 RaisePropertyChanged("SelectedStandoffType");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedStandoffType = value;
                 }
@@ -1115,7 +1115,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("SelectedPlateShape");
                 // Runs after PropertyChanged, so the warning check reads the new selection.
                 ShowWarningOnBasePlateNotSelected();
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedPlateShape = value;
                 }
@@ -1170,7 +1170,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 
                 RaisePropertyChanged("SelectedType");
                 userControl3DBME.Instance._bMEValuesTo3D.SelectedType = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedType = value;
                 }
@@ -1201,7 +1201,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 
                 try
                 {
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         BaseMounted.Instance._baseMountedBusinessObject.BaseMaterialThickness = value;
                         // The rectangular slab is only told about the change when a recalculation
@@ -1278,7 +1278,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("IsEdgeCxMinus");
                 userControl3DBME.Instance._bMEValuesTo3D.IsEdgeCxMinus = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsEdgeCxMinus = value;
                 }
@@ -1307,7 +1307,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // The 3D view and the business object receive the normalised text. For example,
                 // ".5" arrives as "0.5".
                 userControl3DBME.Instance._bMEValuesTo3D.EdgeCxMinus = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EdgeCxMinus = value;
                 }
@@ -1359,7 +1359,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("IsEdgeCxPlus");
                 userControl3DBME.Instance._bMEValuesTo3D.IsEdgeCxPlus = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsEdgeCxPlus = value;
                 }
@@ -1384,7 +1384,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("EdgeCxPlus");
                 userControl3DBME.Instance._bMEValuesTo3D.EdgeCxPlus = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EdgeCxPlus = value;
                 }
@@ -1435,7 +1435,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("IsEdgeCyMinus");
                 userControl3DBME.Instance._bMEValuesTo3D.IsEdgeCyMinus = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsEdgeCyMinus = value;
                 }
@@ -1461,7 +1461,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("EdgeCyMinus");
                 userControl3DBME.Instance._bMEValuesTo3D.EdgeCyMinus = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EdgeCyMinus = value;
                 }
@@ -1513,7 +1513,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("IsEdgeCyPlus");
                 userControl3DBME.Instance._bMEValuesTo3D.IsEdgeCyPlus = value;
                 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsEdgeCyPlus = value;
                 }
@@ -1540,9 +1540,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 userControl3DBME.Instance._bMEValuesTo3D.EdgeCyPlus = value;
                 // Unlike the other three edges, this one also asks the 3D view to redraw
                 // immediately.
-                userControl3DBME.Instance.OnVauesReceived(BMEProperties.EdgeCYPlus);
+                userControl3DBME.Instance.OnVauesReceived(BMEProperties.EdgeCyPlus);
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EdgeCyPlus = value;
                 }
@@ -1768,7 +1768,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("Strength");
                 userControl3DBME.Instance._bMEValuesTo3D.BasePlateStrength = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.Strength = value;
                 }
@@ -1824,7 +1824,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // the business object.
                 userControl3DBME.Instance._bMEValuesTo3D.BasePlateThickness = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.BasePlateThickness = value;
                 }
@@ -1845,7 +1845,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 _groutStrength = value;
                 RaisePropertyChanged("GroutStrength");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.GroutStrength = value;
                 }
@@ -1870,7 +1870,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("EquipmentWeight");
                 userControl3DBME.Instance._bMEValuesTo3D.EquipmentWeight = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EquipmentWeight = value;
                 }
@@ -1960,7 +1960,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // against the new equipment size.
                 CGx = _cGx;
                 CGy = _cGy;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.SelectedEquipmentShape = _selectedEquipmentShape;
                     // The plate chosen above is passed on together with the equipment shape, so
@@ -1993,7 +1993,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 _PropertyErrors["EquipmentHeight"] = tskEquipmentHeight.Result.ErrorMessages;
                 ErrorsChanged(this, new DataErrorsChangedEventArgs("EquipmentHeight"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskEquipmentHeight.Result.Key, tskEquipmentHeight.Result.Value));
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EquipmentHeight = value;
                     // When a sized equipment has zero height, the stored beam profile points are
@@ -2035,7 +2035,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 _PropertyErrors["EquipmentLength"] = tskEquipmentLength.Result.ErrorMessages;
                 ErrorsChanged(this, new DataErrorsChangedEventArgs("EquipmentLength"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskEquipmentLength.Result.Key, tskEquipmentLength.Result.Value));
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EquipmentLength = value;
                     // Points are only cleared when length is the field in use. A cylinder with
@@ -2093,7 +2093,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 _PropertyErrors["EquipmentWidth"] = tskEquipmentWidth.Result.ErrorMessages;
                 ErrorsChanged(this, new DataErrorsChangedEventArgs("EquipmentWidth"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskEquipmentWidth.Result.Key, tskEquipmentWidth.Result.Value));
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EquipmentWidth = value;
                     if (EquipmentWidth == 0 && IsEquipmentLengthEnabled)
@@ -2147,7 +2147,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 _PropertyErrors["EquipmentDiameter"] = tskEquipmentDiameter.Result.ErrorMessages;
                 ErrorsChanged(this, new DataErrorsChangedEventArgs("EquipmentDiameter"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskEquipmentDiameter.Result.Key, tskEquipmentDiameter.Result.Value));
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.EquipmentDiameter = value;
                     // Points are only cleared when diameter is the field in use.
@@ -2179,7 +2179,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CGx");
                 userControl3DBME.Instance._bMEValuesTo3D.CGx = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.CGx = value;
                 }
@@ -2260,7 +2260,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CGy");
                 userControl3DBME.Instance._bMEValuesTo3D.CGy = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.CGy = value;
                 }
@@ -2332,7 +2332,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CGz");
                 userControl3DBME.Instance._bMEValuesTo3D.CGz = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.CGz = value;
                 }
@@ -2403,7 +2403,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _count = value;
                 }
                 RaisePropertyChanged("Count");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.Count = value;
                 }
@@ -2426,7 +2426,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _isCGxInsideEquipment = value;
                 }
                 RaisePropertyChanged("IsCGxInsideEquipment");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsCGxInsideEquipment = value;
                 }
@@ -2449,7 +2449,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _isCGyInsideEquipment = value;
                 }
                 RaisePropertyChanged("IsCGyInsideEquipment");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Anchor_And_Base_Material)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.IsCGyInsideEquipment = value;
                 }
@@ -2497,7 +2497,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // the value returned counts any stored list, even an empty one. After the first
                 // validation, HasErrors can return true while Globals shows no errors.
                 bool errors = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.BME, errors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, errors);
                 return PropertyErrorsPresent();
             }
         }

@@ -1,4 +1,5 @@
 using BusinessObjects.Messages.ErrorMessage;
+using CustomControls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
@@ -23,6 +24,7 @@ using System.Windows.Input;
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.Installation.ViewModel
 {
 	using BaseMounted = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
+	using AnchorType = DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType;
 
 	public class userControlBaseMountedInstallationViewModel : INotifyPropertyChanged, INotifyDataErrorInfo, IuserControlRectangularSlabInstallationViewModel
 	{
@@ -64,13 +66,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 		private void RegisterMessages()
 		{
 			Shared.Utility.Messenger.Default.Unregister("userControlRectangularSlabInstallationViewModel");
-			// The load-state and anchor-type handlers are registered under a token with a random
-			// suffix. The load-state suffix is 1 to 4 and the anchor-type suffix is 6 to 9, since
-			// Random.Next excludes its upper bound. The Unregister above uses the bare token
-			// without a suffix.
-			Shared.Utility.Messenger.Default.Register<LoadStateRectangularSlab>("userControlRectangularSlabInstallationViewModel" + new Random().Next(1, 5), OnSelectedLoadStateReceived);
+			// The load-state and anchor-type handlers are registered under the key the Unregister
+			// above removes, so running the Loaded command again leaves one handler each.
+			Shared.Utility.Messenger.Default.Register<LoadStateRectangularSlab>("userControlRectangularSlabInstallationViewModel", OnSelectedLoadStateReceived);
 
-			Shared.Utility.Messenger.Default.Register<AnchorType>("userControlRectangularSlabInstallationViewModel" + new Random().Next(6, 10), OnAnchorTypeReceived);
+			Shared.Utility.Messenger.Default.Register<AnchorType>("userControlRectangularSlabInstallationViewModel", OnAnchorTypeReceived);
 
 			// The selected-anchor handler is unregistered before it is registered again. Each run
 			// of the Loaded command therefore leaves a single registration for that token.
@@ -221,7 +221,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 						BaseMounted.Instance.CalculateBaseMounted();
 						break;
 
-					case BMEProperties.Cmin_Adhesive_Anchor_Torque_Value:
+					case BMEProperties.IsReducedTorque:
 						// The adhesive-anchor torque value goes through TriggerCminCalculation,
 						// which notifies listeners before recalculating.
 						TriggerCminCalculation();
@@ -311,7 +311,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				// this rule.
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedBaseMaterialType = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedBaseMaterialType = value;
@@ -361,7 +361,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedState = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedState = value;
@@ -443,7 +443,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedEdge = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedEdge = value;
@@ -499,7 +499,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.IsSupplemental = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.IsSupplemental = value;
@@ -565,7 +565,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedSpacingTension = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedSpacingTension = value;
@@ -614,7 +614,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedSpacingShear = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedSpacingShear = value;
@@ -671,7 +671,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				else
 					IsShortTermLongTermEnabled = false;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedTemperatureRange = value;
@@ -756,7 +756,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 							RaisePropertyChanged("SelectedMethod");
 							userControl3DBME.Instance._bMEValuesTo3D.SelectedMethod = temp;
 
-							if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+							if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 							{
 								//Saving input values in the "BaseMounted" object
 								BaseMounted.Instance._baseMountedBusinessObject.SelectedMethod = temp;
@@ -800,7 +800,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 					RaisePropertyChanged("SelectedMethod");
 					userControl3DBME.Instance._bMEValuesTo3D.SelectedMethod = temp;
 
-					if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+					if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 					{
 						//Saving input values in the "BaseMounted" object
 						BaseMounted.Instance._baseMountedBusinessObject.SelectedMethod = temp;
@@ -850,7 +850,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedDirection = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedDirection = value;
@@ -912,7 +912,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 							RaisePropertyChanged("SelectedHoleCondition");
 							userControl3DBME.Instance._bMEValuesTo3D.SelectedHoleCondition = temp;
 
-							if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+							if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 							{
 								//Saving input values in the "BaseMounted" object
 								BaseMounted.Instance._baseMountedBusinessObject.SelectedHoleCondition = temp;
@@ -950,7 +950,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 					RaisePropertyChanged("SelectedHoleCondition");
 					userControl3DBME.Instance._bMEValuesTo3D.SelectedHoleCondition = temp;
 
-					if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+					if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 					{
 						//Saving input values in the "BaseMounted" object
 						BaseMounted.Instance._baseMountedBusinessObject.SelectedHoleCondition = temp;
@@ -986,7 +986,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.BaseMaterialStrength = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.BaseMaterialStrength = value;
@@ -1021,7 +1021,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				RaisePropertyChanged("IsAnchorTension");
 				userControl3DBME.Instance._bMEValuesTo3D.IsAnchorTension = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.IsAnchorTension = value;
@@ -1052,7 +1052,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				RaisePropertyChanged("IsAnchorShear");
 				userControl3DBME.Instance._bMEValuesTo3D.IsAnchorShear = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.IsAnchorShear = value;
@@ -1115,7 +1115,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				{
 					try
 					{
-						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 						{
 							//Saving input values in the "BaseMounted" object
 							BaseMounted.Instance._baseMountedBusinessObject.ShortTerm = value;
@@ -1187,7 +1187,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				{
 					try
 					{
-						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 						{
 							//Saving input values in the "BaseMounted" object
 							BaseMounted.Instance._baseMountedBusinessObject.LongTerm = value;
@@ -1247,7 +1247,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.SelectedLocation = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.SelectedLocation = value;
@@ -1279,7 +1279,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.IsCloslySpaced = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.IsCloslySpaced = value;
@@ -1431,7 +1431,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				{
 					try
 					{
-						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+						if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 						{
 							//Saving input values in the "BaseMounted" object
 							BaseMounted.Instance._baseMountedBusinessObject.IsReducedTorque = value;
@@ -1517,7 +1517,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
 				userControl3DBME.Instance._bMEValuesTo3D.Is_EQ_Location_Rooftop = value;
 
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.Is_EQ_Location_Rooftop = value;
@@ -1592,7 +1592,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 
 				// BuildingLength Adjustments
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.BuildingLength = value;
@@ -1655,7 +1655,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 
 				// BuildingWidth Adjustment
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.BuildingWidth = value;
@@ -1693,7 +1693,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 
 				//Mean Roof Height Adjustment
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.MeanRoofHeight = value;
@@ -1731,7 +1731,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 
 				// Equipment_Elevation  Adjustment
-				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+				if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
 				{
 					//Saving input values in the "BaseMounted" object
 					BaseMounted.Instance._baseMountedBusinessObject.EquipmentElevation = value;
@@ -1760,9 +1760,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 			SpacingTensions = SpacingTension.GetSpacingTensions(Globals.Default.SelectedDesignMethod.Value);
 			SpacingShears = SpacingShear.GetSpacingShears(Globals.Default.SelectedDesignMethod.Value);
 			TemperatureRanges = TemperatureRange.GetTemperatureRanges();
-			Methods = Method.GetMethods(DesignPresets.Default);
+			Methods = Method.GetMethods(DesignPresets.RectangularSlab);
 			Directions = Direction.GetDirections();
-			Locations = Location.GetLocations(DesignPresets.Default);
+			Locations = Location.GetLocations(DesignPresets.RectangularSlab);
 			HoleConditions = HoleCondition.GetHoleConditions(Globals.Default.SelectedDesignMethod.Value);
 
 			// The default enable states hold until an anchor-type message arrives after load.
@@ -1818,7 +1818,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 				// Whether any property has at least one message is reported to the global error
 				// and warning state for baseplate conditions on every read.
 				bool errorsPresent = this.ErrorsPresent();
-				Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Baseplate, errorsPresent);
+				Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition, errorsPresent);
 
 				if (errorsPresent)
 				{

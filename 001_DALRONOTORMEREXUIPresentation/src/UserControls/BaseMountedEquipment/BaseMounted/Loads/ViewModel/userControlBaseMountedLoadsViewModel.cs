@@ -15,7 +15,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -223,7 +223,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 MomentYAxis = Math.Round(obj.CalculationResult.Muy ,2);
                 // The utilization value is pushed to the 3D view before the critical loading and
                 // angle are updated.
-                OnSourceUpdate(BMEProperties.UtilizationValue);
+                OnSourceUpdate(BMEProperties.DataUpdatingResultantLoads);
 
                 CriticalLoading = obj.CalculationResult.CriticalLoading;
                 CriticalAngle = obj.CalculationResult.CriticalAngle;
@@ -320,7 +320,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 userControl3DBME.Instance._bMEValuesTo3D.SelectedLoadcombination = value;
                 // The business object is written only under the BMD preset. The 3D view is always
                 // updated.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedLoadcombination = value;
                 }
@@ -342,7 +342,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _isTrilinear = value;
                     RaisePropertyChanged("IsTrilinear");
                     RaisePropertyChanged("TrilinearTooltip");
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.IsTrilinearInteraction = value;
                     }
@@ -398,7 +398,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // The 3D view is told about the change only when the anchor becomes
                         // untorqued. The torqued branch pushes its values through the cover
                         // setters instead.
-                        userControl3DBME.Instance.OnVauesReceived(BMEProperties.TorquedAnchor);
+                        userControl3DBME.Instance.OnVauesReceived(BMEProperties.IsTorquedAnchor);
                     }
                     else
                     {
@@ -424,7 +424,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                     RaisePropertyChanged("IsTorquedAnchor");
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.IsTorquedAnchor = value;
                     }
@@ -509,7 +509,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // The 3D view is updated before the business object, and both only for
                     // non-null states.
                     userControl3DBME.Instance._bMEValuesTo3D.SelectedLoadState = SelectedLoadState;
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedLoadState = value;
                     }
@@ -607,7 +607,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("SelectedSeismicConditionN");
                 userControl3DBME.Instance._bMEValuesTo3D.SelectedSeismicConditionN = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedSeismicConditionN = value;
                 }
@@ -678,7 +678,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 RaisePropertyChanged("SelectedSeismicConditionV");
                 userControl3DBME.Instance._bMEValuesTo3D.SelectedSeismicConditionV = value;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedSeismicConditionV = value;
                 }
@@ -784,7 +784,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         CoverEdge = 3;
                     }
                     RaisePropertyChanged("SelectedBaseCondition");
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                     {
                         BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedBaseCondition = value;
                     }
@@ -843,7 +843,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _isResultsinASD = value;
                 }
                 RaisePropertyChanged("IsResultsinASD");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.IsResultsinASD = value;
                 }
@@ -867,7 +867,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("ForceZAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.ForceZAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ForceZAxis = value;
                 }
@@ -888,7 +888,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("ForceXAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.ForceXAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ForceXAxis = value;
                 }
@@ -909,7 +909,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("ForceYAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.ForceYAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ForceYAxis = value;
                 }
@@ -930,7 +930,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("MomentZAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.MomentZAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.MomentZAxis = value;
                 }
@@ -951,7 +951,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("MomentXAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.MomentXAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.MomentXAxis = value;
                 }
@@ -972,7 +972,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("MomentYAxis");
                 userControl3DBME.Instance._bMEValuesTo3D.MomentYAxis = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.MomentYAxis = value;
                 }
@@ -996,7 +996,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CriticalLoading");
                 userControl3DBME.Instance._bMEValuesTo3D.CriticalLoading = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.CriticalLoading = value;
                 }
@@ -1019,7 +1019,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CriticalAngle");
                 userControl3DBME.Instance._bMEValuesTo3D.CriticalAngle = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.CriticalAngle = value;
                 }
@@ -1041,7 +1041,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("LoadReversalX");
                 userControl3DBME.Instance._bMEValuesTo3D.LoadReversalX = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.LoadReversalX = value;
                 }
@@ -1072,7 +1072,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("LoadReversalY");
                 userControl3DBME.Instance._bMEValuesTo3D.LoadReversalY = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.LoadReversalY = value;
                 }
@@ -1099,7 +1099,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     _sustainedLoadN = value;
                 }
                 RaisePropertyChanged("SustainedLoadN");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SustainedLoadN = value;
                 }
@@ -1161,7 +1161,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("IsShorttermLoading");
                 userControl3DBME.Instance._bMEValuesTo3D.IsShorttermLoading = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.IsShorttermLoading = value;
                 }
@@ -1219,7 +1219,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 }
                 RaisePropertyChanged("CoverBase");
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.CoverBase = value;
                 }
@@ -1287,7 +1287,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 RaisePropertyChanged("CoverEdge");
                 userControl3DBME.Instance._bMEValuesTo3D.CoverEdge = value;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.BMD)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.CoverEdge = value;
                 }
@@ -1391,9 +1391,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // exception is caught and logged below.
                 var notificationPropertyName = (BMEProperties)obj;
 
-                if (notificationPropertyName == BMEProperties.UtilizationValue)
+                if (notificationPropertyName == BMEProperties.DataUpdatingResultantLoads)
                 {
-                    userControl3DBME.Instance.OnVauesReceived(BMEProperties.UtilizationValue);
+                    userControl3DBME.Instance.OnVauesReceived(BMEProperties.DataUpdatingResultantLoads);
                 }
                 else if (notificationPropertyName == BMEProperties.AnchorType)
                 {
@@ -1455,7 +1455,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(runFolder + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(runFolder + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Load Wizard"
                 };
                 popUpLoadWizard.ShowDialog();
@@ -1508,7 +1508,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // returned is true as soon as any property has a list at all, even an empty one.
                 bool errorsPresent = ErrorsPresent();
 
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Loads, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.LoadCondition, errorsPresent);
 
                 return PropertyErrorsPresent();
             }

@@ -121,7 +121,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 bool errors = ErrorsPresent();
                 // Every read of HasErrors, including reads by the WPF binding engine, passes the
                 // current error state on to the global design-condition indicator for Loading.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Loading, errors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.LoadCondition, errors);
                 return PropertyErrorsPresent();
             }
         }

@@ -1,4 +1,3 @@
-using DALRONO.TORMEREX.UIPresentation.UserControls.CustomControls.Custom;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -13,8 +12,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         #region Constructor
         public BME_ResultContainer()
         {
-            // The container has no logic of its own; the bars and labels declared in its XAML are
-            // filled from outside through their names.
+            // The container has no logic of its own; its XAML creates the view model that the bars
+            // and labels are bound to.
             InitializeComponent();
         }
         #endregion

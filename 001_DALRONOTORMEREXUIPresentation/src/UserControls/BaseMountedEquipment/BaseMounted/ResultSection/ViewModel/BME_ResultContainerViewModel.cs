@@ -6,11 +6,10 @@ using CustomControls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using BME_CBP = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.ResultSection.ViewModel
@@ -27,10 +26,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         {
             // Each registration is preceded by an unregister of the same token and name. This
             // keeps a single handler when the view model is constructed again.
-            Messenger.Default.Unregister("CBPCalculationResultForResultComntainer", "CBPCalculationCompleted");
+            Messenger.Default.Unregister("BMECalculationResultForResultComntainer", "CBPCalculationCompleted");
             Messenger.Default.Unregister("OnRandomErrorMessagesReceivedInResultSection");
 
-            Messenger.Default.Register<BaseMountedBusinessObject>("CBPCalculationResultForResultComntainer", OnCBPResultReceived, "CBPCalculationCompleted");
+            Messenger.Default.Register<BaseMountedBusinessObject>("BMECalculationResultForResultComntainer", OnCBPResultReceived, "CBPCalculationCompleted");
             Messenger.Default.Register<RandomErrorMessage>("OnRandomErrorMessagesReceivedInResultSection", OnRandomErrorMessagesReceived);
 
             Messenger.Default.Unregister("BME3DRenderCompletedForResultComntainer", "3DRenderCompleted");
@@ -84,9 +83,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     RandomErrorMessage SAMinRandomErrorMessage = new RandomErrorMessage("SAMin", null);
                 }
 
-                // The edge flags map as CA1 = Bottom, CA2 = Left, CA3 = Right and CA4 = Top. Each
-                // one is set by the first edge spacing on that side that is not above A_Cmin.
-                var edgeSpacing1 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.Bottom && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
+                // The edge flags map as CA1 = YM (bottom), CA2 = XM (left), CA3 = XP (right) and
+                // CA4 = YP (top), the edge names the calculation writes. Each one is set by the
+                // first edge spacing on that side that is not above A_Cmin.
+                var edgeSpacing1 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.YM && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
                 if (edgeSpacing1 != null)
                 {
                     CA1 = true;
@@ -100,7 +100,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     RandomErrorMessage CA1RandomErrorMessage = new RandomErrorMessage("CA1", null);
                 }
 
-                var edgeSpacing2 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.Left && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
+                var edgeSpacing2 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.XM && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
                 if (edgeSpacing2 != null)
                 {
                     CA2 = true;
@@ -114,7 +114,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     RandomErrorMessage CA2RandomErrorMessage = new RandomErrorMessage("CA2", null);
                 }
 
-                var edgeSpacing3 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.Right && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
+                var edgeSpacing3 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.XP && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
                 if (edgeSpacing3 != null)
                 {
                     CA3 = true;
@@ -128,7 +128,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     RandomErrorMessage CA3RandomErrorMessage = new RandomErrorMessage("CA3", null);
                 }
 
-                var edgeSpacing4 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.Top && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
+                var edgeSpacing4 = obj.CalculationResult.EdgeSpacings.Where(T => T.To == BME_CBP.EdgePoints.YP && !T.IsEdgeSpacingGreaterThanA_Cmin).FirstOrDefault();
                 if (edgeSpacing4 != null)
                 {
                     CA4 = true;

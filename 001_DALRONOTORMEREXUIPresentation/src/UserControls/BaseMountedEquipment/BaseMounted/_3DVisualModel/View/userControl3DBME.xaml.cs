@@ -11,14 +11,12 @@ using devDept.Geometry;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Models.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using devDept.Graphics;
 using CustomControls;
-using DALRONO.TORMEREX.UIPresentation.Services;
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling.PIR_VisualModel.ViewModel;
 
@@ -185,15 +183,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // The same direction vector is used by the Home button, so Home returns to this
             // starting view.
             ViewportLayoutBME.SetView(new Vector3D(2.81, -4.88, 2.55), false);
-            // This key carries a random suffix from 1 to 9, so the handler is reachable only by a
-            // sender that uses the same suffix.
-            Messenger.Default.Register<eActive2DModule>("BMELayoutViewModel" + new Random().Next(1, 10), OnReceiveBME2DLayoutData);
+            // One fixed key, so a second control replaces the handler instead of adding another.
+            Messenger.Default.Register<eActive2DModule>("BMELayoutViewModel", OnReceiveBME2DLayoutData);
         }
 
         private void OnBMEValuesTo3DReceived(BMEValuesTo3D obj)
         {
             _bMEValuesTo3D = obj;
-            OnVauesReceived(BMEProperties.None);
+            OnVauesReceived(BMEProperties.Default);
         }
         private void OnAnchorPointsBMEReceived(List<AnchorPoint> obj)
         {
@@ -208,7 +205,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // Only a real property change needs the business data to be fully populated and
             // calculable. A change during loading is dropped. The None value only stores the
             // incoming values and never redraws.
-            if (prop != BMEProperties.None)
+            if (prop != BMEProperties.Default)
             {
                 if (!BaseMounted.Instance._baseMountedBusinessObject.IsDataPopulationComplete || !BaseMounted.Instance._baseMountedBusinessObject.CanCalculate)
                     return;
@@ -221,11 +218,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                {
                    switch (prop)
                    {
-                       case BMEProperties.None:
+                       case BMEProperties.Default:
                            break;
                        // A change of pattern type only rotates the existing anchors by 90°. Every
                        // other property change rebuilds the whole scene.
-                       case BMEProperties.AnchorPatternType:
+                       case BMEProperties.Rotation90:
                            AnchorPatternRotation();
                            break;
                        default:
@@ -1723,7 +1720,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     break;
                 case eActive2DModule.ConcreteMaterialAction:
                     break;
-                case eActive2DModule.BasePlateAction:
+                case eActive2DModule.eActive2DBMEModuleLayoutEditor:
                     // ObjBMEGraphics is null until the first rebuild, so a base-plate message
                     // received before that throws.
                     ObjBMEGraphics.Process2DLayoutData(EActive2DModule);
@@ -1741,7 +1738,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         }
         #endregion
 
-        #region NOT USED
+        #region Mouse
         private void ViewportLayoutBME_MouseUp(object sender, MouseButtonEventArgs e)
         {
             try

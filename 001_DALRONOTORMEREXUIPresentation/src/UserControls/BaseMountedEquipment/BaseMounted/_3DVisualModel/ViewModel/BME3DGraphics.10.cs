@@ -47,9 +47,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 double coneHeight = circleRadius * 4;
                 double coneTopRadiusRatio = 0.001;
 
-                double angleForPartialCircleRevolve = Utility.DegToRad(270);
-                double angleForConeRotation = Utility.DegToRad(-272);
-                double angleForAdjustConeTip = Utility.DegToRad(180);
+                double angleForPartialCircleRevolve = devDept.Geometry.Utility.DegToRad(270);
+                double angleForConeRotation = devDept.Geometry.Utility.DegToRad(-272);
+                double angleForAdjustConeTip = devDept.Geometry.Utility.DegToRad(180);
                 int numberOfSegments = 200;
                 LeaderAndText CurrentLabel = null;
 
@@ -145,7 +145,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     Cone_PosList = new Point3D(CircleDistanceFromOrigin, 0, 0);
                     // The Z arrow is swept in a different plane and offset along X, so the cone
                     // needs the opposite turn.
-                    angleForConeRotation = Utility.DegToRad(272);
+                    angleForConeRotation = devDept.Geometry.Utility.DegToRad(272);
                     ArrowName = Constants.ZTwsitedArrow;
 
                     CurrentLabel = new LeaderAndText(CirclePoint.X, CirclePoint.Y - 1, CirclePoint.Z + 1,
@@ -516,7 +516,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // diagonal. Plane.ZY is a static property; whether it returns a new plane each time or
             // a shared one cannot be told from here.
             Plane plane = Plane.ZY;
-            plane.Rotate(Utility.DegToRad(-45.0), Vector3D.AxisZ);
+            plane.Rotate(devDept.Geometry.Utility.DegToRad(-45.0), Vector3D.AxisZ);
             return this.DrawLinearDimension(plane, startPoint, endPoint, textPoint, 2.0, Constants.LDConcreteMaterialHeight, -2.2, true);
         }
 

@@ -90,7 +90,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // Same 45 degree turn as the plate thickness callout, so both vertical dimensions read
             // from the same viewing angle.
             Plane plane = Plane.ZY;
-            plane.Rotate(Utility.DegToRad(45), Vector3D.AxisZ);
+            plane.Rotate(devDept.Geometry.Utility.DegToRad(45), Vector3D.AxisZ);
 
             return DrawLinearDimension(plane, startPont, stopPont, startLabelPont, 2, Constants.LDRectangularEquipmentHeight, -3, true);
         }
@@ -186,7 +186,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // The ZY plane is turned 45 degrees about Z so the vertical callout faces the viewer
             // diagonally instead of lying edge-on in one side view.
             Plane plane = Plane.ZY;
-            plane.Rotate(Utility.DegToRad(45), Vector3D.AxisZ);
+            plane.Rotate(devDept.Geometry.Utility.DegToRad(45), Vector3D.AxisZ);
 
             return DrawLinearDimension(plane, startPont, stopPont, startLabelPont, 2, Constants.LDBasePlateThickness, -3, true);
         }

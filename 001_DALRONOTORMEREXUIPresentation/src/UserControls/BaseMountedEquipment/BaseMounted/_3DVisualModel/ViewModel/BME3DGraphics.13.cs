@@ -5,23 +5,18 @@ using System.Windows;
 using DALRONO.TORMEREX.Shared;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Translators;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.DataAccess;
 using devDept.Geometry;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 
-using BM3DAnchorShape = DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel.BMEAnchorLayout.BM3DAnchorShape;
 using BaseMountedLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using CustomControls;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
-using DALRONO.TORMEREX.BusinessObjects.Global.BaseMountedEquipment;
-using DALRONO.TORMEREX.BusinessLogic.loads;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DevExpress.Xpf.Docking;
-using const_Met = DALRONO.TORMEREX.Shared.Constants.Const_Metric;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel
@@ -38,7 +33,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 {
                     SelectedDim.Selected = false;
                 }
-                if (EActive2DModule == eActive2DModule.PlateMaker)
+                if (EActive2DModule == eActive2DModule.eActive2DBMEModulePlateEditor)
                 {
                     this.IsCustomBP = true;
                     this.IsCustomStandardBP = false;
@@ -84,7 +79,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         Trigger3DGeometricLayoutHasChanged(Constants.Const_noneplateShape, true);
                     }
                 }
-                else if (EActive2DModule == eActive2DModule.AnchorPointMaker)
+                else if (EActive2DModule == eActive2DModule.eActive2DBMEModuleLayoutEditor)
                 {
                     IsCustomStandardAnchorLayout = false;
                     this.IsCustomAnchorLayout = true;
@@ -283,7 +278,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // Each point is rebuilt as a plain, non-starter hole, and only its slot flags
                     // are copied across. Index i matches because the temporary list was cleared
                     // first.
-                    TempAnchorPatternPointList.Add(new AnchorPoint(AnchorPointList[i].X, AnchorPointList[i].Y, AnchorPointList[i].Z, false, IsStarterHole: false));
+                    TempAnchorPatternPointList.Add(new AnchorPoint(AnchorPointList[i].X, AnchorPointList[i].Y, AnchorPointList[i].Z, false));
                     TempAnchorPatternPointList[i].m_bIsSlottAlongX = AnchorPointList[i].m_bIsSlottAlongX;
                     TempAnchorPatternPointList[i].m_bIsSlottAlongY = AnchorPointList[i].m_bIsSlottAlongY;
                 }

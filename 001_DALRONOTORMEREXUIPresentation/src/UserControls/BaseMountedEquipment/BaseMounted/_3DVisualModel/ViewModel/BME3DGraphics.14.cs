@@ -19,11 +19,7 @@ using Graph = devDept.Graphics;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Triangulation;
-using devDept.Data.Tables;
 
-using VBboxPackage;
-using DataAccess;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.Shared;

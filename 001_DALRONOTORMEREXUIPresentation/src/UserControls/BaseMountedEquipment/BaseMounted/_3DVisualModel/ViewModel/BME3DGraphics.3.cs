@@ -28,7 +28,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
          NoBasePlate = false;
 
-         if (CurrentBasePlateShape == BasePlateShape.NoShape)
+         if (CurrentBasePlateShape == BasePlateShape.None)
             NoBasePlate = true;
 
          try

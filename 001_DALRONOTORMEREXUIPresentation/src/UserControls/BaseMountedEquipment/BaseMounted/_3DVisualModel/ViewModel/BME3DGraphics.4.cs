@@ -11,9 +11,6 @@ using Point3D = devDept.Geometry.Point3D;
 using System.Windows.Controls;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helpers;
-using static DALRONO.TORMEREX.DataAccess.Helpers.SerializerHelper;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMounted.Input;
 
 using DALRONO.TORMEREX.BusinessLogic;
 
@@ -81,7 +78,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         }
 
 
-        public enum BasePlateShape { None, Triangle, Rectangle, Pentagon, Hexagon, Octagon, Circle, Custom }
+        // BasePlateShape is declared once, in BME3DGraphics.17.cs (the fuller copy).
+        // public enum BasePlateShape { None, Triangle, Rectangle, Pentagon, Hexagon, Octagon, Circle, Custom }
         public Mesh DrawBasicShapes(int NumberOfSides, double LengthOfOneSide, double WidthOfOneSide, Point3D CenterOfShape, double ShapeThinkness)
         {
             //clear all data

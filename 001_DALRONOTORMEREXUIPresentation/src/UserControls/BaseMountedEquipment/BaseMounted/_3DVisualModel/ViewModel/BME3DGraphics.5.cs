@@ -71,7 +71,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             double WidthAcrossCorners_L = this.WidthAcrossCorners;
             Mesh NutMesh = new Mesh();
             bool isShrinkAndRead = false;
-            string DesignMethod = Globals.Default.SelectedDesignMethod.Value;
+            int DesignMethod = Globals.Default.SelectedDesignMethod.Value;
             // Family 42 passes a flag that changes the hexagon outline. This line throws if
             // SelectedAnchor is null.
             if (BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID == 42)
@@ -154,7 +154,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             double WidthAcrossCorners_L = this.WidthAcrossCorners;
             Mesh NutMesh = new Mesh();
             bool isShrinkAndRead = false;
-            string DesignMethod = Globals.Default.SelectedDesignMethod.Value;
+            int DesignMethod = Globals.Default.SelectedDesignMethod.Value;
             if (BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID == 42)
             {
                 isShrinkAndRead = true;
@@ -368,7 +368,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                     if (AnchorPatternPointList != null && AnchorPatternPointList.Count > 0)
                     {
-                        Utility.Messenger.Default.Send<List<AnchorPoint>>(ConvertPoint3DtoAnchorPoint(AnchorPatternPointList));
+                        Shared.Utility.Messenger.Default.Send<List<AnchorPoint>>(ConvertPoint3DtoAnchorPoint(AnchorPatternPointList));
                     }
                 }
                 else if (PatternType == Constants.AnchorPatternG1 || PatternType == Constants.AnchorPatternG2 || PatternType == Constants.AnchorPatternG3)
@@ -391,7 +391,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                     if (AnchorPatternPointList != null && AnchorPatternPointList.Count > 0)
                     {
-                        Utility.Messenger.Default.Send<List<AnchorPoint>>(ConvertPoint3DtoAnchorPoint(AnchorPatternPointList));
+                        Shared.Utility.Messenger.Default.Send<List<AnchorPoint>>(ConvertPoint3DtoAnchorPoint(AnchorPatternPointList));
                     }
 
                 }
@@ -420,7 +420,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         TempAnchorPatternPointList = new List<AnchorPoint>();
                         TempAnchorPatternPointList.AddRange(CustomAnchorPatternPointList);
                     }
-                    Utility.Messenger.Default.Send<List<AnchorPoint>>(TempAnchorPatternPointList);
+                    Shared.Utility.Messenger.Default.Send<List<AnchorPoint>>(TempAnchorPatternPointList);
                 }
                 else
                 {
@@ -435,7 +435,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 {
                     TempAnchorPatternPointList = new List<AnchorPoint>();
                     TempAnchorPatternPointList.AddRange(ConvertPoint3DtoAnchorPoint(AnchorPatternPointList));
-                    Utility.Messenger.Default.Send<List<AnchorPoint>>(TempAnchorPatternPointList);
+                    Shared.Utility.Messenger.Default.Send<List<AnchorPoint>>(TempAnchorPatternPointList);
                 }
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Translators;
 using devDept.Geometry;
 using devDept.Graphics;
 using System;
@@ -10,12 +9,10 @@ using System.Linq;
 using System.Windows.Media;
 using Point3D = devDept.Geometry.Point3D;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Resources;
 using DALRONO.TORMEREX.Shared;
 using Point = devDept.Geometry.Point3D;
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.View;
 using devDept.Eyeshot.Labels;
-using DevExpress.Mvvm.Native;
 using System.Windows;
 using DALRONO.TORMEREX.Shared.Utility;
 
@@ -328,7 +325,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             }
             // This is sent after the try/catch, so the report preset always receives a result,
             // including false after a failure.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BME3DViewReport)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
             {
                 Messenger.Default.Send(Is3DRendered, "3DRenderCompleted");
             }

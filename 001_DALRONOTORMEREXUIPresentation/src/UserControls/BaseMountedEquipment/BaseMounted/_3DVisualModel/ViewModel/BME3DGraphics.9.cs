@@ -4,20 +4,13 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using DALRONO.TORMEREX.BusinessServices.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.Model.Interface;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.Data_Access.BMEValues;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Labels;
 using devDept.Geometry;
-using DALRONO.TORMEREX.BusinessLogic.Common;
-using DALRONO.TORMEREX.DataAccess.DBServerDataAccess;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Logging.Common;
-using DALRONO.TORMEREX.Shared.Common;
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.View;
-using DALRONO.TORMEREX.UIPresentation.Util.UIUpdate;
 using Point = System.Windows.Point;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel
@@ -209,7 +202,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 // A -180° turn reverses the arrow. Negative X and Y forces, and positive Z forces,
                 // use it.
-                double rotateY = Utility.DegToRad(-180);
+                double rotateY = devDept.Geometry.Utility.DegToRad(-180);
                 int divisions = 200;
                 Point3D basePoint1 = null;
                 List<Point3D> baseLabelPoints = new List<Point3D>();

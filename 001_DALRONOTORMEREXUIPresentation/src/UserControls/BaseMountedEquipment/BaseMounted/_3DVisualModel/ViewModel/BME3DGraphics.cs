@@ -1,28 +1,20 @@
 using DevExpress.Xpf.LayoutControl;
-using DevExpress.Xpf.Ribbon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
-using DALRONO.TORMEREX.BusinessLogic.Interface;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Models;
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel;
 using DevExpress.Xpf.Core;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using System.Drawing;
-using DALRONO.TORMEREX.BusinessLogic.Enum;
-using DALRONO.TORMEREX.BusinessLogic.Models.BaseMountedEquipment.BaseMounted.BaseMounted;
 using System.Linq;
 using System.Windows.Controls;
-using DevExpress.XtraRichEdit.Internal;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.BaseMounted.View;
 using System.Security.Cryptography;
 using System.Security.AccessControl;
 using devDept.Eyeshot;
-using devDept.Eyeshot.Translators;
 using DALRONO.TORMEREX.Logging;
 using System.Windows;
 using Image = System.Drawing.Image;
@@ -35,7 +27,6 @@ using CustomControls;
 using devDept.Eyeshot.Labels;
 using System.Windows.Media;
 using static DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel.BME3DGraphics;
-using DALRONO.TORMEREX.Shared.Enumeration;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.ViewModel
 {
