@@ -1534,10 +1534,11 @@ INSERT INTO Translation (ID, LookupID, TranslationLookupID) VALUES
 INSERT INTO Translation (ID, LookupID, TranslationLookupID, English) VALUES
     (1, 1, 3, 'Concrete'),
     (2, 2, 3, 'Grout-Filled Masonry');
+-- 1-3 are the concrete names the calculations and the installation view models compare against
 INSERT INTO TranslationMenu (TranslationMenuID, English) VALUES
-    (1, 'Normal-Weight Concrete'),
-    (2, 'Sand-Lightweight Concrete'),
-    (3, 'All-Lightweight Concrete'),
+    (1, 'Normalweight'),
+    (2, 'Sand-Lightweight'),
+    (3, 'All-Lightweight'),
     (10, 'Cracked'),
     (11, 'Uncracked');
 
