@@ -190,5 +190,23 @@ namespace Program.Tests
             Assert.Equal("1", handler.GetDesignFileInfo(analytics).Content);
             Assert.Equal(inserted.Content, handler.UpdateFileInfo(details, analytics).Content);
         }
+        [Fact]
+        public void DesignDetailsAreSentOnlyUnderAKnownFileIdentity()
+        {
+            var calculation = new DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorForce { NumberOfAnchors = 4 };
+            var request = new AnchorForceRequest { Identity = Guid.NewGuid().ToString(), AnchorForceData = calculation };
+
+            IRestResponse unknown = handler.SendCBPInfo(request);
+            Assert.Equal(HttpStatusCode.BadRequest, unknown.StatusCode);
+            Assert.Contains("EC5006", unknown.Content);
+
+            request.Identity = handler.InsertFileInfo(new FileDetailsAPI { DesignFileName = "Slab", DesignMethod = "ACI 318-14", DesignPreset = "RectangularSlab", DesignType = "Cbp", DesignUnit = "1", VersionNumber = "1.0.0.0", UserID = "fay@example.com" }).Content;
+            IRestResponse sent = handler.SendCBPInfo(request);
+
+            Assert.Equal(HttpStatusCode.OK, sent.StatusCode);
+            Assert.Contains("SC6001", sent.Content);
+            var stored = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(server.DataFolder, "Designs", request.Identity + ".cbp.json")));
+            Assert.Equal(4, (int)stored["AnchorForceData"]["NumberOfAnchors"]);
+        }
     }
 }

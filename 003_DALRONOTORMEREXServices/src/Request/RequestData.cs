@@ -29,7 +29,16 @@ namespace DALRONO.TORMEREX.Services.Request
                     !(type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)))
                     continue;
 
-                object value = property.GetValue(source);
+                object value;
+                try
+                {
+                    value = property.GetValue(source);
+                }
+                catch (TargetInvocationException)
+                {
+                    // A value the object cannot give in its present state is left out.
+                    continue;
+                }
                 PropertyInfo own = typeof(T).GetProperty(property.Name);
                 if (own != null && own.CanWrite && own.PropertyType == property.PropertyType)
                     own.SetValue(data, value);
