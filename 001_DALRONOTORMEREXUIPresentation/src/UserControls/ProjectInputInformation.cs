@@ -52,11 +52,6 @@ using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.Soff
 using DevExpress.Xpf.NavBar;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using CustomControls;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_LapSplice;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_ShearDowels;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_SMF;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_SSW;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PIR_StarterBars;
 using System.Windows.Threading;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls

@@ -10,7 +10,6 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.LapSplice;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWalls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;

@@ -30,7 +30,6 @@ using static DALRONO.TORMEREX.UIPresentation.Utility.RecentFileList;
 using System.IO;
 using System.Collections.Generic;
 using System.Reflection;
-using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.SpecialStructuralWall;
 
 using TormerexGlobals = DALRONO.TORMEREX.Shared.Globals;
 

@@ -60,8 +60,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
             Messenger.Default.Register<WarningsAndErrorsMessage>("OnWarningsAndErrorsReceivedJohn", OnWarningsAndErrorsReceived);
             Messenger.Default.Register<ErrorMessages>("OnErrorMessagesReceivedMary", OnErrorMessagesReceived);
 
-            Messenger.Default.Unregister("OnRandomErrorMessagesReceived", MessengerRegistrationContext.IxteVex);
-            Messenger.Default.Register<RandomErrorMessage>("OnRandomErrorMessagesReceived",OnRandomErrorMessagesReceived,MessengerRegistrationContext.IxteVex);
+            Messenger.Default.Unregister("OnRandomErrorMessagesReceived", MessengerRegistrationContext.WarningsAndErrors);
+            Messenger.Default.Register<RandomErrorMessage>("OnRandomErrorMessagesReceived",OnRandomErrorMessagesReceived,MessengerRegistrationContext.WarningsAndErrors);
 
             Messenger.Default.Unregister("OnCBPRectangularSlabResultMessageReceived", "CBPCalculationCompleted");
             Messenger.Default.Register<RectangularSlabBusinessObject>("OnCBPRectangularSlabResultMessageReceived", OnCBPRectangularSlabResultMessageReceived, "CBPCalculationCompleted");
@@ -103,7 +103,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
                             _LoadConditionErrors = obj.ErrorMessage;//Load condition errors.
                             break;
 
-                        case ErrorMessageType.RectangularSlabCalculation:
+                        case ErrorMessageType.RectangularSlabCalculations:
 
                             // Rectangular slab errors are accepted but not stored, so they are not
                             // added to the list.
@@ -210,7 +210,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
                     }
                     // Passes whether any entry exists at all, so warnings count the same as
                     // errors.
-                    Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Cbp, ErrorsAndWarnings.Count > 0);
+                    Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.WarningsAndErrors, ErrorsAndWarnings.Count > 0);
                 }
                 catch(Exception ex)
                 {
@@ -294,7 +294,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
 
                 //send the errors and warnings message.
                 Messenger.Default.Send<ObservableCollection<Warnings>>(errorsAndWarnings);
-                Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Cbp, ErrorsAndWarnings.Count > 0);
+                Shared.Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.WarningsAndErrors, ErrorsAndWarnings.Count > 0);
                 if (ErrorsAndWarnings != null && BaseMounted.Instance._baseMountedBusinessObject != null && BaseMounted.Instance._baseMountedBusinessObject.CalculationResult != null)
                 {
                     BaseMounted.Instance._baseMountedBusinessObject.CalculationResult.ErrorsAndWarnings = ErrorsAndWarnings;
