@@ -77,7 +77,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     // WarningsData. A null CalculationSummary or ErrorsAndWarnings throws here and
                     // is caught below, so the method returns false.
                     ObservableCollection<CalculationSummaryData> list = new ObservableCollection<CalculationSummaryData>();
-                    foreach (CalculationSummary obj in lapSlice.PirResultMessage.CalculationSummary)
+                    foreach (BusinessLogic.Models.CalculationSummary obj in lapSlice.PirResultMessage.CalculationSummary)
                     {
                         list.Add(obj);
                     }

@@ -72,6 +72,16 @@ namespace DevExpress.Xpf.Docking
         /// <summary>The text on the item's tab: its caption.</summary>
         public object TabCaption => Caption;
 
+        /// <summary>The tab's caption as text.</summary>
+        public string ActualTabCaption => Caption?.ToString() ?? string.Empty;
+
+        /// <summary>True once the item has left its group; setting it closes the item.</summary>
+        public bool Closed
+        {
+            get => Group == null;
+            set { if (value) Group?.Items.Remove(this); }
+        }
+
         public bool IsActive
         {
             get => (bool)GetValue(IsActiveProperty);
