@@ -4,7 +4,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using BusinessObjects.BusinessObjects;
+using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
+using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
@@ -65,6 +67,107 @@ namespace Program.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// Calculate all for a CBP (rectangular slab) design, through the calls
+        /// AnchorCalculateAllViewModel makes (AnchorCalculateAllData, GetAdditionalValuesForMechanical,
+        /// CalculateMechanicalData): the anchors the catalogue offers for the design, each anchor's
+        /// properties, then the slab's calculation engine on the design's forces with that anchor.
+        /// Each offered mechanical anchor gives one row with its N, V and interaction ratios.
+        /// </summary>
+        [Fact]
+        public void CalculateAllGivesOneRowPerOfferedAnchorOfACbpDesign()
+        {
+            Globals.Default.SelectedDesignPreset = DesignPresets.RectangularSlab;
+            Globals.Default.SelectedDesignMethod = new DALRONO.TORMEREX.BusinessObject.DesignMethod { Value = DALRONO.TORMEREX.BusinessObject.DesignMethod.ACI_318_14 };
+            Globals.Default.CurrentDesignUnit = 1;
+            Globals.Default.DesignType = (DesignTypes)0;
+            var slab = SetUpSlabDesign();
+
+            DataSet offered = LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(slab.SelectedMethod.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, 1, false);
+            var rows = offered.Tables[0].ToObservableCollection<AnchorData>().Where(row => row.AnchorGroupId == 1).ToList();
+            Assert.True(rows.Count >= 2);
+
+            var designForce = RectangularSlab.Instance.AssignVariablesForCalculation(new AnchorForce());
+            foreach (AnchorData row in rows)
+            {
+                var properties = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchorsCalculateAll(row.AnchorFamilyId, row.AnchorGroupId, row.AnchorTypeId, row.MaterialID,
+                    row.AnchorDisplaySize, row.AnchorBrandId, double.Parse(row.Embedment), row.Diameter, 1, 1).Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
+                var property = properties.Where(p => p.EmbedmentNominal == double.Parse(row.Embedment) && slab.BaseMaterialThickness >= p.Hmin).OrderByDescending(p => p.Hmin).FirstOrDefault()
+                    ?? properties.First();
+
+                var anchorForce = DALRONO.TORMEREX.Shared.Utility.ObjectCopier.Clone(designForce);
+                anchorForce.SelectedAnchor = new AnchorFamily { AnchorFamilyID = row.AnchorFamilyId, AnchorFamilyName = row.AnchorFamily, AnchorGroupId = row.AnchorGroupId, AnchorTypeID = row.AnchorTypeId, AnchorBrandId = row.AnchorBrandId, IsDuctile = property.IsDuctile };
+                anchorForce.SelectedAnchorMaterial = new AnchorMaterial { AnchorFamilyID = row.AnchorFamilyId, MaterialID = row.MaterialID, MaterialType = property.MaterialType, MaterialGrade = property.MaterialGrade };
+                anchorForce.SelectedAnchorSize = new AnchorSize { AnchorDiameter = property.AnchorDiameter, AnchorDisplaySize = row.AnchorDisplaySize, AnchorFamilyID = row.AnchorFamilyId, AnchorGroupId = row.AnchorGroupId, AnchorTypeID = row.AnchorTypeId, ConnectionStyleID = row.ConnectionStyleId, SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = property };
+                anchorForce.A_Heff = property.EmbedmentEffective;
+                anchorForce.A_Cmin = property.CminS == 0 || property.Smin == 0 ? property.Cmin : Math.Min(property.Cmin, property.CminS);
+                anchorForce.A_Smin = property.CminS == 0 || property.Smin == 0 ? property.SminC : Math.Min(property.Smin, property.SminC);
+                anchorForce.A_Hmin = property.Hmin;
+                anchorForce.SelectedHnomforReport = property.EmbedmentNominal;
+                anchorForce.A_Test_Strength = property.TestStrength;
+                anchorForce.IsStandoffPermitted = property.IsStandoffPermitted;
+                anchorForce.IsClampingRequired = property.IsClampingRequired;
+                anchorForce.IsAnchorCrackApproved = property.IsAnchorCrackApproved;
+                anchorForce.AnchorLengthEffective = property.AnchorLengthEffective;
+                anchorForce.A_Diameter = RectangularSlab.Instance.CalculationEngine.GetAnchorDiameter(anchorForce);
+                anchorForce = RectangularSlab.Instance.CalculationEngine.Calculate(anchorForce);
+
+                row.OutputValue1 = Math.Round(anchorForce.DCR_N_Max * 100, 2) + " %";
+                row.OutputValue2 = Math.Round(anchorForce.DCR_V_Max * 100, 2) + " %";
+                row.OutputValue3 = Math.Round(anchorForce.DCR_Interaction * 100, 2) + " %";
+                bool overUtilized = anchorForce.DCR_N_Max > 1 || anchorForce.DCR_V_Max > 1 || anchorForce.DCR_Interaction > 1;
+                row.IsValidAnchor = overUtilized || !anchorForce.CanContinueCalculations ? "Invalid" : "Valid";
+            }
+
+            Assert.Equal(rows.Select(row => row.AnchorFamilyId + row.AnchorDisplaySize + row.Embedment).Distinct().Count(), rows.Count);
+            Assert.All(rows, row => Assert.NotNull(row.OutputValue3));
+            // 3 kip of tension: the smallest anchors are over-utilized, the larger ones pass.
+            Assert.Contains(rows, row => row.IsValidAnchor == "Valid");
+            Assert.Contains(rows, row => row.IsValidAnchor == "Invalid");
+        }
+
+        /// <summary>
+        /// A CBP design as the slab panels leave it: installation, loads, one anchor on a square plate.
+        /// </summary>
+        private static RectangularSlabBusinessObject SetUpSlabDesign()
+        {
+            int method = Globals.Default.SelectedDesignMethod.Value;
+            var plate = new System.Collections.Generic.List<devDept.Geometry.Point3D> { new devDept.Geometry.Point3D(-4, -4, 0), new devDept.Geometry.Point3D(4, -4, 0), new devDept.Geometry.Point3D(4, 4, 0), new devDept.Geometry.Point3D(-4, 4, 0) };
+            var layout = new _2DLayoutData();
+            layout.plateData.listPlateCoordiantes = plate;
+            layout.holeData.listAnchorPoints.Add(new AnchorPoint(0, 0));
+            Globals.Default.PlateAndAnchorData = layout;
+
+            var slab = RectangularSlab.Instance._rectangularSlabBusinessObject;
+            slab.PlateAndAnchorData = layout;
+            slab.SelectedBaseMaterialType = BaseMaterialType.GetTypes().First();
+            slab.SelectedState = State.GetStates(false).First();
+            slab.BaseMaterialStrength = 4000;
+            slab.BaseMaterialThickness = 12;
+            slab.SelectedMethod = Method.GetMethods(DesignPresets.RectangularSlab).First();
+            slab.SelectedHoleCondition = HoleCondition.GetHoleConditions(method).First();
+            slab.SelectedSpacingTension = SpacingTension.GetSpacingTensions(method).First();
+            slab.SelectedSpacingShear = SpacingShear.GetSpacingShears(method).First();
+            slab.SelectedEdge = Edge.GetEdges(method).First();
+            slab.SelectedStandoffType = StandoffType.GetStandoffTypes().First();
+            slab.SelectedProfileType = ProfileType.GetProfileTypes(method).FirstOrDefault();
+            slab.SelectedTemperatureRange = TemperatureRange.GetTemperatureRanges().FirstOrDefault();
+            slab.SelectedLoadcombination = LoadCombination.GetLoadCombinations(method).First();
+            slab.SelectedLoadState = LoadState.GetLoadStates().First();
+            slab.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(method).First();
+            slab.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(method).First();
+            slab.ShortTerm = "110";
+            slab.LongTerm = "75";
+            slab.ForceZAxis = 3;
+            slab.ForceXAxis = 0.5;
+            slab.SelectedAnchor = new AnchorFamily { AnchorGroupId = 1 };
+            slab.SelectedAnchorSize = new AnchorSize { AnchorDiameter = 0.5, SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = new AnchorSizeAdditionalPropertiesForMechanicalAnchors { AnchorDiameter = 0.5 } };
+            slab.SelectedHnom = new Hnom { Value = 2.5 };
+            slab.A_Smin = 3;
+            slab.A_Cmin = 4;
+            return slab;
         }
     }
 }
