@@ -1948,20 +1948,22 @@ INSERT INTO ACIMechanical (ID, AnchorID, DrillBitID, MaterialID, MaterialSteelID
     (4, 111, 1, 4, NULL, 0.0775, 0.0775, NULL, 1.0, 1.0, NULL, 0),
     (5, 112, 2, 4, NULL, 0.1419, 0.1419, NULL, 1.0, 1.0, NULL, 0),
     (6, 113, 3, 4, NULL, 0.226, 0.226, NULL, 1.0, 1.0, NULL, 0);
+-- Nsa in kips (the calculations work in kips); FutaN and FyaN in psi
 INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNominal, EmbedmentEffective, AnchorLength, AnchorLengthEffective, HoleDepth, InstallationTorque, Kcr, KcrMetric, Kuncr, KuncrMetric, FutaN, FyaN, Nsa, nExp, GammaInstVconc) VALUES
-    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.75),
-    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.75),
-    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.75),
-    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.65),
-    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.65),
-    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.65);
+    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5.85, 1.5, 0.75),
+    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10.705, 1.5, 0.75),
+    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17.045, 1.5, 0.75),
+    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5.85, 1.5, 0.65),
+    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10.705, 1.5, 0.65),
+    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17.045, 1.5, 0.65);
+-- NpCr, NpUncr, Vsa and VsaEq in kips, as the calculations compare them with strengths in kips
 INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength) VALUES
-    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0),
-    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0),
-    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0),
-    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0),
-    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0),
-    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0);
+    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1.91, 2.735, 2.52, 1.764, 96000.0, 80000.0, 2500.0),
+    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2.855, 4.085, 4.83, 3.381, 96000.0, 80000.0, 2500.0),
+    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4.96, 7.095, 7.2, 5.04, 96000.0, 80000.0, 2500.0),
+    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1.91, 2.735, 2.52, 1.764, 96000.0, 80000.0, 2500.0),
+    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2.855, 4.085, 4.83, 3.381, 96000.0, 80000.0, 2500.0),
+    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4.96, 7.095, 7.2, 5.04, 96000.0, 80000.0, 2500.0);
 
 -- ====================================================================================================
 -- Inserts: threaded rods, reinforcing bars, bolts, with nuts and washers
@@ -2141,6 +2143,80 @@ INSERT INTO ACICastInPlaceInsertLink (ACICastInPlaceID, InsertID) VALUES
     (4, 31),
     (5, 32),
     (6, 33);
+
+-- ====================================================================================================
+-- Base plate and slab conditions of the concrete base-plate designs (IDs as CatalogueIds in 006 names them)
+-- ====================================================================================================
+-- 1 is no base plate (a single anchor)
+INSERT INTO PlateShape (ID, DefaultSize, DisplayOrder, Image, Length, Radius, Shape, Width) VALUES
+    (1, 0.0, 1, NULL, NULL, NULL, 'No Plate', NULL),
+    (2, 12.0, 2, NULL, 12.0, NULL, 'Rectangular', 12.0),
+    (4, 12.0, 3, NULL, NULL, 6.0, 'Circular', NULL),
+    (8, 12.0, 4, NULL, NULL, NULL, 'Custom', NULL);
+-- 1 is no stand-off
+INSERT INTO StandOffs (ID, DisplayOrder, ImageID, Type) VALUES
+    (1, 1, 1, 'None'),
+    (2, 2, 1, 'Grout Pad'),
+    (5, 3, 1, 'Clamped with Leveling Nuts');
+-- psi c,V in cracked concrete: 1 gives 1.0, 2 gives 1.2, 3 gives 1.4
+INSERT INTO Edge (ID, EdgeType) VALUES
+    (1, 'No Edge Reinforcement'),
+    (2, 'Edge Reinforcement #4 or Greater'),
+    (3, 'Edge Reinforcement with Stirrups');
+INSERT INTO EdgeSpecificationLink (EdgeID, SpecificationID) VALUES
+    (1, 1),
+    (2, 1),
+    (3, 1),
+    (1, 2),
+    (2, 2),
+    (3, 2),
+    (1, 4),
+    (2, 4),
+    (3, 4),
+    (1, 5),
+    (2, 5),
+    (3, 5),
+    (1, 6),
+    (2, 6),
+    (3, 6);
+-- 2 is the supplementary-reinforced case (the larger strength reduction factors), 3 not applicable
+INSERT INTO SpacingTensionShear (ID, Type) VALUES
+    (1, 'Condition B'),
+    (2, 'Condition A'),
+    (3, 'Not Applicable');
+INSERT INTO SpacingTensionShearSpecificationLink (SpacingTensionShearID, SpecificationID) VALUES
+    (1, 1),
+    (2, 1),
+    (1, 2),
+    (2, 2),
+    (1, 4),
+    (2, 4),
+    (1, 5),
+    (2, 5),
+    (1, 6),
+    (2, 6),
+    (3, 3),
+    (3, 7),
+    (3, 38);
+-- 2 (attachment yields) keeps the seismic factor at 1.0
+INSERT INTO SeismicConditionN (ID, DisplayOrder, ImageID, SpecificationId, Type) VALUES
+    (1, 1, 1, 2, 'Ductile Steel Element'),
+    (2, 2, 1, 2, 'Attachment Yields'),
+    (3, 3, 1, 2, 'Non-Yielding Attachment'),
+    (4, 4, 1, 2, 'Overstrength Factor');
+INSERT INTO SeismicConditionV (ID, DisplayOrder, ImageID, SpecificationId, Type) VALUES
+    (1, 1, 1, 2, 'Attachment Yields'),
+    (2, 2, 1, 2, 'Non-Yielding Attachment'),
+    (3, 3, 1, 2, 'Overstrength Factor');
+INSERT INTO InstallationDirection (ID, DisplayOrder, ImageID, Type) VALUES
+    (1, 1, 1, 'Down (Floor)'),
+    (2, 2, 1, 'Horizontal (Wall)'),
+    (3, 3, 1, 'Overhead');
+-- clear cover of cast-in bolts (in)
+INSERT INTO BaseCondition (ID, CoverBase, CoverEdge, Type) VALUES
+    (1, 1.5, 1.5, 'Not Exposed to Weather'),
+    (2, 2.0, 2.0, 'Exposed to Weather'),
+    (3, 3.0, 3.0, 'Cast Against Earth');
 
 -- ====================================================================================================
 -- Design analytics (written by the program; no seed rows)

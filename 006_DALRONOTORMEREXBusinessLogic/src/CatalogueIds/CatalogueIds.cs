@@ -58,7 +58,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     public enum AnchorForceSeismicDc { B = 2, E2 = 5, F2 = 7 }
 
     /// <summary>SpacingTensionShear IDs.</summary>
-    public enum ReductionForSeismicShearStrengthOnly { REGULAR_OR_INDETERMINATE = 1, SES = 2 }
+    public enum ReductionForSeismicShearStrengthOnly { REGULAR_OR_INDETERMINATE = 2, SES = 1 }
     public enum AnchorForceReliabilityToConditionalMin { S75p = 1, Strn3Sigma = 2 }
     public enum SpacingRequirementTypes { Not_Applicable = 3 }
 
