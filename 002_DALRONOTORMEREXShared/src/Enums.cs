@@ -499,4 +499,10 @@ namespace DALRONO.TORMEREX.Shared
         PoundForcePerSquareInch = 16,
         MpaMegapascal = 22
     }
+
+    /// <summary>TemperatureRange ID of the cold-installation range (not in the shipped lookups).</summary>
+    public enum TemperatureRanges
+    {
+        Cold_Installation = 4
+    }
 }

@@ -9,7 +9,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     }
 
     /// <summary>AnchorGroup IDs.</summary>
-    public enum AnchorGroups { Mechanical = 1, Adhesive = 2, AdhesiveAnchors = 2, CastInPlace = 3, CPIAnchors = 3 }
+    public enum AnchorGroups { Mechanical = 1, Adhesive = 2, AdhesiveAnchors = 2, CastInPlace = 3, CPIAnchors = 3, MechanicalAnchors = 1, BlowoutHeadedStuds = 3 }
 
     /// <summary>The anchor group IDs of the two cast-in-place kinds that BME tells apart.</summary>
     public enum SelectedAnchorGroupType { BoltStud = 3, HeadedInsert = 1 }
@@ -63,7 +63,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     public enum SpacingRequirementTypes { Not_Applicable = 3 }
 
     /// <summary>StandOffs IDs (1 is no standoff).</summary>
-    public enum StandOffType { ShortGrout = 2, MinimumValue = 3, AllThreadInsideSlab = 4, ClampingValue = 5, Oversized = 6, WithHoleWasher = 7 }
+    public enum StandOffType { ShortGrout = 2, MinimumValue = 3, AllThreadInsideSlab = 4, ClampingValue = 5, Oversized = 6, WithHoleWasher = 7, GroutPad = 2, Pedestal = 8, BetaPlate = 9 }
     public enum StandoffTypes { CrouwtowerA = 2 }
 
     /// <summary>Design units as stored in Globals.Default.CurrentDesignUnit: 1 imperial, 2 SI.</summary>

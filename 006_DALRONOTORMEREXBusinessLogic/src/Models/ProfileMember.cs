@@ -21,6 +21,24 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
 
         public string MemberNameMetric { get; set; }
 
+        // Section sizes, imperial and metric (M), as the Profile table holds them.
+        public double Height { get; set; }
+        public double Width { get; set; }
+        public double ThicknessWeb { get; set; }
+        public double ThicknessFlange { get; set; }
+        public double K { get; set; }
+        public double K1 { get; set; }
+        public double? DiameterOutside { get; set; }
+        public double? ThicknessWall { get; set; }
+        public double HeightM { get; set; }
+        public double WidthM { get; set; }
+        public double ThicknessWebM { get; set; }
+        public double ThicknessFlangeM { get; set; }
+        public double KM { get; set; }
+        public double K1M { get; set; }
+        public double DiameterOutsideM { get; set; }
+        public double ThicknessWallM { get; set; }
+
         public static ObservableCollection<ProfileMember> GetProfileMembers(ProfileType profileType)
         {
             ObservableCollection<ProfileMember> profileMembers = new ObservableCollection<ProfileMember>();

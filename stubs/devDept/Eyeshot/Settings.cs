@@ -125,6 +125,11 @@ namespace devDept.Eyeshot
         public double Step { get; set; } = 10;
     }
 
+    public class ViewCubeIcon
+    {
+        public bool Visible { get; set; } = true;
+    }
+
     public class ToolBar
     {
         public ToolBarButtonList Buttons { get; set; }
@@ -157,6 +162,8 @@ namespace devDept.Eyeshot
         public ImageSource Image { get; set; }
         public ImageSource HoverImage { get; set; }
         public ImageSource PressedImage { get; set; }
+        /// <summary>The image shown while the button is down (the pressed image).</summary>
+        public ImageSource DownImage { get => PressedImage; set => PressedImage = value; }
         public string Name { get; }
         public string ToolTipText { get; }
         public styleType Style { get; }

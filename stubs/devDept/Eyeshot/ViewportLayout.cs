@@ -63,6 +63,13 @@ namespace devDept.Eyeshot
 
         public ViewportGrid GetGrid() => grid;
 
+        private readonly ViewCubeIcon viewCubeIcon = new ViewCubeIcon();
+
+        public ViewCubeIcon GetViewCubeIcon() => viewCubeIcon;
+
+        /// <summary>The stand-in draws no toolbar or view cube, so there is nothing to rebuild.</summary>
+        public void CompileUserInterfaceElements() { }
+
         public Background GetBackground() => background;
 
         /// <summary>The control is ready as soon as WPF creates it.</summary>
@@ -124,7 +131,7 @@ namespace devDept.Eyeshot
         }
 
         /// <summary>Index of the top-most visible, selectable entity whose extent (3 pixels round) holds the point; -1 if none.</summary>
-        public int GetEntityUnderMouseCursor(System.Drawing.Point screen, bool firstOnly)
+        public int GetEntityUnderMouseCursor(System.Drawing.Point screen, bool firstOnly = true)
         {
             for (int i = Entities.Count - 1; i >= 0; i--)
             {
@@ -139,7 +146,7 @@ namespace devDept.Eyeshot
         }
 
         /// <summary>Index of the top-most visible label anchored within 10 pixels of the point; -1 if none.</summary>
-        public int GetLabelUnderMouseCursor(System.Drawing.Point screen, bool firstOnly)
+        public int GetLabelUnderMouseCursor(System.Drawing.Point screen, bool firstOnly = true)
         {
             for (int i = Labels.Count - 1; i >= 0; i--)
             {

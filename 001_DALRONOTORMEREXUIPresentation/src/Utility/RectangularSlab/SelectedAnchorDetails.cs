@@ -12,6 +12,8 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using System.Collections;
+using DesignUnit = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.DesignUnit;
+using DesignMethodTitle = DALRONO.TORMEREX.BusinessObject.DesignMethod;
 
 namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
 {

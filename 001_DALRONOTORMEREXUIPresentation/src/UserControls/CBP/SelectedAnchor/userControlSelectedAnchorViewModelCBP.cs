@@ -68,11 +68,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                 // yields null and the lookup below throws into the catch.
                 MainWindow childWindow = Application.Current.Windows[0] as MainWindow;
 
-                // The existing tab is searched by Name "AnchorCalculateAll", but a newly created
-                // tab is named "Anchors", so a tab made below is not found by this check on a
-                // later click.
+                // The existing tab is searched by the Name a newly created tab gets ("Anchors"),
+                // so a later click activates it instead of adding another.
                 List<BaseLayoutItem> groupItemList = (from x in childWindow.DocumentConatainer.Items
-                                                      where x.Name == "AnchorCalculateAll"
+                                                      where x.Name == "Anchors"
                                                       select x).ToList();
                 if (groupItemList.Count > 0)
                 {

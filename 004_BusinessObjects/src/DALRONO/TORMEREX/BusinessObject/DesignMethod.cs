@@ -29,6 +29,7 @@ namespace DALRONO.TORMEREX.BusinessObject
         public const int CSA_A23_3_04 = 5, CSA_A23_3_14 = 5, CSAN2932010 = 5;
         public const int CSA_A23_3_19 = 6, CSAN2932016 = 6;
         public const int MetricMethod = 8, MetricMethodACI318_19 = 9, ASTM = 10, CommentaryStatic = 11;
+        public const int SeismicChangedsizeTensionInterAction = 8, SeismicChangedsizeBasicapplicablelimit = 9, Braterio = 8, ACIBraterio = 9;
         public const int EN1992_4 = 38, EN_1992_4_2011 = 38, EN_1992_4_2018 = 38, DesignMethodCpDCDV = 38;
 
         private string _name;

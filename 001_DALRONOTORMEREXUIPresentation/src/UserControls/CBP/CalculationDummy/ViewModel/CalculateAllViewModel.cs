@@ -131,8 +131,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationDummy.View
                 Force.IsStandOff = StandOff;
                 Force.Prof_e_X = ProfileEccentricityEx;
                 Force.Prof_e_Y = ProfileEccentricityEy;
-                Force.NumberOfAnchors = NumberOfAnchors;
-                Force.NumberOfBasePlatePoints = NumberOfBasePlatePoints;
+                Force.NumberOfAnchors = (int)NumberOfAnchors;
+                Force.NumberOfBasePlatePoints = (int)NumberOfBasePlatePoints;
                 Force.BasePlatePoints = BasePlatePoints;
                 Force.AnchorLocations = AnchorLocations;
                 Force.B_Strength = BaseMaterialStrength;

@@ -268,13 +268,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     // before the slab is recalculated.
                     case CBPProperties.SelectedPatternType:
                         CBP_Layout.Instance.OnVauesReceived(properties);
-                        Messenger.Default.Send(new Messages.MomentValidtionMessage { _validateFieldName = Constants.Const_Moment_Validate });
+                        Messenger.Default.Send(new DALRONO.TORMEREX.BusinessLogic.Messages.MomentValidtionMessage { _validateFieldName = Constants.Const_Moment_Validate });
                         RectangularSlab.Instance.CalculateRectangularSlab();
                         break;
 
                     case CBPProperties.SelectedPlateShape:
                         CBP_Layout.Instance.OnVauesReceived(properties);
-                        Messenger.Default.Send(new Messages.MomentValidtionMessage { _validateFieldName = Constants.Const_Moment_Validate });
+                        Messenger.Default.Send(new DALRONO.TORMEREX.BusinessLogic.Messages.MomentValidtionMessage { _validateFieldName = Constants.Const_Moment_Validate });
                         RectangularSlab.Instance.CalculateRectangularSlab();
                         break;
 
@@ -509,7 +509,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         this.IsProfileTypeEnabled = false;
                         this.Strength = 0;
                         this.BasePlateThickness = 0;
-                        this.SelectedStandoffType = _standoffTypes.Find(a => a.Value == (int)StandoffCondition.NotInStandoffCondition);
+                        this.SelectedStandoffType = _standoffTypes.FirstOrDefault(a => a.Value == (int)StandoffCondition.NotInStandoffCondition);
                     } else {
                         this.IsStrengthEnable = true;
                         this.IsBasePlateThicknessEnable = true;

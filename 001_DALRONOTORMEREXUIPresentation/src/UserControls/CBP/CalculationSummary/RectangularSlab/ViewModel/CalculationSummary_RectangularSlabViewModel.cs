@@ -13,6 +13,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows;
 using DALRONO.TORMEREX.Logging;
+using AnchorGroups = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.RectangularSlab.ViewModel
 {
@@ -2902,14 +2903,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.Re
             {
                 // Reading .Result blocks the setter until the validation task finishes, and that
                 // work runs on the caller's thread, usually the UI thread.
-                Task<RandomErrorMessage> validateResult = Validations.RectangularSlabValidations.ValidateDesign(value);
-                // The event is raised before the new list is stored below. A handler that reads
-                // GetErrors synchronously during the event gets the list stored by the previous
-                // assignment.
-                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("DesignValid"));
+                Task<RandomErrorMessage> validateResult = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateDesign(value);
                 // Each call replaces the whole error list for "DesignValid", so errors from
-                // earlier results do not build up.
+                // earlier results do not build up. The list is stored before the event, so a
+                // handler reading GetErrors sees it.
                 _PropertyErrors["DesignValid"] = validateResult.Result.ErrorMessages;
+                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("DesignValid"));
                 // The validation and error update above run on every assignment. Only the change
                 // notification is skipped when the value is the same.
                 RaisePropertyChanged(value, ref _designValid, "DesignValid");

@@ -1244,10 +1244,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
         /// <param name="obj">The object.</param>
         private void OnSelectedLoadReceived(LoadStateRectangularSlab obj)
         {
-            if (obj.SelectedLoadState.Value == (int)LoadState.SOUS ||
-               obj.SelectedLoadState.Value == (int)LoadState.SOUL ||
-               obj.SelectedLoadState.Value == (int)LoadState.AASS ||
-               obj.SelectedLoadState.Value == (int)LoadState.AASL)
+            if (obj.SelectedLoadState.Value == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.LoadStates.SeismicFullExtendShortTerm ||
+               obj.SelectedLoadState.Value == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.LoadStates.SeismicFullExtendLongTerm ||
+               obj.SelectedLoadState.Value == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.LoadStates.SeismicFactoredExtendShortTerm ||
+               obj.SelectedLoadState.Value == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.LoadStates.SeismicFactoredExtendLongTerm)
             {
                 // For these four load states, 2.5 is preferred when it is offered, otherwise the
                 // first Hnom. Hnoms must be non-null.

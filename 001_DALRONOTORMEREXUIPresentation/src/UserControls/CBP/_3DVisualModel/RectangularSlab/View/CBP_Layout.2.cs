@@ -133,7 +133,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 // label in ArrLst.
                 for (int i = 0; i < ViewportLayout_CBP.Entities.Count; i++)
                 {
-                    Entities.Entity entity = ViewportLayout_CBP.Entities[i];
+                    devDept.Eyeshot.Entities.Entity entity = ViewportLayout_CBP.Entities[i];
                     if (entity is LinearDim)
                     {
                         LinearDim linearDim = entity as LinearDim;
@@ -171,8 +171,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 DimValue.MaxLength = 10;
                             }
                             DimPopup.IsOpen = true;
-                            // A LinearDim is used as Entities.Text to read its displayed string.
-                            DimValue.EditValue = (linearDim as Entities.Text).TextString;
+                            // A LinearDim is used as devDept.Eyeshot.Entities.Text to read its displayed string.
+                            DimValue.EditValue = (linearDim as devDept.Eyeshot.Entities.Text).TextString;
                             SelectedDim = linearDim as LinearDim;
                             DimValue.Focus();
                             DimValue.Visibility = Visibility.Visible;
@@ -182,16 +182,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                         }
                     }
-                    else if (entity is Entities.Text)
+                    else if (entity is devDept.Eyeshot.Entities.Text)
                     {
-                        Entities.Text text = entity as Entities.Text;
+                        devDept.Eyeshot.Entities.Text text = entity as devDept.Eyeshot.Entities.Text;
                         if (text.Selected)
                         {
                             // Plain text entities keep the popup size left by the previous
                             // selection. No width or MaxLength is set here.
                             DimPopup.IsOpen = true;
                             DimValue.EditValue = text.TextString;
-                            SelectedText = text as Entities.Text;
+                            SelectedText = text as devDept.Eyeshot.Entities.Text;
                             DimValue.Focus();
                             DimValue.Visibility = Visibility.Visible;
                             ArrLst = new ArrayList();

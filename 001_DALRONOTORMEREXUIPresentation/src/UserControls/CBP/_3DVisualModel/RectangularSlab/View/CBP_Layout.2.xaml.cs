@@ -396,7 +396,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         {
 
             /*Fixed width , height, thickness limit checking */
-            if (Globals.Default.CurrentDesignUnit == (int)DesignParameterUnits.English) //English
+            if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Imperial) //English
             {
                 // The same assignments are repeated with ScaleFactor = 1 so that switching back
                 // from metric resets every size to its inch value instead of keeping the last
@@ -428,7 +428,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 AnchorSpacing = ScaleFactor * 5;
                 DefaultDimTextGap = ScaleFactor * 1;
             }
-            else if (Globals.Default.CurrentDesignUnit == (int)DesignParameterUnits.Metric) // SI Units
+            else if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Metric) // SI Units
             {
                 // Every size below is stored as an inch value times this factor, so one table
                 // serves both units; for example an anchor diameter of 0.25 becomes 6.35 in

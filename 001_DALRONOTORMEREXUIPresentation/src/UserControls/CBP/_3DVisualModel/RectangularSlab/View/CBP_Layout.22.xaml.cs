@@ -22,6 +22,8 @@ using System.Windows.Media.Media3D;
 using System.Windows.Threading;
 using System.Windows.Interactivity;
 using DevExpress.Xpf.NavBar;
+using AnchorGroup = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups;
+using DesignMethodTitle = DALRONO.TORMEREX.BusinessObject.DesignMethod;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

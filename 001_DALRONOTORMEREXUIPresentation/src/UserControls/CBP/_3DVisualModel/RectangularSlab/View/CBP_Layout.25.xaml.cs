@@ -86,7 +86,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // stand-off 2, Z is -1; with stand-off 0.4, Z is 0.3.
                         Position = new Point3D(DimensionTextLocation.X, DimensionTextLocation.Y, ((standOffDist > (0.5 * ScaleFactor)) ? -(standOffDist / 2) : 0.3 * ScaleFactor));
 
-                        StandOffDimension = new Entities.LinearDim(Plane.ZY, StandOffTop, StandOffBottom, Position, DimensionFontSize)
+                        StandOffDimension = new devDept.Eyeshot.Entities.LinearDim(Plane.ZY, StandOffTop, StandOffBottom, Position, DimensionFontSize)
                         {
                             LineTypeName = Shared.Constants.Const_StandOffDim,
                             TextGap = DefaultDimTextGap - (0.2 * ScaleFactor),

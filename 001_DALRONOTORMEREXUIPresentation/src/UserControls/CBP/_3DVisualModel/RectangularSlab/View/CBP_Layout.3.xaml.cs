@@ -28,7 +28,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         private void Initialize3DObjectForSubSequentUse(CBPProperties Prop)
         {
             //Initialize scale factor
-            if (Shared.Globals.Default.CurrentDesignUnit == DesignUnits.Imperial)
+            if (Shared.Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Imperial)
             {
                 // Every size below is stated in inches and multiplied by ScaleFactor, so the
                 // imperial branch keeps the literal values, for example AnchorSpacing = 5.
@@ -54,7 +54,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 ((devDept.Eyeshot.LinePattern)this.ViewportLayout_CBP.LineTypes["DottedLine"]).Pattern[2] = (float)0.6;
                 ((devDept.Eyeshot.LinePattern)this.ViewportLayout_CBP.LineTypes["DottedLine"]).Pattern[3] = (float)-0.6;
             }
-            else if (Shared.Globals.Default.CurrentDesignUnit == DesignUnits.Metric)
+            else if (Shared.Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Metric)
             {
                 //This is for the proper alignement in the 3D. We are using conversion factor as the Scale factor. 
                 ScaleFactor = 25.4;

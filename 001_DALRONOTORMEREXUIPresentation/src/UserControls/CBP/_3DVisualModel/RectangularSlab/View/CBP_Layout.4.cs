@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Drawing;
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {
+    using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
     /// <summary>
     /// Code behind for CBP Layout, DrawAnchors, Plate, components 
     /// </summary>

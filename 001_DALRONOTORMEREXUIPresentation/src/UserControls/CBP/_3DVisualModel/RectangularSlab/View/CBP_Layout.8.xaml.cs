@@ -334,8 +334,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 // The rotations about Z and then Y turn the deck meshes into the slab's frame.
                 // Changing their order changes the result.
-                meshConcreteDeckBlock.Rotate(Utility.DegToRad(90), Vector3D.AxisZ);
-                meshConcreteDeckBlock.Rotate(Utility.DegToRad(90), Vector3D.AxisY);
+                meshConcreteDeckBlock.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisZ);
+                meshConcreteDeckBlock.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisY);
 
                 // The block is placed below the base material, the deck concrete height, the plate
                 // thickness and the full stand-off distance. This stand-off is not capped, unlike
@@ -349,8 +349,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 deckMemberAnchPlacement.MeshConcreteDeckBlock = meshConcreteDeckBlock;
 
                 Mesh meshSteelDeckPlate = deckMemberAnchPlacement.GetSteelDeckPlate();
-                meshSteelDeckPlate.Rotate(Utility.DegToRad(90), Vector3D.AxisZ);
-                meshSteelDeckPlate.Rotate(Utility.DegToRad(90), Vector3D.AxisY);
+                meshSteelDeckPlate.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisZ);
+                meshSteelDeckPlate.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisY);
 
                 // This offset is 0.001 * ScaleFactor smaller than the concrete block's, so the two
                 // meshes sit at slightly different heights.

@@ -16,6 +16,7 @@ using DALRONO.TORMEREX.Logging;
 using Point3D = devDept.Geometry.Point3D;
 using Vector3D = System.Windows.Media.Media3D.Vector3D;
 using Eyeshot = devDept.Eyeshot;
+using StandOffType = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.StandOffType;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {

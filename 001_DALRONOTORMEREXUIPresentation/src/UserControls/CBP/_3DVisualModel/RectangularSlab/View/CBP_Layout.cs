@@ -20,6 +20,7 @@ using System.Windows.Media.Imaging;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {
+    using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
     /// <summary>
     /// Interaction logic for CBP_Layout.xaml
     /// </summary>
@@ -221,8 +222,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // ScaleFactor.
                         if (ScaleFactor != 1)
                         {
-                            if (Globals.Default.SelectedDesignMethod.Value == (int)CBP_DesignMethod.SeismicChangedsizeTensionInterAction
-                            || Globals.Default.SelectedDesignMethod.Value == (int)CBP_DesignMethod.SeismicChangedsizeBasicapplicablelimit)
+                            if (Globals.Default.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.SeismicChangedsizeTensionInterAction
+                            || Globals.Default.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.SeismicChangedsizeBasicapplicablelimit)
                             {
                                 BPSize = 200;
                             }
@@ -363,11 +364,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             // The count shown in the input controls is updated from the geometry
                             // so that both stay in step.
-                            TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, TempAnchorPointsList.Count());
+                            TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, TempAnchorPointsList.Count(), false);
                         }
                         else
                         {
-                            TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, 0);
+                            TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, 0, false);
                         }
                     }
                 }
@@ -387,11 +388,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                     if (TempAnchorPointsList != null)
                     {
-                        TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, TempAnchorPointsList.Count());
+                        TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, TempAnchorPointsList.Count(), false);
                     }
                     else
                     {
-                        TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, 0);
+                        TriggerValueChangeFromGeometryToControls(Constants.Const_Anchor_Count, 0, false);
                     }
                 }
 

@@ -1,0 +1,41 @@
+namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
+{
+    using System.ComponentModel;
+    using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
+    using DALRONO.TORMEREX.Shared;
+    using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted;
+
+    /// <summary>
+    /// Anchor selector of the slab design: the base-mounted selector's lists, loads and messages,
+    /// with each choice also written to the slab business object (which recalculates).
+    /// </summary>
+    internal class userControlAnchorSelectorViewModelCBP : userControlAnchorSelectorViewModelBME
+    {
+        public userControlAnchorSelectorViewModelCBP()
+        {
+            PropertyChanged += OnSelectionChanged;
+        }
+
+        private void OnSelectionChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (Globals.Default.SelectedDesignPreset != DesignPresets.RectangularSlab && Globals.Default.SelectedDesignPreset != DesignPresets.TopOfDeckMember)
+                return;
+            var businessObject = RectangularSlab.Instance._rectangularSlabBusinessObject;
+            switch (e.PropertyName)
+            {
+                case "SelectedAnchor":
+                    businessObject.SelectedAnchor = SelectedAnchor;
+                    break;
+                case "SelectedMechanicalAnchor":
+                    businessObject.SelectedAnchor = SelectedMechanicalAnchor;
+                    break;
+                case "SelectedAnchorMaterial":
+                    businessObject.SelectedAnchorMaterial = SelectedAnchorMaterial;
+                    break;
+                case "SelectedAnchorSize":
+                    businessObject.SelectedAnchorSize = SelectedAnchorSize;
+                    break;
+            }
+        }
+    }
+}
