@@ -94,11 +94,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Installation.Rectangu
             DALRONO.TORMEREX.Shared.Utility.Messenger.Default.Unregister("userControlRectangularSlabInstallationViewModel");
 
             //load state
-            Messenger.Default.Register<LoadStateRectangularSlab>("userControlRectangularSlabInstallationViewModel" + new Random().Next(1, 5),
+            Messenger.Default.Register<LoadStateRectangularSlab>("userControlRectangularSlabInstallationViewModel",
                 OnSelectedLoadStateReceived);
 
             //anchor type
-            Messenger.Default.Register<DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType>("userControlRectangularSlabInstallationViewModel" + new Random().Next(6, 10),
+            Messenger.Default.Register<DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType>("userControlRectangularSlabInstallationViewModel",
                OnAnchorTypeReceived);
 
             //Unregister any older messages if registered for

@@ -701,7 +701,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.LoadWizar
                     LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = $"U = 1.2 ( D + F ) + 1.6 ( H ) + 0.5 ( Lr ) + ( W ) + {CLf1} ( L )" });
                     // This label has a "&" before "( L )" that the string rebuilt by Update does
                     // not have, so the label changes after the first update.
-                    LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = $"U = 1.2 ( D + F ) + 1.6 ( H ) + 0.5 ( S ) + ( W ) +  {CLf1} & ( L )" });
+                    LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = $"U = 1.2 ( D + F ) + 1.6 ( H ) + 0.5 ( S ) + ( W ) + {CLf1} ( L )" });
                     LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = $"U = 1.2 ( D + F ) + 1.6 ( H ) + 0.5 ( R ) + ( W ) + {CLf1} ( L )" });
                     LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = $"U = 1.2 ( D + F ) + 1.6 ( H ) +  {CLf2} ( S ) + {CLOmega} ( E ) + {CLf1} ( L )" });
                     LoadWizardLoadCombinations.Add(new LoadWizardModel { IsReadonly = true, LoadDefinition = "U = 0.9 ( D ) + ( W ) + 1.6 ( H )" });

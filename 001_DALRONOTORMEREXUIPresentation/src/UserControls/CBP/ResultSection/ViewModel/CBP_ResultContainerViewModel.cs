@@ -811,13 +811,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                     SAMinTooltip = string.Format(LocalizedText.MinimumAnchorSpacingRequirementErrorMessage, obj.A_Smin);
                     // Each flag is also published as a RandomErrorMessage under its own key. A
                     // null value under that key marks the check as passed.
-                    new RandomErrorMessage("SAMin", SAMinTooltip);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("SAMin", SAMinTooltip));
                 }
                 else
                 {
                     SAMin = false;
                     SAMinTooltip = LocalizedText.ValidText;
-                    new RandomErrorMessage("SAMin", null);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("SAMin", null));
                 }
 
                 // Each edge flag CA1 to CA4 reads the edge spacing toward one edge point: CA1 uses
@@ -827,52 +827,52 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                 {
                     CA1 = true;
                     CA1Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
-                    new RandomErrorMessage("CA1", CA1Tooltip);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA1", CA1Tooltip));
                 }
                 else
                 {
                     CA1 = false;
                     CA1Tooltip = LocalizedText.ValidText;
-                    new RandomErrorMessage("CA1", null);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA1", null));
                 }
 
                 if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.XM && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA2 = true;
                     CA2Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
-                    new RandomErrorMessage("CA2", CA2Tooltip);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA2", CA2Tooltip));
                 }
                 else
                 {
                     CA2 = false;
                     CA2Tooltip = LocalizedText.ValidText;
-                    new RandomErrorMessage("CA2", null);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA2", null));
                 }
 
                 if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.XP && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA3 = true;
                     CA3Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
-                    new RandomErrorMessage("CA3", CA3Tooltip);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA3", CA3Tooltip));
                 }
                 else
                 {
                     CA3 = false;
                     CA3Tooltip = LocalizedText.ValidText;
-                    new RandomErrorMessage("CA3", null);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA3", null));
                 }
 
                 if (obj.CalculationResult.EdgeSpacings.Where(i => i.To == EdgePoints.YP && i.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
                 {
                     CA4 = true;
                     CA4Tooltip = string.Format(LocalizedText.MinimumEdgeSpacingRequirementErrorMessage, obj.A_Cmin);
-                    new RandomErrorMessage("CA4", CA4Tooltip);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA4", CA4Tooltip));
                 }
                 else
                 {
                     CA4 = false;
                     CA4Tooltip = LocalizedText.ValidText;
-                    new RandomErrorMessage("CA4", null);
+                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("CA4", null));
                 }
 
                 // The bars show demand/capacity ratios as percentages rounded to two places. For
@@ -1040,13 +1040,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                                 {
                                     IsStandOffDistanceValid = true;
                                     StandOffDistanceTooltip = string.Format(LocalizedText.StandoffConditionWithClamping, temp1);
-                                    new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip));
                                 }
                                 else
                                 {
                                     IsStandOffDistanceValid = false;
                                     StandOffDistanceTooltip = LocalizedText.ValidText;
-                                    new RandomErrorMessage("IsStandOffDistanceValid", null);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", null));
                                 }
 
                                 break;
@@ -1058,13 +1058,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                                 {
                                     IsStandOffDistanceValid = true;
                                     StandOffDistanceTooltip = string.Format(LocalizedText.StandoffConditionWithClamping, temp11);
-                                    new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip));
                                 }
                                 else
                                 {
                                     IsStandOffDistanceValid = false;
                                     StandOffDistanceTooltip = LocalizedText.ValidText;
-                                    new RandomErrorMessage("IsStandOffDistanceValid", null);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", null));
                                 }
 
                                 break;
@@ -1078,13 +1078,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.ResultSection.ViewMod
                                 {
                                     IsStandOffDistanceValid = true;
                                     StandOffDistanceTooltip = string.Format(LocalizedText.StandoffConditionWithClamping, temp3);
-                                    new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", StandOffDistanceTooltip));
                                 }
                                 else
                                 {
                                     IsStandOffDistanceValid = false;
                                     StandOffDistanceTooltip = LocalizedText.ValidText;
-                                    new RandomErrorMessage("IsStandOffDistanceValid", null);
+                                    Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("IsStandOffDistanceValid", null));
                                 }
 
                                 break;
