@@ -1649,6 +1649,14 @@ INSERT INTO HoleLocation (HoleLocationID, HoleLocationName, IsDeck, IsEnabled, I
     (1, 'Top of Slab', 0, 1, 1),
     (4, 'Upper Flute', 1, 1, 0),
     (5, 'Lower Flute', 1, 1, 0);
+-- profiles of the concrete-filled steel decks whose soffit takes anchors (flute sizes in inches, as the 3D deck view draws them)
+INSERT INTO BaseMaterialForm (ID, DisplayOrder, FluteDepth, FluteSpan, FluteWidthLower, FluteWidthUpper, Image, IsCBP, ISEnabled, IsSODM, Type) VALUES
+    (11, 1, 1.5, 2.375, 1.75, 3.625, NULL, 0, 1, 1, 'B 1-3/4" X 1-1/2"'),
+    (12, 2, 1.375, 4.5625, 1.3125, 1.3125, NULL, 0, 1, 1, 'W 1-15/16 " X 1-3/8"'),
+    (13, 3, 3.0, 12.0, 4.5, 4.5, NULL, 0, 1, 1, 'W 4-1/2" X 3"'),
+    (14, 4, 2.125, 12.0, 5.0, 5.0, NULL, 0, 1, 1, 'W 5" X 2"'),
+    (15, 5, 3.0, 4.125, 2.125, 3.875, NULL, 0, 1, 1, 'N 2-1/8" X 3"'),
+    (16, 6, 3.0, 12.0, 3.875, 3.875, NULL, 0, 1, 1, 'W 3-7/8" X 3"');
 
 -- ====================================================================================================
 -- Loads and design classes
@@ -1964,6 +1972,22 @@ INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID,
     (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1.91, 2.735, 2.52, 1.764, 96000.0, 80000.0, 2500.0),
     (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2.855, 4.085, 4.83, 3.381, 96000.0, 80000.0, 2500.0),
     (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4.96, 7.095, 7.2, 5.04, 96000.0, 80000.0, 2500.0);
+-- wedge (embedments 1-3) and screw (4-6) anchors in the soffit of concrete over metal deck: 1-6 in the upper flute
+-- (hole location 4, any deck), 7-12 in the lower flute (5, flutes at least 3-7/8" wide); NpCr, NpUncr, Vsa in kips.
+-- The SODM material and insert queries join ACIMechanicalDeck.ID to ACIMechanical.ID, so IDs 1-6 stand for mechanicals 1-6 too.
+INSERT INTO ACIMechanicalDeck (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Clearance, Cmin, CminF, DeckSize, Hmin, HoleLocationID, NpCr, NpEq, NpUncr, SminC, Vsa, VsaEq) VALUES
+    (1, 1, 1, 0.5, 3.0, NULL, 1.25, 3.25, 4, 0.96, 0.96, 1.36, 6.0, 1.66, 1.16),
+    (2, 2, 1, 0.5, 4.0, NULL, 1.25, 3.25, 4, 1.42, 1.42, 2.01, 6.75, 2.46, 1.72),
+    (3, 3, 1, 0.5, 4.5, NULL, 1.25, 4.0, 4, 2.1, 2.1, 2.97, 9.75, 3.53, 2.47),
+    (4, 4, 1, 0.5, 3.0, NULL, 1.25, 3.25, 4, 0.84, 0.84, 1.19, 6.0, 1.48, 1.04),
+    (5, 5, 1, 0.5, 4.0, NULL, 1.25, 3.25, 4, 1.25, 1.25, 1.77, 6.75, 2.21, 1.55),
+    (6, 6, 1, 0.5, 4.5, NULL, 1.25, 4.0, 4, 1.86, 1.86, 2.63, 9.75, 3.17, 2.22),
+    (7, 1, 1, 0.5, 3.0, NULL, 3.875, 3.25, 5, 1.23, 1.23, 1.74, 6.0, 2.27, 1.59),
+    (8, 2, 1, 0.5, 4.0, NULL, 3.875, 3.25, 5, 1.81, 1.81, 2.56, 6.75, 3.08, 2.16),
+    (9, 3, 1, 0.5, 4.5, NULL, 3.875, 4.0, 5, 2.69, 2.69, 3.8, 9.75, 4.41, 3.09),
+    (10, 4, 1, 0.5, 3.0, NULL, 3.875, 3.25, 5, 1.08, 1.08, 1.53, 6.0, 2.02, 1.41),
+    (11, 5, 1, 0.5, 4.0, NULL, 3.875, 3.25, 5, 1.6, 1.6, 2.27, 6.75, 2.77, 1.94),
+    (12, 6, 1, 0.5, 4.5, NULL, 3.875, 4.0, 5, 2.38, 2.38, 3.37, 9.75, 3.97, 2.78);
 
 -- ====================================================================================================
 -- Inserts: threaded rods, reinforcing bars, bolts, with nuts and washers

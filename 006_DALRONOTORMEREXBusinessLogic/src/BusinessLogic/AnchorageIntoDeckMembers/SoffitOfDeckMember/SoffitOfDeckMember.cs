@@ -101,7 +101,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             {
                 #region Fix: 573938: After selecting a torqued anchor, the states and loads in TORMEREX do not update correctly.
                 // Group 1 and group 3 must find a property row that matches the hole location and
-                // the deck flute width, or the calculation stops here. These returns are inside
+                // the deck flute width, or the calculation stops here; the row found is the one
+                // the calculation then reads. These returns are inside
                 // the try, so the finally block still resets CanCalculate and calls
                 // CalculationsTriggered.
                 if (Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == 1)
@@ -121,7 +122,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
                     {
                         return;
                     }
-
+                    Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = matchingAnchorSizeProperties;
                 }
                 else if (Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == 3)
                 {
@@ -138,6 +139,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
                     {
                         return;
                     }
+                    Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors = matchingAnchorSizeProperties;
                 }
                 #endregion
 

@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
+using DALRONO.TORMEREX.BusinessLogic.Messages;
+using DALRONO.TORMEREX.BusinessLogic.Models;
+using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
+using DALRONO.TORMEREX.BusinessObject;
+using DALRONO.TORMEREX.DataAccess;
+using DALRONO.TORMEREX.Interface.Resources;
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Utility;
+using Xunit;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Anchors in the soffit of a concrete-filled metal deck: the design is filled the way the SODM view models
+    /// fill it, calculates from its setters and is read from the message the result panel listens to.
+    /// </summary>
+    public class SodmTests : IDisposable
+    {
+        private const int UpperFlute = 4, LowerFlute = 5;
+        private const int DeckW4 = 13, DeckB1 = 11; // W 4-1/2" x 3" (lower flute 4.5" wide), B 1-3/4" x 1-1/2" (1.75")
+        private SoffitOfDeckMemberBusinessObject result;
+        private WarningsAndErrorsMessage warnings;
+
+        public SodmTests()
+        {
+            DataAccessTests.UseShippedLookups();
+            Globals.Default.CurrentDesignUnit = (int)enum_DesignUnit.IMPERIAL;
+            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.ACI_318_14 };
+            Globals.Default.CurrentDesignMethodValue = DesignMethod.ACI_318_14;
+            Globals.Default.SelectedDesignPreset = DesignPresets.SoffitOfDeckMember;
+            Globals.Default.BaseMaterialId = 1;
+            Messenger.Default.Register<SoffitOfDeckMemberBusinessObject>("SODMCalculationResultForResultComntainer", design => result = design, "SODMCalculationCompleted");
+            Messenger.Default.Register<WarningsAndErrorsMessage>("SodmTestsWarnings", message => warnings = message);
+            SoffitOfDeckMember.Instance = null;
+        }
+
+        public void Dispose()
+        {
+            Messenger.Default.Unregister("SODMCalculationResultForResultComntainer", "SODMCalculationCompleted");
+            Messenger.Default.Unregister("SodmTestsWarnings");
+        }
+
+        [Fact]
+        public void WedgeAnchorInTheUpperFluteGivesTheCapacitiesOfTheEngineFormulas()
+        {
+            Design("BX Wedge", UpperFlute, DeckW4, strength: 3000);
+
+            // 3/8" wedge, hnom 2-3/8", cracked concrete f'c 3000 psi, upper-flute deck row; N = 0.4 kip, V = 0.3 kip.
+            // Steel tension: phi Nsa = 0.75 (ductile) x 5.85 = 4.3875 kip -> 0.4 / 4.3875 = 0.0912
+            // Pullout: Np,deck,cr x (f'c / 3000)^n x psi,cp = 0.96 x 1 x 1.0 = 0.96; phi 0.75 (category 1, condition B,
+            //          load combination 1) -> 0.72 kip
+            //          -> 0.4 / 0.72 = 0.556, governs tension
+            // Steel shear: phi Vsa,deck = 0.65 (ductile) x 1.66 = 1.079 kip -> 0.3 / 1.079 = 0.278
+            // Interaction: (0.556 + 0.278) / 1.2 = 0.695
+            AnchorForce force = result.CalculationResult;
+            Assert.Empty(force.Errors);
+            Assert.Equal(4.3875, force.Capacity_Steel_N, 6);
+            Assert.Equal(0.72, force.Capacity_Pullout, 6);
+            Assert.Equal(1.079, force.Capacity_Steel_V, 6);
+            Assert.Equal(0.4 / 0.72, force.DCR_N_Max, 6);
+            Assert.Equal(0.3 / 1.079, force.DCR_V_Max, 6);
+            Assert.Equal((0.4 / 0.72 + 0.3 / 1.079) / 1.2, force.DCR_Interaction, 6);
+        }
+
+        [Fact]
+        public void LowerFluteReadsItsOwnDeckRowAndOnlyWhereTheFluteIsWideEnough()
+        {
+            Design("BX Screw", LowerFlute, DeckW4, strength: 3000);
+
+            // 3/8" screw in the lower flute: Np,deck,cr 1.08 and Vsa,deck 2.02 kip (the upper flute has 0.84 and 1.48);
+            // phi 0.75 for pullout, 0.60 for the shear of a brittle steel.
+            AnchorForce force = result.CalculationResult;
+            Assert.Equal(0.75 * 1.08, force.Capacity_Pullout, 6);
+            Assert.Equal(0.60 * 2.02, force.Capacity_Steel_V, 6);
+
+            // Lower-flute rows need flutes 3-7/8" wide; the B deck's lower flute is 1-3/4".
+            result.SelectedBaseMaterialFormType = BaseMaterialForm.GetBaseMaterialForms().First(f => f.Value == DeckB1);
+
+            Assert.Equal(new[] { LocalizedText.DeckSizeErrorMessageForSODM }, result.CalculationResult.Errors);
+            Assert.Equal(result.CalculationResult.Errors, warnings.WarningsAndErrors);
+            Assert.Equal(0, result.CalculationResult.DCR_N_Max);
+        }
+
+        [Fact]
+        public void ConcreteWeakerThanTheMinimumIsRefused()
+        {
+            Design("BX Wedge", UpperFlute, DeckW4, strength: 1000);
+
+            AnchorForce force = result.CalculationResult;
+            Assert.False(force.CanContinueCalculations);
+            Assert.Contains(string.Format(LocalizedText.ConcreteCompressiveStrengthErrorMessage, 1500.0), force.Errors);
+            Assert.Equal(0, force.Capacity_Pullout);
+            Assert.Equal(0, force.DCR_N_Max);
+        }
+
+        /// <summary>
+        /// Fills the design as the SODM panels do: the layout of one anchor the panel opens with, installation,
+        /// deck, loads, the anchor selector's family, first material and size, and the hnom view model's first
+        /// nominal embedment with Hef, Hmin, Cmin and Smin of its row for the hole location and deck; then the loads, whose setters calculate.
+        /// </summary>
+        private void Design(string family, int holeLocation, int deckForm, double strength)
+        {
+            SoffitOfDeckMemberBusinessObject design = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
+            design.PlateAndAnchorData = new _2DLayoutData();
+            design.PlateAndAnchorData.holeData.listAnchorPoints = new List<AnchorPoint> { new AnchorPoint(0, 0) };
+            Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
+
+            design.SelectedBaseMaterialType = BaseMaterialType.GetTypes().First(t => t.Value == 1);
+            design.BaseMaterialStrength = strength;
+            design.SelectedState = State.GetStates(false).First(s => s.Name == "Cracked");
+            design.SelectedSpacingTension = SpacingTension.GetSpacingTensions(DesignMethod.ACI_318_14).First(s => s.Value == 1);
+            design.SelectedSpacingShear = SpacingShear.GetSpacingShears(DesignMethod.ACI_318_14).First(s => s.Value == 1);
+            design.SelectedLocation = Location.GetLocations(DesignPresets.SoffitOfDeckMember).First(l => l.Value == holeLocation);
+            design.SelectedMethod = Method.GetMethods(DesignPresets.SoffitOfDeckMember).First(m => m.Value == 1);
+            design.SelectedDirection = Direction.GetDirections()[0];
+            design.SelectedBaseMaterialFormType = BaseMaterialForm.GetBaseMaterialForms().First(f => f.Value == deckForm);
+            design.BaseMaterialThickness = 4.5;
+            design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(DesignMethod.ACI_318_14).First(c => c.Value == 1);
+            design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == 1);
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(DesignMethod.ACI_318_14)[0];
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(DesignMethod.ACI_318_14)[0];
+
+            AnchorFamily anchor = LoadLookupValues.GetAnchorsForSODM(AnchorTypes.All, Globals.Default.BaseMaterialId).Tables[0]
+                .ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == family);
+            design.SelectedAnchor = anchor;
+            AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorSODM(anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID)
+                .Tables[0].ToObservableCollection<AnchorMaterial>()[0];
+            design.SelectedAnchorMaterial = material;
+            AnchorSize size = LoadLookupValues.GetAnchorsizesForSelectedAnchorSODM(anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID, material.MaterialID, holeLocation)
+                .Tables[0].ToObservableCollection<AnchorSize>()[0];
+            design.SelectedAnchorSize = size;
+            size.AnchorSizeAdditionalPropertiesForMechanicalAnchors = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchorsSODM(
+                anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID, material.MaterialID, size.AnchorDisplaySize, Globals.Default.CurrentDesignUnit, 1)
+                .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
+
+            double hnom = size.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Min(p => p.EmbedmentNominal);
+            design.SelectedHnom = new Hnom { Name = hnom.ToString(), Value = hnom };
+            AnchorSizeAdditionalPropertiesForMechanicalAnchors row = SoffitOfDeckMember.Instance.GetAdditionalPropertyForMechanicalAnchorOnHoleLoacationAndBaseMaterialFormType(
+                size.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Where(p => p.EmbedmentNominal == hnom).OrderByDescending(p => p.Hmin).ToList());
+            design.Hef = row.EmbedmentEffective;
+            design.Hmin = row.Hmin;
+            design.A_Cmin = row.Cmin;
+            design.A_Smin = row.SminC;
+
+            design.IsDataPopulationComplete = true;
+            design.CanCalculate = true;
+            design.ForceZAxis = 0.4;
+            design.ForceXAxis = 0.3;
+        }
+    }
+}
