@@ -9,14 +9,9 @@ using System.Windows.Interop;
 
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
-using DALRONO.TORMEREX.UIPresentation.Models;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CalculationSummary;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Cable;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PolySingleLineSandwich;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Polyisocyanurate;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CalcSheetSummary;
 using DALRONO.TORMEREX.Shared;
 using Windows = System.Windows;
 
@@ -80,14 +75,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 //Open a new window with Anchor Calculate Usercontrol
                 Windows.Window win = new Windows.Window
                 {
-                    Content = new AnchorCalculateAll.View.AnchorCalculate(),
+                    Content = new AnchorCalculateAll.View.AnchorCalculate { DataContext = new AnchorCalculateAllViewModel() },
                     WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen,
                     WindowStyle = Windows.WindowStyle.None,
                     SizeToContent = System.Windows.SizeToContent.WidthAndHeight,
                     ResizeMode = System.Windows.ResizeMode.NoResize,
                     Owner = Windows.Application.Current.MainWindow,
                     //To provide the icon to the window
-                    Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(applicationFolder + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(applicationFolder + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate All"
                 };
 

@@ -1,19 +1,16 @@
+using DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab;
 using CustomControls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorTree;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorTree;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.RectangularSlab;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.DrillingMethod;
 using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.Managers;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters.View;
 using DALRONO.TORMEREX.UIPresentation.Utility;
-using DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -24,7 +21,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using BusinessObjects = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using Method = DALRONO.TORMEREX.BusinessLogic.Models.Method;
-using ModelAnchorSize = DALRONO.TORMEREX.DataAccess.Model.CBP.AnchorTree.AnchorSize;
 using WindowsMedia = System.Windows.Media;
 
 namespace DALRONO.TORMEREX.UIPresentation.ViewModels
@@ -57,12 +53,12 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
 
             switch (designPreset)
             {
-                case DesignPresets.CBP:
+                case DesignPresets.RectangularSlab:
                     // Only the CBP preset loads tree data here, always for anchor group 1. The set
                     // is also stored in the application resources under "AnchorTreeData" so that
                     // other views can bind to it; any other preset leaves both the field and the
                     // resource untouched.
-                    dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeData(drillingMethod: Globals.Default.SelectedDesignMethod.Value, anchorGroup: 1);
+                    dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeData(specificationID: Globals.Default.SelectedDesignMethod.Value, drillingMethodType: 1);
                     Application.Current.Resources["AnchorTreeData"] = dsAnchorTree;
                     break;
                 default:
@@ -222,7 +218,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
 
                 // Reloading replaces AnchorGroups, which discards expansion state and earlier
                 // calculation marks.
-                var data = DataAccess.LoadLookupValues.GetAnchorTreeData(drillingMethod: Globals.Default.SelectedDesignMethod.Value, anchorGroup: 1);
+                var data = DataAccess.LoadLookupValues.GetAnchorTreeData(specificationID: Globals.Default.SelectedDesignMethod.Value, drillingMethodType: 1);
                 AnchorGroups = data.GetAnchorGroups();
             }
             catch (Exception ex)
@@ -236,7 +232,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             try
             {
                 AnchorSize selectedAnchorSize = null;
-                Utility.RectangularSlab.SelectedAnchorDetails detailsSelectedAnchor = new SelectedAnchorDetails();
+                SelectedAnchorDetails detailsSelectedAnchor = new SelectedAnchorDetails();
                 // The size to update is looked up from the calculation result; when it is null the
                 // tree is left unchanged.
                 selectedAnchorSize = detailsSelectedAnchor.GetSelectedItemDetails(obj);
@@ -355,7 +351,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(Shared.Utilities.GetApplicationFolder() + @"/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(Shared.Utilities.GetApplicationFolder() + @"/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Anchor Filter"
                 };
                 window.ShowDialog();

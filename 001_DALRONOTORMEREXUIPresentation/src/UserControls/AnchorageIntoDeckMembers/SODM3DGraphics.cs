@@ -146,18 +146,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 switch (Component)
                 {
                     case "STRENGTH":
-                        _strength = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.BaseMaterialStrength;
-                        _selectedBaseMaterialType = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedBaseMaterialType;
+                        _strength = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.BaseMaterialStrength;
+                        _selectedBaseMaterialType = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedBaseMaterialType;
                         var strengthResult = BusinessLogic.BusinessLogic.GeneralValidations.CommonValidations.ValidateStrength(_strength, _selectedBaseMaterialType);
                         Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(strengthResult.Result.Key, strengthResult.Result.Value));
                         break;
                     case "LOADREVERSALX":
-                        _loadReversalX = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalX;
+                        _loadReversalX = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalX;
                         var loadReversalXResult = BusinessLogic.BusinessLogic.GeneralValidations.CommonValidations.LoadReversalX(_loadReversalX);
                         Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(loadReversalXResult.Result.Key, loadReversalXResult.Result.Value));
                         break;
                     case "LOADREVERSALY":
-                        _loadReversalY = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalY;
+                        _loadReversalY = global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalY;
                         var loadReversalYResult = BusinessLogic.BusinessLogic.GeneralValidations.CommonValidations.LoadReversalY(_loadReversalY);
                         Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(loadReversalYResult.Result.Key, loadReversalYResult.Result.Value));
                         break;
@@ -247,8 +247,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 var meshConcreteDeckBlock = GetConcreteDeckBlock();
                 // The two quarter turns map profile (x, y, extrusion z) to world (Y, Z, X). The
                 // length ends up along X, the flute profile across Y and the height along Z.
-                meshConcreteDeckBlock.Rotate(Utility.DegToRad(90), Vector3D.AxisZ);
-                meshConcreteDeckBlock.Rotate(Utility.DegToRad(90), Vector3D.AxisY);
+                meshConcreteDeckBlock.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisZ);
+                meshConcreteDeckBlock.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisY);
                 // Centres the block on the X axis, so it spans -DeckMemberLength/2 to
                 // +DeckMemberLength/2. It also lifts it by half the total height.
                 meshConcreteDeckBlock.Translate(-DeckMemberLength / 2, 0, (FluteDepth + DeckConcreteHeight) / 2);
@@ -262,8 +262,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 #region Adding Steel Deck Plate entity
 
                 var meshSteelDeckPlate = GetSteelDeckPlate();
-                meshSteelDeckPlate.Rotate(Utility.DegToRad(90), Vector3D.AxisZ);
-                meshSteelDeckPlate.Rotate(Utility.DegToRad(90), Vector3D.AxisY);
+                meshSteelDeckPlate.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisZ);
+                meshSteelDeckPlate.Rotate(devDept.Geometry.Utility.DegToRad(90), Vector3D.AxisY);
                 // Dropped a further 0.001·ScaleFactor compared with the concrete, so the plate
                 // faces do not lie exactly on the concrete faces they touch.
                 meshSteelDeckPlate.Translate(-DeckMemberLength / 2, 0, ((FluteDepth + DeckConcreteHeight) / 2) - 0.001 * ScaleFactor);
@@ -333,7 +333,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
             }
             // The completion message carries is3DRendered. It is sent only for the
             // HeadedStudAnchorInfill preset, and it is sent even when the build failed.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.HeadedStudAnchorInfill)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 Shared.Utility.Messenger.Default.Send(is3DRendered, topic: "3DRenderCompleted");
             }
@@ -915,11 +915,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
             try
             {
                 double curAnchorRadius = AnchorRadius;
-                if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 6 || SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 33)
+                if (global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 6 || global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 33)
                 {
-                    if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors != null && SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Count > 0)
+                    if (global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors != null && global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Count > 0)
                     {
-                        curAnchorRadius = (double)SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].AnchorDiameterInsert;
+                        curAnchorRadius = (double)global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].AnchorDiameterInsert;
                     }
                 }
                 // Example: a diameter of 0.5 gives a circle of radius 0.25.
@@ -954,7 +954,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 curWidthAcrossCorners = WidthAcrossCorners / 1.5;
             }
             //Temporarily workaround the Default OTT UI height
-            if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 60)
+            if (global::DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorFamilyID == 60)
             {
                 curNutHeight = 0.1;
             }
@@ -1188,7 +1188,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 double arrowBodyLength = ScaleFactor * 2;
                 double arrowHeadDia = arrowBodyDia * 2;
                 double arrowHeadLength = arrowBodyDia * 4;
-                double rotationAngle = Utility.DegToRad(-180);
+                double rotationAngle = devDept.Geometry.Utility.DegToRad(-180);
                 int steps = 200;
 
                 LeaderAndText XL = null;
@@ -1335,9 +1335,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                 double arrowHeadLength = arrowBodyDia * 4;
                 double DegreeOfRotation = (1 / 1000.0);
 
-                double rotationAngle = Utility.DegToRad(270);
-                double rotationAngle1 = Utility.DegToRad(-272);
-                double rotationAngle2 = Utility.DegToRad(180);
+                double rotationAngle = devDept.Geometry.Utility.DegToRad(270);
+                double rotationAngle1 = devDept.Geometry.Utility.DegToRad(-272);
+                double rotationAngle2 = devDept.Geometry.Utility.DegToRad(180);
                 int steps = 200;
 
                 Plane tempPlane = null;
@@ -1391,7 +1391,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers
                     textStartPoint = new Point3D(-(ArrowLength), SofitAnchorLocation.Y, -(7.5 * ScaleFactor));
                     textStartPointMoteZAxis = new Point3D(ArrowLength, 0, 0);
                     // For the Z axis the head is rotated by +272° instead of -272°.
-                    rotationAngle1 = Utility.DegToRad(272);
+                    rotationAngle1 = devDept.Geometry.Utility.DegToRad(272);
                     IDName = Constants.ZTwsitedArrow;
                     ForceAxisArrowPoints.Add(new Point3D(textStartPoint.X, textStartPoint.Y, textStartPoint.Z));
                     ForceAxisArrowPoints.Add(new Point3D(textStartPoint.X + (1 * ScaleFactor), textStartPoint.Y - (1 * ScaleFactor), textStartPoint.Z + 1 * ScaleFactor));

@@ -15,7 +15,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Messages.CBP
 
         public AnchorGroup SelectedAnchorGroup { get; set; }
 
-        public AnchorType SelectedAnchorType { get; set; }
+        public Models.AnchorType SelectedAnchorType { get; set; }
 
         public Approval SelectedApproval1 { get; set; }
 

@@ -7,23 +7,15 @@ using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using CustomControls;
-using DALRONO.TORMEREX.BusinessLogic.Anchors;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Anchor;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorTree;
-using DALRONO.TORMEREX.BusinessLogic.Interfaces.Services;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Services.Services;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System.Windows;
 using System.Windows.Controls;
-using FontAwesome.WPF;
-using DALRONO.TORMEREX.SVGHelpers;
 using BusinessObjects.BusinessObjects;
-using DALRONO.TORMEREX.UIPresentation.Helpers;
-using DALRONO.TORMEREX.Services.Converters;
 using DevExpress.Xpf.DocumentViewer;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
@@ -180,8 +172,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Breakout, pryout and lever-arm rows appear only for the Group5 and Group7
                     // design presets. Under any other preset the shear list holds the steel row
                     // alone.
-                    if ((Globals.Default.SelectedDesignPreset == DesignPresets.Group5) ||
-                       (Globals.Default.SelectedDesignPreset == DesignPresets.Group7))
+                    if ((Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab) ||
+                       (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
                     {
                         // Concrete Breakout Strength
                         GraphData BreakoutStrength =
@@ -648,7 +640,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         SizeToContent = SizeToContent.WidthAndHeight,
                         ResizeMode = ResizeMode.NoResize,
                         Owner = Application.Current.MainWindow,
-                        Icon = new BitmapImage(new Uri(AssemblyPath + "/Images/Icon.jpg", UriKind.Relative)),
+                        Icon = new BitmapImage(new Uri(AssemblyPath + "/Images/Icon.jpg", UriKind.Absolute)),
                         Title = "Specification Text"
                     };
 

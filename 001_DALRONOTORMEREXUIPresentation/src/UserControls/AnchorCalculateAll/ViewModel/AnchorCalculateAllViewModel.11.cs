@@ -1,29 +1,18 @@
 using BusinessObjects.BusinessObjects;
 using CustomControls;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpf.Docking;
-using FontAwesome.WPF;
 using Newtonsoft.Json;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorTree;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorTree;
-using DALRONO.TORMEREX.BusinessLogic.IServices.Client;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Services.Client;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.MockDataHelper;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.Mediators;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorDetails.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorTree.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipmentAnchorAll.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.QuickCalculator.View;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -78,7 +67,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     anchorSizeToSetActiveAnchor.MaterialID = anchorData.MaterialID;
                     anchorSizeToSetActiveAnchor.Material = anchorData.Material;
                     anchorSizeToSetActiveAnchor.MaterialGrade = anchorData.MaterialGrade;
-                    if (Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectengularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.AnchorTree)
+                    if (Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                     {
                         // Insert lookups run only for three combinations: slab method 3 with group
                         // 2, design method 3 or 38 with family 49, and design method 1, 2 or 4
@@ -146,7 +135,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             return;
                         }
                     }
-                    else if (Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMountedEquipment)
+                    else if (Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
                     {
                         // The base-mounted branch only checks inserts for method 3, group 2,
                         // family 19. Here the material is matched by steel id rather than by
@@ -316,13 +305,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             if (_anchorData.AnchorGroupId == 2)
             {
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.RectengularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.AnchorTree){
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember){
                     // Effective length is zeroed on the shared force before cloning, so the clone
                     // starts with it at 0. Mechanical anchors and soffit CIP skip this step and
                     // keep whatever ResetAnchorForce left.
                     _anchorForce.AnchorLengthEffective = 0;
                     CalculateAdhesiveData(_anchorData, _anchorForce.Clone());
-                }else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                }else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     _anchorForce.AnchorLengthEffective = 0;
                     CalculateBMEAdhesiveData(_anchorData, _anchorForce.Clone());
@@ -330,10 +319,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             }
             else if (_anchorData.AnchorGroupId == 3)
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitAnchorCalculation)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     CalculateSoffitCIPData(_anchorData, _anchorForce.Clone());
-                }else if(Globals.Default.SelectedDesignPreset == DesignPresets.RectengularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.AnchorTree)
+                }else if(Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     _anchorForce.AnchorLengthEffective = 0;
                     // Families 20, 36, 37 and 38 use the bolt calculation, and all other CIP
@@ -366,10 +355,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             }
             else if (_anchorData.AnchorGroupId == 1)
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitAnchorCalculation)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     CalculateSoffitMechanicalData(_anchorData, _anchorForce.Clone());
-                }else if(Globals.Default.SelectedDesignPreset == DesignPresets.RectengularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.AnchorTree)
+                }else if(Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     CalculateMechanicalData(_anchorData, _anchorForce.Clone());
                 }

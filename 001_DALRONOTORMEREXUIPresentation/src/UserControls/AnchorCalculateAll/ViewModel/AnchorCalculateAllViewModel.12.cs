@@ -37,13 +37,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     if (SelectedAnchor.AnchorGroupId == 2)
                     {
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.CBPAnchorage)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
                             // FirstOrDefault yields null when no entry matches the slab's selected
                             // hole condition. Grade and size then stay empty instead of throwing.
                             SelectedAnchor.AdhesiveAdditionalProperties = SelectedAnchor.AdhesiveAdditionalPropertiesList.Where(x => x.HoleConditionID == Convert.ToInt32(RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedHoleCondition.Value)).FirstOrDefault();
                         }
-                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.BME)
+                        else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                         {
                             SelectedAnchor.AdhesiveAdditionalProperties = SelectedAnchor.AdhesiveAdditionalPropertiesList.Where(x => x.HoleConditionID == Convert.ToInt32(BaseMounted.Instance._baseMountedBusinessObject.SelectedHoleCondition.Value)).FirstOrDefault();
                         }
@@ -170,15 +170,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBP || Globals.Default.SelectedDesignPreset == DesignPresets.CBPAnchorage)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     GeneratePDFforAnchorComparisonCBP(SelectedAnchorsLst);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SODM)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     GeneratePDFforAnchorComparisonSODM(SelectedAnchorsLst);
                 }
-                else if(Globals.Default.SelectedDesignPreset == DesignPresets.BME)
+                else if(Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     GeneratePDFforAnchorComparisonBME(SelectedAnchorsLst);
                 }

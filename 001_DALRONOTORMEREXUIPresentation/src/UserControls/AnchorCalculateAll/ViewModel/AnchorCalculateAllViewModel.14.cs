@@ -4,25 +4,12 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Dynamic;
 using System.Windows;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Analytics;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Anchor;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.BusinessLogic.SessionInfo;
-using DALRONO.TORMEREX.Services.Enum;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Enums;
-using DALRONO.TORMEREX.UIPresentation.Calculation.DesignManagement.PreliminaryDesign;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.Model;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Anchors.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMounted.Model;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMounted.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMounted.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.RectangularBaseSlab.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.RectangularBaseSlab.ViewModel;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Net;
 using System.Windows;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Anchors;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.Logging;

@@ -9,10 +9,6 @@ using BusinessObjects.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.Mappers;
-using DALRONO.TORMEREX.UIPresentation.Model;
-using DALRONO.TORMEREX.UIPresentation.UserControls.CBP.RectangularSlab;
-using DALRONO.TORMEREX.UIPresentation.UserControls.SBA;
 using Color = System.Windows.Media.Color;
 using Point3D = System.Windows.Media.Media3D.Point3D;
 using Vector3D = System.Windows.Media.Media3D.Vector3D;
@@ -20,7 +16,6 @@ using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using System.Windows.Media;
 using Microsoft.VisualBasic.ApplicationServices;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.Interface;
 using Vector = System.Windows.Vector;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel

@@ -133,7 +133,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SlabOnMetalDeckIndividual)
+                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab)
                 {
                     string fileName = string.Empty;
                     string path = string.Empty;
@@ -207,7 +207,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         return true;
                     }
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMemberIndividual)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMember)
                 {
                     string fileName = string.Empty;
                     string path = string.Empty;
@@ -244,7 +244,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         return LoadAnchorDataForSODMFromMasterData();
                     }
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfSlabMountedIndividual)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfDeckMember)
                 {
                     string fileName = string.Empty;
                     string path = string.Empty;
@@ -282,7 +282,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         return true;
                     }
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMountedEquipmentMasterFile)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
                 {
                     string fileName = string.Empty;
                     string path = string.Empty;
@@ -419,7 +419,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                 if (additionalValues != null)
                                 {
                                     additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
-                                    LocationList = DALRONO.TORMEREX.BusinessLogic.Models.Location.GetLocations(DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMemberIndividual);
+                                    LocationList = DALRONO.TORMEREX.BusinessLogic.Models.Location.GetLocations(DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMember);
 
                                     var transverseCalc = 0.0;
                                     // The first row's nominal embedment is used as the reference.
@@ -485,22 +485,22 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         /// </summary>
         private void ResetAnchorForce()
         {
-            if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SlabOnMetalDeckIndividual)
+            if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab)
             {
                 _rectangularSlabBusinessObjectCopy = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject;
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance.AssignVariablesForCalculation(_anchorForce);
             }
-            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMemberIndividual)
+            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMember)
             {
                 _soffitOfDeckMemberBusinessObjectCopy = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance.AssignVariablesForCalculation(_anchorForce);
             }
-            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfSlabMountedIndividual)
+            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfDeckMember)
             {
                 _rectangularSlabBusinessObjectCopy = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject;
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance.AssignVariablesForCalculation(_anchorForce);
             }
-            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMountedEquipmentMasterFile)
+            else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
             {
                 _baseMountedBusinessObjectCopy = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject;
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance.AssignVariablesForCalculation(_anchorForce);

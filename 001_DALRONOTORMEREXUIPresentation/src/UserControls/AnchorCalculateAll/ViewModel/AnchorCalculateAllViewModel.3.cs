@@ -1,23 +1,10 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBPs.CIPAnchors;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBPs.ExpansionAnchors;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBPs.RectangularSlab;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Calulation;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.InsertType;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.InsertType.InsertFamilyPriority;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorTree;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AutoSave;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Interfaces;
-using DALRONO.TORMEREX.BusinessLogic.Models.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Models.Fabrications;
-using DALRONO.TORMEREX.CueContent.HTML;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab;
-using BusinessObjectsTreeData = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.BusinessObjectsTreeData;
 using DALRONO.TORMEREX.Shared;
 using System;
 using System.Collections.Generic;
@@ -25,14 +12,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.MechanicalDeck;
-using DALRONO.TORMEREX.BusinessLogic.IUIPresentationServices;
-using DALRONO.TORMEREX.BusinessLogic.Interfaces.CBPs.Base;
-using DALRONO.TORMEREX.BusinessLogic.Interfaces.CBPs.RectangularSlab;
-using DALRONO.TORMEREX.BusinessLogic.Models.Insert;
-using DALRONO.TORMEREX.BusinessLogic.Interfaces.AnchorageIntoDeckMembers.MechanicalDeck;
-using BusinessLogicObject = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.BusinessObjectsTreeData;
-using BusinessObjectsTree = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BusinessObjectsTree;
 using AnchorData = BusinessObjects.BusinessObjects.AnchorData;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
@@ -329,7 +308,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 ResetAnchorForce();
                  // Only these four presets start any calculation; any other preset only resets the
                  // anchor force and returns.
-                 if (Globals.Default.SelectedDesignPreset == DesignPresets.With_Foot_Plate)
+                 if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab)
                 {
                     // Each parallel check gets its own clone of _anchorForce, so one task cannot
                     // change the force values another task is reading; passing _anchorForce itself
@@ -364,7 +343,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // run to the end.
                     await Task.WhenAll(t1, t2, t3, t4);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SODM)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     // The soffit preset runs only the mechanical and cast-in-place checks, each on
                     // its own clone of the force.
@@ -383,7 +362,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                     await Task.WhenAll(t5, t6);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BMEC)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     // Same four parallel checks as the foot plate preset, each on its own cloned
                     // force.
@@ -413,7 +392,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     });
                     await Task.WhenAll(t1, t2, t3, t4);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BMEEN)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     // Same four parallel checks as the foot plate preset, each on its own cloned
                     // force.

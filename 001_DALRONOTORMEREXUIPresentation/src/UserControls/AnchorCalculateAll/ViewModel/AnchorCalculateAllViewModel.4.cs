@@ -4,17 +4,13 @@ using System.Data;
 using System.Linq;
 using BusinessObjects.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.AnchorTreeViewBOs;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.DataAccess.DataAccessFramework;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.Common;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System.ComponentModel.DataAnnotations;
 using System.Windows;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
-using DALRONO.TORMEREX.UIPresentation.Messages.Frames;
 using Constants = DALRONO.TORMEREX.Shared.Constants;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 

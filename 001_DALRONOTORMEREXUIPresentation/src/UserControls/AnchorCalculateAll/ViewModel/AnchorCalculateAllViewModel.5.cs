@@ -1,23 +1,17 @@
 using BusinessObjects.BusinessObjects;
-using ChartControl;
-using DevExpress.DataAccess.ServerMode;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Converters.ReferencesToSupportingDocuments;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Services.DataServices;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PdfViewer;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PDFViewer;
 using System;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using static DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View.AnchorCalculateAllUC;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
 {
@@ -197,7 +191,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // The hole conditions depend on the design method, while the drilling
                         // methods are always those for chemical anchors.
                         HoleConditions = HoleCondition.GetHoleConditions(SelectedDesignMethodValue);
-                        Methods = Method.GetMethods(DesignPresets.ChemicalAnchors);
+                        Methods = Method.GetMethods(DesignPresets.RectangularSlab);
                         // The list is replaced on every call, so repeated runs do not pile up
                         // rows.
                         dr.AdhesiveAdditionalPropertiesList = new ObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>();

@@ -11,19 +11,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
     using System.Threading.Tasks;
     using System.Windows;
     using BusinessLogic.BusinessObjects.CBP;
-    using BusinessLogic.BusinessLogic.CBP.Anchor;
-    using BusinessLogic.BusinessLogic.CBP.EquationStrategy;
     using BusinessLogic.Models.CBP;
     using BusinessObjects.BusinessObjects;
     using DataAccess.Helper;
     using BusinessLogic.BusinessLogic.CBP.RectangularSlab;
-    using BusinessLogic.BusinessLogic.CBP.AnchorProperties;
     using Logging;
     using Shared;
-    using Operations.CBP.Anchor.CommonActions;
     using DataAccess;
     using BusinessLogic.Models;
-    using Shared.CustomMessages;
 
     #endregion USING
     public partial class AnchorCalculateAllViewModel : INotifyPropertyChanged
@@ -321,7 +316,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         CalculateMechanicalData(additionalPropertyForMechanical, anchorForceOriginal);
                     });
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BME)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
                 {
                     Parallel.ForEach(MechanicalResults, additionalPropertyForMechanical =>
                     {
@@ -345,7 +340,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         CalculateAdhesiveData(additionalPropertyForAdhesive, anchorForceOriginal);
                     });
                 }
-                else  if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BME)
+                else  if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
                 {
                     Parallel.ForEach(AdhesiveResults, additionalPropertyForAdhesive =>
                     {
@@ -375,7 +370,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         }
                     });
                 }
-                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BME)
+                else if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.BaseMounted)
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlaceBolt =>
                     {

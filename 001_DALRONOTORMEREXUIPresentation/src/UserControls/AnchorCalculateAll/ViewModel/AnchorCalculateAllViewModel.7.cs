@@ -16,7 +16,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.ACIANSIAppendixC || Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.ACIANSIAppendixD)
+                if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.RectangularSlab || Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.TopOfDeckMember)
                 {
                     // Appendix C and D use CalculateCIPData. The 2010 edition of Appendix D uses
                     // CalculateBMECIPData. Other presets leave the cast-in-place results
@@ -33,7 +33,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         }
                     });
                 }
-                else if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.ACIANSIAppendixD_Edition2010)
+                else if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.BaseMounted)
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlace =>
                     {
@@ -73,7 +73,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             }
             // CA1 is checked against edge EP2, CA2 against EP1, CA3 against EP4 and CA4 against
             // EP3. Each flag is true when any spacing to that edge is below A_Cmin.
-            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.EP2 && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.YM && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
             {
                 CA1 = true;
             }
@@ -81,7 +81,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 CA1 = false;
             }
-            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.EP1 && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.XM && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
             {
                 CA2 = true;
             }
@@ -89,7 +89,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 CA2 = false;
             }
-            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.EP4 && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.XP && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
             {
                 CA3 = true;
             }
@@ -97,7 +97,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 CA3 = false;
             }
-            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.EP3 && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
+            if (_anchorForceData.EdgeSpacings.Where(T => T.To == SP.EdgePoints.YP && T.IsEdgeSpacingGreaterThanA_Cmin == false).FirstOrDefault() != null)
             {
                 CA4 = true;
             }
@@ -156,7 +156,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // was.
                     if (_anchorForceData.IsStandoffPermitted)
                     {
-                        if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.ACIANSIAppendixC || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.ACIANSIAppendixD)
+                        if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.TopOfDeckMember)
                         {
                             switch (_anchorForceData.SelectedStandoffType.Value)
                             {

@@ -11,61 +11,58 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
     using BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
     using BusinessLogic.BusinessLogic.CBP.RectangularSlab;
     using BusinessLogic.BusinessObjects.CBP;
-    using BusinessLogic.Interface;
     using BusinessLogic.Models.CBP;
     using BusinessObjects.BusinessObjects;
-    using DevExpress.Xpf.Charts;
     using Logging;
     using Shared;
-    using UIPresentation.AnchorCalculate.ViewModel;
-    using static BusinessLogic.Interface.BaseMountedEquipment.Enums;
 
     public partial class AnchorCalculateAllViewModel : INotifyPropertyChanged
     {
-        #region Public Properties
+        // These repeat members built in AnchorCalculateAllViewModel.cs and .10.cs (the fuller copies).
+//        #region Public Properties
 
-        public ObservableCollection<AnchorData> AnchorSize { get; set; }
+//        public ObservableCollection<AnchorData> AnchorSize { get; set; }
 
-        public DataSet AnchorData { get; set; }
+//        public DataSet AnchorData { get; set; }
 
-        /// <summary>
-        /// These flags are set by CheckValuesValid. When any of them is true, the anchor being
-        /// evaluated is marked invalid.
-        /// </summary>
-        public bool SAMin;
-        public bool CA1;
-        public bool CA2;
-        public bool CA3;
-        public bool CA4;
-        /// <summary>
-        /// When true, the cast-in paths mark the anchor invalid.
-        /// </summary>
-        public bool IsStandOffDistanceValid;
+//        /// <summary>
+//        /// These flags are set by CheckValuesValid. When any of them is true, the anchor being
+//        /// evaluated is marked invalid.
+//        /// </summary>
+//        public bool SAMin;
+//        public bool CA1;
+//        public bool CA2;
+//        public bool CA3;
+//        public bool CA4;
+//        /// <summary>
+//        /// When true, the cast-in paths mark the anchor invalid.
+//        /// </summary>
+//        public bool IsStandOffDistanceValid;
 
-        /// <summary>
-        /// Image bytes assigned to each row to show its loading, valid or invalid state.
-        /// </summary>
-        public byte[] _invalidImage;
-        public byte[] _validImage;
-        public byte[] _loadingImage;
+//        /// <summary>
+//        /// Image bytes assigned to each row to show its loading, valid or invalid state.
+//        /// </summary>
+//        public byte[] _invalidImage;
+//        public byte[] _validImage;
+//        public byte[] _loadingImage;
 
-        #endregion Public Properties
+//        #endregion Public Properties
 
-        #region Private Properties
+//        #region Private Properties
 
-        public RectangularSlabBusinessObject _rectangularSlabBusinessObject;
+//        public RectangularSlabBusinessObject _rectangularSlabBusinessObject;
 
 
-        /// <summary>
-        /// These hold the last force evaluated by the mechanical path and by the cast-in paths.
-        /// </summary>
-        private AnchorForce selectedMechanicalAanchorForce;
-        private AnchorForce selectedCIPAanchorForce;
+//        /// <summary>
+//        /// These hold the last force evaluated by the mechanical path and by the cast-in paths.
+//        /// </summary>
+//        private AnchorForce selectedMechanicalAanchorForce;
+//        private AnchorForce selectedCIPAanchorForce;
 
-        private BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors additionalPropertyForCastInPlace;
-        private BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors additionalPropertyForMechanical;
+//        private BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors additionalPropertyForCastInPlace;
+//        private BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors additionalPropertyForMechanical;
 
-        #endregion Private Properties
+//        #endregion Private Properties
 
 
         #region Public Methods

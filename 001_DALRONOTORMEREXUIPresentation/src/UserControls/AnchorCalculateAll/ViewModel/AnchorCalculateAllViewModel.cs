@@ -18,7 +18,6 @@ using System.Windows.Controls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
-using DALRONO.TORMEREX.Shared.Extensions;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
 {
@@ -166,7 +165,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlab)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab)
                 {
                     // GetDataFromFile returning true means a cached calculation was loaded, and
                     // the database query and recalculation are skipped entirely.
@@ -188,7 +187,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     }
                 }
 
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPSoffitOfDeckMember)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     if (!GetDataFromFile())
                     {
@@ -209,7 +208,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                 // This is a separate if rather than else-if, but the presets are exclusive values,
                 // so at most one branch runs.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPTopOfDeckMember)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     if (!GetDataFromFile())
                     {
@@ -229,7 +228,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     }
                 }
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPBaseMountedEquipment)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     if (!GetDataFromFile())
                     {
@@ -262,15 +261,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // The finally block runs even when loading failed or the cache was used, so the
                 // checked anchor is always restored from the last copy received. Each copy can
                 // still be null if no selection message has arrived yet.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPSoffitOfDeckMember)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     SetCheckedSoffitAnchor(_soffitOfDeckMemberBusinessObjectCopy);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.CBPTopOfDeckMember)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                 {
                     SetCheckedSelectedAnchor(_rectangularSlabBusinessObjectCopy);
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPBaseMountedEquipment)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     SetCheckedBMEAnchor(_baseMountedBusinessObjectCopy);
 

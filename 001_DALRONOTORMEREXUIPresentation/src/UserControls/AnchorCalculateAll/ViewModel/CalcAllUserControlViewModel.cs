@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.UIPresentation.UserControls.PDF;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View;
 using DevExpress.Xpf.Docking;
 using DALRONO.TORMEREX.UIPresentation.Utility;

@@ -1,6 +1,6 @@
 using BusinessObjects.Messages.ErrorMessage;
 using DALRONO.TORMEREX.BusinessLogic.Models;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -145,7 +145,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     // The refresh is sent only when the flag actually changes, unlike most setters
                     // here, which send it on every assignment.
                     userControl3DSODM.Instance.OnVauesReceived(SODMProperties.IsTrilinear);
-                    if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                    if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                     {
                         DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.IsTrilinearInteraction = value;
                     }
@@ -175,7 +175,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("SelectedLoadcombination");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedLoadcombination = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedLoadcombination);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedLoadcombination = value;
                 }
@@ -215,7 +215,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("SelectedLoadState");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedLoadState = value;
                 _isChained = true;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedLoadState = value;
                 }
@@ -316,7 +316,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("SelectedSeismicConditionN");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedSeismicConditionN = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedSeismicConditionN);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedSeismicConditionN = value;
                 }
@@ -384,7 +384,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("SelectedSeismicConditionV");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedSeismicConditionV = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedSeismicConditionV);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedSeismicConditionV = value;
                 }
@@ -435,7 +435,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("CombinationSet");
                 userControl3DSODM.Instance._sODMValuesTo3D.CombinationSet = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.CombinationSet);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.CombinationSet = value;
                 }
@@ -456,7 +456,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("ForceZAxis");
                 userControl3DSODM.Instance._sODMValuesTo3D.ForceZAxis = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.ForceZAxis);
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ForceZAxis = value;
                 }
@@ -477,7 +477,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("ForceXAxis");
                 userControl3DSODM.Instance._sODMValuesTo3D.ForceXAxis = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.ForceXAxis);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ForceXAxis = value;
                 }
@@ -498,7 +498,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged("ForceYAxis");
                 userControl3DSODM.Instance._sODMValuesTo3D.ForceYAxis = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.ForceYAxis);
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ForceYAxis = value;
                 }
@@ -531,7 +531,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 {
                     try
                     {
-                        if(Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                        if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                         {
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalX = value;
                         }
@@ -577,7 +577,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                             _isChained = false;
                         }
                        
-                        if (Globals.Default.SelectedDesignPreset == DesignPresets.Preset6)
+                        if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                         {
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalY = value;
                         }
@@ -654,7 +654,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 bool errorsPresent = ErrorsPresent();
                 // Each read of HasErrors reports the error state to the global action validation
                 // status, so a read also has this side effect.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.ActionValidation, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.LoadCondition, errorsPresent);
 
                 if (errorsPresent)
                 {

@@ -975,7 +975,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             get
             {
                 bool _HasErrors = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.CalculationSummary, _HasErrors);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Details, _HasErrors);
                 return _HasErrors;
             }
         }

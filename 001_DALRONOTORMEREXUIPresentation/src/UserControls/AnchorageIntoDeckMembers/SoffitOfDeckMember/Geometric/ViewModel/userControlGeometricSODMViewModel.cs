@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.ViewModel;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -15,7 +16,6 @@ using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using SoffitOfDeckMemberBusinessLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember;
 
@@ -103,7 +103,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             {
                 // The cast throws if the command parameter is not an SODMProperties value, and
                 // that exception is only logged.
-                if ((SODMProperties)obj == SODMProperties.BaseMaterialFormType)
+                if ((SODMProperties)obj == SODMProperties.SelectedBaseMaterialFormType)
                 {
                     Messenger.Default.Send<bool>(true, "TriggerDummySelectedHNomSelectedBasematerialType");
                 }
@@ -161,10 +161,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // value, so the 3D view is refreshed each time.
                 this.RaisePropertyChanged("SelectedBaseMaterialFormType");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedBaseMaterialFormType = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.BaseMaterialFormType);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedBaseMaterialFormType);
                 // The business object is written here only under the FieldVerified preset; other
                 // presets leave its value as it was.
-                if(Globals.Default.SelectedDesignPreset == DesignPresets.FieldVerified)
+                if(Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     SoffitOfDeckMemberBusinessLogic.Instance._soffitOfDeckMemberBusinessObject.SelectedBaseMaterialFormType = value;
                 }
@@ -187,7 +187,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged(nameof(BaseMaterialThickness));
                 userControl3DSODM.Instance._sODMValuesTo3D.BaseMaterialThickness = value;
                 userControl3DSODM.Instance.OnVauesReceived(SODMProperties.BaseMaterialThickness);
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.FieldVerified)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     SoffitOfDeckMemberBusinessLogic.Instance._soffitOfDeckMemberBusinessObject.BaseMaterialThickness = value;
                 }
@@ -247,7 +247,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
 
                 // The shared error and warning state is updated every time HasErrors is read, not
                 // only when the errors change.
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.StandOfMaterial, willPrint);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, willPrint);
 
                 if (willPrint)
                 {

@@ -1,5 +1,3 @@
-using BusinessObjects.Messages.ButtonCommand;
-using DALRONO.TORMEREX.Shared.UserControls;
 using DALRONO.TORMEREX.Shared.Utility;
 using System.Windows;
 using System.Windows.Controls;

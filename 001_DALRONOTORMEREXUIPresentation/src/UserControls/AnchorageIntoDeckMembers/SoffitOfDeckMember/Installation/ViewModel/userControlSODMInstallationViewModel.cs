@@ -1,16 +1,11 @@
 using BusinessObjects.Messages.ErrorMessage;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Result;
-using DALRONO.TORMEREX.BusinessLogic.Factory.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
-using DALRONO.TORMEREX.BusinessLogic.Models.GeneralMethods;
-using DALRONO.TORMEREX.BusinessLogic.Properties;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.UserControls.RectangularSlabMemberDesign._3DVisualModel.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.Utility;
 using System;
 using System.Collections;
@@ -22,15 +17,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using System.Windows.Threading;
-using BusinessObjects.Enums.ValidationEnums;
-using DALRONO.TORMEREX.Shared.Messages;
-using DALRONO.TORMEREX.Shared.SBDDAWPFControls;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.View;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.HighStrengthStud.View;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.BusinessLogic.Models.ModifiedConcreteStrength;
-using DALRONO.TORMEREX.Shared.Resources;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.Installation.ViewModel
 {
@@ -101,7 +90,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             
         }
 
-        private void OnAnchorTypeReceived(AnchorType obj)
+        private void OnAnchorTypeReceived(DALRONO.TORMEREX.BusinessLogic.Messages.AnchorType obj)
         {
             
         }
@@ -150,7 +139,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
         {
             try
             {
-                if ((SODMProperties)obj == SODMProperties.HNom)
+                if ((SODMProperties)obj == SODMProperties.SelectedHnom)
                 {
                     Messenger.Default.Send(true, "TriggerDummySelectedHNom");
                 }
@@ -225,7 +214,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 userControl3DSODM.Instance._sODMValuesTo3D.Strength = value;
                 // The field is set before this notification, so the preview receives the current
                 // strength.
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.NormalWeightConcreteStrength);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.Strength);
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.BaseMaterialStrength = value;
@@ -260,7 +249,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 _selectedState = value;
                 RaisePropertyChanged("SelectedState");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedState = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.State);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedState);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -294,7 +283,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 }
                 RaisePropertyChanged("SelectedSpacingTension");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedSpacingTension = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SpacingTension);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedSpacingTension);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -328,7 +317,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 }
                 RaisePropertyChanged("SelectedSpacingShear");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedSpacingShear = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SpacingShear);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedSpacingShear);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -365,7 +354,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 _selectedMethod = value;
                 RaisePropertyChanged("SelectedMethod");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedMethod = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.Method);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedMethod);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -409,7 +398,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 }
                 RaisePropertyChanged("SelectedDirection");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedDirection = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.Direction);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedDirection);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -443,7 +432,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 }
                 RaisePropertyChanged("SelectedLocation");
                 userControl3DSODM.Instance._sODMValuesTo3D.SelectedLocation = value;
-                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.Location);
+                userControl3DSODM.Instance.OnVauesReceived(SODMProperties.SelectedLocation);
 
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
@@ -518,7 +507,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             get
             {
                 var errorsPresent = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Installation , errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.InstallationCondition , errorsPresent);
                 // The return value counts any key whose list is non-null, including an empty list
                 // stored after Strength passes validation.
                 return PropertyErrorsPresent();

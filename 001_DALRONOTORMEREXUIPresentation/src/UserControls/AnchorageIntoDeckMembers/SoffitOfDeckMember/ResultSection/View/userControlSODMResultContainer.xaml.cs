@@ -1,7 +1,3 @@
-using DALRONO.TORMEREX.Shared.UserControls;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MainWindow.Tabs.DesignAssistantTab.View;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MainWindow.Base;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MainWindow.ResultSection.View;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,13 +1,10 @@
 using BusinessObjects.Messages.ErrorMessage;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.UserControls;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MainWindow.Base;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using System;
 using System.ComponentModel;
@@ -624,9 +621,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
         public userControlSODMResultContainerViewModel()
         {
             Messenger.Default.Unregister("SODMCalculationResultForResultComntainer", "SODMCalculationCompleted");
-            Messenger.Default.Unregister("OnRandomErrorMessagesReceivedInResultSection", MessengerRegistrationContext.Default);
+            Messenger.Default.Unregister("OnRandomErrorMessagesReceivedInResultSection", MessengerRegistrationContext.WarningsAndErrors);
             Messenger.Default.Register<SoffitOfDeckMemberBusinessObject>("SODMCalculationResultForResultComntainer", OnSODMResultReceived, "SODMCalculationCompleted");
-            Messenger.Default.Register<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage>("OnRandomErrorMessagesReceivedInResultSection", OnRandomErrorMessagesReceived, MessengerRegistrationContext.Default);
+            Messenger.Default.Register<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage>("OnRandomErrorMessagesReceivedInResultSection", OnRandomErrorMessagesReceived, MessengerRegistrationContext.WarningsAndErrors);
 
             Messenger.Default.Unregister("SODM3DRenderCompletedForResultComntainer", "3DRenderCompleted");
             Messenger.Default.Register<bool>("SODM3DRenderCompletedForResultComntainer", On3dRendered, "3DRenderCompleted");
@@ -714,7 +711,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("DesignValid", DesignValidTooltip));
                     // The validity flag is written back to the shared business object only for the
                     // custom design preset.
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CustomDesign)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                     {
                         SoffitOfDeckMemberLogic.Instance._soffitOfDeckMemberBusinessObject.CalculationResult.IsDesignValid = false;
                     }
@@ -724,7 +721,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     DesignValid = false;
                     DesignValidTooltip = LocalizedText.ValidText;
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage("DesignValid", null));
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.CustomDesign)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                     {
                         SoffitOfDeckMemberLogic.Instance._soffitOfDeckMemberBusinessObject.CalculationResult.IsDesignValid = true;
                     }

@@ -1,11 +1,12 @@
 #region Using directives
 
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
+using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.ViewModel;
 using DALRONO.TORMEREX.BusinessLogic;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember._3DVisualModel.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -218,7 +219,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             // The received values replace the current set wholesale, and the view is always
             // rebuilt, whatever the load state is.
             _sODMValuesTo3D = obj;
-            OnVauesReceived(SODMProperties.ALL);
+            OnVauesReceived(SODMProperties.Default);
         }
 
         public void OnVauesReceived(SODMProperties prop)
@@ -226,7 +227,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             // A full refresh (ALL) always redraws. A single-property change is dropped until the
             // business object has finished populating data and can calculate, so partial data is
             // never drawn.
-            if (prop != SODMProperties.ALL)
+            if (prop != SODMProperties.Default)
             {
                 if (!SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.IsDataPopulationComplete ||
                    !SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.CanCalculate)
@@ -393,7 +394,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // range of 2 to 36 becomes 50.8 to 914.4, and the plate range of 0.375 to 3
                 // becomes 9.525 to 76.2. Any other unit value leaves the previous factor and
                 // limits unchanged.
-                if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.DesignUnits.English)
+                if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.Constants.DesignUnits.Imperial)
                 {
                     ScaleFactor = 1;
                     BPThicknessUpperLimit = ScaleFactor * 3.000;
@@ -401,7 +402,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     BMThicknessUpperLimit = ScaleFactor * 36.000;
                     BMThicknessLowerLimit = ScaleFactor * 2.000;
                 }
-                else if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.DesignUnits.Metric)
+                else if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.Constants.DesignUnits.Metric)
                 {
                     ScaleFactor = 25.4;
                     BPThicknessUpperLimit = ScaleFactor * 3.000;
@@ -418,7 +419,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // properties, then cast-in-place extra properties, then the size's own fields. In
                 // each case the list must be non-empty with a positive NutHeight. All sizes are
                 // multiplied by ScaleFactor, so an inch value of 0.5 is drawn as 12.7 in metric.
-                if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.MECHANICAL_ANCHORS &&
+                if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors != null &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Count > 0 &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].NutHeight > 0)
@@ -437,7 +438,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                         ForceZAxis = Instance._sODMValuesTo3D.ForceZAxis
                     };
                 }
-                else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.MECHANICAL_ANCHORS &&
+                else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors != null &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Count > 0 &&
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors[0].NutHeight > 0)
@@ -456,8 +457,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                         ForceZAxis = Instance._sODMValuesTo3D.ForceZAxis
                     };
                 }
-                else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.MECHANICAL_ANCHORS ||
-                      SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.HILTI_Kwik_Bolt_TZ_EVALUATION)
+                else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical ||
+                      SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
                     ObjSODMGraphics = new SODM3DGraphics(_objGeometry, ViewportLayoutSODM, ScaleFactor)
                     {
@@ -542,14 +543,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
             {
                 if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject != null)
                 {
-                    if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.MECHANICAL_ANCHORS)
+                    if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                     {
                         if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize != null && SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorDiameter > 0)
                         {
                             AnchorDiameter = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.AnchorDiameter;
                         }
                     }
-                    else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.HILTI_CAST_IN_PLACE_ANCHOR)
+                    else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                     {
                         // Cast-in-place anchors and this evaluation group take their diameter from
                         // the insert size, not the anchor size.
@@ -558,7 +559,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                             AnchorDiameter = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertSize.NominalDiameter;
                         }
                     }
-                    else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.HILTI_Kwik_Bolt_TZ_EVALUATION)
+                    else if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                     {
                         if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertSize != null && SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertSize.NominalDiameter > 0)
                         {
@@ -1258,7 +1259,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                         {
                             // Force labels allow 7 characters in English units and 4 in metric.
                             // Other labels allow 5. The popup width is matched to each case.
-                            if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.DesignUnits.English)
+                            if (Globals.Default.CurrentDesignUnit == (int)DALRONO.TORMEREX.Shared.Constants.DesignUnits.Imperial)
                             {
                                 DimPopup.Width = 130;
                                 DimValue.MaxLength = 7;

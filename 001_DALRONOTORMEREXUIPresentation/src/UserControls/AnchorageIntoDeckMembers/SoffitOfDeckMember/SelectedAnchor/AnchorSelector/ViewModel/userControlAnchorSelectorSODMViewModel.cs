@@ -5,7 +5,7 @@ using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
@@ -150,7 +150,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
 
             // The design object is updated and recalculated only under the soffit preset. The
             // local size is updated in every case and must not be null.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMemberDesign)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 // SODM
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors = obj;
@@ -164,7 +164,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
 
             // Same rule as for cast-in-place: the design is recalculated only under the soffit
             // preset.
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMemberDesign)
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
             {
                 //SODM
                 DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = obj;
@@ -351,7 +351,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // selects a material, whose setter loads the sizes. That selects a size, which
                 // pushes the size into the design and sends the connection-style and
                 // additional-property messages.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMemberDesign)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor = value;
                 }
@@ -447,7 +447,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // Assigning the same material again therefore still reloads the sizes and restarts
                 // the chain.
                 RaisePropertyChanged(nameof(SelectedAnchorMaterial));
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMemberDesign)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorMaterial = value;
                 }
@@ -621,7 +621,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 }
                 RaisePropertyChanged(nameof(SelectedAnchorSize));
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMemberDesign)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorSize = value;
                 }

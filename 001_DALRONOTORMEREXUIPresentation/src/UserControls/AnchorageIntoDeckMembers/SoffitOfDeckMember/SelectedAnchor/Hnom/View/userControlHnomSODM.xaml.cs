@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.Hnom.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.Hnom.View
@@ -8,7 +9,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
     using System.Windows.Controls;
     using BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
     using Logging;
-    using UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.Hnom.ViewModel;
     /// <summary>
     /// Interaction logic for userControlHnomSODM.xaml
     /// </summary>

@@ -5,7 +5,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.Soff
 using DALRONO.TORMEREX.BusinessLogic.Messages.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -416,7 +416,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
 
                 // Under PreSet5 the choice is also mirrored into the shared business object,
                 // including null.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.PreSet5)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertFamilyType = value;
                 }
@@ -523,7 +523,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // Picking a material closes the popup the picker lives in.
                 IsPopUpOpen = false;
 
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.PreSet5)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertMaterialType = value;
                 }
@@ -612,7 +612,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     _selectedInsertSize = value;
                     RaisePropertyChanged("SelectedInsertSize");
 
-                    if (Globals.Default.SelectedDesignPreset == DesignPresets.PreSet5)
+                    if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                     {
                         SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedInsertSize = value;
                     }

@@ -2,22 +2,15 @@ using System.Windows.Controls;
 using System;
 using System.Windows;
 
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.ConcreteToConcrete;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.View;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.UIPresentation.Datagrid.DataEntryTables;
 using devDept.Eyeshot;
-using DALRONO.TORMEREX.UIPresentation.Datagrid;
-using devDept.Serialization;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View;
 using DALRONO.TORMEREX.BusinessLogic;
 using System.Linq;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.InsertSelector.ViewModel;
 using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.AnchorSelector.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.View;
 using DevExpress.Xpf.Docking;
-using DevExpress.Xpf.Docking.VisualElements;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.SoffitOfDeckMember.SelectedAnchor.SelectedAnchor.View
 {
@@ -52,7 +45,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // model; the catch below then logs and nothing is restored.
                 var anchorVM = (userControlAnchorSelectorSODMViewModel)anchorSelector.DataContext;
                 var insertVM = (userControlInsertSelectorSODMViewModel)userControlPostInstalledReinforcementBar.DataContext;
-                if (designPresets == DesignPresets.NewDesignMode)
+                if (designPresets == DesignPresets.SoffitOfDeckMember)
                 {
                     var _soffitOfDeckMemberBusinessObject = TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
                     // Calculation is switched off before the selections are pushed into the view
