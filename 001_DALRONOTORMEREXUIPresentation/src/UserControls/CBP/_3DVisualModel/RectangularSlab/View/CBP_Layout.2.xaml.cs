@@ -219,6 +219,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 // The token gets a random suffix from 1 to 9, so two panels can end up on the same
                 // token and both receive the message.
                 Messenger.Default.Register<eActive2DModule>("CBPLayoutViewModel" + new Random().Next(1, 10), OnReceiveCBP2DLayoutData);
+                // The design start sends the slab's layout values as a CBPLayoutViewModel.
+                Messenger.Default.Register<CBPLayoutViewModel>("CBPLayoutViewModel", On_CBP_LayoutViewModel);
 
                 AddMaterials(ViewportLayout_CBP);
 
