@@ -201,8 +201,6 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         {
             try
             {
-                // The filter values are read from the message, but the reload below uses only the
-                // design method and anchor group 1, so the rebuilt tree does not depend on them.
                 bool _isShowValidOnly = obj.IsShowValidOnly;
                 int? _selectedApplication = obj.SelectedApplication?.Value;
                 int? _selectedAnchorGroup = obj.SelectedAnchorGroup?.Value;
@@ -217,8 +215,16 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 double _embedmentMaxValue = obj.EmbedmentMaxValue;
 
                 // Reloading replaces AnchorGroups, which discards expansion state and earlier
-                // calculation marks.
+                // calculation marks. The rows outside the chosen group, type, style, diameter and
+                // embedment ranges are dropped first (a range whose maximum is 0 is not set).
                 var data = DataAccess.LoadLookupValues.GetAnchorTreeData(specificationID: Globals.Default.SelectedDesignMethod.Value, drillingMethodType: 1);
+                var outside = data.Tables[0].AsEnumerable().Where(row =>
+                    (_selectedAnchorGroup != null && row.Field<int>("AnchorGroupId") != _selectedAnchorGroup)
+                    || (_selectedAnchorType != null && row.Field<int>("AnchorTypeId") != _selectedAnchorType)
+                    || (_selectedAnchorStyle != null && row.Field<int>("ConnectionStyleId") != _selectedAnchorStyle)
+                    || (_diameterMaxValue > 0 && (row.Field<double>("Diameter") < _diameterMinValue || row.Field<double>("Diameter") > _diameterMaxValue))
+                    || (_embedmentMaxValue > 0 && (row.Field<double>("Embedment") < _embedmentMinValue || row.Field<double>("Embedment") > _embedmentMaxValue))).ToList();
+                outside.ForEach(row => data.Tables[0].Rows.Remove(row));
                 AnchorGroups = data.GetAnchorGroups();
             }
             catch (Exception ex)

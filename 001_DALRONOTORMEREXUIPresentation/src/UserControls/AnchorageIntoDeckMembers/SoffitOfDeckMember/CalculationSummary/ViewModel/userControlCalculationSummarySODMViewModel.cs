@@ -116,9 +116,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 this.DCR_V_Steel = Math.Round(obj.CalculationResult.DCR_Shear_Steel * 100, 2) + " %";
                 this.DCR_V_Steel_Lever = Math.Round(obj.CalculationResult.DCR_V_Steel_Lever * 100, 2) + " %";
                 // When DCR_V_Breakout_F is null, this string shows "0 %" and every breakout field
-                // below shows 0 instead of throwing. This ratio is rounded without the * 100
-                // scaling used by the other percentage strings.
-                this.DCR_V_Breakout = Math.Round(obj.CalculationResult.DCR_V_Breakout_F?.DCR_V_Breakout ?? 0, 2) + " %";
+                // below shows 0 instead of throwing.
+                this.DCR_V_Breakout = Math.Round((obj.CalculationResult.DCR_V_Breakout_F?.DCR_V_Breakout ?? 0) * 100, 2) + " %";
                 this.ShearPHI_Vcbg = Math.Round(obj.CalculationResult.DCR_V_Breakout_F?.PHI_Vcbg ?? 0, 2);
                 this.ShearVu1 = Math.Round(obj.CalculationResult.DCR_V_Breakout_F?.Vu ?? 0, 2);
                 this.ShearAvc = Math.Round(obj.CalculationResult.DCR_V_Breakout_F?.Avc ?? 0, 2);

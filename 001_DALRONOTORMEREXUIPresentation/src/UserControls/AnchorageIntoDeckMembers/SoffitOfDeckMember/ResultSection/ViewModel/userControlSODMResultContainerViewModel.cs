@@ -760,15 +760,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 bool hasShearResult = true;
                 double shearCapacity = 0;
                 double shearDemand = 0;
-                // This line reads DCR_V_Breakout_F before the null check further down. A null
-                // DCR_V_Breakout_F therefore throws here and goes to the catch block instead of
-                // clearing the text.
-                if (result.DCR_V_Steel > result.DCR_V_Steel_Lever && result.DCR_V_Steel > result.DCR_V_Breakout_F.DCR_V_Breakout)
+                // A missing breakout result counts as a breakout ratio of 0.
+                double breakoutRatio = result.DCR_V_Breakout_F?.DCR_V_Breakout ?? 0;
+                if (result.DCR_V_Steel > result.DCR_V_Steel_Lever && result.DCR_V_Steel > breakoutRatio)
                 {
                     shearCapacity = result.V_Capacity_Steel;
                     shearDemand = result.V_Demand_Steel;
                 }
-                else if (result.DCR_V_Steel_Lever > result.DCR_V_Steel && result.DCR_V_Steel_Lever > result.DCR_V_Breakout_F.DCR_V_Breakout)
+                else if (result.DCR_V_Steel_Lever > result.DCR_V_Steel && result.DCR_V_Steel_Lever > breakoutRatio)
                 {
                     shearCapacity = result.V_Capacity_Lever;
                     // The lever-arm case compares lever capacity against the steel shear demand,
