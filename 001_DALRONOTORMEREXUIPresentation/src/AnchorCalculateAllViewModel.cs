@@ -10,51 +10,21 @@ using DevExpress.Mvvm;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CMSA;
-using DALRONO.TORMEREX.BusinessLogic.EnumModel;
-using DALRONO.TORMEREX.BusinessLogic.HelperClasses;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using DALRONO.TORMEREX.DataAccess;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
-using DALRONO.TORMEREX.UIPresentation.BusinessObjects;
-using DALRONO.TORMEREX.UIPresentation.Common;
-using DALRONO.TORMEREX.UIPresentation.Constants;
-using DALRONO.TORMEREX.UIPresentation.JsonParsing;
-using DALRONO.TORMEREX.UIPresentation.LanguageHelper;
-using DALRONO.TORMEREX.UIPresentation.Logging;
-using DALRONO.TORMEREX.UIPresentation.PersistentData;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Controls.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.Home.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MessageBox.ViewModel;
-using DALRONO.TORMEREX.UIPresentation.UserControls.MessageBox.Views;
-using DevExpress.Xpf.Printing;
 using DevExpress.XtraPrinting;
 using System.Collections;
 using DevExpress.XtraReports.UI;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Common;
-using DALRONO.TORMEREX.BusinessLogic.InteractWithDataStore;
-using DALRONO.TORMEREX.Constants;
-using CMSA = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CMSA;
-using DALRONO.TORMEREX.UIPresentation.Views;
 using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
-using DALRONO.TORMEREX.UIPresentation.Reports.CMSA;
 using System.ComponentModel;
 using System.Windows.Controls;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.Common;
-using DALRONO.TORMEREX.SharedDataAccess.Utilities;
 using System.Text;
-using DALRONO.TORMEREX.BusinessLogic.Enums;
-using DALRONO.TORMEREX.DataAccess.Enums;
-using DevExpress.Xpf.Data;
 using Microsoft.VisualBasic;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CSA;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CSA;
-using DALRONO.TORMEREX.Services.Models;
-using EnumDataType = DALRONO.TORMEREX.BusinessLogic.EnumModel.EnumDataType;
 
 
 namespace
@@ -439,8 +409,8 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                                     } // close inner using
                                 }
                                 // The second design report is created in the same way as the
-                                // first.
-                                if (listRectangularSlab[1] != null)
+                                // first, when a second anchor is compared.
+                                if (listRectangularSlab.Count > 1 && listRectangularSlab[1] != null)
                                 {
 
                                     XtraReport CompareReport = new XtraReport();
@@ -581,7 +551,7 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                                     {
                                         pdf_CBP.Add(pdfResultAnchor1_CBP);
                                     }
-                                    if (listRectangularSlab[1] != null)
+                                    if (listRectangularSlab.Count > 1 && listRectangularSlab[1] != null)
                                     {
                                         pdf_CBP.Add(pdfResultAnchor2_CBP);
                                     }
