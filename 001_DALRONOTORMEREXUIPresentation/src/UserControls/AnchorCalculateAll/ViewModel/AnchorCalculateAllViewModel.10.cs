@@ -593,7 +593,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     {
                         if (Globals.Default.SelectedDesignMethod.Value != 38)
                         {
-                            WPFMessageBox.Show(LocalizedText.Error, LocalizedText.DewaltAnchorMandatoryError, WPFMessageBoxButtons.Ok);
+                            WPFMessageBox.Show(LocalizedText.Error, LocalizedText.BraterioAnchorMandatoryError, WPFMessageBoxButtons.Ok);
                         }
                         else
                         {

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.Shared.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -153,10 +154,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             // same family test recurs below for Hmin and the approval source, and
                             // below that again when storing the details, so these lists must
                             // change together.
-                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Headed_Studs ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolts ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolt_Cracked ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Drop_in_Cracked)
+                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Headed ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Threaded ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Deformed ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                             {
                                 CalculateCIPBoltsData(SelectedAnchorsLst[_index], tempCIPAnchorForce);
                             }
@@ -173,10 +174,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             _tempAnchorCompareResult.Diameter = SelectedAnchorsLst[_index].Diameter;
                             _tempAnchorCompareResult.Embedment = double.Parse(SelectedAnchorsLst[_index].Embedment);
 
-                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Headed_Studs ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolts ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolt_Cracked ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Drop_in_Cracked)
+                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Headed ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Threaded ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Deformed ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                             {
                                 // These families carry their minimum thickness in A_Hmin, not in
                                 // Hmin.
@@ -202,8 +203,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             // The bolt families read approval data from
                             // CastInPlaceBoltAdditionalProperties. Other cast-in-place families
                             // pick one row out of CIPAdditionalPropertiesList.
-                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Headed_Studs || SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolts ||
-                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolt_Cracked || SelectedAnchorsLst[_index].AnchorFamilyId == (int)AnchorFamily.Drop_in_Cracked)
+                            if (SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Headed || SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Threaded ||
+                                SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || SelectedAnchorsLst[_index].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                             {
                                 if (SelectedAnchorsLst[_index].CastInPlaceBoltAdditionalProperties != null)
                                 {
@@ -460,7 +461,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // them.
                 CompareAnchorDetails compareAnchor = new CompareAnchorDetails();
                 DesignAnalyticsRequest _analyticsData = new DesignAnalyticsRequest();
-                SerializeObjectToXML.Repository _serializationRepository = new SerializeObjectToXML.Repository();
+                Shared.Helpers.SerializeObjectToXML.Repository _serializationRepository = new Shared.Helpers.SerializeObjectToXML.Repository();
                 string filePath_1 = Globals.Default.AppSettingsFolderPath + "\\" + "TempDA";
                 string temporaryFilePath_1 = String.Empty;
                 if (!Directory.Exists(filePath_1))
@@ -546,10 +547,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // anchors.
                         compareAnchor.Embedment = double.Parse(SelectedAnchorsLst[k].Embedment);
 
-                        if (SelectedAnchorsLst[k].AnchorFamilyId == (int)AnchorFamily.Headed_Studs ||
-                            SelectedAnchorsLst[k].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolts || 
-                            SelectedAnchorsLst[k].AnchorFamilyId == (int)AnchorFamily.Double_Nut_Bolt_Cracked ||
-                            SelectedAnchorsLst[k].AnchorFamilyId == (int)AnchorFamily.Drop_in_Cracked)
+                        if (SelectedAnchorsLst[k].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Headed ||
+                            SelectedAnchorsLst[k].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || 
+                            SelectedAnchorsLst[k].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Deformed ||
+                            SelectedAnchorsLst[k].AnchorFamilyId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                             {
                                 compareAnchor.Hmin = SelectedAnchorsLst[k].A_Hmin;
                             }
@@ -560,10 +561,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                         // Cast-in-place anchors take Cmin and Smin from the shared force field
                         // left by the last calculation. Other groups use the anchor's own values.
-                        if (SelectedAnchorsLst[k].AnchorGroupId == (int)Group.Cast_In_Place_Anchors)
+                        if (SelectedAnchorsLst[k].AnchorGroupId == (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups.CastInPlace)
                         {
-                            compareAnchor.Cmin = selectedCIPAanchorForce.A_Cmin;
-                            compareAnchor.Smin = selectedCIPAanchorForce.A_Smin;
+                            compareAnchor.Cmin = selectedCIPAanchorForce.A_Cmin.GetValueOrDefault();
+                            compareAnchor.Smin = selectedCIPAanchorForce.A_Smin.GetValueOrDefault();
                         }
                         else
                         {

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.Shared.Utility;
 using System;
 using System.ComponentModel;
 using System.Linq;

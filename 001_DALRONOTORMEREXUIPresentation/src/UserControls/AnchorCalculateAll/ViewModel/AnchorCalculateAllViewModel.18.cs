@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.Shared.Utility;
 using BusinessObjects.BusinessObjects;
 using devDept.Eyeshot;
 using devDept.Geometry;
@@ -476,7 +477,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         public void Get3DModelforReportsSODM(SoffitOfDeckMemberBusinessObject soffitOfDeckMemberBusinessObject)
         {
             var _3dView = userControl3DSODM.Instance;
-            ViewportLayout vpl = (ViewportLayout)((Grid)(userControl3DSODM.Instance.Content)).Children[1];
+            ViewportLayout vpl = (ViewportLayout)((Grid)(userControl3DSODM.Instance.Content)).Children[2];
             Camera cam = (Camera)vpl.Camera.Clone();
             // A fixed view direction, so every report shows the deck member from the same angle
             // whatever the user's camera was.

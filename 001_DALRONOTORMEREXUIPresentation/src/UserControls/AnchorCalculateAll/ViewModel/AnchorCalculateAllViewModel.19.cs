@@ -567,7 +567,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             // The unit is "lb" only when the current design unit is Imperial and
                             // "kN" otherwise. "#0.000" gives three decimals without grouping, so
                             // 12.3456 prints as "12.346 kN" and 1234.5 as "1234.500 lb".
-                            Label.Text = String.Format("{0} {1}", lstCompetitorObject[j].TensionCapacity.ToString("#0.000"), Globals.Default.CurrentDesignUnit == (int)MeasureUnitType.Imperial ? "lb" : "kN");
+                            Label.Text = String.Format("{0} {1}", lstCompetitorObject[j].TensionCapacity.ToString("#0.000"), Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial ? "lb" : "kN");
                             Label.BorderWidth = 0;
 
                             cell.Controls.Add(Label);
@@ -580,7 +580,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                             XRLabel Label = new XRLabel();
                             // Same format and unit rule as the tension capacity.
-                            Label.Text = String.Format("{0} {1}", lstCompetitorObject[j].ShearCapacity.ToString("#0.000"), Globals.Default.CurrentDesignUnit == (int)MeasureUnitType.Imperial ? "lb" : "kN"); ;
+                            Label.Text = String.Format("{0} {1}", lstCompetitorObject[j].ShearCapacity.ToString("#0.000"), Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial ? "lb" : "kN"); ;
                             Label.BorderWidth = 0;
 
                             cell.Controls.Add(Label);

@@ -369,7 +369,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // had.
                     if (additionalValues.Tables[0].Rows.Count != 0)
                     {
-                        additionalPropertiesForMechanicalAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors>(additionalValues.Tables[0]);
+                        additionalPropertiesForMechanicalAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors>(additionalValues.Tables[0]);
                         model.MechanicalAdditionalPropertiesList = additionalPropertiesForMechanicalAnchors;
                         var anchorFUFilteredForSODM = FilterMechPropertiesForSODM(model);
                         // Properties are replaced only when filtering produced a result, so an
@@ -418,7 +418,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                 additionalValues = DataAccess.LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceAnchorsSODMCalAll(af_id, g_id, at_id, m_id, AdSize, CurrentDesignUnit, 0);
                                 if (additionalValues != null)
                                 {
-                                    additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
+                                    additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
                                     LocationList = DALRONO.TORMEREX.BusinessLogic.Models.Location.GetLocations(DALRONO.TORMEREX.Shared.DesignPresets.SoffitOfDeckMember);
 
                                     var transverseCalc = 0.0;

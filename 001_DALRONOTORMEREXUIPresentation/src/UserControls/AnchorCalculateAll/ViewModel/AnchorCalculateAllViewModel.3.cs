@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
@@ -13,6 +14,8 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using AnchorData = BusinessObjects.BusinessObjects.AnchorData;
+using AnchorSize = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorTree.AnchorSize;
+using DesignMethod = DALRONO.TORMEREX.BusinessObject.DesignMethod;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
 {
@@ -313,10 +316,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Each parallel check gets its own clone of _anchorForce, so one task cannot
                     // change the force values another task is reading; passing _anchorForce itself
                     // would share one object across threads.
-                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPAnchorForce = _anchorForce.Clone<AnchorForce>();
+                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone();
+                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPAnchorForce = _anchorForce.Clone();
 
                     Task t1 = Task.Factory.StartNew(() =>
                     {
@@ -347,8 +350,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     // The soffit preset runs only the mechanical and cast-in-place checks, each on
                     // its own clone of the force.
-                    AnchorForce mechanicalSoffitAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPSoffitAnchorForce = _anchorForce.Clone<AnchorForce>();
+                    AnchorForce mechanicalSoffitAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPSoffitAnchorForce = _anchorForce.Clone();
 
                     Task t5 = Task.Factory.StartNew(() =>
                     {
@@ -366,10 +369,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     // Same four parallel checks as the foot plate preset, each on its own cloned
                     // force.
-                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPAnchorForce = _anchorForce.Clone<AnchorForce>();
+                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone();
+                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPAnchorForce = _anchorForce.Clone();
 
                     Task t1 = Task.Factory.StartNew(() =>
                     {
@@ -396,10 +399,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     // Same four parallel checks as the foot plate preset, each on its own cloned
                     // force.
-                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone<AnchorForce>();
-                    AnchorForce CIPAnchorForce = _anchorForce.Clone<AnchorForce>();
+                    AnchorForce mechanicalAnchorForce = _anchorForce.Clone();
+                    AnchorForce adhesiveAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPBoltsAnchorForce = _anchorForce.Clone();
+                    AnchorForce CIPAnchorForce = _anchorForce.Clone();
 
                     Task t1 = Task.Factory.StartNew(() =>
                     {

@@ -227,7 +227,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                             // Hmin is derived from the drill bit, Hef and
                                             // diameter, so DrillBitId and Hef must be set before
                                             // this line.
-                                            dr.Hmin = Utility.Calc_Hmins_ADH(dr.DrillBitId, dr.Hef, dr.Diameter);
+                                            dr.Hmin = global::DALRONO.TORMEREX.DataAccess.Helper.Utility.Calc_Hmins_ADH(dr.DrillBitId, dr.Hef, dr.Diameter);
                                             dr.HefMin = additionalPropertyForAdhesive.HefMin;
                                             dr.HefMax = additionalPropertyForAdhesive.HefMax;
                                             dr.BearingArea = additionalPropertyForAdhesive.BearingArea;

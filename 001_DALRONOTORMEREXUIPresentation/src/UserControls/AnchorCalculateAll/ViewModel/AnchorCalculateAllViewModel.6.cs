@@ -50,7 +50,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     if (additionalValues.Tables[0].Rows.Count != 0)
                     {
                         double BaseMaterialThickness = RectangularSlab.Instance._rectangularSlabBusinessObject.BaseMaterialThickness;
-                        additionalPropertiesForMechanicalAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors>(additionalValues.Tables[0]);
+                        additionalPropertiesForMechanicalAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorSizeAdditionalPropertiesForMechanicalAnchors>(additionalValues.Tables[0]);
                         Double SelectedHnom = 0D;
                         // Uses the row whose nominal embedment exactly matches the candidate's
                         // embedment. Otherwise it falls back to the first row's nominal embedment.
@@ -149,11 +149,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // list, and the candidate's scalar fields are left unchanged.
                     if (additionalValues != null)
                     {
-                        additionalPropertiesForAdhesiveAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSizeAdditionalPropertiesForAdhesiveAnchors>(additionalValues.Tables[0]);
+                        additionalPropertiesForAdhesiveAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSizeAdditionalPropertiesForAdhesiveAnchors>(additionalValues.Tables[0]);
                         // The hole condition and method lists are rebuilt for every candidate and
                         // stored in shared view-model fields.
                         HoleConditions = DALRONO.TORMEREX.BusinessLogic.Models.HoleCondition.GetHoleConditions(Globals.Default.SelectedDesignMethod.Value);
-                        Methods = DALRONO.TORMEREX.BusinessLogic.Models.Method.GetMethods(DALRONO.TORMEREX.Shared.DesignPresets.PROFISConcrete);
+                        Methods = DALRONO.TORMEREX.BusinessLogic.Models.Method.GetMethods(DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab);
                         // The list is replaced on every call, so entries from an earlier run are
                         // not carried over.
                         dr.AdhesiveAdditionalPropertiesList = new ObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>();
@@ -185,7 +185,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                             // embedment and diameter just assigned. For that
                                             // reason it must come after the DrillBitId and Hef
                                             // assignments.
-                                            dr.Hmin = DALRONO.TORMEREX.DataAccess.Helper.Utility.Calc_Hmins_ADH(dr.DrillBitId, dr.Hef, dr.Diameter);
+                                            dr.Hmin = global::DALRONO.TORMEREX.DataAccess.Helper.Utility.Calc_Hmins_ADH(dr.DrillBitId, dr.Hef, dr.Diameter);
                                             dr.HefMin = additionalPropertyForAdhesive.HefMin;
                                             dr.HefMax = additionalPropertyForAdhesive.HefMax;
                                             dr.BearingArea = additionalPropertyForAdhesive.BearingArea;
@@ -228,7 +228,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         Embedement, _baseMaterialID, CurrentDesignUnit);
                         if (additionalValues != null)
                         {
-                            additionalPropertiesForCastInPlaceBoltAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.InsertSizeAdditionalPropertiesForCastInPlaceBolt>(additionalValues.Tables[0]);
+                            additionalPropertiesForCastInPlaceBoltAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.InsertSizeAdditionalPropertiesForCastInPlaceBolt>(additionalValues.Tables[0]);
                             // Only the first row is used. An empty table throws here and stops the
                             // loop.
                             additionalPropertyForCastInPlaceBolt = additionalPropertiesForCastInPlaceBoltAnchors[0];
@@ -262,7 +262,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         Embedement, _baseMaterialID, CurrentDesignUnit);
                             if (additionalValues != null)
                             {
-                                additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
+                                additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
                                 Double SelectedHnom = 0D;
                                 // An empty table throws here.
                                 SelectedHnom = additionalPropertiesForCIPAnchors[0].EmbedmentNominal;
@@ -307,7 +307,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.PROFISConcrete || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.HILTI_AG)
+                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfDeckMember)
                 {
                     // The lambda parameter is one AnchorData candidate, not an additional-property
                     // row.
@@ -333,7 +333,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset ==   DALRONO.TORMEREX.Shared.DesignPresets.PROFISConcrete || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.HILTI_AG)
+                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset ==   DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfDeckMember)
                 {
                     Parallel.ForEach(AdhesiveResults, additionalPropertyForAdhesive =>
                     {
@@ -359,7 +359,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
-                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.PROFISConcrete || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.HILTI_AG)
+                if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == DALRONO.TORMEREX.Shared.DesignPresets.TopOfDeckMember)
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlaceBolt =>
                     {

@@ -134,7 +134,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // The factor is 1 for IP units and 25.4 otherwise. This converts inch-based limits
                 // to millimetres.
                 double valueConversion = 1.00;
-                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.DesignUnit.IP)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial)
                 {
                     valueConversion = 1.00;
                 }
@@ -146,8 +146,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // Nut height and washer thickness are scaled only for design methods other than
                 // MECHANICAL and CALC. In SI units the factor is 25.4, so 0.5 becomes 12.7. For
                 // MECHANICAL and CALC the values are used as given.
-                nutHeight = _anchorForceData.SelectedDesignMethod.Value == (int)CSMA.CSMADesignMethod.MECHANICAL || _anchorForceData.SelectedDesignMethod.Value == (int)CSMA.CSMADesignMethod.CALC ? nutHeight : (valueConversion * nutHeight);
-                washerThickness = _anchorForceData.SelectedDesignMethod.Value == (int)CSMA.CSMADesignMethod.MECHANICAL || _anchorForceData.SelectedDesignMethod.Value == (int)CSMA.CSMADesignMethod.CALC ? washerThickness : (valueConversion * washerThickness);
+                nutHeight = _anchorForceData.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.MetricMethod || _anchorForceData.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.MetricMethodACI318_19 ? nutHeight : (valueConversion * nutHeight);
+                washerThickness = _anchorForceData.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.MetricMethod || _anchorForceData.SelectedDesignMethod.Value == DALRONO.TORMEREX.BusinessObject.DesignMethod.MetricMethodACI318_19 ? washerThickness : (valueConversion * washerThickness);
 
                 if (_anchorForceData != null)
                 {
@@ -160,7 +160,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         {
                             switch (_anchorForceData.SelectedStandoffType.Value)
                             {
-                                case (int) SP.StandoffType.Recess:
+                                case (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.StandOffType.AllThreadInsideSlab:
                                     // A recess needs room for two nuts and two washers. For
                                     // example, nut 0.5 and washer 0.125 give 2 * 0.5 + 2 * 0.125 =
                                     // 1.25, rounded to 3 decimals. The upper limit is
@@ -180,7 +180,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                         IsStandOffDistanceValid = false;
                                         break;
                                     }
-                                case (int) SP.StandoffType.LevelAboveConcrete:
+                                case (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.StandOffType.ClampingValue:
                                     // Level above concrete needs one nut and one washer. For
                                     // example, 0.5 + 0.125 = 0.625.
                                     double standoffMin = Math.Round(nutHeight + washerThickness, 3);
@@ -194,7 +194,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                         IsStandOffDistanceValid = false;
                                         break;
                                     }
-                                case (int) SP.StandoffType.CapInGrouted:
+                                case (int)DALRONO.TORMEREX.BusinessLogic.CatalogueIds.StandOffType.GroutPad:
                                     double groutedMin = Math.Round(nutHeight + washerThickness, 3);
                                     // Grouted caps have a floor of 0.75 in inch units, or 19.05 in
                                     // mm (0.75 * 25.4). For example, nut 0.5 plus washer 0.125
@@ -235,7 +235,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 // The calculation works on a copy, so each candidate anchor starts from the same
                 // original force data and does not change the shared input.
-                var anchorForce = Shared.ObjectCopier.Clone(anchorForceOriginal);
+                var anchorForce = Shared.Utility.ObjectCopier.Clone(anchorForceOriginal);
                 if (additionalPropertyForMechanical != null && additionalPropertyForMechanical.MechanicalAdditionalProperties != null)
                 {
                     anchorForce.SelectedAnchor.ActiveAnchor = additionalPropertyForMechanical.MechanicalAdditionalProperties.ActiveAnchor;
@@ -373,7 +373,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             try
             {
                 DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSizeAdditionalPropertiesForAdhesiveAnchors additionalPropertyForAdhesive_Insert = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSizeAdditionalPropertiesForAdhesiveAnchors();
-                var anchorForce = Shared.ObjectCopier.Clone(anchorForceOriginal);
+                var anchorForce = Shared.Utility.ObjectCopier.Clone(anchorForceOriginal);
                 // The insert properties are picked by matching both the slab's selected hole
                 // condition and its drilling method. If several match, the first is used. If none
                 // match, the row is marked invalid with 0 % values.
@@ -454,7 +454,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Hmin is computed from the drill bit, the embedment and the insert's nominal
                     // diameter. It is stored back on the row so the grid shows it, and then copied
                     // to A_Hmin. The insert size must already be set.
-                    additionalPropertyForAdhesive.Hmin = Utility.Calc_Hmins_ADH(additionalPropertyForAdhesive.DrillBitId, double.Parse(additionalPropertyForAdhesive.Embedment), anchorForce.SelectedInsertSize.NominalDiameter);
+                    additionalPropertyForAdhesive.Hmin = global::DALRONO.TORMEREX.DataAccess.Helper.Utility.Calc_Hmins_ADH(additionalPropertyForAdhesive.DrillBitId, double.Parse(additionalPropertyForAdhesive.Embedment), anchorForce.SelectedInsertSize.NominalDiameter);
                     anchorForce.A_Hmin = additionalPropertyForAdhesive.Hmin;
                     anchorForce.IsStandoffPermitted = additionalPropertyForAdhesive_Insert.IsStandoffPermitted;
                     anchorForce.IsClampingRequired = additionalPropertyForAdhesive_Insert.IsClampingRequired;

@@ -1,5 +1,6 @@
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
 {
+    using DALRONO.TORMEREX.Shared.Utility;
     using System;
     using System.Collections.ObjectModel;
     using System.ComponentModel;

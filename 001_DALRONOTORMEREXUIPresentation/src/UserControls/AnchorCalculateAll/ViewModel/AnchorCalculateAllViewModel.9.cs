@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
@@ -68,7 +69,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Hmin depends on drill bit, embedment and insert nominal diameter. It is
                     // written back to the row for display and copied into anchorForce for the
                     // calculation.
-                    additionalPropertyForAdhesive.Hmin = Utility.Calc_Hmins_ADH(additionalPropertyForAdhesive.DrillBitId, double.Parse(additionalPropertyForAdhesive.Embedment), anchorForce.SelectedInsertSize.NominalDiameter);
+                    additionalPropertyForAdhesive.Hmin = global::DALRONO.TORMEREX.DataAccess.Helper.Utility.Calc_Hmins_ADH(additionalPropertyForAdhesive.DrillBitId, double.Parse(additionalPropertyForAdhesive.Embedment), anchorForce.SelectedInsertSize.NominalDiameter);
                     anchorForce.A_Hmin = additionalPropertyForAdhesive.Hmin;
                     // These approval flags come from the matched hole condition and drilling
                     // method row, not from the general anchor data.

@@ -172,13 +172,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     if (!GetDataFromFile())
                     {
                         var method = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod;
-                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, Globals.Default.DesignType, _baseMaterialID, false);
+                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, _baseMaterialID, false);
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
-                            dsAnchorTree = dsAnchorTree.ProductsWithoutHilti();
+                            dsAnchorTree = DataAccess.Helper.Utility.ProductsWithoutHilti(dsAnchorTree);
                         }
 
-                        AnchorSize = ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>(dsAnchorTree.Tables[0]);
+                        AnchorSize = Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>(dsAnchorTree.Tables[0]);
                         // The loading panel is shown and Calculate is disabled only when a fresh
                         // calculation starts, because a cache hit returns immediately.
                         ShowLoadingPanel = true;
@@ -198,7 +198,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         MasterAnchorSizeForSODM = dsAnchorTree.Tables[0].ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>();
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
-                            dsAnchorTree = dsAnchorTree.ProductsWithoutHilti();
+                            dsAnchorTree = DataAccess.Helper.Utility.ProductsWithoutHilti(dsAnchorTree);
                         }
                         ShowLoadingPanel = true;
                         CalculateButtonIsEnable = false;
@@ -215,13 +215,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // Top of deck reads its method from the rectangular slab singleton; only
                         // the final flag passed to the query differs from the slab branch.
                         var method = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod;
-                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, Globals.Default.DesignType, _baseMaterialID, true);
+                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, _baseMaterialID, true);
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
-                            dsAnchorTree = dsAnchorTree.ProductsWithoutHilti();
+                            dsAnchorTree = DataAccess.Helper.Utility.ProductsWithoutHilti(dsAnchorTree);
                         }
 
-                        AnchorSize = ExtensionMethods.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>(dsAnchorTree.Tables[0]);
+                        AnchorSize = Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>(dsAnchorTree.Tables[0]);
                         ShowLoadingPanel = true;
                         CalculateButtonIsEnable = false;
                         await LoadTODMDatasets(Globals.Default.CurrentDesignUnit, Globals.Default.SelectedDesignMethod.Value);
@@ -233,10 +233,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     if (!GetDataFromFile())
                     {
                         var method = BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedMethod;
-                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, Globals.Default.DesignType, _baseMaterialID, false);
+                        dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(method.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, _baseMaterialID, false);
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
-                            dsAnchorTree = dsAnchorTree.ProductsWithoutHilti();
+                            dsAnchorTree = DataAccess.Helper.Utility.ProductsWithoutHilti(dsAnchorTree);
                         }
 
                         AnchorSize = dsAnchorTree.Tables[0].ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>();
