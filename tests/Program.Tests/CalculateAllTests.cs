@@ -123,7 +123,7 @@ namespace Program.Tests
 
             Assert.Equal(rows.Select(row => row.AnchorFamilyId + row.AnchorDisplaySize + row.Embedment).Distinct().Count(), rows.Count);
             Assert.All(rows, row => Assert.NotNull(row.OutputValue3));
-            // 3 kip of tension: the smallest anchors are over-utilized, the larger ones pass.
+            // 3000 lb of tension: the smallest anchors are over-utilized, the larger ones pass.
             Assert.Contains(rows, row => row.IsValidAnchor == "Valid");
             Assert.Contains(rows, row => row.IsValidAnchor == "Invalid");
         }
@@ -160,8 +160,8 @@ namespace Program.Tests
             slab.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(method).First();
             slab.ShortTerm = "110";
             slab.LongTerm = "75";
-            slab.ForceZAxis = 3;
-            slab.ForceXAxis = 0.5;
+            slab.ForceZAxis = 3000;
+            slab.ForceXAxis = 500;
             slab.SelectedAnchor = new AnchorFamily { AnchorGroupId = 1 };
             slab.SelectedAnchorSize = new AnchorSize { AnchorDiameter = 0.5, SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = new AnchorSizeAdditionalPropertiesForMechanicalAnchors { AnchorDiameter = 0.5 } };
             slab.SelectedHnom = new Hnom { Value = 2.5 };

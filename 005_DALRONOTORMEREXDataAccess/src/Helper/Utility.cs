@@ -22,9 +22,9 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             double nominalDrillBitDiameter;
             double LessThan25mm, LaterThan25mm;
             //Based on design method convert values to inch or mm
-            if (Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Imperial))
+            if (Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Metric))
             {
-                // The Imperial branch gives the limits in mm, 12.7 and 30; otherwise they are
+                // The Metric branch gives the limits in mm, 12.7 and 30; otherwise they are
                 // given in inches.
                 LessThan25mm = 12.7; /* 1/2" */
                 LaterThan25mm = 30; /* 1 3/16" in mm */
@@ -37,7 +37,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             //Get Nominal bit diameter by drill bitid
             nominalDrillBitDiameter = GetNominalDiameterForDrillBit(drillBitId);
             //If its as per 318 or 408 (AISC)
-            if (Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Cracked) && Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Prying_ByPass) && Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Imperial))
+            if (Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Cracked) && Shared.Globals.Default.CurrentDesignMethodValue != Convert.ToInt32(ManualMethodID.Prying_ByPass) && Shared.Globals.Default.CurrentDesignUnit == Convert.ToInt32(Shared.Globals.Unit.Metric))
             {
                 //convert value to mm
                 nominalDrillBitDiameter = nominalDrillBitDiameter * 25.4;

@@ -489,9 +489,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 ResultN = Kc * Lambda_A * Math.Sqrt(anchorForce.B_Strength) * Math.Pow(Hef_Prime, 1.5);
             }
 
-            // Only the IMPERIAL unit code is divided by 1000 (pounds to kips); ENGLISH results are
-            // returned as computed.
-            if (anchorForce.CurrentDesignUnit == (int)ConversionUnits.IMPERIAL)
+            // Metric results are divided by 1000 (N to kN, as the shear breakout and bond strengths);
+            // ENGLISH results stay in pounds, the unit of the loads.
+            if (anchorForce.CurrentDesignUnit != (int)ConversionUnits.ENGLISH)
             {
                 return ResultN / 1000;
             }

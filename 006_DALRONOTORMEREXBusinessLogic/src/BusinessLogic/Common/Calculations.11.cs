@@ -726,8 +726,17 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     double Basic_Strength = Math.Min(CeqA, CeqB);
 
-                    // lb to kips (N to kN), the unit of the shear demand it is compared with.
-                    Vb_Strength_2[E_ID] = Basic_Strength / 1000;
+                    // This reads Globals.Default.CurrentDesignUnit, while the K constants above
+                    // read anchorForce.CurrentDesignUnit. Both must hold the same unit for the
+                    // constants and the scaling to match.
+                    if (Globals.Default.CurrentDesignUnit == 2)
+                    {
+                        Vb_Strength_2[E_ID] = Basic_Strength / 1000;
+                    }
+                    else
+                    {
+                        Vb_Strength_2[E_ID] = Basic_Strength;
+                    }
 
                     PSI_EC_V_List[E_ID] = Calc_PSI_EC_V(E_ID, Dummy1, C_ID, Caone_Min_Prime[E_ID], anchorForce);
                     PSI_ED_V_List[E_ID] = Calc_PSI_ED_V(E_ID, Dummy1, A_ID, C_ID, Caone_Min_Prime[E_ID], anchorForce);

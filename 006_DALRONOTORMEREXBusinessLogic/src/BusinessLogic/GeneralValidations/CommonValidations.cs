@@ -552,12 +552,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
         }
 
         /// <summary>
-        /// Returns the value unchanged when the design unit is Metric. Otherwise it converts inches
+        /// Returns the value unchanged unless the design unit is Metric. In metric it converts inches
         /// to millimetres, so 0.5 becomes 12.7.
         /// </summary>
         internal static double ConvertInchToMM(double value)
         {
-            if (Globals.Default.CurrentDesignUnit == UnitMeasures.Metric)
+            if (Globals.Default.CurrentDesignUnit != UnitMeasures.Metric)
             {
                 return value;
             }
