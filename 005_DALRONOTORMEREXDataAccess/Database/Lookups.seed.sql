@@ -1956,22 +1956,23 @@ INSERT INTO ACIMechanical (ID, AnchorID, DrillBitID, MaterialID, MaterialSteelID
     (4, 111, 1, 4, NULL, 0.0775, 0.0775, NULL, 1.0, 1.0, NULL, 0),
     (5, 112, 2, 4, NULL, 0.1419, 0.1419, NULL, 1.0, 1.0, NULL, 0),
     (6, 113, 3, 4, NULL, 0.226, 0.226, NULL, 1.0, 1.0, NULL, 0);
--- Nsa in kips (the calculations work in kips); FutaN and FyaN in psi
+-- Nsa in lb (the calculations work in lb and psi)
 INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNominal, EmbedmentEffective, AnchorLength, AnchorLengthEffective, HoleDepth, InstallationTorque, Kcr, KcrMetric, Kuncr, KuncrMetric, FutaN, FyaN, Nsa, nExp, GammaInstVconc) VALUES
-    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5.85, 1.5, 0.75),
-    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10.705, 1.5, 0.75),
-    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17.045, 1.5, 0.75),
-    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5.85, 1.5, 0.65),
-    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10.705, 1.5, 0.65),
-    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17.045, 1.5, 0.65);
--- NpCr, NpUncr, Vsa and VsaEq in kips, as the calculations compare them with strengths in kips
-INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength) VALUES
-    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1.91, 2.735, 2.52, 1.764, 96000.0, 80000.0, 2500.0),
-    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2.855, 4.085, 4.83, 3.381, 96000.0, 80000.0, 2500.0),
-    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4.96, 7.095, 7.2, 5.04, 96000.0, 80000.0, 2500.0),
-    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1.91, 2.735, 2.52, 1.764, 96000.0, 80000.0, 2500.0),
-    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2.855, 4.085, 4.83, 3.381, 96000.0, 80000.0, 2500.0),
-    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4.96, 7.095, 7.2, 5.04, 96000.0, 80000.0, 2500.0);
+    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.75),
+    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.75),
+    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.75),
+    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.65),
+    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.65),
+    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.65);
+-- NpCr, NpUncr, Vsa and VsaEq in lb, as the calculations compare them with loads in lb
+-- SminC is the spacing allowed at Cmin (the pair the hnom view model takes when CminS is not given)
+INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength, SminC) VALUES
+    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0),
+    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0),
+    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0),
+    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0),
+    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0),
+    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0);
 -- wedge (embedments 1-3) and screw (4-6) anchors in the soffit of concrete over metal deck: 1-6 in the upper flute
 -- (hole location 4, any deck), 7-12 in the lower flute (5, flutes at least 3-7/8" wide); NpCr, NpUncr, Vsa in kips.
 -- The SODM material and insert queries join ACIMechanicalDeck.ID to ACIMechanical.ID, so IDs 1-6 stand for mechanicals 1-6 too.

@@ -32,14 +32,15 @@ namespace Program.Tests
             Globals.Default.CurrentDesignMethodValue = DesignMethod.ACI_318_14;
             Globals.Default.SelectedDesignPreset = DesignPresets.RectangularSlab;
             Globals.Default.DesignType = DesignTypes.Cbp;
-            Messenger.Default.Register<RectangularSlabBusinessObject>("CBP_ResultContainerViewModel", design => result = design, MessengerTokens.CBPCalculationCompleted);
+            // CBP_ResultContainerViewModel and WarningsandErrorsViewModel register under these keys.
+            Messenger.Default.Register<RectangularSlabBusinessObject>("CBPCalculationResultForResultComntainer", design => result = design, MessengerTokens.CBPCalculationCompleted);
             Messenger.Default.Register<WarningsAndErrorsMessage>("OnWarningsAndErrorsReceivedJohn", message => warnings = message);
             RectangularSlab.Instance = null;
         }
 
         public void Dispose()
         {
-            Messenger.Default.Unregister("CBP_ResultContainerViewModel", MessengerTokens.CBPCalculationCompleted);
+            Messenger.Default.Unregister("CBPCalculationResultForResultComntainer", MessengerTokens.CBPCalculationCompleted);
             Messenger.Default.Unregister("OnWarningsAndErrorsReceivedJohn");
         }
 
