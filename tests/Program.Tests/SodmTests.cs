@@ -52,21 +52,20 @@ namespace Program.Tests
         {
             Design("BX Wedge", UpperFlute, DeckW4, strength: 3000);
 
-            // 3/8" wedge, hnom 2-3/8", cracked concrete f'c 3000 psi, upper-flute deck row; N = 0.4 kip, V = 0.3 kip.
-            // Steel tension: phi Nsa = 0.75 (ductile) x 5.85 = 4.3875 kip -> 0.4 / 4.3875 = 0.0912
-            // Pullout: Np,deck,cr x (f'c / 3000)^n x psi,cp = 0.96 x 1 x 1.0 = 0.96; phi 0.75 (category 1, condition B,
-            //          load combination 1) -> 0.72 kip
-            //          -> 0.4 / 0.72 = 0.556, governs tension
-            // Steel shear: phi Vsa,deck = 0.65 (ductile) x 1.66 = 1.079 kip -> 0.3 / 1.079 = 0.278
+            // 3/8" wedge, hnom 2-3/8", cracked concrete f'c 3000 psi, upper-flute deck row; N = 400 lb, V = 300 lb.
+            // Steel tension: phi Nsa = 0.75 (ductile) x 5850 = 4387.5 lb -> 400 / 4387.5 = 0.091
+            // Pullout: Np,deck,cr x (f'c / 3000)^n x psi,cp = 960 x 1 x 1.0 = 960 lb; phi 0.75 (category 1, condition B,
+            //          load combination 1) -> 720 lb -> 400 / 720 = 0.556, governs tension
+            // Steel shear: phi Vsa,deck = 0.65 (ductile) x 1660 = 1079 lb -> 300 / 1079 = 0.278
             // Interaction: (0.556 + 0.278) / 1.2 = 0.695
             AnchorForce force = result.CalculationResult;
             Assert.Empty(force.Errors);
-            Assert.Equal(4.3875, force.Capacity_Steel_N, 6);
-            Assert.Equal(0.72, force.Capacity_Pullout, 6);
-            Assert.Equal(1.079, force.Capacity_Steel_V, 6);
-            Assert.Equal(0.4 / 0.72, force.DCR_N_Max, 6);
-            Assert.Equal(0.3 / 1.079, force.DCR_V_Max, 6);
-            Assert.Equal((0.4 / 0.72 + 0.3 / 1.079) / 1.2, force.DCR_Interaction, 6);
+            Assert.Equal(4387.5, force.Capacity_Steel_N, 6);
+            Assert.Equal(720, force.Capacity_Pullout, 6);
+            Assert.Equal(1079, force.Capacity_Steel_V, 6);
+            Assert.Equal(400 / 720.0, force.DCR_N_Max, 6);
+            Assert.Equal(300 / 1079.0, force.DCR_V_Max, 6);
+            Assert.Equal((400 / 720.0 + 300 / 1079.0) / 1.2, force.DCR_Interaction, 6);
         }
 
         [Fact]
@@ -74,11 +73,11 @@ namespace Program.Tests
         {
             Design("BX Screw", LowerFlute, DeckW4, strength: 3000);
 
-            // 3/8" screw in the lower flute: Np,deck,cr 1.08 and Vsa,deck 2.02 kip (the upper flute has 0.84 and 1.48);
+            // 3/8" screw in the lower flute: Np,deck,cr 1080 and Vsa,deck 2020 lb (the upper flute has 840 and 1480);
             // phi 0.75 for pullout, 0.60 for the shear of a brittle steel.
             AnchorForce force = result.CalculationResult;
-            Assert.Equal(0.75 * 1.08, force.Capacity_Pullout, 6);
-            Assert.Equal(0.60 * 2.02, force.Capacity_Steel_V, 6);
+            Assert.Equal(0.75 * 1080, force.Capacity_Pullout, 6);
+            Assert.Equal(0.60 * 2020, force.Capacity_Steel_V, 6);
 
             // Lower-flute rows need flutes 3-7/8" wide; the B deck's lower flute is 1-3/4".
             result.SelectedBaseMaterialFormType = BaseMaterialForm.GetBaseMaterialForms().First(f => f.Value == DeckB1);
@@ -151,8 +150,8 @@ namespace Program.Tests
 
             design.IsDataPopulationComplete = true;
             design.CanCalculate = true;
-            design.ForceZAxis = 0.4;
-            design.ForceXAxis = 0.3;
+            design.ForceZAxis = 400;
+            design.ForceXAxis = 300;
         }
     }
 }
