@@ -251,8 +251,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         private void InitializeContextMenuItems()
         {
             CtxMenuOptions = new ObservableCollection<ContextMenuOption>();
-            // The menu's Value is the key for its action. "Set Active" is 1.
+            // The menu's Value is the key for its action. "Set Active" is 1, "Custom Anchor" is 2.
             CtxMenuOptions.Add(new ContextMenuOption() { Value = 1, Name = "Set Active" });
+            CtxMenuOptions.Add(new ContextMenuOption() { Value = 2, Name = "Custom Anchor" });
         }
 
         public ObservableCollection<AnchorData> AnchorSize

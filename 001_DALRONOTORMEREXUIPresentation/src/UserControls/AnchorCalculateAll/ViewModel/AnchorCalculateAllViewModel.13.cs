@@ -1,3 +1,5 @@
+using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
+using DALRONO.TORMEREX.UIPresentation.Reports.Deck;
 using DALRONO.TORMEREX.Shared.Utility;
 using System;
 using System.Collections.Generic;

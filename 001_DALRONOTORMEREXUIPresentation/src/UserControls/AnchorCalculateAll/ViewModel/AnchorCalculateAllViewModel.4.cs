@@ -42,14 +42,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             if (result != null)
                             {
                                 additionalPropertyForMechanicalSoffit = result;
-                                // These three values are written to the current SelectedAnchor,
-                                // which is then replaced by a new AnchorFamily a few lines below.
-                                // Only IsDuctile is set again there.
-                                anchorForce.SelectedAnchor.ActiveAnchor = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.ActiveAnchor;
-                                anchorForce.SelectedAnchor.IsDuctile = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.IsDuctile;
-                                anchorForce.SelectedAnchor.IsSetActiveFromAnchorTree = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.
-                                                                                   IsSetActiveFromAnchorTree;
-
                                 anchorForce.A_Test_Strength = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.TestStrength;
 
                                 anchorForce.SelectedAnchor = new AnchorFamily
@@ -62,7 +54,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                     AnchorGroupName = additionalPropertyForMechanicalSoffit.AnchorGroup,
                                     AnchorTypeID = additionalPropertyForMechanicalSoffit.AnchorTypeId,
                                     AnchorTypeName = additionalPropertyForMechanicalSoffit.AnchorType,
-                                    IsDuctile = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.IsDuctile
+                                    IsDuctile = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.IsDuctile,
+                                    ActiveAnchor = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.ActiveAnchor,
+                                    IsSetActiveFromAnchorTree = additionalPropertyForMechanicalSoffit.MechanicalAdditionalProperties.IsSetActiveFromAnchorTree
                                 };
 
                                 anchorForce.SelectedAnchorMaterial = new AnchorMaterial

@@ -238,10 +238,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 var anchorForce = Shared.Utility.ObjectCopier.Clone(anchorForceOriginal);
                 if (additionalPropertyForMechanical != null && additionalPropertyForMechanical.MechanicalAdditionalProperties != null)
                 {
-                    anchorForce.SelectedAnchor.ActiveAnchor = additionalPropertyForMechanical.MechanicalAdditionalProperties.ActiveAnchor;
-                    anchorForce.SelectedAnchor.IsDuctile = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsDuctile;
-                    anchorForce.SelectedAnchor.IsSetActiveFromAnchorTree = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsSetActiveFromAnchorTree;
-
                     anchorForce.A_Test_Strength = additionalPropertyForMechanical.MechanicalAdditionalProperties.TestStrength;
                     anchorForce.SelectedAnchor = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorFamily()
                     {
@@ -253,7 +249,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         AnchorGroupName = additionalPropertyForMechanical.AnchorGroup,
                         AnchorTypeID = additionalPropertyForMechanical.AnchorTypeId,
                         AnchorTypeName = additionalPropertyForMechanical.AnchorType,
-                        IsDuctile = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsDuctile
+                        IsDuctile = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsDuctile,
+                        ActiveAnchor = additionalPropertyForMechanical.MechanicalAdditionalProperties.ActiveAnchor,
+                        IsSetActiveFromAnchorTree = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsSetActiveFromAnchorTree
                     };
                     anchorForce.SelectedAnchorMaterial = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorMaterial()
                     {

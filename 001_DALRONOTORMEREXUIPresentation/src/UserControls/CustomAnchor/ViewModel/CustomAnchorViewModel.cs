@@ -1,8 +1,7 @@
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Services.BusinessObjects;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -17,7 +16,6 @@ using System.Windows.Input;
 using BusinessObjectsAnchordata = BusinessObjects.BusinessObjects.AnchorData;
 using DataTable = System.Data.DataTable;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorTree;
-using DevExpress.DataAccess.Sql.DataApi;
 using CustomControls;
 using DevExpress.Xpf.Docking;
 using System.ComponentModel;
@@ -66,9 +64,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
             // them again when the screen closes.
             Globals.Default.IsCustomAnchorActive = true;
             // This field points at the design held by the RectangularSlab singleton, so edits
-            // written through it change the live design directly.
+            // written through it change the live design directly; the copy keeps the design as it
+            // was, for Cancel to restore.
             _rectangularSlabBusinessObject = RectangularSlab.Instance._rectangularSlabBusinessObject;
-            _rectangularSlabBusinessObjectCopy = RectangularSlab.Instance._rectangularSlabBusinessObject;
+            _rectangularSlabBusinessObjectCopy = ObjectCopier.Clone(RectangularSlab.Instance._rectangularSlabBusinessObject);
             RectangularSlab.Instance._rectangularSlabBusinessObject.IsCustomAnchor = true;
         }
 
@@ -1254,7 +1253,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
                 saveTORMEREXFileDialog.CheckPathExists=true;
                 saveTORMEREXFileDialog.DefaultExt = "ddac";
                 saveTORMEREXFileDialog.Filter = @"TORMEREX files(.ddac) | *.ddac";
-                saveTORMEREXFileDialog.FilterIndex = 2;
+                saveTORMEREXFileDialog.FilterIndex = 1;
                 // The suggested path is the app settings folder plus the current design name with
                 // a .ddac extension.
                 saveTORMEREXFileDialog.FileName = System.IO.Path.Combine(System.IO.Path.Combine(Globals.Default.CAAppSettingsFolderPath, SerializedContent.Instance.DesignName + ".ddac"));
@@ -1270,7 +1269,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
                     // caption.
                     CustomAnchorFileName = Path.GetFileNameWithoutExtension(saveTORMEREXFileDialog.FileName);
                     _rectangularSlabBusinessObject.CustomAnchorFileName = CustomAnchorFileName;
-                    saveAllToXml.Save(_rectangularSlabBusinessObject, saveTORMEREXFileDialog.FileName);
+                    CustomAnchorFilepath = saveTORMEREXFileDialog.FileName;
+                    saveAllToXml.Save(_rectangularSlabBusinessObject, CustomAnchorFilepath);
 
                     if (((LayoutGroup)Form.DocumentConatainer).Items.Where(x => x.Name == "CustomAnchor").ToList().Count > 0)
                     {
