@@ -101,7 +101,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                  
                     // A new AnchorCalculate view is created only when no Anchors tab exists, so
                     // state in an existing tab is kept.
-                    framecalcall.Content = new AnchorCalculate();
+                    framecalcall.Content = new AnchorCalculate { DataContext = new AnchorCalculateAllViewModel() };
 
                     documentPanel.Content = framecalcall;
 

@@ -205,7 +205,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     var frameContainer = new Frame();
                     frameContainer.BorderBrush = System.Windows.Media.Brushes.Black;
                     frameContainer.BorderThickness = new System.Windows.Thickness(2);
-                    frameContainer.Content = new AnchorCalculate();
+                    frameContainer.Content = new AnchorCalculate { DataContext = new AnchorCalculateAll.ViewModel.AnchorCalculateAllViewModel() };
                     documentPanel_calculateAllResult.Content = frameContainer;
                     _currentMainWindow.DocumentConatainer.Add(documentPanel_calculateAllResult);
                 }
