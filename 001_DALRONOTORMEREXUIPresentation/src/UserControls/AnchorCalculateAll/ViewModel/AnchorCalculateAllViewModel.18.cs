@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View;
 using DALRONO.TORMEREX.Shared.Utility;
 using BusinessObjects.BusinessObjects;
 using devDept.Eyeshot;
