@@ -2172,6 +2172,10 @@ INSERT INTO ACICastInPlaceInsertLink (ACICastInPlaceID, InsertID) VALUES
 -- ====================================================================================================
 -- Base plate and slab conditions of the concrete base-plate designs (IDs as CatalogueIds in 006 names them)
 -- ====================================================================================================
+-- slab forms the concrete base-plate designs offer (the deck profiles are the soffit designs' rows)
+INSERT INTO BaseMaterialForm (ID, DisplayOrder, FluteDepth, FluteSpan, FluteWidthLower, FluteWidthUpper, Image, IsCBP, ISEnabled, IsSODM, Type) VALUES
+    (1, 1, NULL, NULL, NULL, NULL, NULL, 1, 1, 0, 'Slab on Grade'),
+    (2, 2, NULL, NULL, NULL, NULL, NULL, 1, 1, 0, 'Elevated Slab');
 -- 1 is no base plate (a single anchor)
 INSERT INTO PlateShape (ID, DefaultSize, DisplayOrder, Image, Length, Radius, Shape, Width) VALUES
     (1, 0.0, 1, NULL, NULL, NULL, 'No Plate', NULL),

@@ -148,6 +148,7 @@ namespace Program.Tests
             design.SelectedDirection = Direction.GetDirections().First();
             design.SelectedHoleCondition = HoleCondition.GetHoleConditions(dm).First(h => h.Value == "1");
 
+            design.SelectedType = BaseMaterialForm.GetBaseMaterialForms().First();
             design.BaseMaterialThickness = thickness;
             design.EdgeCxMinus = edge;
             design.IsEdgeCxMinus = true;
