@@ -110,7 +110,7 @@ namespace Program.Tests
                 design.Hef = Math.Round(hnom - bolt.DistanceH, 3);
                 design.A_Cmin = design.CoverEdge + 0.5 * bolt.DistanceC;
                 design.A_Smin = 4.0 * bolt.NominalDiameter;
-                design.Hmin = design.Hef + design.CoverBase;
+                design.Hmin = hnom + design.CoverBase;
             }
             else
             {
