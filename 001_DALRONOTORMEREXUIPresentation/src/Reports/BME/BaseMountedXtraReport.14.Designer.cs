@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Drawing;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.BME {
 	public partial class BaseMountedXtraReport {

@@ -3,8 +3,6 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
-    using DevExpress.XtraReports.Parameters;
-    using DevExpress.Data.Filtering;
     using DevExpress.XtraReports;
     using DevExpress.XtraPrinting;
     

@@ -3,11 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.ParameterAttributes;
-using DALRONO.TORMEREX.BusinessLogic.DAL;
-using static DALRONO.TORMEREX.Shared.Utility.UnitConversionHelper;
-using UnitSystemEnumDisplayAttribute = DALRONO.TORMEREX.Shared.Utility.UnitSystemEnumDisplayAttribute;
-using UnitSystemUIExtensionAttribute = DALRONO.TORMEREX.Shared.Utility.UnitSystemUIExtensionAttribute;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.BME

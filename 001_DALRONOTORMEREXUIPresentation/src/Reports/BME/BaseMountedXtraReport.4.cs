@@ -5,10 +5,9 @@ using System.Xml;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
-using DALRONO.TORMEREX.Shared.Utilities;
+using static DALRONO.TORMEREX.Shared.Utilities;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
 {

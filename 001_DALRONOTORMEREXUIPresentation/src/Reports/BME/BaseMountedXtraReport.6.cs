@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.Data.Filtering;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.DataAccess;

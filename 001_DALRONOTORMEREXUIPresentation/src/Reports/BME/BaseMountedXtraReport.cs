@@ -1,17 +1,11 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using System.Management;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode.Native;
-using DevExpress.XtraPrinting.Native;
-using DALRONO.TORMEREX.BusinessLogic.Serialization;
 using DALRONO.TORMEREX.BusinessLogic;
-using DevExpress.XtraReports.Parameters;
 
 
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.BME

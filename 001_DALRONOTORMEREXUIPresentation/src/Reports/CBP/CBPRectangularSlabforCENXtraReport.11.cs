@@ -2,7 +2,6 @@ using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using System.Drawing;

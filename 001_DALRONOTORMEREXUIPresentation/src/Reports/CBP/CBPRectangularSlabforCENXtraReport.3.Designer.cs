@@ -7,9 +7,6 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
     using DevExpress.XtraReports;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrinting.BarCode;
-    using DevExpress.XtraPrinting.Drawing;
-    using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraCharts;
     public partial class CBPRectangularSlabforCENXtraReport : DevExpress.XtraReports.UI.XtraReport
     {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.Data.Filtering;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
 {

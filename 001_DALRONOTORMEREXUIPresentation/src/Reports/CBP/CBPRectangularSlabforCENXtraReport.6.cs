@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DALRONO.TORMEREX.Services;
-using DALRONO.TORMEREX.UIPresentation.Resources;
 #if CHILE
 using CustomControls.Interfaces;
 #endif

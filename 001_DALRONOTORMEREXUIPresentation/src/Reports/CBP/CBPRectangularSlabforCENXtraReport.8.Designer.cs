@@ -4,11 +4,9 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
     #region Imports
     using DevExpress.XtraReports;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.Parameters;
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Printing;
-    using DevExpress.Data.Filtering;
     #endregion
     public partial class CBPRectangularSlabforCENXtraReport {
         private void InitializeComponentPart20() {

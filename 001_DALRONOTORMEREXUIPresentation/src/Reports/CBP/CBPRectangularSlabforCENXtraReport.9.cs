@@ -2,14 +2,11 @@ using System.Drawing;
 using System.Windows;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UserDesigner;
 using System.Windows.Forms;
 using DevExpress.Xpf.Editors;
 
 using System.Collections.Generic;
-using DALRONO.TORMEREX.UIPresentation.Resources;
 using DALRONO.TORMEREX.BusinessLogic;
-using DALRONO.TORMEREX.UIPresentation.Utils;
 
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
