@@ -4,7 +4,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validatio
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
 using BusinessObjects.Messages.ErrorMessage;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
@@ -23,9 +23,9 @@ using SpecialMomentFrame = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Spec
 using StarterBar = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
 using ShearDowels = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels;
 using SpecialStructuralWall = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
-using CBP = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP;
-using AnchorageIntoDeckMembers = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers;
-using BaseMountedEquipment = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment;
+using CBPLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP;
+using DeckLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers;
+using BaseMountedLogic = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
@@ -260,7 +260,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         StarterBar.StarterBar.Instance._starterBarBusinessObject.FileUpdatedDate = DateTime.Now;
                         break;
 
-                    case DesignPresets.ShearDowles:
+                    case DesignPresets.ShearDowels:
                         ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
                         ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
                         ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignName = DesignName;
@@ -306,71 +306,71 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                     // CBP and CrackControl share the single RectangularSlab business object, so
                     // both presets read and write the same data.
-                    case DesignPresets.CBP:
-                    case DesignPresets.CrackControl:
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = DesignName;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = DesignDate;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignType = Globals.Default.DesignType.ToString();
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = this.ProjectName;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = this.ProjectAddress;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = this.DesignNotes;
-                        if (CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID == null || CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID == String.Empty)
+                    case DesignPresets.RectangularSlab:
+                    case DesignPresets.TopOfDeckMember:
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = DesignName;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = DesignDate;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignType = Globals.Default.DesignType.ToString();
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = this.ProjectName;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = this.ProjectAddress;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = this.DesignNotes;
+                        if (CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID == null || CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID == String.Empty)
                         {
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
                         }
-                        if (CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileCreatedDate == DateTime.MinValue)
+                        if (CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileCreatedDate == DateTime.MinValue)
                         {
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileCreatedDate = DateTime.Now;
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileCreatedDate = DateTime.Now;
                         }
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUpdatedDate = DateTime.Now;
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.FileUpdatedDate = DateTime.Now;
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                         break;
 
-                    case DesignPresets.AnchorageIntoDeck:
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignName = DesignName;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignDate = DesignDate;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignType = Globals.Default.DesignType.ToString();
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = this.ProjectName;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = this.ProjectAddress;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = this.DesignNotes;
-                        if (AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID == null || AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID == String.Empty)
+                    case DesignPresets.SoffitOfDeckMember:
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignName = DesignName;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignDate = DesignDate;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignType = Globals.Default.DesignType.ToString();
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = this.ProjectName;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = this.ProjectAddress;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = this.DesignNotes;
+                        if (DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID == null || DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID == String.Empty)
                         {
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
                         }
-                        if (AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileCreatedDate == DateTime.MinValue)
+                        if (DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileCreatedDate == DateTime.MinValue)
                         {
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileCreatedDate = DateTime.Now;
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileCreatedDate = DateTime.Now;
                         }
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUpdatedDate = DateTime.Now;
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.FileUpdatedDate = DateTime.Now;
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                         break;
 
-                    case DesignPresets.BaseMountedEquipment:
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignName = DesignName;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignDate = DesignDate;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignType = Globals.Default.DesignType.ToString();
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = this.ProjectName;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = this.ProjectAddress;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = this.DesignNotes;
-                        if (BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID == null || BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID == String.Empty)
+                    case DesignPresets.BaseMounted:
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignMethod = SelectedDesignMethod;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedDesignPreset = SelectedDesignPreset;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignName = DesignName;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignDate = DesignDate;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignType = Globals.Default.DesignType.ToString();
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ApplicationVersion = Globals.Default.ApplicationVersion.ToString();
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = this.ProjectName;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = this.ProjectAddress;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = this.DesignNotes;
+                        if (BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID == null || BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID == String.Empty)
                         {
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUniqueID = Guid.NewGuid().ToString();
                         }
-                        if (BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileCreatedDate == DateTime.MinValue)
+                        if (BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileCreatedDate == DateTime.MinValue)
                         {
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileCreatedDate = DateTime.Now;
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileCreatedDate = DateTime.Now;
                         }
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUpdatedDate = DateTime.Now;
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.FileUpdatedDate = DateTime.Now;
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignLanguage = Globals.Default.CurrentCulture.ToString();
                         break;
                 }
 
@@ -527,7 +527,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     case DesignPresets.LapSplice:
                         LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignName = value;
                         break;
-                    case DesignPresets.ShearDowles:
+                    case DesignPresets.ShearDowels:
                         ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignName = value;
                         break;
                     case DesignPresets.SpecialMomentFrame:
@@ -536,18 +536,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     case DesignPresets.SpecialStructuralWall:
                         SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignName = value;
                         break;
-                    case DesignPresets.CBP:
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = value;
+                    case DesignPresets.RectangularSlab:
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = value;
                         break;
-                    case DesignPresets.AnchorageIntoDeck:
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignName = value;
+                    case DesignPresets.SoffitOfDeckMember:
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignName = value;
                         break;
                     // CrackControl writes to the same RectangularSlab object as CBP.
-                    case DesignPresets.CrackControl:
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = value;
+                    case DesignPresets.TopOfDeckMember:
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignName = value;
                         break;
-                    case DesignPresets.BaseMountedEquipment:
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignName = value;
+                    case DesignPresets.BaseMounted:
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignName = value;
                         break;
                 }
 
@@ -580,7 +580,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     case DesignPresets.LapSplice:
                         LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignDate = value;
                         break;
-                    case DesignPresets.ShearDowles:
+                    case DesignPresets.ShearDowels:
                         ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignDate = value;
                         break;
                     case DesignPresets.SpecialMomentFrame:
@@ -589,17 +589,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     case DesignPresets.SpecialStructuralWall:
                         SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignDate = value;
                         break;
-                    case DesignPresets.CBP:
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = value;
+                    case DesignPresets.RectangularSlab:
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = value;
                         break;
-                    case DesignPresets.AnchorageIntoDeck:
-                        AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignDate = value;
+                    case DesignPresets.SoffitOfDeckMember:
+                        DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignDate = value;
                         break;
-                    case DesignPresets.CrackControl:
-                        CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = value;
+                    case DesignPresets.TopOfDeckMember:
+                        CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate = value;
                         break;
-                    case DesignPresets.BaseMountedEquipment:
-                        BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignDate = value;
+                    case DesignPresets.BaseMounted:
+                        BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignDate = value;
                         break;
                 }
             }
@@ -787,7 +787,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectName = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectName = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -796,17 +796,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectName = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = value;
                             break;
                     }
                 }
@@ -820,7 +820,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectName = String.Empty;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectName = String.Empty;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -829,17 +829,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectName = String.Empty;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = String.Empty;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = String.Empty;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = String.Empty;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName = String.Empty;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = String.Empty;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName = String.Empty;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = String.Empty;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName = String.Empty;
                             break;
                     }
                 }
@@ -883,7 +883,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectAddress = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectAddress = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -892,17 +892,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectAddress = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = value;
                             break;
                     }
                 }
@@ -916,7 +916,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectAddress = String.Empty;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectAddress = String.Empty;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -925,17 +925,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectAddress = String.Empty;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = String.Empty;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = String.Empty;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = String.Empty;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress = String.Empty;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = String.Empty;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress = String.Empty;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = String.Empty;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress = String.Empty;
                             break;
                     }
                 }
@@ -966,7 +966,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Company = _company;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Company = _company;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -975,17 +975,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Company = _company;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = _company;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = _company;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Company = _company;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Company = _company;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = _company;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = _company;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Company = _company;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Company = _company;
                             break;
                     }
 
@@ -1019,7 +1019,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Company = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Company = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1028,17 +1028,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Company = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Company = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Company = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Company = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Company = value;
                             break;
                     }
                 }
@@ -1065,7 +1065,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1074,17 +1074,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = _projectEngineer;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer = _projectEngineer;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = _projectEngineer;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer = _projectEngineer;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer = _projectEngineer;
                             break;
                     }
 
@@ -1117,7 +1117,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectEngineer = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectEngineer = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1126,17 +1126,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectEngineer = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer = value;
                             break;
                     }
                 }
@@ -1169,7 +1169,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             case DesignPresets.LapSplice:
                                 LapSplice.LapSplice.Instance._lapspliceBusinessObject.Address = _address;
                                 break;
-                            case DesignPresets.ShearDowles:
+                            case DesignPresets.ShearDowels:
                                 ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Address = _address;
                                 break;
                             case DesignPresets.SpecialMomentFrame:
@@ -1178,17 +1178,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             case DesignPresets.SpecialStructuralWall:
                                 SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Address = _address;
                                 break;
-                            case DesignPresets.CBP:
-                                CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = _address;
+                            case DesignPresets.RectangularSlab:
+                                CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = _address;
                                 break;
-                            case DesignPresets.AnchorageIntoDeck:
-                                AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address = _address;
+                            case DesignPresets.SoffitOfDeckMember:
+                                DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address = _address;
                                 break;
-                            case DesignPresets.CrackControl:
-                                CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = _address;
+                            case DesignPresets.TopOfDeckMember:
+                                CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = _address;
                                 break;
-                            case DesignPresets.BaseMountedEquipment:
-                                BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Address = _address;
+                            case DesignPresets.BaseMounted:
+                                BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Address = _address;
                                 break;
                         }
 
@@ -1223,7 +1223,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Address = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Address = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1232,17 +1232,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Address = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Address = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Address = value;
                             break;
                     }
                 }
@@ -1286,7 +1286,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             case DesignPresets.LapSplice:
                                 LapSplice.LapSplice.Instance._lapspliceBusinessObject.Phone = phone;
                                 break;
-                            case DesignPresets.ShearDowles:
+                            case DesignPresets.ShearDowels:
                                 ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Phone = phone;
                                 break;
                             case DesignPresets.SpecialMomentFrame:
@@ -1295,17 +1295,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             case DesignPresets.SpecialStructuralWall:
                                 SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Phone = phone;
                                 break;
-                            case DesignPresets.CBP:
-                                CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = phone;
+                            case DesignPresets.RectangularSlab:
+                                CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = phone;
                                 break;
-                            case DesignPresets.AnchorageIntoDeck:
-                                AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone = phone;
+                            case DesignPresets.SoffitOfDeckMember:
+                                DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone = phone;
                                 break;
-                            case DesignPresets.CrackControl:
-                                CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = phone;
+                            case DesignPresets.TopOfDeckMember:
+                                CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = phone;
                                 break;
-                            case DesignPresets.BaseMountedEquipment:
-                                BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Phone = phone;
+                            case DesignPresets.BaseMounted:
+                                BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Phone = phone;
                                 break;
                         }
                         // What is returned is the composed local text, not the field, so the
@@ -1339,7 +1339,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Phone = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Phone = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1348,17 +1348,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Phone = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Phone = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Phone = value;
                             break;
                     }
                 }
@@ -1385,7 +1385,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Email = _email;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Email = _email;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1394,17 +1394,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Email = _email;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = _email;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = _email;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Email = _email;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Email = _email;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = _email;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = _email;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Email = _email;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Email = _email;
                             break;
                     }
 
@@ -1436,7 +1436,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.Email = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Email = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1445,17 +1445,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Email = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Email = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Email = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Email = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Email = value;
                             break;
                     }
                 }
@@ -1493,7 +1493,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignNotes = value;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignNotes = value;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1502,20 +1502,20 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignNotes = value;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = value;
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = value;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = value;
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = value;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = value;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = value;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = value;
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = value;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = value;
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = value;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = value;
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.AdditionalComments = value;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = value;
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.AdditionalComments = value;
                             break;
                     }
                 }
@@ -1529,7 +1529,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.LapSplice:
                             LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignNotes = String.Empty;
                             break;
-                        case DesignPresets.ShearDowles:
+                        case DesignPresets.ShearDowels:
                             ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignNotes = String.Empty;
                             break;
                         case DesignPresets.SpecialMomentFrame:
@@ -1538,20 +1538,20 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignNotes = String.Empty;
                             break;
-                        case DesignPresets.CBP:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = String.Empty;
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = String.Empty;
+                        case DesignPresets.RectangularSlab:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = String.Empty;
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = String.Empty;
                             break;
-                        case DesignPresets.AnchorageIntoDeck:
-                            AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = String.Empty;
+                        case DesignPresets.SoffitOfDeckMember:
+                            DeckLogic.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes = String.Empty;
                             break;
-                        case DesignPresets.CrackControl:
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = String.Empty;
-                            CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = String.Empty;
+                        case DesignPresets.TopOfDeckMember:
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.AdditionalComments = String.Empty;
+                            CBPLogic.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes = String.Empty;
                             break;
-                        case DesignPresets.BaseMountedEquipment:
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = String.Empty;
-                            BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.AdditionalComments = String.Empty;
+                        case DesignPresets.BaseMounted:
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes = String.Empty;
+                            BaseMountedLogic.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.AdditionalComments = String.Empty;
                             break;
                     }
                 }
@@ -1625,7 +1625,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // Every read of HasErrors also reports the result to Globals under the
                 // DesignSummary condition. Polling it has side effects beyond answering.
                 var errorsPresent = ErrorsPresent();
-                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.DesignSummary, errorsPresent);
+                Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.Summary, errorsPresent);
                 return errorsPresent;
             }
         }

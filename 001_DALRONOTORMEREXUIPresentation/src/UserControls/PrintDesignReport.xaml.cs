@@ -13,9 +13,11 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using BusinessObjects.BusinessObjects;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Reports;
 using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
@@ -80,7 +82,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 ChkProjectdataandSummary.IsChecked = true;
                 ChkGeometryandLoadinformation.IsChecked = true;
                 ChkDetailedResults.IsChecked = true;
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangular)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab)
                 {
                     (bool Exists, int ID, int ACIChemicalId) = CheckIfCompetitorProductExists();
                     CompetitorACIMechanicalEmbedmentID = ID;
@@ -281,7 +283,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // be kept.
                 switch (Globals.Default.SelectedDesignPreset)
                 {
-                    case DesignPresets.StarterBar:
+                    case DesignPresets.StarterBars:
                         GetVisualModel();
                         GeneratePDFforStarterBars();
                         break;
@@ -303,7 +305,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         GetVisualModel();
                         GeneratePDFforSpecialStructuralWall();
                         break;
-                    case DesignPresets.CBPRectangular:
+                    case DesignPresets.RectangularSlab:
                         Get3DModel();
                         GeneratePDFforRectangularSlab();
                         break;
@@ -397,7 +399,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         case DesignPresets.SpecialStructuralWall:
                             SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.VisualImage = bytes;
                             break;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             StarterBar.Instance._starterBarBusinessObject.VisualImage = bytes;
                             break;
                         default:
@@ -447,7 +449,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         public void GetDeck3DModel()
         {
             var temp = userControl3DSODM.Instance;
-            devDept.Eyeshot.ViewportLayout viewport1 = (devDept.Eyeshot.ViewportLayout)((Grid)userControl3DSODM.Instance.Content).Children[1];
+            devDept.Eyeshot.ViewportLayout viewport1 = (devDept.Eyeshot.ViewportLayout)((Grid)userControl3DSODM.Instance.Content).Children[2];
 
             var cameraReport1 = (devDept.Eyeshot.Camera)viewport1.Camera.Clone();
             // The deck view uses a fixed direction vector rather than a named view. The second
@@ -1002,7 +1004,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // The competitor comparison is attempted only for the rectangular-slab preset with
                 // the checkbox flag set. For any other anchor group, CompetitorResult stays null
                 // and the main report is produced alone.
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangular && IncludeCompetitorReport)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab && IncludeCompetitorReport)
                 {
                     try
                     {

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.Shared.Helpers;
-using DALRONO.TORMEREX.UIPresentation.Annotations;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
@@ -24,7 +24,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         private string _date;
         private string _type = string.Empty;
 
-        public SerializeObjectToXML.SerializedContent FileContent { get; set; }
+        public Shared.Helpers.SerializeObjectToXML.SerializedContent FileContent { get; set; }
         public DesignPresets Preset { get; set; }
        
         public bool IsSelected

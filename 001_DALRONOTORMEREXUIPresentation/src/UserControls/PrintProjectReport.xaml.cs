@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared.Helpers;
-using DALRONO.TORMEREX.UIPresentation.Models;
-using DALRONO.TORMEREX.UIPresentation.PrintProject;
 using DALRONO.TORMEREX.UIPresentation.ViewModels;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls

@@ -11,7 +11,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.LapSplice;
-using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.ShearDowels;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWalls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
@@ -19,7 +19,6 @@ using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Logging;
-using DALRONO.TORMEREX.Shared.Models;
 using DALRONO.TORMEREX.UIPresentation.Reports;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -437,7 +436,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     }
                     switch (printProject.Preset)
                     {
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             {
                                 StarterBarBusinessObject result = repo.Load<StarterBarBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.StarterBarsXtraReport();
@@ -482,7 +481,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                                 // The page range depends only on the preset and the shared option
                                 // flags, so every design of one preset gets the same pages.
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.StarterBar);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.StarterBars);
                                 // A failed export returns an empty path and that design is left
                                 // out rather than stopping the whole print.
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
@@ -537,7 +536,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                                 break;
                             }
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             {
                                 LapSpliceBusinessObject result = repo.Load<LapSpliceBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.LapSpliceXtraReport();
@@ -572,7 +571,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result.PirResultMessage;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.AnchorInShearLap);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.LapSplice);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -610,7 +609,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                                 break;
                             }
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             {
                                 ShearDowelsBusinessObject result = repo.Load<ShearDowelsBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.ShearDowelsXtraReport();
@@ -643,7 +642,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result.PirResultMessage;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.SummationofTensileStrengthShearSteel);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.ShearDowels);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -681,7 +680,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                                 break;
                             }
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             {
                                 // This case creates a new repository before loading. The other
                                 // cases reuse the one created above.
@@ -719,7 +718,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result.PirResultMessage;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.SpecialMomentFrames);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.SpecialMomentFrame);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -833,7 +832,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 break;
                             }
 
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             {
                                 RectangularSlabBusinessObject result = repo.Load<RectangularSlabBusinessObject>(printProject.FileContent.XML);
                                 // This placeholder is replaced in both branches below.
@@ -883,7 +882,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.PostInstalledConcreteFoundation);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.RectangularSlab);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -926,7 +925,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 break;
                             }
 
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             {
                                 SoffitOfDeckMemberBusinessObject result = repo.Load<SoffitOfDeckMemberBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.Deck.SoffitOfDeckMemberXtraReport();
@@ -952,7 +951,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.AnchorageinSoffitofDeckMember);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.SoffitOfDeckMember);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -991,7 +990,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 break;
                             }
 
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             {
                                 RectangularSlabBusinessObject result = repo.Load<RectangularSlabBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.CBP.CBPRectangularSlabXtraReport();
@@ -1022,7 +1021,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.PostInstalledRockAnchorageCBRB);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.TopOfDeckMember);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -1060,7 +1059,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 }
                                 break;
                             }
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             {
                                 BaseMountedBusinessObject result = repo.Load<BaseMountedBusinessObject>(printProject.FileContent.XML);
                                 XtraReport report = new DALRONO.TORMEREX.UIPresentation.Reports.BME.BaseMountedXtraReport();
@@ -1091,7 +1090,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 ds.DataSource = result;
                                 report.DataSource = ds;
 
-                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.PostInstalledConcreteBreakout);
+                                pageRange = GetPageNumbersBasedOnUserChoice(DesignPresets.BaseMounted);
                                 var pdfDesignReportPath = GeneratePDFReportandReturnPath(pageRange, report);
                                 if (!string.IsNullOrWhiteSpace(pdfDesignReportPath))
                                 {
@@ -1564,10 +1563,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 string pageNumbers = string.Empty;
                 switch (selectedpreset)
                 {
-                    case DesignPresets.StarterBar:
-                    case DesignPresets.AnchorInShearLap:
-                    case DesignPresets.SummationofTensileStrengthShearSteel:
-                    case DesignPresets.SpecialMomentFrames:
+                    case DesignPresets.StarterBars:
+                    case DesignPresets.LapSplice:
+                    case DesignPresets.ShearDowels:
+                    case DesignPresets.SpecialMomentFrame:
                     case DesignPresets.SpecialStructuralWall:
 
                         // Short summary takes precedence over the full-report flags when both are
@@ -1597,9 +1596,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         }
                         break;
 
-                    case DesignPresets.PostInstalledConcreteFoundation:
-                    case DesignPresets.AnchorageinSoffitofDeckMember:
-                    case DesignPresets.PostInstalledRockAnchorageCBRB:
+                    case DesignPresets.RectangularSlab:
+                    case DesignPresets.SoffitOfDeckMember:
+                    case DesignPresets.TopOfDeckMember:
 
                         // Slab, deck and rock presets spread geometry over pages 2 and 3 and
                         // results over pages 4 to 12. The short summary is 1-3.
@@ -1628,7 +1627,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                     // Base-mounted designs spread geometry over pages 2 to 4 and results over
                     // pages 5 to 12. The short summary is 1-4.
-                    case DesignPresets.PostInstalledConcreteBreakout:
+                    case DesignPresets.BaseMounted:
                         if (IsShortSummaryReport)
                         {
                             pageNumbers = "1-4";
@@ -1915,23 +1914,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.Address;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Address;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Address;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Address;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.Address;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Address;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Address;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Address;
                         default:
                             return _addrress;
@@ -2025,31 +2024,31 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectName;
                             break;
                         case DesignPresets.SpecialStructuralWall:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectName;
                             break;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             _projectName = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectName;
                             break;
                         default:
@@ -2151,23 +2150,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.ProjectAddress;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectAddress;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectAddress;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectAddress;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.ProjectAddress;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectAddress;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectAddress;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectAddress;
                         default:
                             return _projectStreetAddress;
@@ -2200,23 +2199,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.ProjectEngineer;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.ProjectEngineer;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.ProjectEngineer;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.ProjectEngineer;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.ProjectEngineer;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.ProjectEngineer;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.ProjectEngineer;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.ProjectEngineer;
                         default:
                             return _designerName;
@@ -2268,23 +2267,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.Company;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Company;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Company;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Company;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.Company;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Company;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Company;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Company;
                         default:
                             return _designercompany;
@@ -2316,23 +2315,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.Email;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Email;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Email;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Email;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.Email;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Email;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Email;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Email;
                         default:
                             return _contactEmail;
@@ -2364,23 +2363,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.Phone;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Phone;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.Phone;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.Phone;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.Phone;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.Phone;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.Phone;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.Phone;
                         default:
                             return _contactPhone;
@@ -2414,31 +2413,31 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.DesignNotes;
                             break;
                         case DesignPresets.SpecialStructuralWall:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignNotes;
                             break;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             _projectNotes = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignNotes;
                             break;
                         default:
@@ -2473,23 +2472,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.SpecialMomentFrames:
+                        case DesignPresets.SpecialMomentFrame:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.DesignDate;
-                        case DesignPresets.AnchorInShearLap:
+                        case DesignPresets.LapSplice:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.DesignDate;
-                        case DesignPresets.SummationofTensileStrengthShearSteel:
+                        case DesignPresets.ShearDowels:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.DesignDate;
                         case DesignPresets.SpecialStructuralWall:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.DesignDate;
-                        case DesignPresets.StarterBar:
+                        case DesignPresets.StarterBars:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.DesignDate;
-                        case DesignPresets.PostInstalledConcreteFoundation:
+                        case DesignPresets.RectangularSlab:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate;
-                        case DesignPresets.AnchorageinSoffitofDeckMember:
+                        case DesignPresets.SoffitOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.DesignDate;
-                        case DesignPresets.PostInstalledRockAnchorageCBRB:
+                        case DesignPresets.TopOfDeckMember:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.DesignDate;
-                        case DesignPresets.PostInstalledConcreteBreakout:
+                        case DesignPresets.BaseMounted:
                             return DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.DesignDate;
                         default:
                             return _designDate;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DALRONO.TORMEREX.UIPresentation.Annotations;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls
 {

@@ -13,7 +13,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar;
-using DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
+using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.UIPresentation.Reports;
 using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
@@ -22,7 +22,6 @@ using DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.Soff
 using DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted._3DVisualModel.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View;
 using DALRONO.TORMEREX.UIPresentation.UserControls.Modeling;
-using DALRONO.TORMEREX.UIPresentation.UserControls.ModelingTools;
 using DALRONO.TORMEREX.UIPresentation.UserControls.PDFViewer;
 using DALRONO.TORMEREX.Logging;
 using System;
@@ -37,11 +36,8 @@ using CustomControls;
 using DALRONO.TORMEREX.Shared;
 using devDept.Eyeshot;
 using RestSharp;
-using DevExpress.Xpf.Navigation;
-using DevExpress.XtraReports.Parameters;
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Cryptography;
-using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.warnings_and_remarks_for_report;
 
 
 #endregion USING DIRECTIVES
@@ -143,7 +139,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
         {
             try
             {
-                if (Globals.Default.SelectedDesignPreset == DesignPresets.PIRLapSplice)
+                if (Globals.Default.SelectedDesignPreset == DesignPresets.LapSplice)
                 {
                     // For every PIR type the snapshot is taken first, because it is stored on that
                     // type's business object. Each PIR report is then fed only PirResultMessage
@@ -151,27 +147,27 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     GetVisualModel();
                     ReportSummaryforLapSplice();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.PIRShearDoweling)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.ShearDowels)
                 {
                     GetVisualModel();
                     ReportSummaryforShearDowels();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.PIRSpecialMomentFrame)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SpecialMomentFrame)
                 {
                     GetVisualModel();
                     ReportSummaryforSpecialMomentFrame();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.PIRSpecialStructuralWall)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SpecialStructuralWall)
                 {
                     GetVisualModel();
                     ReportSummaryforSpecialStructuralWall();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.PIRStarterBar)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.StarterBars)
                 {
                     GetVisualModel();
                     ReportSummaryforStarterBars();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.CBPRectangularSlab)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab)
                 {
                     Get3DModel();
                     // The warnings and remarks are written into the business object before the
@@ -180,7 +176,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     WarningsandRemarksforReport.WarningsandRemarksforCBP(RectangularSlab.Instance._rectangularSlabBusinessObject);
                     ReportSummaryforRectangularSlab();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitofDeckMember)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     GetDeck3DModel();
                     WarningsandRemarksforReport.WarningsandRemarksforSODM(SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject);
@@ -194,7 +190,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     WarningsandRemarksforReport.WarningsandRemarksforCBP(RectangularSlab.Instance._rectangularSlabBusinessObject);
                     ReportSummaryforTopOfDeckMember();
                 }
-                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMountedEquipment)
+                else if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
                 {
                     GetBMEModel();
                     WarningsandRemarksforReport.WarningsandRemarksforBME(BaseMounted.Instance._baseMountedBusinessObject);
@@ -236,19 +232,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     // rendered and then dropped.
                     switch (Globals.Default.SelectedDesignPreset)
                     {
-                        case DesignPresets.PIRLapSplice:
+                        case DesignPresets.LapSplice:
                             BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.VisualImage = byts;
                             break;
-                        case DesignPresets.PIRShearDoweling:
+                        case DesignPresets.ShearDowels:
                             BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels.Instance._shearDowelsBusinessObject.VisualImage = byts;
                             break;
-                        case DesignPresets.PIRSpecialMomentFrame:
+                        case DesignPresets.SpecialMomentFrame:
                             BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame.SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.VisualImage = byts;
                             break;
-                        case DesignPresets.PIRSpecialStructuralWall:
+                        case DesignPresets.SpecialStructuralWall:
                             BusinessLogic.BusinessLogic.PIR.SpecialStructuralWall.SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.VisualImage = byts;
                             break;
-                        case DesignPresets.PIRStarterBar:
+                        case DesignPresets.StarterBars:
                             BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar.Instance._starterBarBusinessObject.VisualImage = byts;
                             break;
                         default:
@@ -307,7 +303,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
         public void GetDeck3DModel()
         {
             var _3dModel = userControl3DSODM.Instance;
-            var _3dViewPort = (ViewportLayout)((Grid)userControl3DSODM.Instance.Content).Children[1];
+            var _3dViewPort = (ViewportLayout)((Grid)userControl3DSODM.Instance.Content).Children[2];
             // The camera is saved so the user's view can be restored after the snapshot.
             var camera = (Camera)_3dViewPort.Camera.Clone();
             // The view is set from a fixed direction vector, then tilted and zoom-fitted below, in
