@@ -18,6 +18,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.SpecificationText.View
         public SpecificationText()
         {
             InitializeComponent();
+            this.DataContext = new SpecificationTextViewModel();
         }
         /// <summary>
         /// The given text replaces the value the view model reads from globals.
