@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using DevExpress.XtraReports.UI;
 
 namespace DALRONO.TORMEREX.UIPresentation.Reports
@@ -51,6 +52,42 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
             report.Version = "16.2";
             return detail;
         }
+
+        /// <summary>
+        /// A post-installed rebar report (PIRResultMessage): the project rows, the design's own row
+        /// groups, then the lengths that govern it.
+        /// </summary>
+        public static void AddPir(Band band, string title, params string[][][] designRows)
+        {
+            Add(band, title, PirProject.Concat(designRows.SelectMany(rows => rows)).Concat(PirLengths).ToArray());
+        }
+
+        /// <summary>The bar of a single-bar design.</summary>
+        public static readonly string[][] PirBar =
+        {
+            new[] { "Bar", "RebarSize" },
+            new[] { "Coating", "RebarCoating" },
+        };
+
+        /// <summary>The factors of the tension development length of a single-bar design.</summary>
+        public static readonly string[][] PirFactors =
+        {
+            new[] { "cb (in.)", "Cb" },
+            new[] { "(cb + Ktr)/db", "VarC" },
+            new[] { "psi t", "PsiT" },
+            new[] { "psi e", "PsiE" },
+            new[] { "psi s", "PsiS" },
+            new[] { "ld,calc", "LdCalcForReport" },
+        };
+
+        /// <summary>The governing result of every post-installed rebar design.</summary>
+        public static readonly string[][] PirLengths =
+        {
+            new[] { "Development length ld (in.)", "DevelopmentLength" },
+            new[] { "Development length", "DevelopmentLengthForReport" },
+            new[] { "Drilling length (in.)", "DrillingLength" },
+            new[] { "Drilling length", "DrillingLengthForReport" },
+        };
 
         /// <summary>Rows every post-installed rebar report starts with (PIRResultMessage).</summary>
         public static readonly string[][] PirProject =

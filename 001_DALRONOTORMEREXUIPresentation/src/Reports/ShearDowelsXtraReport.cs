@@ -15,28 +15,18 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
         private void InitializeComponent()
         {
             DetailBand detail = ReportRows.Bands(this);
-            var rows = new System.Collections.Generic.List<string[]>(ReportRows.PirProject)
-            {
-            new[] { "Bar", "RebarSize" },
-            new[] { "Coating", "RebarCoating" },
-            new[] { "Excess reinforcement", "ExcessReinforcementText" },
-            new[] { "As,required", "AsRequired" },
-            new[] { "As,provided", "AsProvided" },
-            new[] { "Spacing sx (in.)", "Sbx" },
-            new[] { "Spacing sy (in.)", "Sby" },
-            new[] { "Edge distance (in.)", "Edge_Distance" },
-            new[] { "cb (in.)", "Cb" },
-            new[] { "(cb + Ktr)/db", "VarC" },
-            new[] { "psi t", "PsiT" },
-            new[] { "psi e", "PsiE" },
-            new[] { "psi s", "PsiS" },
-            new[] { "ld,calc", "LdCalcForReport" },
-            new[] { "Development length ld (in.)", "DevelopmentLength" },
-            new[] { "Development length", "DevelopmentLengthForReport" },
-            new[] { "Drilling length (in.)", "DrillingLength" },
-            new[] { "Drilling length", "DrillingLengthForReport" },
-            };
-            ReportRows.Add(detail, "Shear dowels", rows.ToArray());
+            ReportRows.AddPir(detail, "Shear dowels",
+                ReportRows.PirBar,
+                new[]
+                {
+                    new[] { "Excess reinforcement", "ExcessReinforcementText" },
+                    new[] { "As,required", "AsRequired" },
+                    new[] { "As,provided", "AsProvided" },
+                    new[] { "Spacing sx (in.)", "Sbx" },
+                    new[] { "Spacing sy (in.)", "Sby" },
+                    new[] { "Edge distance (in.)", "Edge_Distance" }
+                },
+                ReportRows.PirFactors);
         }
     }
 }

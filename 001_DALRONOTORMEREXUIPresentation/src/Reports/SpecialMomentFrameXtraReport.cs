@@ -15,20 +15,15 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
         private void InitializeComponent()
         {
             DetailBand detail = ReportRows.Bands(this);
-            var rows = new System.Collections.Generic.List<string[]>(ReportRows.PirProject)
-            {
-            new[] { "Bar", "RebarSize" },
-            new[] { "Coating", "RebarCoating" },
-            new[] { "Concrete strength f'c", "ConcreteCompressiveStrength" },
-            new[] { "Lambda", "Lambda" },
-            new[] { "psi e", "PsiE" },
-            new[] { "ld", "Ld" },
-            new[] { "Development length ld (in.)", "DevelopmentLength" },
-            new[] { "Development length", "DevelopmentLengthForReport" },
-            new[] { "Drilling length (in.)", "DrillingLength" },
-            new[] { "Drilling length", "DrillingLengthForReport" },
-            };
-            ReportRows.Add(detail, "Special moment frame", rows.ToArray());
+            ReportRows.AddPir(detail, "Special moment frame",
+                ReportRows.PirBar,
+                new[]
+                {
+                    new[] { "Concrete strength f'c", "ConcreteCompressiveStrength" },
+                    new[] { "Lambda", "Lambda" },
+                    new[] { "psi e", "PsiE" },
+                    new[] { "ld", "Ld" }
+                });
         }
     }
 }

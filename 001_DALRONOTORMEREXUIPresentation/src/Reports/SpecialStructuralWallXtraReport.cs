@@ -15,24 +15,14 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
         private void InitializeComponent()
         {
             DetailBand detail = ReportRows.Bands(this);
-            var rows = new System.Collections.Generic.List<string[]>(ReportRows.PirProject)
-            {
-            new[] { "Bar", "RebarSize" },
-            new[] { "Coating", "RebarCoating" },
-            new[] { "Yield expected", "YieldExpected" },
-            new[] { "Factor for yielding", "IncreasingFactorDuetoYielding" },
-            new[] { "cb (in.)", "Cb" },
-            new[] { "(cb + Ktr)/db", "VarC" },
-            new[] { "psi t", "PsiT" },
-            new[] { "psi e", "PsiE" },
-            new[] { "psi s", "PsiS" },
-            new[] { "ld,calc", "LdCalcForReport" },
-            new[] { "Development length ld (in.)", "DevelopmentLength" },
-            new[] { "Development length", "DevelopmentLengthForReport" },
-            new[] { "Drilling length (in.)", "DrillingLength" },
-            new[] { "Drilling length", "DrillingLengthForReport" },
-            };
-            ReportRows.Add(detail, "Special structural wall", rows.ToArray());
+            ReportRows.AddPir(detail, "Special structural wall",
+                ReportRows.PirBar,
+                new[]
+                {
+                    new[] { "Yield expected", "YieldExpected" },
+                    new[] { "Factor for yielding", "IncreasingFactorDuetoYielding" }
+                },
+                ReportRows.PirFactors);
         }
     }
 }

@@ -11,28 +11,18 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
             objectDataSource1 = new DevExpress.DataAccess.ObjectBinding.ObjectDataSource(components);
             objectDataSource1.DataSource = typeof(DALRONO.TORMEREX.BusinessLogic.Messages.PIRResultMessage);
             Detail = ReportRows.Bands(this);
-            var rows = new System.Collections.Generic.List<string[]>(ReportRows.PirProject)
-            {
-            new[] { "Bar", "RebarSize" },
-            new[] { "Coating", "RebarCoating" },
-            new[] { "Excess reinforcement", "ExcessReinforcementText" },
-            new[] { "As,required", "AsRequired" },
-            new[] { "As,provided", "AsProvided" },
-            new[] { "Transverse reinforcement", "TieReinforcementText" },
-            new[] { "Spacing (in.)", "Spacing" },
-            new[] { "Edge distance (in.)", "Edge_Distance" },
-            new[] { "cb (in.)", "Cb" },
-            new[] { "(cb + Ktr)/db", "VarC" },
-            new[] { "psi t", "PsiT" },
-            new[] { "psi e", "PsiE" },
-            new[] { "psi s", "PsiS" },
-            new[] { "ld,calc", "LdCalcForReport" },
-            new[] { "Development length ld (in.)", "DevelopmentLength" },
-            new[] { "Development length", "DevelopmentLengthForReport" },
-            new[] { "Drilling length (in.)", "DrillingLength" },
-            new[] { "Drilling length", "DrillingLengthForReport" },
-            };
-            ReportRows.Add(Detail, "Starter bars", rows.ToArray());
+            ReportRows.AddPir(Detail, "Starter bars",
+                ReportRows.PirBar,
+                new[]
+                {
+                    new[] { "Excess reinforcement", "ExcessReinforcementText" },
+                    new[] { "As,required", "AsRequired" },
+                    new[] { "As,provided", "AsProvided" },
+                    new[] { "Transverse reinforcement", "TieReinforcementText" },
+                    new[] { "Spacing (in.)", "Spacing" },
+                    new[] { "Edge distance (in.)", "Edge_Distance" }
+                },
+                ReportRows.PirFactors);
             DataSource = objectDataSource1;
         }
     }
