@@ -2248,5 +2248,34 @@ INSERT INTO BaseCondition (ID, CoverBase, CoverEdge, Type) VALUES
     (3, 3.0, 3.0, 'Cast Against Earth');
 
 -- ====================================================================================================
+-- Base-mounted equipment: equipment shapes, anchor patterns, wind load wizard (exposure, surface, topography)
+-- ====================================================================================================
+-- 1 rectangular, 2 cylindrical (the wind force coefficients of the calculations); sizes in inches
+INSERT INTO EquipmentShapes (ID, Height, Image, Length, Name, Radius, Width) VALUES
+    (1, 60.0, NULL, 48.0, 'Rectangular', 0.0, 36.0),
+    (2, 60.0, NULL, 0.0, 'Cylindrical', 18.0, 0.0);
+-- 20 is the custom layout offered with every preset; the named BME patterns are those the 3D view lays out
+INSERT INTO AnchorPatterns (ID, AnchorCount, DisplayOrder, Image, IsBME, Type) VALUES
+    (20, 0, 99, NULL, 0, 'Custom'),
+    (21, 8, 1, NULL, 1, '8 - G1'),
+    (22, 12, 2, NULL, 1, '12 - G2'),
+    (23, 12, 3, NULL, 1, '12 - G3'),
+    (24, 12, 4, NULL, 1, '12 - R16');
+-- 1 B, 2 C, 3 D (alpha 7, 9.5, 11.5 in the calculations)
+INSERT INTO ExposureClasses (ID, Name) VALUES
+    (1, 'B'),
+    (2, 'C'),
+    (3, 'D');
+-- force coefficients of round equipment: 1 moderately smooth, 2 rough, 3 very rough
+INSERT INTO SurfaceTypes (ID, Name) VALUES
+    (1, 'Moderately Smooth'),
+    (2, 'Rough'),
+    (3, 'Very Rough');
+INSERT INTO TopographyTypes (ID, DisplayOrder, Name) VALUES
+    (1, 1, '2-D Ridge'),
+    (2, 2, '2-D Escarpment'),
+    (3, 3, '3-D Axisymmetrical Hill');
+
+-- ====================================================================================================
 -- Design analytics (written by the program; no seed rows)
 -- ====================================================================================================

@@ -9,6 +9,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.Logging;
 using DALRONO.TORMEREX.Shared;
@@ -90,6 +91,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                 Task.Factory.StartNew(() => { Task<bool> resultantForces = CalculateEquipmentLoadingAsync();
                                                 var results = resultantForces.Result; }).Wait();
                System.Console.WriteLine("Wait!");
+                // With wind and seismic loading both off there is no result to send.
+                if (_baseMountedBusinessObject.CalculationResult == null) return;
 
                 Instance._baseMountedBusinessObject.CanCalculate = true;
 
@@ -686,9 +689,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
             {
                 List<Point3D> plateCoordinates;
 
-                // A circle is used for a custom standard plate with a radius, or for shape 2.
+                // A circle is used for a custom standard plate with a radius, or for a circular plate.
                 // Shape 8 also needs a radius greater than 0.
-                if ((Instance._baseMountedBusinessObject.PlateAndAnchorData.CustomStandardAnchorPlate && Instance._baseMountedBusinessObject.PlateAndAnchorData.Radius > 0) || (Instance._baseMountedBusinessObject.SelectedPlateShape != null && Instance._baseMountedBusinessObject.SelectedPlateShape.Value == 2 || Instance._baseMountedBusinessObject.SelectedPlateShape != null && Instance._baseMountedBusinessObject.SelectedPlateShape.Value == 8 && Instance._baseMountedBusinessObject.PlateAndAnchorData.Radius > 0))
+                if ((Instance._baseMountedBusinessObject.PlateAndAnchorData.CustomStandardAnchorPlate && Instance._baseMountedBusinessObject.PlateAndAnchorData.Radius > 0) || (Instance._baseMountedBusinessObject.SelectedPlateShape != null && Instance._baseMountedBusinessObject.SelectedPlateShape.Value == (int)PlateShapes.Circular || Instance._baseMountedBusinessObject.SelectedPlateShape != null && Instance._baseMountedBusinessObject.SelectedPlateShape.Value == 8 && Instance._baseMountedBusinessObject.PlateAndAnchorData.Radius > 0))
                 {
                     plateCoordinates = Instance.CalculationEngine.GenerateCirclePoints(Instance._baseMountedBusinessObject.PlateAndAnchorData.Radius, 0, 0, 75, 0);
                 }
@@ -865,11 +868,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                 anchorForce.IsActiveAnchor = true;
                 anchorForce = AssignVariablesForCalculation(anchorForce);
                 AnchorForce result = await CalculateBaseMountedFinalResult(anchorForce);
+                _baseMountedBusinessObject.CalculationResult = result;
+                if (result == null) return false;
                 // The error dictionary is rebuilt on the governing result, so the errors reported
                 // come from the direction that was selected.
                 result.ErrorMessage.ErrorMessage = new ConcurrentDictionary<string, List<string>>();
                 result.ErrorMessage.ErrorMessage.TryAdd("BMECalculationErrorMessages", result.Errors);
-                _baseMountedBusinessObject.CalculationResult = result;
                 return await Task.FromResult(true);
             }
             catch (Exception e)
@@ -910,7 +914,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                 });
                 await Task.WhenAll(seismicTask, windTask);
                 //Find which is greatest
-                return MoreEnumerable.MaxBy(resultantForces, x => x.DCR_Interaction).First();
+                return MoreEnumerable.MaxBy(resultantForces, x => x.DCR_Interaction).FirstOrDefault();
             }
             catch (Exception e)
             {

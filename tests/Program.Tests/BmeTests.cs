@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BusinessObjects.BusinessObjects;
+using DALRONO.TORMEREX.BusinessLogic;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
+using DALRONO.TORMEREX.BusinessLogic.Models;
+using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
+using DALRONO.TORMEREX.BusinessObject;
+using DALRONO.TORMEREX.DataAccess;
+using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Utility;
+using devDept.Geometry;
+using Xunit;
+using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Base-mounted equipment as the program joins it: the business object filled through the 006 models the
+    /// BME view models and load wizard load, the calculation started by a triggering setter once CanCalculate and
+    /// IsDataPopulationComplete are on, and the result taken under the result strip's key and token.
+    /// The design: ACI 318-14 in inches and pounds, a 3/8" wedge anchor (hef 2, le 2.75) in 12 in of cracked
+    /// normal-weight concrete (f'c 4000 psi), a 12 x 12 plate on two anchors at x = -3 and +3, one edge 2.5 in
+    /// below them (-y), the others far; a 48 x 36 x 60 box with its centre of gravity on the plate.
+    /// </summary>
+    public class BmeTests : IDisposable
+    {
+        private readonly List<BaseMountedBusinessObject> results = new List<BaseMountedBusinessObject>();
+
+        public BmeTests()
+        {
+            DataAccessTests.UseShippedLookups();
+            Globals.Default.SelectedDesignPreset = DesignPresets.BaseMounted;
+            Globals.Default.CurrentDesignUnit = 1;
+            Globals.Default.BaseMaterialId = 1;
+            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.ACI_318_14 };
+            // BME_ResultContainerViewModel registers under this key and token.
+            Messenger.Default.Register<BaseMountedBusinessObject>("BMECalculationResultForResultComntainer", results.Add, "CBPCalculationCompleted");
+        }
+
+        public void Dispose()
+        {
+            Messenger.Default.Unregister("BMECalculationResultForResultComntainer", "CBPCalculationCompleted");
+        }
+
+        /// <summary>
+        /// Seismic only, W = 2000 lb, wizard defaults (SDS 1.96, ap 1, Rp 2.5, Ip 1), at grade:
+        /// 0.4·1·1.96/(2.5/1)·(1 + 0) = 0.314 is below 0.3·SDS·Ip = 0.588, so Fp = 0.588·2000 = 1176 lb, swept every 90°.
+        /// Vertical 0.2·1.96·2000 - 0.9·2000 = -1016 lb: the plate bears, no anchor tension (DCR_N = 0).
+        /// Breakout toward the -y edge (ca1 = 2.5): Vb = min(7·(2.75/0.375)^0.2·√0.375·√4000·2.5^1.5, 9·√4000·2.5^1.5)
+        /// = min(1596.30, 2250) = 1596.30; Avc = (3.75 + 6 + 3.75)·3.75 = 50.625, Avco = 4.5·2.5² = 28.125,
+        /// ψ all 1 -> Vcbg = 1.8·1596.30 = 2873.34; φ 0.75 -> 2155.00. At 270° all 1176 lb acts toward the edge:
+        /// 1176/2155.00 = 0.5457. At 0°, 90° and 180° no part acts toward it and the capacity doubles (0.2729);
+        /// steel (588 lb an anchor) gives 0.5128. DCR_N ≤ 0.2, so the interaction is the shear ratio, 0.545707.
+        /// </summary>
+        [Fact]
+        public void SeismicLoadsGovernAtTheAngleTowardTheEdge()
+        {
+            BaseMountedBusinessObject design = Design(false, true, true);
+
+            design.EquipmentWeight = 2000;
+
+            AnchorForce result = results.Last().CalculationResult;
+            Assert.Equal("Seismic", result.CriticalLoading);
+            Assert.Equal(270, result.CriticalAngle);
+            Assert.Equal(1176, design.BMELoadWizard.Seismic_Force_V, 6);
+            Assert.Equal(-1016, result.Nuz, 6);
+            Assert.Equal(0, result.DCR_N_Max);
+            Assert.Equal(0.5457, result.DCR_V_Breakout_1.DCR_V_Breakout, 4);
+            Assert.Equal(0.545707, result.DCR_Interaction, 6);
+        }
+
+        /// <summary>
+        /// Wind only: each angle takes the uplift less 90 % of the weight (Component_Loads_Wind), here on light
+        /// equipment (200 lb) that the wind lifts. With seismic on as well (and so a seismic load state) the governing
+        /// case is the larger of the two sweeps in that state.
+        /// </summary>
+        [Fact]
+        public void WindSweepAloneAndTogetherWithSeismicKeepsTheLargerRatio()
+        {
+            Design(true, false, false).EquipmentWeight = 200;
+            AnchorForce wind = results.Last().CalculationResult;
+            Design(true, false, true).EquipmentWeight = 200;
+            AnchorForce windInSeismicState = results.Last().CalculationResult;
+            Design(false, true, true).EquipmentWeight = 200;
+            AnchorForce seismic = results.Last().CalculationResult;
+            BaseMountedBusinessObject both = Design(true, true, true);
+            both.EquipmentWeight = 200;
+
+            Assert.Equal("Wind", wind.CriticalLoading);
+            Assert.Equal(wind.Wind_Force_N - 0.9 * 200, wind.Nuz, 6);
+            Assert.True(wind.Nuz > 0);
+            Assert.True(wind.DCR_N_Max > 0);
+            AnchorForce governing = both.CalculationResult;
+            // The seismic load state (cracked, 0.75 on concrete in tension) raises the wind ratio.
+            Assert.True(windInSeismicState.DCR_Interaction > wind.DCR_Interaction);
+            Assert.Equal(Math.Max(windInSeismicState.DCR_Interaction, seismic.DCR_Interaction), governing.DCR_Interaction);
+            Assert.Equal(windInSeismicState.DCR_Interaction > seismic.DCR_Interaction ? "Wind" : "Seismic", governing.CriticalLoading);
+        }
+
+        /// <summary>
+        /// Wind and seismic loading both off (the wizard's defaults): nothing to sweep, no result and no message.
+        /// </summary>
+        [Fact]
+        public void NoWindAndNoSeismicGiveNoResult()
+        {
+            BaseMountedBusinessObject design = Design(false, false, false);
+
+            design.EquipmentWeight = 2000;
+
+            Assert.Null(design.CalculationResult);
+            Assert.Empty(results);
+            Assert.True(design.CanCalculate);
+        }
+
+        /// <summary>
+        /// Fills a fresh design as the anchor selector, Hnom, installation, geometric and loads view models and the
+        /// load wizard fill it, then switches calculation on; the caller's next triggering setter calculates. Other tests
+        /// needing a calculated BME design (reports) can start from it.
+        /// </summary>
+        internal static BaseMountedBusinessObject Design(bool wind, bool seismic, bool seismicLoadState)
+        {
+            BaseMountedDesign.Instance = null;
+            BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
+            int dm = Globals.Default.SelectedDesignMethod.Value;
+
+            // Anchor selector: a wedge anchor drilled with a hammer drill, its first material and the 1/2" size.
+            Method hammerDrill = Method.GetMethods(DesignPresets.RectangularSlab).First(m => m.Value == 1);
+            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, 1)
+                .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == "BX Wedge");
+            AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, (int)Globals.Default.DesignType, dm)
+                .Tables[0].ToObservableCollection<AnchorMaterial>().First();
+            var sizes = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, 1)
+                .Tables[0].ToObservableCollection<AnchorSize>();
+            AnchorSize size = sizes.First();
+            var rows = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID,
+                size.AnchorDisplaySize, Globals.Default.CurrentDesignUnit, 1, (int)Globals.Default.DesignType, 1, "").Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
+            design.SelectedAnchor = wedge;
+            design.SelectedAnchorMaterial = material;
+            design.SelectedAnchorSize = size;
+
+            // Installation view model.
+            design.BaseMaterialThickness = 12;
+            design.SelectedBaseMaterialType = BaseMaterialType.GetTypes().First();
+            design.BaseMaterialStrength = 4000;
+            design.SelectedState = State.GetStates(false).First();
+            design.SelectedEdge = Edge.GetEdges(dm).First();
+            design.SelectedSpacingTension = SpacingTension.GetSpacingTensions(dm).First();
+            design.SelectedSpacingShear = SpacingShear.GetSpacingShears(dm).FirstOrDefault();
+            design.SelectedTemperatureRange = TemperatureRange.GetTemperatureRanges().First();
+            design.SelectedMethod = hammerDrill;
+            design.SelectedDirection = Direction.GetDirections().FirstOrDefault();
+            design.SelectedHoleCondition = HoleCondition.GetHoleConditions(dm).First();
+            design.IsAnchorTension = true;
+            design.IsAnchorShear = true;
+
+            // Hnom view model: the first embedment of the size, its hef, hmin, cmin and smin.
+            AnchorSizeAdditionalPropertiesForMechanicalAnchors row = rows.OrderBy(x => x.EmbedmentNominal).First();
+            design.SelectedHnom = new Hnom { Value = row.EmbedmentNominal };
+            design.Hef = row.EmbedmentEffective;
+            design.Hmin = row.Hmin;
+            design.A_Cmin = row.Cmin;
+            design.A_Smin = row.SminC;
+            design.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = row;
+
+            // Geometric view model.
+            design.SelectedPlateShape = PlateShape.GetPlateShapesForBME().First(p => p.Value == 2);
+            design.BasePlateThickness = 0.75;
+            design.SelectedStandoffType = StandoffType.GetStandoffTypes().First(s => s.Value == 1);
+            design.SelectedPatternType = PatternType.GetPatternTypes().First(p => p.Value == 20);
+            design.EdgeCxMinus = design.EdgeCxPlus = design.EdgeCyPlus = "∞";
+            design.EdgeCyMinus = "2.5";
+            design.IsEdgeCyMinus = true;
+            design.SelectedEquipmentShape = GetEquipmentShape.GetEquipmentShapes().First(s => s.Value == 1);
+            design.EquipmentLength = 48;
+            design.EquipmentWidth = 36;
+            design.EquipmentHeight = 60;
+            design.CGx = 0;
+            design.CGy = 0;
+            design.CGz = 0;
+            design.PlateAndAnchorData = new _2DLayoutData();
+            design.PlateAndAnchorData.plateData.listPlateCoordiantes = new List<Point3D> { new Point3D(-6, -6, 0), new Point3D(6, -6, 0), new Point3D(6, 6, 0), new Point3D(-6, 6, 0) };
+            design.PlateAndAnchorData.holeData.listAnchorPoints = new List<AnchorPoint> { new AnchorPoint(-3, 0), new AnchorPoint(3, 0) };
+            Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
+
+            // Loads view model.
+            design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(dm).First();
+            design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == (seismicLoadState ? 2 : 1));
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).First();
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).First();
+            design.SelectedBaseCondition = BaseCondition.GetBaseConditions().First();
+
+            // Load wizard.
+            BMELoadWizard wizard = design.BMELoadWizard;
+            wizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
+            wizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
+            wizard.T_Type = GetTType.LoadTTypes().First();
+            wizard.Wind_Velocity = 115;
+            wizard.EQ_Wind_Loading = wind;
+            wizard.Active_Seismic = seismic;
+            wizard.Angle_Increment = 90;
+
+            design.CanCalculate = true;
+            design.IsDataPopulationComplete = true;
+            return design;
+        }
+    }
+}
