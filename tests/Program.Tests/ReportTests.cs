@@ -1,25 +1,33 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using BusinessObjects.BusinessObjects;
+using DALRONO.TORMEREX.BusinessLogic;
+using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
 using DALRONO.TORMEREX.BusinessLogic.Messages;
 using DALRONO.TORMEREX.BusinessLogic.Models;
+using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Interface.Resources;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Reports;
+using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
 using DALRONO.TORMEREX.UIPresentation.Reports.Deck;
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.UI;
+using devDept.Geometry;
 using iTextSharp.text.pdf;
 using Xunit;
+using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
 using RectangularSlabDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab;
 using SoffitOfDeckMemberDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember;
 using StarterBarDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar;
@@ -64,7 +72,7 @@ namespace Program.Tests
             AnchorModel adhesive = LoadLookupValues.GetAnchorsForPIRAnchorSelector(AnchorTypes.All).Tables[0].ToObservableCollection<AnchorModel>()
                 .Single(anchor => anchor.AnchorFamilyName == "BX Epoxy 500");
             InsertMaterial barMaterial = InsertMaterial.LoadAllInsertMaterialForPIR(adhesive).First();
-            InsertSize bar = InsertSize.LoadAllInsertSize(barMaterial).Single(size => size.DisplayNominalDiameter == "#6");
+            var bar = DALRONO.TORMEREX.BusinessLogic.Models.InsertSize.LoadAllInsertSize(barMaterial).Single(size => size.DisplayNominalDiameter == "#6");
             design.SelectedAnchor = adhesive;
             design.SelectedInsertMaterial = barMaterial;
             design.PI_Diameter = bar.NominalDiameter;
@@ -124,6 +132,90 @@ namespace Program.Tests
             Assert.Contains("Sprinkler hanger", text);
             Assert.Contains("Pullout strength phiNp,deck\n720\n", text);
             Assert.Contains("Tension utilization N/phiNn\n0.556\n", text);
+        }
+
+        /// <summary>
+        /// A 1/2" wedge pair on a 12 in square plate under a 48 x 36 x 60 in unit in wind, filled as the base-mounted
+        /// view models fill it and calculated by the weight setter.
+        /// </summary>
+        [Fact]
+        public void BaseMountedReportShowsTheGoverningInteractionOfTheCalculatedDesign()
+        {
+            DataAccessTests.UseShippedLookups();
+            Globals.Default.SelectedDesignPreset = DesignPresets.BaseMounted;
+            Globals.Default.CurrentDesignUnit = 1;
+            Globals.Default.BaseMaterialId = 1;
+            Globals.Default.SelectedDesignMethod = new DesignMethod { Name = "ACI 318-14", Value = DesignMethod.ACI_318_14 };
+            int dm = DesignMethod.ACI_318_14;
+            BaseMountedDesign.Instance = null;
+            BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
+            design.DesignName = "Rooftop unit RTU-2";
+            Method hammerDrill = Method.GetMethods(DesignPresets.RectangularSlab).First(m => m.Value == 1);
+            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, 1)
+                .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == "BX Wedge");
+            AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, (int)Globals.Default.DesignType, dm)
+                .Tables[0].ToObservableCollection<AnchorMaterial>().First();
+            AnchorSize size = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, 1)
+                .Tables[0].ToObservableCollection<AnchorSize>().First(s => s.AnchorDisplaySize == "1/2\"");
+            AnchorSizeAdditionalPropertiesForMechanicalAnchors embedment = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(wedge.AnchorFamilyID, wedge.AnchorGroupId,
+                    wedge.AnchorTypeID, material.MaterialID, size.AnchorDisplaySize, 1, 1, (int)Globals.Default.DesignType, 1, "")
+                .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>().OrderBy(row => row.EmbedmentNominal).First();
+            design.SelectedAnchor = wedge;
+            design.SelectedAnchorMaterial = material;
+            design.SelectedAnchorSize = size;
+            size.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = embedment;
+            design.SelectedHnom = new Hnom { Value = embedment.EmbedmentNominal };
+            design.Hef = embedment.EmbedmentEffective;
+            design.Hmin = embedment.Hmin;
+            design.A_Cmin = embedment.Cmin;
+            design.A_Smin = embedment.SminC;
+            design.BaseMaterialThickness = 12;
+            design.SelectedBaseMaterialType = BaseMaterialType.GetTypes().First();
+            design.BaseMaterialStrength = 4000;
+            design.SelectedState = State.GetStates(false).First();
+            design.SelectedEdge = Edge.GetEdges(dm).First();
+            design.SelectedSpacingTension = SpacingTension.GetSpacingTensions(dm).First();
+            design.SelectedSpacingShear = SpacingShear.GetSpacingShears(dm).First();
+            design.SelectedTemperatureRange = TemperatureRange.GetTemperatureRanges().First();
+            design.SelectedMethod = hammerDrill;
+            design.SelectedDirection = Direction.GetDirections().First();
+            design.SelectedHoleCondition = HoleCondition.GetHoleConditions(dm).First();
+            design.IsAnchorTension = design.IsAnchorShear = true;
+            design.SelectedPlateShape = PlateShape.GetPlateShapesForBME().First(p => p.Value == 2);
+            design.BasePlateThickness = 0.75;
+            design.SelectedStandoffType = StandoffType.GetStandoffTypes().First(s => s.Value == 1);
+            design.SelectedPatternType = PatternType.GetPatternTypes().First(p => p.Value == 20);
+            design.EdgeCxMinus = design.EdgeCxPlus = design.EdgeCyMinus = design.EdgeCyPlus = "∞";
+            design.SelectedEquipmentShape = GetEquipmentShape.GetEquipmentShapes().First(s => s.Value == 1);
+            design.EquipmentLength = 48;
+            design.EquipmentWidth = 36;
+            design.EquipmentHeight = 60;
+            design.CGz = 30;
+            design.PlateAndAnchorData = new _2DLayoutData();
+            design.PlateAndAnchorData.plateData.listPlateCoordiantes = new List<Point3D> { new Point3D(-6, -6, 0), new Point3D(6, -6, 0), new Point3D(6, 6, 0), new Point3D(-6, 6, 0) };
+            design.PlateAndAnchorData.holeData.listAnchorPoints = new List<AnchorPoint> { new AnchorPoint(0, -3), new AnchorPoint(0, 3) };
+            Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
+            design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(dm).First();
+            design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == 1);
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).First();
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).First();
+            design.SelectedBaseCondition = BaseCondition.GetBaseConditions().First();
+            design.BMELoadWizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
+            design.BMELoadWizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
+            design.BMELoadWizard.T_Type = GetTType.LoadTTypes().First();
+            design.BMELoadWizard.Wind_Velocity = 115;
+            design.BMELoadWizard.EQ_Wind_Loading = true;
+            design.BMELoadWizard.Angle_Increment = 15;
+            design.CanCalculate = true;
+            design.IsDataPopulationComplete = true;
+            design.EquipmentWeight = 200;
+
+            string text = PdfText(new BaseMountedXtraReport(), design);
+
+            Assert.Contains("Rooftop unit RTU-2", text);
+            // the interaction section's result, (N/phiNn + V/phiVn) / 1.2, to three places
+            Assert.Contains("Interaction of Tension and Shear Loads", text);
+            Assert.Contains("Results\n" + design.CalculationResult.DCR_Interaction.ToString("0.000") + "\n", text);
         }
     }
 }
