@@ -492,7 +492,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             this.customLabel24.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.customLabel24.SizeF = new System.Drawing.SizeF(41.45839F, 18.83336F);
             this.xrLabel226.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { 
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PHI_Seismic", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Phi_Seismic", "{0:#0.000}")});
             this.xrLabel226.Dpi = 100F;
             this.xrLabel226.FormattingRules.Add(this.ShowifL_SeismicNisnotNone);
             this.xrLabel226.LocationFloat = new DevExpress.Utils.PointFloat(0F, 24.3337F);
@@ -555,7 +555,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             this.customLabel26.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.customLabel26.SizeF = new System.Drawing.SizeF(65.63092F, 18.83336F);
             this.xrLabel230.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { 
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Psi_CP", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PSI_CP", "{0:#0.000}")});
             this.xrLabel230.Dpi = 100F;
             this.xrLabel230.LocationFloat = new DevExpress.Utils.PointFloat(16.1555F, 46.33319F);
             this.xrLabel230.Name = "xrLabel230";

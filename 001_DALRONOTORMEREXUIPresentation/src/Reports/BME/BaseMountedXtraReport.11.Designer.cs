@@ -174,7 +174,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME {
             this.xrLabel653.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel653.SizeF = new System.Drawing.SizeF(74.34592F, 18.83336F);
 			this.xrLabel654.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PHI_Seismic", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Phi_Seismic", "{0:#0.000}")});
             this.xrLabel654.Dpi = 100F;
             this.xrLabel654.FormattingRules.Add(this.ShowifL_SeismicNisnotNone);
             this.xrLabel654.LocationFloat = new DevExpress.Utils.PointFloat(293.9984F, 150.7548F);

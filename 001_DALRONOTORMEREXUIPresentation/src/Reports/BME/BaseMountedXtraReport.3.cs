@@ -548,7 +548,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             customLabel7.SizeF = new System.Drawing.SizeF(65.63092F, 18.83336F);
 
             this.xrLabel187.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PHI_Seismic", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Phi_Seismic", "{0:#0.000}")});
             this.xrLabel187.Dpi = 100F;
             // Set formatting rules
             this.xrLabel187.FormattingRules.Add(ShowifL_SeismicNisnotNone);

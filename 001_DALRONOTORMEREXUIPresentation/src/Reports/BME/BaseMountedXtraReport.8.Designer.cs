@@ -634,7 +634,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME {
             // xrLabel878
             // 
             this.xrLabel878.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PHI_Seismic", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Phi_Seismic", "{0:#0.000}")});
             this.xrLabel878.Dpi = 100F;
             this.xrLabel878.FormattingRules.Add(this.ShowifL_SeismicNisnotNone);
             this.xrLabel878.LocationFloat = new DevExpress.Utils.PointFloat(0F, 24.3337F);
@@ -755,7 +755,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME {
             // xrLabel886
             // 
             this.xrLabel886.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.Psi_CP", "{0:#0.000}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "CalculationResult.PSI_CP", "{0:#0.000}")});
             this.xrLabel886.Dpi = 100F;
             this.xrLabel886.LocationFloat = new DevExpress.Utils.PointFloat(16.1555F, 46.33319F);
             this.xrLabel886.Name = "xrLabel886";
