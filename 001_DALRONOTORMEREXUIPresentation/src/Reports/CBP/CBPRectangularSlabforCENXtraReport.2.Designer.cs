@@ -795,7 +795,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // 
             // SummaryShearPrayoutStatusOK
             // 
-            this.SummaryShearPrayoutStatusOK.Condition = "!([CalculationResult.DCR_Pryout]<=1.000)";
+            this.SummaryShearPrayoutStatusOK.Condition = "!([CalculationResult.DCR_V_Pryout]<=1.000)";
             this.SummaryShearPrayoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.SummaryShearPrayoutStatusOK.Name = "SummaryShearPrayoutStatusOK";
             // 

@@ -70,7 +70,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // 
             // SummaryShearPrayoutStatusNotOK
             // 
-            this.SummaryShearPrayoutStatusNotOK.Condition = "!([CalculationResult.DCR_Pryout]>1.000)";
+            this.SummaryShearPrayoutStatusNotOK.Condition = "!([CalculationResult.DCR_V_Pryout]>1.000)";
             this.SummaryShearPrayoutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearPrayoutStatusNotOK.Name = "SummaryShearPrayoutStatusNotOK";
             // 
