@@ -24,7 +24,7 @@ using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
 using System.ComponentModel;
 using System.Windows.Controls;
 using System.Text;
-using Microsoft.VisualBasic;
+using DALRONO.TORMEREX.Shared.Utility;
 
 
 namespace
@@ -35,6 +35,15 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
     /// </summary>
     public partial class AnchorCalculateAllViewModel : INotifyPropertyChanged
     {
+        // Catalogue IDs the comparison branches on: AnchorGroup, AnchorBrand (the brand whose
+        // products the PDA build leaves out) and the headed cast-in families (20 and 36, as the
+        // base-mounted report's headed-bolt rule reads them).
+        private enum Group { MECHANICAL_ANCHORS = 1, ADHESIVE_ANCHORS = 2, CAST_IN_PLACE_ANCHORS = 3 }
+        private enum Brand { Hilti = 3 }
+        private enum Family { HeadedBolt = 20, HeadedStud = 36, HeadedBoltBCorD = 20, HeadedBoltParallelFlangeChannel = 36 }
+        // The European design methods (CEN/TS 1992-4 and EN 1992-4).
+        private const int CSEN = BusinessObject.DesignMethod.CEN, CSEN_StatusQuo = BusinessObject.DesignMethod.EN1992_4;
+
         /// <summary>
         /// Generate PDF for CBP Anchor Comparison
         /// </summary>
@@ -663,8 +672,8 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                         // other groups record the catalogue values.
                         if (SelectedAnchorsLst[i].AnchorGroupId == Convert.ToInt32(Group.CAST_IN_PLACE_ANCHORS))
                         {
-                            compareAnchorDetails.Cmin = selectedCIPAanchorForce.A_Cmin;
-                            compareAnchorDetails.Smin = selectedCIPAanchorForce.A_Smin;
+                            compareAnchorDetails.Cmin = selectedCIPAanchorForce.A_Cmin.GetValueOrDefault();
+                            compareAnchorDetails.Smin = selectedCIPAanchorForce.A_Smin.GetValueOrDefault();
                         }
                         else
                         {
