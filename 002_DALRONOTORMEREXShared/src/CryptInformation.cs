@@ -8,8 +8,8 @@ namespace DALRONO.TORMEREX.Shared
     /// <summary>
     /// Encrypts the program's own stored data (the profile XML and the trial key). The profile
     /// element is encrypted with a session key wrapped by the RSA key, as XML Encryption does.
-    /// Reading such stored data back is not part of this build: the decrypting members refuse, so a
-    /// stored profile or trial key is treated as absent.
+    /// Reading such encrypted data back is not part of this build: the decrypting members refuse it, so
+    /// a stored profile or trial key is treated as absent.
     /// </summary>
     public static class CryptInformation
     {
@@ -35,9 +35,16 @@ namespace DALRONO.TORMEREX.Shared
             }
         }
 
+        /// <summary>
+        /// A document that holds no encrypted element is left as it is (the program's plain caches);
+        /// one that does is refused.
+        /// </summary>
         public static void DecryptXML(XmlDocument document, RSA rsaKey, string keyName)
         {
-            throw new NotSupportedException("Stored encrypted data is not read in this build.");
+            if (document.GetElementsByTagName("EncryptedData", EncryptedXml.XmlEncNamespaceUrl).Count > 0)
+            {
+                throw new NotSupportedException("Stored encrypted data is not read in this build.");
+            }
         }
 
         public static string EncryptInfo(string text)

@@ -29,6 +29,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DecryptProfileReadsAPlainCacheAndRefusesEncryptedContent()
+        {
+            Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string plainCache = Path.Combine(Globals.Default.AppSettingsFolderPath, "cache.xml");
+            string profileFile = Path.Combine(Globals.Default.AppSettingsFolderPath, "RestCaller.xml");
+            var repository = new Repository();
+
+            repository.Save(new List<string> { "BX Wedge", "BX Screw" }, plainCache);
+            repository.EncryptProfile(new ApplicationProfile { PrimaryEmail = "user@example.com" }, profileFile, "ApplicationProfile");
+
+            Assert.Equal(new[] { "BX Wedge", "BX Screw" }, repository.DecryptProfile<List<string>>(plainCache));
+            Assert.DoesNotContain("user@example.com", File.ReadAllText(profileFile));
+            Assert.Throws<NotSupportedException>(() => repository.DecryptProfile<ApplicationProfile>(profileFile));
+        }
+
+        [Fact]
         public void MessengerDeliversByTypeAndTokenAndStopsAfterUnregister()
         {
             var received = new List<string>();

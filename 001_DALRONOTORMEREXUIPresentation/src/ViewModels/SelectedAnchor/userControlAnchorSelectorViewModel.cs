@@ -369,7 +369,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                 }
                 else
                 {
-                    anchors = new Repository().Load<ObservableCollection<AnchorModel>>(File.ReadAllText(anchorCacheFile)).Where(t => t.AnchorBrandName != "Hilti®").ToObservableCollection();
+                    anchors = new Repository().DecryptProfile<ObservableCollection<AnchorModel>>(anchorCacheFile).Where(t => t.AnchorBrandName != "Hilti®").ToObservableCollection();
                 }
 
                 //Loading Image from the DB
