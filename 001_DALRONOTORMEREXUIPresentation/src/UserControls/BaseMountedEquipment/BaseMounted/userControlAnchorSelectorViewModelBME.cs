@@ -1425,7 +1425,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     Repository rrpository = new Repository();
                     // Cached lists drop brand 3 on read. The fresh query path does not apply this
                     // filter.
-                    anchors = rrpository.Load<ObservableCollection<AnchorFamily>>(System.IO.File.ReadAllText(fpath)).Where(t => t.AnchorBrandId != 3).ToObservableCollection();
+                    anchors = rrpository.DecryptProfile<ObservableCollection<AnchorFamily>>(fpath).Where(t => t.AnchorBrandId != 3).ToObservableCollection();
                 }
                 if(anchors!=null)
                 {
