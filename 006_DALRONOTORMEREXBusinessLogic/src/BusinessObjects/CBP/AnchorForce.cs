@@ -333,11 +333,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
         public double Muy { get; set; }
         public double Muz { get; set; }
         public double N_Capacity_Breakout { get; set; }
-        public double N_Capacity_Pullout { get; set; }
-        public double N_Capacity_Steel { get; set; }
+        public double N_Capacity_Pullout => Capacity_Pullout;
+        public double N_Capacity_Steel => Capacity_Steel_N;
         public double N_Demand_Breakout { get; set; }
-        public double N_Demand_Pullout { get; set; }
-        public double N_Demand_Steel { get; set; }
+        public double N_Demand_Pullout => Demand_Pullout;
+        public double N_Demand_Steel => Demand_Steel_N;
         public double N_ED_Bond { get; set; }
         public double N_ED_Breakout { get; set; }
         public double N_ED_Lever { get; set; }
@@ -568,12 +568,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
         public bool UserKzt { get; set; }
         public List<double> V { get; set; }
         public double V0_RK_Steel { get; set; }
-        public double V_Capacity_Lever { get; set; }
+        public double V_Capacity_Lever => Capacity_Lever;
         public double V_Capacity_Pryout { get; set; }
-        public double V_Capacity_Steel { get; set; }
+        public double V_Capacity_Steel => Capacity_Steel_V;
         public double V_cpg { get; set; }
         public double V_Demand_Pryout { get; set; }
-        public double V_Demand_Steel { get; set; }
+        public double V_Demand_Steel => Demand_Steel_V;
         public double V_ED_Lever { get; set; }
         public double V_ED_Pryout { get; set; }
         public double V_ED_Steel { get; set; }
