@@ -2101,6 +2101,14 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
                 return EquipmentNormalizedComponent;
             }
         }
+        public string Report_Shear_LeverArm_RefText
+        {
+            get
+            {
+                return "(bending per EN 1992-4:2018)";
+            }
+        }
+
         /// <summary>
         /// Only LOAD_RESISTANCE_FACTOR_DESIGN gets the f/r form. Every other design method, not
         /// only ASD, gets the ua/φn form. Both sides use the 5/3 exponent.
