@@ -156,8 +156,8 @@ namespace Program.Tests
             slab.SelectedTemperatureRange = TemperatureRange.GetTemperatureRanges().FirstOrDefault();
             slab.SelectedLoadcombination = LoadCombination.GetLoadCombinations(method).First();
             slab.SelectedLoadState = LoadState.GetLoadStates().First();
-            slab.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(method).First();
-            slab.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(method).First();
+            slab.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(method).First(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
+            slab.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(method).First(c => c.Value == 8);
             slab.ShortTerm = "110";
             slab.LongTerm = "75";
             slab.ForceZAxis = 3000;

@@ -160,8 +160,8 @@ namespace Program.Tests
 
             design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(dm).First(c => c.Value == 1);
             design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == (int)LoadStates.Cracked);
-            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).First();
-            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).First();
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).First(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).First(c => c.Value == 8);
             design.SelectedBaseCondition = BaseCondition.GetBaseConditions().First();
             design.CoverBase = design.SelectedBaseCondition.CoverBase;
             design.CoverEdge = design.SelectedBaseCondition.CoverEdge;

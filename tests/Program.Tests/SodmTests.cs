@@ -123,8 +123,8 @@ namespace Program.Tests
             design.BaseMaterialThickness = 4.5;
             design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(DesignMethod.ACI_318_14).First(c => c.Value == 1);
             design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == 1);
-            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(DesignMethod.ACI_318_14)[0];
-            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(DesignMethod.ACI_318_14)[0];
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(DesignMethod.ACI_318_14).First(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(DesignMethod.ACI_318_14).First(c => c.Value == 8);
 
             AnchorFamily anchor = LoadLookupValues.GetAnchorsForSODM(AnchorTypes.All, Globals.Default.BaseMaterialId).Tables[0]
                 .ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == family);
