@@ -148,8 +148,6 @@ namespace DevExpress.Xpf.Core
             "ThemeName", typeof(string), typeof(ThemeManager),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
-        public static string GetThemeName(DependencyObject obj) => (string)obj.GetValue(ThemeNameProperty);
-
         public static void SetThemeName(DependencyObject obj, string value) => obj.SetValue(ThemeNameProperty, value);
 
         public static void SetTheme(DependencyObject obj, Theme theme) => SetThemeName(obj, theme?.Name);

@@ -34,13 +34,10 @@ namespace DevExpress.Xpf.Editors
 
     public class EditValueChangedEventArgs : RoutedEventArgs
     {
-        public EditValueChangedEventArgs(object oldValue, object newValue)
+        public EditValueChangedEventArgs(object newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
-
-        public object OldValue { get; }
 
         public object NewValue { get; }
     }
@@ -152,7 +149,7 @@ namespace DevExpress.Xpf.Editors
         {
             if (!syncing)
                 box.Password = Convert.ToString(newValue);
-            EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(oldValue, newValue));
+            EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(newValue));
         }
     }
 }

@@ -167,7 +167,7 @@ namespace devDept.Eyeshot.Entities
                     points.Add(new Point3D(center.X + r.X, center.Y + r.Y, center.Z + r.Z));
                 }
             }
-            return new Mesh(points, 0, nature);
+            return new Mesh(points, 0);
         }
     }
 

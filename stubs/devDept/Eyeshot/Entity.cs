@@ -140,13 +140,11 @@ namespace devDept.Eyeshot.Entities
         public enum natureType { Plain, Particle }
 
         public float PointSize { get; }
-        public natureType Nature { get; }
 
         public PointCloud(int size, float pointSize, natureType nature)
         {
             Vertices = new Point3D[size];
             PointSize = pointSize;
-            Nature = nature;
         }
 
         public FastPointCloud ConvertToFastPointCloud()

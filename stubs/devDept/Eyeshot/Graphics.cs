@@ -13,17 +13,13 @@ namespace devDept.Graphics
 
     public class Material
     {
-        public Image Texture { get; }
         public Color Ambient { get; set; } = Color.FromArgb(64, 64, 64);
         public Color Diffuse { get; set; } = Color.Silver;
         public Color Specular { get; set; } = Color.White;
         public float Environment { get; set; }
         public float Shininess { get; set; } = 0.5f;
 
-        public Material(Image texture)
-        {
-            Texture = texture;
-        }
+        public Material(Image texture) { }
 
         private Material(Color diffuse, float shininess, float environment)
         {
@@ -42,18 +38,15 @@ namespace devDept.Graphics
         private readonly Stack<rasterizerStateType?> rasterizerStates = new Stack<rasterizerStateType?>();
         private rasterizerStateType? rasterizerState;
 
-        public float LineSize { get; private set; } = 1f;
-        public Color WireframeColor { get; private set; }
-
         public void PushRasterizerState() => rasterizerStates.Push(rasterizerState);
 
         public void PopRasterizerState() => rasterizerState = rasterizerStates.Count > 0 ? rasterizerStates.Pop() : null;
 
         public void SetState(rasterizerStateType state) => rasterizerState = state;
 
-        public void SetLineSize(float size, bool multiplyByDpi, bool forceSetLineWidth) => LineSize = size;
+        public void SetLineSize(float size, bool multiplyByDpi, bool forceSetLineWidth) { }
 
-        public void SetColorWireframe(Color color, bool multiplyAlpha) => WireframeColor = color;
+        public void SetColorWireframe(Color color, bool multiplyAlpha) { }
 
         public void CloseEnvironment() { }
     }

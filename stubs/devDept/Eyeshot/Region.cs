@@ -128,7 +128,7 @@ namespace devDept.Eyeshot.Entities
             List<Point3D> bottom = ContourList.Count == 0 ? new List<Point3D>() : Outline(ContourList[0]);
             Vector3D up = Plane.AxisZ;
             List<Point3D> top = bottom.Select(p => new Point3D(p.X + up.X * amount, p.Y + up.Y * amount, p.Z + up.Z * amount)).ToList();
-            return new Mesh(bottom.Concat(top), bottom.Count, nature);
+            return new Mesh(bottom.Concat(top), bottom.Count);
         }
 
         /// <summary>The region as a flat mesh (its outer outline with no height).</summary>
@@ -158,15 +158,12 @@ namespace devDept.Eyeshot.Entities
         /// <summary>Vertex ranges that are lofts between two outlines of equal length: start and outline length.</summary>
         private List<(int Start, int Ring)> lofts = new List<(int, int)>();
 
-        public natureType Nature { get; }
         public edgeStyleType EdgeStyle { get; set; } = edgeStyleType.Sharp;
-        public textureMappingType TextureMapping { get; private set; }
 
         public Mesh() { }
 
-        internal Mesh(IEnumerable<Point3D> vertices, int ring, natureType nature) : base(vertices)
+        internal Mesh(IEnumerable<Point3D> vertices, int ring) : base(vertices)
         {
-            Nature = nature;
             if (ring > 0)
                 lofts.Add((0, ring));
         }
@@ -178,10 +175,9 @@ namespace devDept.Eyeshot.Entities
         public void ApplyMaterial(string materialName, textureMappingType mapping, double scaleU, double scaleV)
         {
             MaterialName = materialName;
-            TextureMapping = mapping;
         }
 
-        public void ApplyTextureMapping(textureMappingType mapping, double scaleU, double scaleV) => TextureMapping = mapping;
+        public void ApplyTextureMapping(textureMappingType mapping, double scaleU, double scaleV) { }
 
         public void RemoveMaterial() => MaterialName = null;
 
@@ -258,7 +254,7 @@ namespace devDept.Eyeshot.Entities
         public static Mesh CreateCone(double bottomRadius, double topRadius, double height, int slices, natureType nature = natureType.Plain, edgeStyleType edgeStyle = edgeStyleType.Sharp)
         {
             int n = Math.Max(3, slices);
-            return new Mesh(Ring(bottomRadius, 0, n).Concat(Ring(topRadius, height, n)), n, nature) { EdgeStyle = edgeStyle };
+            return new Mesh(Ring(bottomRadius, 0, n).Concat(Ring(topRadius, height, n)), n) { EdgeStyle = edgeStyle };
         }
 
         /// <summary>A sphere centred at the origin, as rings of latitude.</summary>
@@ -269,7 +265,7 @@ namespace devDept.Eyeshot.Entities
             {
                 double a = Math.PI * i / s - Math.PI / 2;
                 return Ring(radius * Math.Cos(a), radius * Math.Sin(a), Math.Max(3, slices));
-            }), 0, nature);
+            }), 0);
         }
 
         /// <summary>An arrow from a point along a direction: a cylinder body and a cone head.</summary>

@@ -48,13 +48,11 @@ namespace devDept.Eyeshot
 
     public class TextStyle
     {
-        public string FontFamilyName { get; }
         public System.Drawing.FontStyle FontStyle { get; }
         public double Width { get; }
 
         public TextStyle(string fontFamilyName, System.Drawing.FontStyle fontStyle, double width)
         {
-            FontFamilyName = fontFamilyName;
             FontStyle = fontStyle;
             Width = width;
         }
@@ -165,7 +163,6 @@ namespace devDept.Eyeshot
         /// <summary>The image shown while the button is down (the pressed image).</summary>
         public ImageSource DownImage { get => PressedImage; set => PressedImage = value; }
         public string Name { get; }
-        public string ToolTipText { get; }
         public styleType Style { get; }
         public bool Visible { get; set; }
         public bool Enabled { get; set; }
@@ -174,7 +171,6 @@ namespace devDept.Eyeshot
         {
             Image = image;
             Name = name;
-            ToolTipText = toolTipText;
             Style = style;
             Visible = visible;
             Enabled = enabled;

@@ -32,8 +32,6 @@ namespace devDept.Eyeshot.Entities
             Height = height;
         }
 
-        public Point3D InsertionPoint => Vertices[0];
-
         public virtual string TextString => textString;
 
         protected override void TransformBy(Func<Point3D, Point3D> move, Func<Vector3D, Vector3D> turn)
