@@ -34,12 +34,6 @@ namespace DevExpress.Xpf.Editors
 
     public class EditValueChangedEventArgs : RoutedEventArgs
     {
-        public EditValueChangedEventArgs(object newValue)
-        {
-            NewValue = newValue;
-        }
-
-        public object NewValue { get; }
     }
 
     public delegate void EditValueChangedEventHandler(object sender, EditValueChangedEventArgs e);
@@ -149,7 +143,7 @@ namespace DevExpress.Xpf.Editors
         {
             if (!syncing)
                 box.Password = Convert.ToString(newValue);
-            EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(newValue));
+            EditValueChanged?.Invoke(this, new EditValueChangedEventArgs());
         }
     }
 }

@@ -28,8 +28,6 @@ namespace DevExpress.XtraReports.UI
             this.item = item;
         }
 
-        public object Root => root;
-
         /// <summary>A scope in which the member path stands for one item of its list.</summary>
         public DataScope With(string memberPath, object current) => new DataScope(root, this, memberPath, current);
 

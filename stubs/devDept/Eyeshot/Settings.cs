@@ -60,13 +60,8 @@ namespace devDept.Eyeshot
 
     public class MouseButton
     {
-        public mouseButtonsZPR Button { get; }
-        public modifierKeys ModifierKeys { get; }
-
         public MouseButton(mouseButtonsZPR button, modifierKeys modifierKeys)
         {
-            Button = button;
-            ModifierKeys = modifierKeys;
         }
     }
 
@@ -159,9 +154,8 @@ namespace devDept.Eyeshot
 
         public ImageSource Image { get; set; }
         public ImageSource HoverImage { get; set; }
-        public ImageSource PressedImage { get; set; }
         /// <summary>The image shown while the button is down (the pressed image).</summary>
-        public ImageSource DownImage { get => PressedImage; set => PressedImage = value; }
+        public ImageSource DownImage { get; set; }
         public string Name { get; }
         public styleType Style { get; }
         public bool Visible { get; set; }
@@ -175,7 +169,7 @@ namespace devDept.Eyeshot
             Visible = visible;
             Enabled = enabled;
             HoverImage = hoverImage;
-            PressedImage = pressedImage;
+            DownImage = pressedImage;
         }
     }
 
