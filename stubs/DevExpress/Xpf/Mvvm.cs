@@ -41,18 +41,14 @@ namespace DevExpress.Mvvm.UI.Interactivity
     /// <summary>Something attached to an element through Interaction.Behaviors.</summary>
     public abstract class Behavior : DependencyObject
     {
-        public DependencyObject AssociatedObject { get; private set; }
-
         internal void Attach(DependencyObject obj)
         {
-            AssociatedObject = obj;
             OnAttached();
         }
 
         internal void Detach()
         {
             OnDetaching();
-            AssociatedObject = null;
         }
 
         protected virtual void OnAttached() { }
