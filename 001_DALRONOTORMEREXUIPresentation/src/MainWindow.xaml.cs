@@ -220,8 +220,8 @@ namespace DALRONO.TORMEREX.UIPresentation
         }
 
         /// <summary>
-        /// Shortcuts are ignored while the startup screen is shown. Each one builds a fresh menu
-        /// bar to run the command.
+        /// Shortcuts are ignored while the startup screen is shown. Each one runs the command on
+        /// the menu bar the window shows, so it acts on that bar's file path.
         /// </summary>
         private void Window_KeyDown(object sender, KeyEventArgs e)
         {
@@ -230,18 +230,15 @@ namespace DALRONO.TORMEREX.UIPresentation
                 // Modifiers must equal Control exactly, so Ctrl+Shift+S does not trigger a save.
                 if (Keyboard.Modifiers == ModifierKeys.Control && e.Key == Key.S) //ctrl + s -> Save
                 {
-                    TORMEREXMenuBar _tormerexMenuBar = new TORMEREXMenuBar();
-                    _tormerexMenuBar.FileSave(3);
+                    ((TORMEREXMenuBar)_topMenu).FileSave(3);
                 }
                 else if (Keyboard.Modifiers == ModifierKeys.Control && e.Key == Key.N) // ctrl + n -> New File
                 {
-                    TORMEREXMenuBar _tormerexMenuBar = new TORMEREXMenuBar();
-                    _tormerexMenuBar.FileNew();
+                    ((TORMEREXMenuBar)_topMenu).FileNew();
                 }
                 else if (Keyboard.Modifiers == ModifierKeys.Control && e.Key == Key.O) // ctrl + O-> Open File
                 {
-                    TORMEREXMenuBar _tormerexMenuBar = new TORMEREXMenuBar();
-                    _tormerexMenuBar.FileOpen();
+                    ((TORMEREXMenuBar)_topMenu).FileOpen();
                 }
             }
         }
@@ -783,11 +780,11 @@ namespace DALRONO.TORMEREX.UIPresentation
                     {
                         case WPFMessageBoxResult.Yes:
                             // file save
-                            TORMEREXMenuBar tormerexMenuBar = new TORMEREXMenuBar();
+                            TORMEREXMenuBar tormerexMenuBar = (TORMEREXMenuBar)_topMenu;
                             SerializedContent.Instance.DesignName = Globals.Default.DesignName;
-                            // An unnamed design is saved as "<DesignName>.pda" in the app settings
-                            // folder. For example, "Beam1" gives "...\\Beam1.pda".
-                            Filepath = _IsFileNamed ? Filepath : Path.Combine(new string[] { (Path.Combine(Globals.Default.AppSettingsFolderPath, SerializedContent.Instance.DesignName + ".pda")) });
+                            // A named design is saved to the menu bar's file; an unnamed one as
+                            // "<DesignName>.pda" in the app settings folder ("Beam1": "...\\Beam1.pda").
+                            Filepath = !string.IsNullOrEmpty(tormerexMenuBar.Filepath) ? tormerexMenuBar.Filepath : Path.Combine(new string[] { (Path.Combine(Globals.Default.AppSettingsFolderPath, SerializedContent.Instance.DesignName + ".pda")) });
                             _IsFileLoaded = true;
                             // The start flag and _IsFileNamed are toggled against each other here,
                             // and the resulting pair is passed to the save.

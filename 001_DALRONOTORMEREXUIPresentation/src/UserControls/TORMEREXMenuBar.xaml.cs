@@ -291,13 +291,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 dialog.Show();
                 // These messenger channels are cleared after the startup dialog is shown, so
                 // handlers from the previous design's view models do not receive messages meant
-                // for the new one.
+                // for the new one. The design summary keeps its start-up channel: with the same
+                // preset it takes the new name and notes; a new preset's summary replaces it.
                 Messenger.Default.Unregister("PIR_LapSplice_UCGeometricConditionsViewModel");
                 Messenger.Default.Unregister("PIR_ShearDowels_UCGeometricConditionsViewModel1");
                 Messenger.Default.Unregister("PIR_SMF_UCGeometricConditionsViewModel1");
                 Messenger.Default.Unregister("PIR_SSW_UCGeometricConditionsViewModel");
                 Messenger.Default.Unregister("PIR_StarterBars_UCGeometricConditionsViewModel1");
-                Messenger.Default.Unregister("StartUpProjectMessageData");
             }
             catch (Exception ex)
             {
