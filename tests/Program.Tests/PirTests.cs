@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR;
@@ -12,7 +13,10 @@ using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Interface.Resources;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.LapSplice;
+using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.StarterBars;
 using Xunit;
 using LapSpliceDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice;
 using ShearDowelsDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels;
@@ -235,6 +239,19 @@ namespace Program.Tests
             AssertLengths(expectedLength, expectedLength, warns);
         }
 
+        /// <summary>The start screen opens the preset's bundled design, then the installation panel builds its view model.</summary>
+        [Fact]
+        public void StarterBarsAndLapSpliceDesignsOpenedFromTheirDefaultFilesBuildTheirInstallationViewModels()
+        {
+            foreach (string unit in new[] { "", "Metric" })
+            {
+                StarterBarDesign.Instance._starterBarBusinessObject = Open<StarterBarBusinessObject>("SampleDataStarterBar" + unit);
+                Assert.NotEmpty(new userControlPIRStarterBarsViewModel().Materials);
+                LapSpliceDesign.Instance._lapspliceBusinessObject = Open<LapSpliceBusinessObject>("SampleDataLapSplice" + unit);
+                Assert.NotEmpty(new userControlPIRLapSpliceViewModel().Materials);
+            }
+        }
+
         [Fact]
         public void InstallationChecksRefuseStrengthsOutsideTheAdhesiveRangeTooCloseBarsAndExcessRatiosAboveOne()
         {
@@ -271,6 +288,13 @@ namespace Program.Tests
             design.SelectedDrillBitType = DrillBitType.GetDrillBitTypes().First();
             design.SelectedHoleCondition = HoleCondition.GetHoleConditions(Globals.Default.SelectedDesignMethod.Value).First();
             design.SelectedLoadCondition = new LoadCondition().GetLookups().First();
+        }
+
+        /// <summary>RepositoryViewModel.FileOpen of a file in TestData, as StartupProject names it.</summary>
+        private static T Open<T>(string name)
+        {
+            var repository = new Repository();
+            return repository.Load<T>(repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", name + ".tormerex")).XML);
         }
 
         /// <summary>The anchor selector's list: adhesives for post-installed bars.</summary>
