@@ -186,6 +186,8 @@ namespace Program.Tests
         [InlineData(1, false, 24, 41)]
         // coated (s = 6, c = 2): ψe = 1.5: 34.62·1.5 = 51.92 -> 52
         [InlineData(1, true, 48, 52)]
+        // all-lightweight, the third concrete the lookup offers: the lightweight rule, 44
+        [InlineData(3, false, 48, 44)]
         public void SpecialMomentFrameDevelopsTheStraightBarFromTheHookedLengthOfItsConcrete(int concrete, bool coated, double wallThickness, int expectedLength)
         {
             SpecialMomentFrameDesign.Instance = null;

@@ -124,15 +124,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.SpecialMomentFrame
                 var TensionDevelopmentLength = (_specialMomentFrameBusinessObject.PI_Yield * _specialMomentFrameBusinessObject.SelectedInsertSize.NominalDiameter) /
                     (Constants.SpecialMomentFrame_Const0() * Math.Sqrt(_specialMomentFrameBusinessObject.Strength));
 
-                // For any material other than normalweight or lightweight, lambda keeps its 1.0
-                // default, giving LdL = 2.5 before the wall check.
                 if (_specialMomentFrameBusinessObject.SelectedMaterial.Value == (int)ConcreteType.Normalweight)
                 {
                     // Normalweight takes the largest of the tension length, eight bar diameters
                     // and a fixed minimum; e.g. tension 10, bar 1.0, minimum 6 gives 10.
                     lambda = Math.Max(Math.Max(TensionDevelopmentLength, 8 * _specialMomentFrameBusinessObject.SelectedInsertSize.NominalDiameter), Constants.SpecialMomentFrame_Const1());
                 }
-                else if (_specialMomentFrameBusinessObject.SelectedMaterial.Value == (int)ConcreteType.Lightweight)
+                else
                 {
                     // Lightweight raises the tension length by 25% and the diameter floor to ten
                     // bars; e.g. tension 10, bar 1.0 gives max(12.5, 10, minimum).
