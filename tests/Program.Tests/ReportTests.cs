@@ -29,6 +29,7 @@ using iTextSharp.text.pdf;
 using Xunit;
 using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
 using RectangularSlabDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab;
+using ShearDowelsDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels;
 using SoffitOfDeckMemberDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember;
 using StarterBarDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar.StarterBar;
 
@@ -99,6 +100,22 @@ namespace Program.Tests
             Assert.Same(result, design.PirResultMessage);
             Assert.Contains("Wall W3 dowels", text);
             Assert.Contains("Development length ld (in.)\n22\n", text);
+            Assert.Contains("Development length\n22\n", text);
+            Assert.Contains("Drilling length\n22\n", text);
+        }
+
+        [Fact]
+        public void ShearDowelsReportShowsTheEdgeDistanceOfTheCalculatedDesign()
+        {
+            using (var pir = new PirTests())
+            {
+                // edge distance 3
+                pir.ShearDowelsDevelopTheBarOverTheCloserSpacing(false, 0, 0, 40, 36, false);
+            }
+
+            string text = PdfText(new ShearDowelsXtraReport(), ShearDowelsDesign.Instance._shearDowelsBusinessObject.PirResultMessage);
+
+            Assert.Contains("Edge distance (in.)\n3\n", text);
         }
 
         [Fact]

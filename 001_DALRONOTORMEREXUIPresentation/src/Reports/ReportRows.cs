@@ -84,9 +84,9 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
         public static readonly string[][] PirLengths =
         {
             new[] { "Development length ld (in.)", "DevelopmentLength" },
-            new[] { "Development length", "DevelopmentLengthForReport" },
+            new[] { "Development length", "Ld" },
             new[] { "Drilling length (in.)", "DrillingLength" },
-            new[] { "Drilling length", "DrillingLengthForReport" },
+            new[] { "Drilling length", "Ldrill" },
         };
 
         /// <summary>Rows every post-installed rebar report starts with (PIRResultMessage).</summary>

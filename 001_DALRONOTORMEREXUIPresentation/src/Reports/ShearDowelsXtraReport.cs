@@ -24,7 +24,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports
                     new[] { "As,provided", "AsProvided" },
                     new[] { "Spacing sx (in.)", "Sbx" },
                     new[] { "Spacing sy (in.)", "Sby" },
-                    new[] { "Edge distance (in.)", "Edge_Distance" }
+                    new[] { "Edge distance (in.)", "C1" }
                 },
                 ReportRows.PirFactors);
         }

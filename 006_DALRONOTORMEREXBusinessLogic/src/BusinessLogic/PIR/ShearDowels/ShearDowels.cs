@@ -158,8 +158,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels
                 {
                     if (double.IsInfinity(Ld) || double.IsNaN(Ld))
                     {
-                        pirResultMessage.DrillingLengthForReport = "Invalid Text";
-                        pirResultMessage.DevelopmentLengthForReport = "Invalid Text";
+                        pirResultMessage.Ldrill = "Invalid Text";
+                        pirResultMessage.Ld = "Invalid Text";
                         // A non-finite Ld reports 0 for both lengths and a placeholder in the
                         // report text, so Convert.ToInt32 is never reached with NaN.
                         pirResultMessage.DevelopmentLength = 0;
@@ -169,8 +169,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels
                     {
                         pirResultMessage.DevelopmentLength = Convert.ToInt32(Math.Ceiling(Ld));
                         pirResultMessage.DrillingLength = Convert.ToInt32(Math.Ceiling(Ld));
-                        pirResultMessage.DrillingLengthForReport = Math.Ceiling(Ld).ToString("N1");
-                        pirResultMessage.DevelopmentLengthForReport = Math.Ceiling(Ld).ToString("N1");
+                        pirResultMessage.Ldrill = Math.Ceiling(Ld).ToString("N1");
+                        pirResultMessage.Ld = Math.Ceiling(Ld).ToString("N1");
                     }
                 }
                 catch (Exception ex)
