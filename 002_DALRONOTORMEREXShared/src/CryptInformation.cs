@@ -7,9 +7,9 @@ namespace DALRONO.TORMEREX.Shared
 {
     /// <summary>
     /// Encrypts the program's own stored data (the profile XML and the trial key). The profile
-    /// element is encrypted with a session key wrapped by the RSA key, as XML Encryption does.
-    /// Reading such encrypted data back is not part of this build: the decrypting members refuse it, so
-    /// a stored profile or trial key is treated as absent.
+    /// element is encrypted with a session key wrapped by the RSA key, as XML Encryption does, and
+    /// DecryptXML reads it back with the same key. The trial key's members (EncryptInfo, DecryptInfo)
+    /// are not part of this build and refuse.
     /// </summary>
     public static class CryptInformation
     {
@@ -36,15 +36,16 @@ namespace DALRONO.TORMEREX.Shared
         }
 
         /// <summary>
-        /// A document that holds no encrypted element is left as it is (the program's plain caches);
-        /// one that does is refused.
+        /// The reverse of EncryptXML: the key name is mapped to the RSA key, which unwraps each session
+        /// key. A document that holds no encrypted element is left as it is (the program's plain caches).
+        /// The session key's algorithm is named as EncryptXML names it (Mono's CryptoConfig lacks the name).
         /// </summary>
         public static void DecryptXML(XmlDocument document, RSA rsaKey, string keyName)
         {
-            if (document.GetElementsByTagName("EncryptedData", EncryptedXml.XmlEncNamespaceUrl).Count > 0)
-            {
-                throw new NotSupportedException("Stored encrypted data is not read in this build.");
-            }
+            CryptoConfig.AddAlgorithm(typeof(RijndaelManaged), EncryptedXml.XmlEncAES256Url);
+            var encryptedXml = new EncryptedXml(document);
+            encryptedXml.AddKeyNameMapping(keyName, rsaKey);
+            encryptedXml.DecryptDocument();
         }
 
         public static string EncryptInfo(string text)

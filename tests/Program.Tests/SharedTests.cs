@@ -29,7 +29,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void DecryptProfileReadsAPlainCacheAndRefusesEncryptedContent()
+        public void DecryptProfileReadsAPlainCacheAndTheEncryptedProfile()
         {
             Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             string plainCache = Path.Combine(Globals.Default.AppSettingsFolderPath, "cache.xml");
@@ -41,7 +41,7 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "BX Wedge", "BX Screw" }, repository.DecryptProfile<List<string>>(plainCache));
             Assert.DoesNotContain("user@example.com", File.ReadAllText(profileFile));
-            Assert.Throws<NotSupportedException>(() => repository.DecryptProfile<ApplicationProfile>(profileFile));
+            Assert.Equal("user@example.com", repository.DecryptProfile<ApplicationProfile>(profileFile).PrimaryEmail);
         }
 
         [Fact]
