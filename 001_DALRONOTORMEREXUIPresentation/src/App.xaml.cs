@@ -55,6 +55,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                 Globals.Default.SdfFilePath = Path.Combine(applicationComanyFolderPath, fileName);
 
                 CurrentVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                Globals.Default.ApplicationVersion = CurrentVersion.ToString();
                 XmlDocument versionXML = new XmlDocument();
                 versionXML.Load(System.Configuration.ConfigurationManager.AppSettings["UpdateCheckURL"]);
                 // Only top-level "item" nodes are read. When several carry a version, the last one

@@ -3,10 +3,12 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using DALRONO.TORMEREX.Services;
 using DALRONO.TORMEREX.Services.Request;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using Newtonsoft.Json;
 using RestSharp;
 using Xunit;
@@ -124,16 +126,80 @@ namespace Program.Tests
             Assert.Equal(HttpStatusCode.OK, handler.Login("cy@example.com", "Newer#2").StatusCode);
         }
 
-        [Fact]
-        public void LicenceActivationIsRefused()
+        /// <summary>Each start as MainWindow.GetProfileInformation makes it: the stored profile read, counted and written back, or a new one.</summary>
+        private static ApplicationProfile Start(string profileFile)
         {
-            Register("dee@example.com", "Secret#1");
-            SignIn("dee@example.com", "Secret#1");
+            var repository = new Repository();
+            ApplicationProfile profile;
+            if (File.Exists(profileFile))
+            {
+                profile = repository.DecryptProfile<ApplicationProfile>(profileFile);
+                profile.NoOfLaunches = profile.NoOfLaunches + 1;
+                new RequestHandler().SetApplicationProfileInformation(profile, null);
+            }
+            else
+            {
+                profile = new ApplicationProfile { ApplicationId = Guid.NewGuid().ToString(), NoOfLaunches = 1 };
+                repository.EncryptProfile(profile, profileFile, "ApplicationProfile");
+            }
+            return Globals.Default.ProfileInformation = profile;
+        }
 
-            IRestResponse response = handler.ActivateLicenseKey(new LicenseKeyActivationRequestModel { ClientAppKey = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE", ConfirmationCode = "12345" });
+        [Fact]
+        public void SignedInProfileOutlivesTheNextStartAndItsTokenMeetsTheLicenceRefusal()
+        {
+            string profileFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "RestCaller.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(profileFile));
+            File.Delete(profileFile);
+            try
+            {
+                string applicationId = Start(profileFile).ApplicationId;
+                Register("dee@example.com", "Secret#1");
 
-            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-            Assert.Contains("EC4004", response.Content);
+                // ActivationProcessViewModel.DoLogin: the token answer, with the password typed, merged into the stored profile.
+                ApplicationProfile signedIn = JsonConvert.DeserializeObject<ApplicationProfile>(handler.Login("dee@example.com", "Secret#1").Content);
+                signedIn.Password = "Secret#1";
+                new RequestHandler().SetApplicationProfileInformation(signedIn, null);
+                Assert.Equal("dee@example.com", Globals.Default.ProfileInformation.PrimaryEmail);
+                Assert.Equal(signedIn.access_token, Globals.Default.ProfileInformation.access_token);
+
+                ApplicationProfile second = Start(profileFile);
+                Assert.Equal(applicationId, second.ApplicationId);
+                Assert.Equal(2, second.NoOfLaunches);
+
+                // DoActivation: the token comes from the stored profile.
+                ApplicationProfile token = handler.GetAccessToken(second.PrimaryEmail, second.Password);
+                Assert.Null(token.ErrorMessage);
+                Assert.Equal(signedIn.access_token, token.access_token);
+                handler.Access_Token = token.access_token;
+                IRestResponse response = handler.ActivateLicenseKey(new LicenseKeyActivationRequestModel { ClientAppKey = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE", ConfirmationCode = "12345" });
+
+                Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+                Assert.Contains("EC4004", response.Content);
+            }
+            finally
+            {
+                File.Delete(profileFile);
+            }
+        }
+
+        [Fact]
+        public void StartUpTakesTheProgramVersionThatASavedDesignCarries()
+        {
+            // EntryPoint.Main's first step: the version, then the update feed, which offers nothing newer.
+            Assert.True((bool)typeof(DALRONO.TORMEREX.UIPresentation.EntryPoint).GetMethod("CheckAndForceInstallation", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            Assert.Equal("1.0.0.0", Globals.Default.ApplicationVersion);
+
+            // DesignSummaryViewModel.OnStartUpProjectMessage, then File > Save through Repository.
+            Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var design = new DALRONO.TORMEREX.BusinessLogic.BusinessObjects.BaseMountedBusinessObject { ApplicationVersion = Globals.Default.ApplicationVersion.ToString() };
+            SerializedContent.Instance.ApplicationVersion = Globals.Default.ApplicationVersion;
+            var repository = new Repository();
+            repository.Save(design, "design.pda", DesignPresets.BaseMounted, "Pump skid", "Project");
+
+            SerializedContent content = repository.Load(Path.Combine(Globals.Default.AppSettingsFolderPath, "design.pda"));
+            Assert.Equal("1.0.0.0", content.ApplicationVersion);
+            Assert.Equal("1.0.0.0", repository.Load<DALRONO.TORMEREX.BusinessLogic.BusinessObjects.BaseMountedBusinessObject>(content.XML).ApplicationVersion);
         }
 
         [Fact]
