@@ -1215,10 +1215,7 @@ namespace DALRONO.TORMEREX.Services
                 profilefInfo.LastLicenseKeyCheck = profileObj.LastLicenseKeyCheck;
                 profilefInfo.LastUpdateInstalled = profileObj.LastUpdateInstalled;
                 profilefInfo.IsUnAuthorizedAccess = profileObj.IsUnAuthorizedAccess;
-                // The launch count is this machine's own: a token or registration answer carries
-                // none (0) and leaves the count of the starts so far.
-                if (profileObj.NoOfLaunches > 0)
-                    profilefInfo.NoOfLaunches = profileObj.NoOfLaunches;
+                profilefInfo.NoOfLaunches = profileObj.NoOfLaunches;
                 profilefInfo.LastDateOfUse = profileObj.LastDateOfUse;
                 profilefInfo.CurrentApplicationVersion = profileObj.CurrentApplicationVersion;
                 profilefInfo.SoftwareName = profileObj.SoftwareName;

@@ -154,6 +154,7 @@ namespace Program.Tests
             try
             {
                 string applicationId = Start(profileFile).ApplicationId;
+                Assert.Equal(2, Start(profileFile).NoOfLaunches);
                 Register("dee@example.com", "Secret#1");
 
                 // ActivationProcessViewModel.DoLogin: the token answer, with the password typed, merged into the stored profile.
@@ -165,7 +166,7 @@ namespace Program.Tests
 
                 ApplicationProfile second = Start(profileFile);
                 Assert.Equal(applicationId, second.ApplicationId);
-                Assert.Equal(2, second.NoOfLaunches);
+                Assert.Equal("dee@example.com", second.PrimaryEmail);
 
                 // DoActivation: the token comes from the stored profile.
                 ApplicationProfile token = handler.GetAccessToken(second.PrimaryEmail, second.Password);
