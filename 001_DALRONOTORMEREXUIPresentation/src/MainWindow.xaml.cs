@@ -1037,7 +1037,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentAppDataFolder + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentAppDataFolder + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Activation Process",
                 };
 

@@ -121,7 +121,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                     // After a crash the current main window may be null or closed, which leaves
                     // the dialog without an owner.
                     dialog.Owner = Application.Current.MainWindow;
-                    dialog.Icon = new BitmapImage(new Uri(appfolderpath + "/Images/Icon.jpg", UriKind.Relative));
+                    dialog.Icon = new BitmapImage(new Uri(appfolderpath + "/Images/Icon.jpg", UriKind.Absolute));
                     dialog.Title = "Crash Report";
                     dialog.ShowDialog();
                 }

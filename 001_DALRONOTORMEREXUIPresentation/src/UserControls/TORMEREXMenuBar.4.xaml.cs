@@ -381,7 +381,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Specification Text"
                 };
                 // ShowDialog blocks this handler until the dialog closes.
@@ -411,7 +411,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Print Design"
                 };
                 window.ShowDialog();
@@ -443,7 +443,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Print Project"
                 };
                 window.ShowDialog();
@@ -477,7 +477,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "About PDA"
                 };
                 window.ShowDialog();
@@ -600,7 +600,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Report"
                 };
                 window.ShowDialog();
@@ -628,7 +628,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate"
                 };
                 window.ShowDialog();
@@ -658,7 +658,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate"
                 };
                 window.ShowDialog();
@@ -697,7 +697,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(currentApplicationDirectoryPath + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Crash Report"
                 };
                 window.ShowDialog();

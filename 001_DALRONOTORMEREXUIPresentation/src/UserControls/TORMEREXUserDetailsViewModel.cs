@@ -74,7 +74,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         SizeToContent = SizeToContent.WidthAndHeight,
                         ResizeMode = ResizeMode.NoResize,
                         Owner = Application.Current.MainWindow,
-                        Icon = new BitmapImage(new Uri(applicationPath + @"/Images/Icon.jpg", UriKind.Relative)),
+                        Icon = new BitmapImage(new Uri(applicationPath + @"/Images/Icon.jpg", UriKind.Absolute)),
                         Title = "Profile Information",
                     };
 

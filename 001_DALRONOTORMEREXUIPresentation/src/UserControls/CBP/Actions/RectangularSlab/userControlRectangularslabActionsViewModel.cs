@@ -422,7 +422,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                 LoadWizardWindow.SizeToContent = SizeToContent.WidthAndHeight;
                 LoadWizardWindow.ResizeMode = ResizeMode.NoResize;
                 LoadWizardWindow.Owner = Application.Current.MainWindow;
-                LoadWizardWindow.Icon = new BitmapImage(new Uri($"{ApplicationFolderPath}/Images/Icon.jpg", UriKind.Relative));
+                LoadWizardWindow.Icon = new BitmapImage(new Uri($"{ApplicationFolderPath}/Images/Icon.jpg", UriKind.Absolute));
                 LoadWizardWindow.Title = "Load Wizard";
                 LoadWizardWindow.Top = Application.Current.MainWindow.Top + 10;
                 LoadWizardWindow.Left = Application.Current.MainWindow.Left + 300;

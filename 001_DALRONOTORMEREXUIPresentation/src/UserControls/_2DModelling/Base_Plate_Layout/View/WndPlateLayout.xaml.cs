@@ -876,7 +876,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate Forces - CBP",
                 };
 
@@ -933,7 +933,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate Forces - CBP",
                 };
                 window.ShowDialog();
@@ -970,7 +970,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Calculate Forces - CBP",
                 };
 
@@ -1482,7 +1482,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Wnd Plate Layout",
                 };
                 window.ShowDialog();

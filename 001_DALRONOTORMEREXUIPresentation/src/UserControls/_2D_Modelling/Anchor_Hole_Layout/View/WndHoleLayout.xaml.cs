@@ -622,7 +622,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Generate Grid Anchor Pattern"
                 };
                 patternWindow.ShowDialog();
@@ -661,7 +661,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Generate Grid Anchor Pattern"
                 };
                 patternWindow.ShowDialog();
@@ -1634,7 +1634,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     SizeToContent = SizeToContent.WidthAndHeight,
                     ResizeMode = ResizeMode.NoResize,
                     Owner = Application.Current.MainWindow,
-                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Relative)),
+                    Icon = new BitmapImage(new Uri(path + "/Images/Icon.jpg", UriKind.Absolute)),
                     Title = "Anchor holes settings"
                 };
                 if (settingsWindow != null)
