@@ -623,6 +623,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 Window window = new Window
                 {
                     Content = new Calculate(),
+                    DataContext = new CBP.CalculationDummy.ViewModel.CalculateViewModel(),
                     WindowStartupLocation = WindowStartupLocation.CenterScreen,
                     WindowStyle = WindowStyle.None,
                     SizeToContent = SizeToContent.WidthAndHeight,
