@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.IO.Packaging;
+using System.Linq;
+using System.Xml.Linq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
@@ -137,6 +140,24 @@ namespace Program.Tests
                 Assert.Equal(preset, content.Presets);
                 Assert.IsType(DesignTypeOf(preset), opened);
                 Assert.Equal(unit == "" ? 1 : 2, content.DesignUnitValue);
+            }
+        }
+
+        /// <summary>
+        /// Menu > General Notes: the General Notes view (WPF) opens the document beside the program as a package and
+        /// shows the text of each paragraph of its main part; here the same calls, on the document the build ships.
+        /// </summary>
+        [Fact]
+        public void GeneralNotesDocumentShowsItsParagraphs()
+        {
+            XNamespace w = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+            using (Package package = Package.Open(Path.Combine(Utilities.GetApplicationFolder(), "GeneralNotes.docx"), FileMode.Open, FileAccess.Read))
+            using (Stream body = package.GetPart(new Uri("/word/document.xml", UriKind.Relative)).GetStream())
+            {
+                var paragraphs = XDocument.Load(body).Descendants(w + "p").Select(p => string.Concat(p.Descendants(w + "t").Select(t => t.Value))).ToList();
+
+                Assert.Equal("General Notes", paragraphs[0]);
+                Assert.True(paragraphs.Skip(1).Count(text => text.Length > 0) >= 3);
             }
         }
     }
