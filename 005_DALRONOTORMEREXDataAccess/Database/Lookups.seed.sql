@@ -1733,7 +1733,7 @@ INSERT INTO AnchorType (ID, AnchorTypeName) VALUES
     (12, 'Hooked Bolt');
 -- brand 1 is the program maker's own brand; brand 3 is left out when AppSettingsFolder is PDA
 INSERT INTO AnchorBrand (ID, AnchorBrandName, IsAnchorBrandActive) VALUES
-    (1, 'Braterio', 1),
+    (1, 'BRATERIO', 1),
     (3, 'Tecnofix', 1),
     (4, 'Generic', 1);
 INSERT INTO AnchorFamily (ID, AnchorFamilyName, AnchorGroupID, AnchorTypeID, DisplayOrder, ImageID, ImageforTS, IsAnchorFamilyActive, IsBendingAllowed) VALUES
@@ -1807,10 +1807,10 @@ INSERT INTO ConnectionStyle (ID, ConnectionStyleName) VALUES
     (2, 'Internally Threaded'),
     (3, 'Threaded Rod or Bar');
 INSERT INTO Approval (ID, OrganizationID, BaseMaterialID, ApprovalReportNumber, ApprovalReportTitle, ApprovalStartDate, ApprovalEndDate, ApprovalDateRevision) VALUES
-    (1, 6, 1, 'ESR-4101', 'BX Wedge and BX Screw Anchors in Cracked and Uncracked Concrete', '2021-03-01', '2025-03-01', '2023-03-01'),
-    (2, 6, 1, 'ESR-4102', 'BX Epoxy 500 Adhesive Anchors and Post-Installed Reinforcing Bar Connections', '2021-06-01', '2025-06-01', '2023-06-01'),
-    (3, 6, 1, 'ESR-4103', 'BX Hybrid 300 Adhesive Anchors and Post-Installed Reinforcing Bar Connections', '2022-02-01', '2026-02-01', '2024-02-01'),
-    (4, 6, 1, 'ESR-4104', 'BX Headed and Hooked Cast-In Anchor Bolts', '2020-09-01', '2026-09-01', '2024-09-01');
+    (1, 6, 1, 'ESR-2818', 'BX Wedge and BX Screw Anchors in Cracked and Uncracked Concrete', '2021-03-01', '2025-03-01', '2023-03-01'),
+    (2, 6, 1, 'ESR-3298', 'BX Epoxy 500 Adhesive Anchors and Post-Installed Reinforcing Bar Connections', '2021-06-01', '2025-06-01', '2023-06-01'),
+    (3, 6, 1, 'ESR-4027', 'BX Hybrid 300 Adhesive Anchors and Post-Installed Reinforcing Bar Connections', '2022-02-01', '2026-02-01', '2024-02-01'),
+    (4, 6, 1, 'ESR-3260', 'BX Headed and Hooked Cast-In Anchor Bolts', '2020-09-01', '2026-09-01', '2024-09-01');
 
 -- ====================================================================================================
 -- Anchors (one row per size) and their design data

@@ -60,7 +60,7 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "BX Epoxy 500", "BX Hybrid 300" }, anchors.AsEnumerable().Select(row => row.Field<string>("AnchorFamilyName")).OrderBy(n => n));
             DataRow epoxy = anchors.AsEnumerable().Single(row => row.Field<int>("AnchorFamilyID") == 3);
-            Assert.Equal("ESR-4102", epoxy.Field<string>("ApprovalReportNumber"));
+            Assert.Equal("ESR-3298", epoxy.Field<string>("ApprovalReportNumber"));
             Assert.Equal(new DateTime(2025, 6, 1), epoxy.Field<DateTime>("ApprovalEndDate"));
             // The mechanical and cast-in-place tabs have no PIR query.
             Assert.Null(LoadLookupValues.GetAnchorsForPIRAnchorSelector(AnchorTypes.MechanicalAnchors));

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
@@ -11,8 +14,10 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.LapSplice;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWalls;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
+using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
+using iTextSharp.text.pdf;
 using Xunit;
 
 namespace Program.Tests
@@ -159,6 +164,37 @@ namespace Program.Tests
                 Assert.Equal("General Notes", paragraphs[0]);
                 Assert.True(paragraphs.Skip(1).Count(text => text.Length > 0) >= 3);
             }
+        }
+
+        /// <summary>
+        /// Print Project with Approval Report, Technical Literature and Instruction Card on, for a design with the
+        /// seeded epoxy: PrintProjectReportViewModel (WPF, not loadable under Mono) adds the files its AddDocumentsToMerge
+        /// names for the anchor's brand and approval number to the design reports and merges them all with
+        /// Utilities.MergePDFs, which leaves out files that do not exist.
+        /// </summary>
+        [Fact]
+        public void PrintProjectMergesTheDocumentsOfTheDesignsAnchor()
+        {
+            DataAccessTests.UseShippedLookups();
+            DataRow epoxy = LoadLookupValues.GetAnchorsForPIRAnchorSelector(AnchorTypes.ChemicalAnchors).Tables[0].AsEnumerable().Single(row => row.Field<int>("AnchorFamilyID") == 3);
+            // AddDocumentsToMerge adds documents only for the brand "BRATERIO" (case-sensitive), chosen by approval number.
+            Assert.Equal("BRATERIO", epoxy.Field<string>("AnchorBrandName"));
+            Assert.Equal("ESR-3298", epoxy.Field<string>("ApprovalReportNumber"));
+            string folder = Utilities.GetApplicationFolder();
+            var reportsToMerge = new List<string>
+            {
+                folder + @"\Resources\Documents\ApprovalReport\ESR-3298_EN.pdf",
+                folder + @"\Resources\Documents\TechnicalLiterature\Pure110__f_EN.pdf",
+                folder + @"\Resources\Documents\InstructionCard.pdf",
+            };
+
+            var reader = new PdfReader(Utilities.MergePDFs(reportsToMerge));
+
+            Assert.Equal(3, reader.NumberOfPages);
+            Assert.Contains("(Approval report", Encoding.ASCII.GetString(reader.GetPageContent(1)));
+            Assert.Contains("(Technical literature", Encoding.ASCII.GetString(reader.GetPageContent(2)));
+            Assert.Contains("(Instruction card", Encoding.ASCII.GetString(reader.GetPageContent(3)));
+            reader.Close();
         }
     }
 }
