@@ -105,7 +105,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // that exception is only logged.
                 if ((SODMProperties)obj == SODMProperties.SelectedBaseMaterialFormType)
                 {
-                    Messenger.Default.Send<bool>(true, "TriggerDummySelectedHNomSelectedBasematerialType");
+                    Messenger.Default.Send<bool>(true, "TriggerDummySelectedHNom");
                 }
             }
             catch (Exception ex)
