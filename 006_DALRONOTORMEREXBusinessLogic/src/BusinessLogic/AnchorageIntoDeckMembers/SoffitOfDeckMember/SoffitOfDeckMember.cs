@@ -208,6 +208,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             // run's error list, under a single key.
             anchorForce.ErrorMessage.ErrorMessage = new ConcurrentDictionary<string, List<string>>(); // no need to add Current Error Messages, as it should be overidden
             anchorForce.ErrorMessage.ErrorMessage.TryAdd("SODMCalculationErrorMessages", anchorForce.Errors);
+            anchorForce.IsDesignValid = anchorForce.Errors.Count == 0;
 
             // CalculationResult is overwritten by any force sent here, including the error-only
             // forces from the deck lookups.

@@ -1052,6 +1052,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                     new ConcurrentDictionary<string, List<string>>();
 
                 anchorForce.ErrorMessage.ErrorMessage.TryAdd("BMECalculationErrorMessages", anchorForce.Errors);
+                anchorForce.IsDesignValid = anchorForce.Errors.Count == 0;
             }
             catch (Exception e)
             {
