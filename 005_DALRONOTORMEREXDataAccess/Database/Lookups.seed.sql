@@ -2228,15 +2228,18 @@ INSERT INTO SpacingTensionShearSpecificationLink (SpacingTensionShearID, Specifi
     (3, 7),
     (3, 38);
 -- 2 (attachment yields) keeps the seismic factor at 1.0
--- IDs as the calculations compare them: five per specification (ACI 318-11 1-5, ACI 318-14 6-10), the ductile
+-- IDs as the calculations compare them: five per specification (ACI 318-11 1-5, ACI 318-14 6-10), none first
+-- (1, 6: the loads panels preselect it for a non-seismic load state), the ductile
 -- steel element second (2, 7) and the overstrength factor fifth (5, 10)
 INSERT INTO SeismicConditionN (ID, DisplayOrder, ImageID, SpecificationId, Type) VALUES
+    (6, 0, 1, 2, 'None'),
     (7, 1, 1, 2, 'Ductile Steel Element'),
     (8, 2, 1, 2, 'Attachment Yields'),
     (9, 3, 1, 2, 'Non-Yielding Attachment'),
     (10, 4, 1, 2, 'Overstrength Factor');
--- four per specification (ACI 318-11 1-4, ACI 318-14 5-8), the overstrength factor fourth (4, 8)
+-- four per specification (ACI 318-11 1-4, ACI 318-14 5-8), none first (1, 5), the overstrength factor fourth (4, 8)
 INSERT INTO SeismicConditionV (ID, DisplayOrder, ImageID, SpecificationId, Type) VALUES
+    (5, 0, 1, 2, 'None'),
     (6, 1, 1, 2, 'Attachment Yields'),
     (7, 2, 1, 2, 'Non-Yielding Attachment'),
     (8, 3, 1, 2, 'Overstrength Factor');

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using BusinessObjects.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
@@ -12,6 +13,7 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
 using devDept.Geometry;
+using DevExpress.XtraReports.UI;
 using Xunit;
 using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
 
@@ -113,6 +115,12 @@ namespace Program.Tests
             Assert.Null(design.CalculationResult);
             Assert.Empty(results);
             Assert.True(design.CanCalculate);
+        }
+
+        /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
+        internal static string ReportText(XtraReport report, object design)
+        {
+            return (string)typeof(ReportTests).GetMethod("PdfText", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { report, design });
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Interface.Resources;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
+using DALRONO.TORMEREX.UIPresentation.Reports.Deck;
 using Xunit;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 
@@ -100,6 +101,20 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Concrete (pullout) governs, but the load state is not seismic: the conditions the loads panel preselects for
+        /// it ask for no seismic check, and the valid design's report reads valid.
+        /// </summary>
+        [Fact]
+        public void NonSeismicDesignGetsNoSeismicErrorAndItsReportReadsValid()
+        {
+            Design("BX Wedge", UpperFlute, DeckW4, strength: 3000);
+
+            Assert.DoesNotContain(LocalizedText.SteelFailureDoesNotGovernErrorMessageforACI14, result.CalculationResult.Errors);
+            Assert.True(result.CalculationResult.CanContinueCalculations);
+            Assert.Contains("Design valid\nTrue\n", BmeTests.ReportText(new SoffitOfDeckMemberXtraReport(), result));
+        }
+
+        /// <summary>
         /// Fills the design as the SODM panels do: the layout of one anchor the panel opens with, installation,
         /// deck, loads, the anchor selector's family, first material and size, and the hnom view model's first
         /// nominal embedment with Hef, Hmin, Cmin and Smin of its row for the hole location and deck; then the loads, whose setters calculate.
@@ -123,8 +138,8 @@ namespace Program.Tests
             design.BaseMaterialThickness = 4.5;
             design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(DesignMethod.ACI_318_14).First(c => c.Value == 1);
             design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == 1);
-            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(DesignMethod.ACI_318_14).First(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
-            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(DesignMethod.ACI_318_14).First(c => c.Value == 8);
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(DesignMethod.ACI_318_14).First(); // as the loads panel preselects for a non-seismic state
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(DesignMethod.ACI_318_14).First();
 
             AnchorFamily anchor = LoadLookupValues.GetAnchorsForSODM(AnchorTypes.All, Globals.Default.BaseMaterialId).Tables[0]
                 .ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == family);
