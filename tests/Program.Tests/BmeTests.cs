@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using BusinessObjects.BusinessObjects;
@@ -11,6 +12,7 @@ using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
 using devDept.Geometry;
 using DevExpress.XtraReports.UI;
@@ -117,6 +119,36 @@ namespace Program.Tests
             Assert.True(design.CanCalculate);
         }
 
+        /// <summary>
+        /// A new design opens from the preset's default file. The load wizard (WPF, not loadable here) shows the stored
+        /// exposure, surface and topography, or the first of each list where none is stored, and its setters write
+        /// what is switched or typed: seismic alone, or wind alone at 115 mph every 30°. Each gives a result with the
+        /// loads the wizard shows (the wind ones of the governing angle).
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void NewDesignFromTheDefaultFileCalculatesWithTheLoadsTheWizardShows(bool wind)
+        {
+            BaseMountedBusinessObject design = Design(false, false, false, "DefaultValuesforBaseMounted");
+            BMELoadWizard wizard = design.BMELoadWizard;
+            Assert.Equal(GetWindExposure.GetWindExposures().First().Value, wizard.Wind_Exposure?.Value);
+            Assert.Equal(GetSurfaceTypes.LoadSurfaceTypes().First().Value, wizard.EQ_Surface?.Value);
+            Assert.Equal(GetTType.LoadTTypes().First().Value, wizard.T_Type?.Value);
+
+            wizard.Angle_Increment = 30;
+            wizard.Wind_Velocity = 115;
+            wizard.EQ_Wind_Loading = wind;
+            wizard.Active_Seismic = !wind;
+            design.EquipmentWeight = 200;
+
+            AnchorForce result = results.Last().CalculationResult;
+            Assert.Equal(wind ? "Wind" : "Seismic", result.CriticalLoading);
+            Assert.True(result.IsDesignValid);
+            Assert.True((wind ? result.Wind_Force_V : result.Seismic_Force_V) > 0);
+            Assert.Equal(wind ? result.Wind_Force_V : result.Seismic_Force_V, wind ? wizard.Wind_Force_V : wizard.Seismic_Force_V);
+        }
+
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
         internal static string ReportText(XtraReport report, object design)
         {
@@ -128,9 +160,16 @@ namespace Program.Tests
         /// load wizard fill it, then switches calculation on; the caller's next triggering setter calculates. Other tests
         /// needing a calculated BME design (reports) can start from it.
         /// </summary>
-        internal static BaseMountedBusinessObject Design(bool wind, bool seismic, bool seismicLoadState)
+        internal static BaseMountedBusinessObject Design(bool wind, bool seismic, bool seismicLoadState, string defaultFile = null)
         {
             BaseMountedDesign.Instance = null;
+            if (defaultFile != null)
+            {
+                // The start screen opens a new design from the preset's default file (File > Open's Repository calls).
+                var repository = new Repository();
+                BaseMountedDesign.Instance._baseMountedBusinessObject = repository.Load<BaseMountedBusinessObject>(
+                    repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", defaultFile + ".tormerex")).XML);
+            }
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
             int dm = Globals.Default.SelectedDesignMethod.Value;
 
@@ -202,13 +241,16 @@ namespace Program.Tests
 
             // Load wizard.
             BMELoadWizard wizard = design.BMELoadWizard;
-            wizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
-            wizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
-            wizard.T_Type = GetTType.LoadTTypes().First();
-            wizard.Wind_Velocity = 115;
+            if (defaultFile == null)
+            {
+                wizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
+                wizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
+                wizard.T_Type = GetTType.LoadTTypes().First();
+                wizard.Wind_Velocity = 115;
+                wizard.Angle_Increment = 90;
+            }
             wizard.EQ_Wind_Loading = wind;
             wizard.Active_Seismic = seismic;
-            wizard.Angle_Increment = 90;
 
             design.CanCalculate = true;
             design.IsDataPopulationComplete = true;

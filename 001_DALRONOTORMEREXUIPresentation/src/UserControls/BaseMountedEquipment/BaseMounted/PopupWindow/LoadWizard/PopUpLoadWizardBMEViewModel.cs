@@ -1549,7 +1549,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 ErrorsChanged(this, new System.ComponentModel.DataErrorsChangedEventArgs("Angle_Increment"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(destinationTask.Result.Key + "Angle_Increment",
                     destinationTask.Result.Value));
-                if (!this._isLoading)
+                if (!this._isLoading && destinationTask.Result.ErrorMessages == null)
                 {
                     BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Angle_Increment = value;
                 }
@@ -1595,16 +1595,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 IsWindLoadingActivate = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.EQ_Wind_Loading;
 
                 // A null stored selection falls back to the first list entry. A stored value with
-                // no match in the list leaves the selection null.
-                SelectedExposureClass = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Wind_Exposure == null ?
+                // no match in the list leaves the selection null. The design holds what is shown.
+                SelectedExposureClass = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Wind_Exposure = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Wind_Exposure == null ?
                     WindExposures.FirstOrDefault() : WindExposures.Where(x => x.Value == BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Wind_Exposure.Value).FirstOrDefault();
 
                 Wind_Velocity = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.Wind_Velocity;
 
-                SelectedEquipmentSurface = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.EQ_Surface == null ?
+                SelectedEquipmentSurface = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.EQ_Surface = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.EQ_Surface == null ?
                     SurfaceTypes.FirstOrDefault() : SurfaceTypes.Where(x => x.Value == BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.EQ_Surface.Value).FirstOrDefault();
 
-                SelectedTopographyType = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.T_Type == null ?
+                SelectedTopographyType = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.T_Type = BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.T_Type == null ?
                     TTypes.FirstOrDefault() : TTypes.Where(x => x.Value == BusinessLogicBaseMounted.Instance._baseMountedBusinessObject.BMELoadWizard.T_Type.Value).FirstOrDefault();
 
                 // The order matters here. Each activation flag is set before its value, because
