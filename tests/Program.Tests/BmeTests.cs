@@ -14,6 +14,7 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
+using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using devDept.Geometry;
 using DevExpress.XtraReports.UI;
 using Xunit;
@@ -147,6 +148,29 @@ namespace Program.Tests
             Assert.True(result.IsDesignValid);
             Assert.True((wind ? result.Wind_Force_V : result.Seismic_Force_V) > 0);
             Assert.Equal(wind ? result.Wind_Force_V : result.Seismic_Force_V, wind ? wizard.Wind_Force_V : wizard.Seismic_Force_V);
+        }
+
+        /// <summary>
+        /// The full report of a wind design on four anchors, with the pages PrintDesignReport prints for the detailed
+        /// results: the horizontal wind force of the governing angle (not of 330°, the last swept) and the interaction
+        /// section, which starts page 13.
+        /// </summary>
+        [Fact]
+        public void WindDesignReportShowsTheForceOfTheGoverningAngleAndTheInteraction()
+        {
+            BaseMountedBusinessObject design = Design(true, false, false);
+            design.BMELoadWizard.Angle_Increment = 30;
+            design.PlateAndAnchorData.holeData.listAnchorPoints = new List<AnchorPoint> { new AnchorPoint(-3, -3), new AnchorPoint(3, -3), new AnchorPoint(3, 3), new AnchorPoint(-3, 3) };
+            design.EquipmentWeight = 200;
+            var report = new BaseMountedXtraReport();
+            report.ExportOptions.Pdf.PageRange = "5,6,7,8,9,10,11,12,13";
+
+            string text = ReportText(report, design);
+
+            AnchorForce result = design.CalculationResult;
+            Assert.NotEqual(330, result.CriticalAngle);
+            Assert.Contains("Horizontal Wind Design Force\n" + result.Wind_Force_V.ToString("#0.00") + "\n", text);
+            Assert.Contains("13. Interaction of Tension and Shear Loads", text);
         }
 
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>

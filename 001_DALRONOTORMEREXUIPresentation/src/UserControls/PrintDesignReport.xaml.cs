@@ -1601,7 +1601,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             try
             {
                 // Base-mounted equipment has a longer geometry section. Short is 1-4, and full
-                // maps the sections to 1, 2-4 and 5-12.
+                // maps the sections to 1, 2-4 and 5-13.
                 BaseMountedXtraReport baseMountedXtraReport = new BaseMountedXtraReport();
 
                 ObjectDataSource objectDataSource = new ObjectDataSource();
@@ -1612,7 +1612,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 string pdfFile = Path.Combine(ReportPath, Globals.Default.DesignName + "_" + DateTime.Now.ToString("yyyyMMddhhmmssFFF") + ".pdf");
 
-                // With all three boxes ticked, the range is "1,2,3,4,5,6,7,8,9,10,11,12".
+                // With all three boxes ticked, the range is "1,2,3,4,5,6,7,8,9,10,11,12,13".
                 if (ShortSummaryRadio.IsChecked == true)
                 {
                     //1   Cover Page, 2 Project data and Design Summary,3 Geometry and Load Information
@@ -1630,7 +1630,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     }
                     if (ChkDetailedResults.IsChecked == true)
                     {
-                        selectedPages += "5,6,7,8,9,10,11,12,";
+                        selectedPages += "5,6,7,8,9,10,11,12,13,";
                     }
                 }
                 selectedPages = selectedPages.TrimEnd(',');

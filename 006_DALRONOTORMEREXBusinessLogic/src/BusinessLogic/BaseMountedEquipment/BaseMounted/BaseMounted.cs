@@ -913,6 +913,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.Base
                     return CalculateResultantForcesForWind(anchorForce, resultantForces, angleIncrement);
                 });
                 await Task.WhenAll(seismicTask, windTask);
+                // The wizard shows the wind loads of the governing wind angle.
+                AnchorForce wind = MoreEnumerable.MaxBy(resultantForces.Where(x => x.CriticalLoading == "Wind"), x => x.DCR_Interaction).FirstOrDefault();
+                if (wind != null) Instance.CalculationEngine.BMEWindLoads((int)wind.CriticalAngle, ObjectCopier.Clone(anchorForce));
                 //Find which is greatest
                 return MoreEnumerable.MaxBy(resultantForces, x => x.DCR_Interaction).FirstOrDefault();
             }
