@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using BusinessObjects.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
@@ -10,8 +12,11 @@ using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
+using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
+using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using devDept.Geometry;
+using DevExpress.XtraReports.UI;
 using Xunit;
 using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted;
 
@@ -116,13 +121,79 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A new design opens from the preset's default file. The load wizard (WPF, not loadable here) shows the stored
+        /// exposure, surface and topography, or the first of each list where none is stored, and its setters write
+        /// what is switched or typed: seismic alone, or wind alone at 115 mph every 30°. Each gives a result with the
+        /// loads the wizard shows (the wind ones of the governing angle).
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void NewDesignFromTheDefaultFileCalculatesWithTheLoadsTheWizardShows(bool wind)
+        {
+            BaseMountedBusinessObject design = Design(false, false, false, "DefaultValuesforBaseMounted");
+            BMELoadWizard wizard = design.BMELoadWizard;
+            Assert.Equal(GetWindExposure.GetWindExposures().First().Value, wizard.Wind_Exposure?.Value);
+            Assert.Equal(GetSurfaceTypes.LoadSurfaceTypes().First().Value, wizard.EQ_Surface?.Value);
+            Assert.Equal(GetTType.LoadTTypes().First().Value, wizard.T_Type?.Value);
+
+            wizard.Angle_Increment = 30;
+            wizard.Wind_Velocity = 115;
+            wizard.EQ_Wind_Loading = wind;
+            wizard.Active_Seismic = !wind;
+            design.EquipmentWeight = 200;
+
+            AnchorForce result = results.Last().CalculationResult;
+            Assert.Equal(wind ? "Wind" : "Seismic", result.CriticalLoading);
+            Assert.True(result.IsDesignValid);
+            Assert.True((wind ? result.Wind_Force_V : result.Seismic_Force_V) > 0);
+            Assert.Equal(wind ? result.Wind_Force_V : result.Seismic_Force_V, wind ? wizard.Wind_Force_V : wizard.Seismic_Force_V);
+        }
+
+        /// <summary>
+        /// The full report of a wind design on four anchors, with the pages PrintDesignReport prints for the detailed
+        /// results: the horizontal wind force of the governing angle (not of 330°, the last swept) and the interaction
+        /// section, which starts page 13.
+        /// </summary>
+        [Fact]
+        public void WindDesignReportShowsTheForceOfTheGoverningAngleAndTheInteraction()
+        {
+            BaseMountedBusinessObject design = Design(true, false, false);
+            design.BMELoadWizard.Angle_Increment = 30;
+            design.PlateAndAnchorData.holeData.listAnchorPoints = new List<AnchorPoint> { new AnchorPoint(-3, -3), new AnchorPoint(3, -3), new AnchorPoint(3, 3), new AnchorPoint(-3, 3) };
+            design.EquipmentWeight = 200;
+            var report = new BaseMountedXtraReport();
+            report.ExportOptions.Pdf.PageRange = "5,6,7,8,9,10,11,12,13";
+
+            string text = ReportText(report, design);
+
+            AnchorForce result = design.CalculationResult;
+            Assert.NotEqual(330, result.CriticalAngle);
+            Assert.Contains("Horizontal Wind Design Force\n" + result.Wind_Force_V.ToString("#0.00") + "\n", text);
+            Assert.Contains("13. Interaction of Tension and Shear Loads", text);
+        }
+
+        /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
+        internal static string ReportText(XtraReport report, object design)
+        {
+            return (string)typeof(ReportTests).GetMethod("PdfText", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { report, design });
+        }
+
+        /// <summary>
         /// Fills a fresh design as the anchor selector, Hnom, installation, geometric and loads view models and the
         /// load wizard fill it, then switches calculation on; the caller's next triggering setter calculates. Other tests
         /// needing a calculated BME design (reports) can start from it.
         /// </summary>
-        internal static BaseMountedBusinessObject Design(bool wind, bool seismic, bool seismicLoadState)
+        internal static BaseMountedBusinessObject Design(bool wind, bool seismic, bool seismicLoadState, string defaultFile = null)
         {
             BaseMountedDesign.Instance = null;
+            if (defaultFile != null)
+            {
+                // The start screen opens a new design from the preset's default file (File > Open's Repository calls).
+                var repository = new Repository();
+                BaseMountedDesign.Instance._baseMountedBusinessObject = repository.Load<BaseMountedBusinessObject>(
+                    repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", defaultFile + ".tormerex")).XML);
+            }
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
             int dm = Globals.Default.SelectedDesignMethod.Value;
 
@@ -194,13 +265,16 @@ namespace Program.Tests
 
             // Load wizard.
             BMELoadWizard wizard = design.BMELoadWizard;
-            wizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
-            wizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
-            wizard.T_Type = GetTType.LoadTTypes().First();
-            wizard.Wind_Velocity = 115;
+            if (defaultFile == null)
+            {
+                wizard.Wind_Exposure = GetWindExposure.GetWindExposures().First(e => e.Name == "C");
+                wizard.EQ_Surface = GetSurfaceTypes.LoadSurfaceTypes().First();
+                wizard.T_Type = GetTType.LoadTTypes().First();
+                wizard.Wind_Velocity = 115;
+                wizard.Angle_Increment = 90;
+            }
             wizard.EQ_Wind_Loading = wind;
             wizard.Active_Seismic = seismic;
-            wizard.Angle_Increment = 90;
 
             design.CanCalculate = true;
             design.IsDataPopulationComplete = true;
