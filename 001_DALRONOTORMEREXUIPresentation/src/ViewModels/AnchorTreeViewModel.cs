@@ -54,20 +54,24 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             switch (designPreset)
             {
                 case DesignPresets.RectangularSlab:
-                    // Only the CBP preset loads tree data here, always for anchor group 1. The set
-                    // is also stored in the application resources under "AnchorTreeData" so that
-                    // other views can bind to it; any other preset leaves both the field and the
-                    // resource untouched.
+                    // The CBP preset loads tree data for drilling method 1. The set is also
+                    // stored in the application resources under "AnchorTreeData" so that other
+                    // views can bind to it.
                     dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeData(specificationID: Globals.Default.SelectedDesignMethod.Value, drillingMethodType: 1);
                     Application.Current.Resources["AnchorTreeData"] = dsAnchorTree;
+                    break;
+                // The deck and base-mounted trees open with the drilling method of the open design.
+                case DesignPresets.SoffitOfDeckMember:
+                    OnDrillingMethodReceived(BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedMethod);
+                    break;
+                case DesignPresets.BaseMounted:
+                    OnDrillingMethodReceived(BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedMethod);
                     break;
                 default:
                     break;
             }
 
-            // This runs before the drilling-method message or filters have set AnchorGroups, so at
-            // this point FilterAnchorTree finds AnchorGroups null and changes nothing; the default
-            // family level only takes effect if AnchorGroups is already set.
+            // The default family level only takes effect where AnchorGroups is already set.
             OnExpandCommandClick(new FilterLevel { Name = "Expand To Family", Value = 3 });
             ExpandTo = new ObservableCollection<FilterLevel>
                 (new List<FilterLevel> {
@@ -167,10 +171,10 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         private void OnDrillingMethodReceived(BusinessLogic.Models.Method obj)
         {
             // A new drilling method reloads the whole tree for the current design method, and the
-            // groups are rebuilt from the returned data. Any pass or fail marks set earlier are
-            // lost with the old groups.
-            var data = DataAccess.LoadLookupValues.GetAnchorTreeData(Shared.Globals.Default.SelectedDesignMethod.Value, obj.Value);
-            AnchorGroups = data.GetAnchorGroups();
+            // groups are rebuilt from the returned data, which the filters start from. Any pass or
+            // fail marks set earlier are lost with the old groups.
+            dsAnchorTree = DataAccess.LoadLookupValues.GetAnchorTreeData(Shared.Globals.Default.SelectedDesignMethod.Value, obj.Value);
+            AnchorGroups = dsAnchorTree.GetAnchorGroups();
         }
 
         private void CalculateAnchorGroupd(ref ObservableCollection<AnchorGroup> anchorGroups)
@@ -214,14 +218,15 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 double _embedmentMinValue = obj.EmbedmentMinValue;
                 double _embedmentMaxValue = obj.EmbedmentMaxValue;
 
-                // Reloading replaces AnchorGroups, which discards expansion state and earlier
-                // calculation marks. The rows outside the chosen group, type, style, diameter and
-                // embedment ranges are dropped first (a range whose maximum is 0 is not set).
-                var data = DataAccess.LoadLookupValues.GetAnchorTreeData(specificationID: Globals.Default.SelectedDesignMethod.Value, drillingMethodType: 1);
+                // Rebuilding replaces AnchorGroups, which discards expansion state and earlier
+                // calculation marks. From a copy of the rows the tree was loaded with, those outside
+                // the chosen group, type, style, diameter and embedment ranges are dropped first
+                // (ALL, id 0, and a range whose maximum is 0 are not set).
+                var data = dsAnchorTree.Copy();
                 var outside = data.Tables[0].AsEnumerable().Where(row =>
-                    (_selectedAnchorGroup != null && row.Field<int>("AnchorGroupId") != _selectedAnchorGroup)
-                    || (_selectedAnchorType != null && row.Field<int>("AnchorTypeId") != _selectedAnchorType)
-                    || (_selectedAnchorStyle != null && row.Field<int>("ConnectionStyleId") != _selectedAnchorStyle)
+                    (_selectedAnchorGroup > 0 && row.Field<int>("AnchorGroupId") != _selectedAnchorGroup)
+                    || (_selectedAnchorType > 0 && row.Field<int>("AnchorTypeId") != _selectedAnchorType)
+                    || (_selectedAnchorStyle > 0 && row.Field<int>("ConnectionStyleId") != _selectedAnchorStyle)
                     || (_diameterMaxValue > 0 && (row.Field<double>("Diameter") < _diameterMinValue || row.Field<double>("Diameter") > _diameterMaxValue))
                     || (_embedmentMaxValue > 0 && (row.Field<double>("Embedment") < _embedmentMinValue || row.Field<double>("Embedment") > _embedmentMaxValue))).ToList();
                 outside.ForEach(row => data.Tables[0].Rows.Remove(row));

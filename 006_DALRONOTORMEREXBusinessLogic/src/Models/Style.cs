@@ -41,8 +41,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
         }
 
         /// <summary>
-        /// Returns the rows of the first table, or an empty collection when the data is unusable
-        /// or an exception was logged.
+        /// Returns the rows of the first table after a leading "ALL" entry whose Value is 0, or an
+        /// empty collection when the data is unusable or an exception was logged.
         /// </summary>
         public static ObservableCollection<Style> GetStylesOnAnchorGroupAnchorTypeAndApprovalID(int anchorGroupId, int anchorTypeId, string approvalIds, int approvalConditionId)
         {
@@ -53,6 +53,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
                 if (Utilities.IsDataSetUsable(data))
                 {
                     items = data.Tables[0].ToObservableCollection<Style>();
+                    items.Insert(0, new Style { Name = "ALL", Value = 0 });
                 }
             }
             catch (Exception ex)
