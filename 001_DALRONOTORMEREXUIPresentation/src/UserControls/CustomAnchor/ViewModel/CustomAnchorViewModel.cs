@@ -171,8 +171,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
 
         /// <summary>
         /// Handles the "SaveCustomAnchorWithDesign" message. The slab object is rebuilt from the
-        /// form and recalculated, then written to a fixed path relative to the working directory.
-        /// For example, family "X" is saved as "CustomAnchor\X_CustomAnchor.ddac".
+        /// form and recalculated, then written to the custom-anchor folder. For example, family "X"
+        /// is saved as "X_CustomAnchor.ddac" there.
         /// </summary>
         public void OnMainDesignSave(RectangularSlabBusinessObject _rectangularSlabBusinessObject)
         {
@@ -186,12 +186,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
                 // The file name stored in the design has no extension, so it can be shown as the
                 // tab caption below.
                 _rectangularSlabBusinessObject.CustomAnchorFileName = _rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyName + "_CustomAnchor" ;
-                saveAllToXml.Save(_rectangularSlabBusinessObject, "CustomAnchor\\"+ _rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyName + "_CustomAnchor.ddac");
+                saveAllToXml.Save(_rectangularSlabBusinessObject, Path.Combine(Globals.Default.CAAppSettingsFolderPath, _rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyName + "_CustomAnchor.ddac"));
                 // The panel is only renamed when a document named "CustomAnchor" is open. Its
                 // caption becomes the saved file name.
                 if (((LayoutGroup)Form.DocumentConatainer).Items.Where(x => x.Name == "CustomAnchor").ToList().Count > 0)
                 {
-                    BaseLayoutItem editProjectPanel = ((LayoutGroup)Form.DocumentConatainer).Items.FirstOrDefault(p => p.TabCaption.ToString() == "CustomAnchor");
+                    BaseLayoutItem editProjectPanel = ((LayoutGroup)Form.DocumentConatainer).Items.FirstOrDefault(p => p.Name == "CustomAnchor");
                     editProjectPanel.IsActive = true;
                     editProjectPanel.Caption = _rectangularSlabBusinessObject.CustomAnchorFileName;
                 }
@@ -1274,7 +1274,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
 
                     if (((LayoutGroup)Form.DocumentConatainer).Items.Where(x => x.Name == "CustomAnchor").ToList().Count > 0)
                     {
-                        BaseLayoutItem editProjectPanel = ((LayoutGroup)Form.DocumentConatainer).Items.FirstOrDefault(p => p.TabCaption.ToString() == "CustomAnchor");
+                        BaseLayoutItem editProjectPanel = ((LayoutGroup)Form.DocumentConatainer).Items.FirstOrDefault(p => p.Name == "CustomAnchor");
                         editProjectPanel.IsActive = true;
                         editProjectPanel.Caption = CustomAnchorFileName;
                     }
