@@ -51,9 +51,9 @@ namespace Program.Tests
         /// Vertical 0.2·1.96·2000 - 0.9·2000 = -1016 lb: the plate bears, no anchor tension (DCR_N = 0).
         /// Breakout toward the -y edge (ca1 = 2.5): Vb = min(7·(2.75/0.375)^0.2·√0.375·√4000·2.5^1.5, 9·√4000·2.5^1.5)
         /// = min(1596.30, 2250) = 1596.30; Avc = (3.75 + 6 + 3.75)·3.75 = 50.625, Avco = 4.5·2.5² = 28.125,
-        /// ψ all 1 -> Vcbg = 1.8·1596.30 = 2873.34; φ 0.75 -> 2155.00. At 270° all 1176 lb acts toward the edge:
-        /// 1176/2155.00 = 0.5457. At 0°, 90° and 180° no part acts toward it and the capacity doubles (0.2729);
-        /// steel (588 lb an anchor) gives 0.5128. DCR_N ≤ 0.2, so the interaction is the shear ratio, 0.545707.
+        /// ψ all 1 -> Vcbg = 1.8·1596.30 = 2873.34; φ 0.70 (condition B) -> 2011.34. At 270° all 1176 lb acts toward the edge:
+        /// 1176/2011.34 = 0.5847. At 0°, 90° and 180° no part acts toward it and the capacity doubles (0.2923);
+        /// steel (588 lb an anchor) gives 0.5128. DCR_N ≤ 0.2, so the interaction is the shear ratio, 0.584686.
         /// </summary>
         [Fact]
         public void SeismicLoadsGovernAtTheAngleTowardTheEdge()
@@ -68,8 +68,8 @@ namespace Program.Tests
             Assert.Equal(1176, design.BMELoadWizard.Seismic_Force_V, 6);
             Assert.Equal(-1016, result.Nuz, 6);
             Assert.Equal(0, result.DCR_N_Max);
-            Assert.Equal(0.5457, result.DCR_V_Breakout_1.DCR_V_Breakout, 4);
-            Assert.Equal(0.545707, result.DCR_Interaction, 6);
+            Assert.Equal(0.5847, result.DCR_V_Breakout_1.DCR_V_Breakout, 4);
+            Assert.Equal(0.584686, result.DCR_Interaction, 6);
         }
 
         /// <summary>

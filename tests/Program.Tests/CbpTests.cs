@@ -198,11 +198,11 @@ namespace Program.Tests
         /// 1/2" wedge anchor (hnom 2.75, hef 2.25, kcr 17, category 1, le 4.25), four at ±3 in on the 10 in plate,
         /// slab 8 in, the x- edge 5 in from the near anchors; Nuz 4000 lb, Vux 2000 lb toward that edge.
         /// Tension breakout: Nb = 17·√4000·2.25^1.5 = 3628.71; 1.5·hef = 3.375 &lt; 5, so ANc = (6 + 2·3.375)² = 162.5625,
-        /// ANco = 9·2.25² = 45.5625, ψ = 1: Ncbg = 3.5679·3628.71 = 12946.89; φ (condition B, category 1) 0.75:
-        /// 4000 / 9710.17 = 0.411939.
+        /// ANco = 9·2.25² = 45.5625, ψ = 1: Ncbg = 3.5679·3628.71 = 12946.89; φ (condition B, category 1, ACI 318-14
+        /// Table 17.3.3) 0.65: 4000 / 8415.48 = 0.475315.
         /// Shear breakout toward x-: ca1 = 5, Vb = min(7·(4.25/0.5)^0.2·√0.5·√4000·5^1.5, 9·√4000·5^1.5) = 5369.72;
-        /// Avc = (6 + 2·7.5)·min(7.5, 8) = 157.5, Avco = 4.5·25 = 112.5: Vcbg = 7517.61; φ 0.75: 2000 / 5638.21 = 0.354723.
-        /// Interaction (both above 0.2, bilinear): (0.411939 + 0.354723) / 1.2 = 0.638885.
+        /// Avc = (6 + 2·7.5)·min(7.5, 8) = 157.5, Avco = 4.5·25 = 112.5: Vcbg = 7517.61; φ 0.70: 2000 / 5262.33 = 0.380060.
+        /// Interaction (both above 0.2, bilinear): (0.475315 + 0.380060) / 1.2 = 0.712812.
         /// </summary>
         [Fact]
         public void FourAnchorPlateUnderTensionAndShearTowardAnEdgeTakesBreakoutAndInteractionFromTheEngine()
@@ -214,11 +214,12 @@ namespace Program.Tests
 
             Assert.Equal(4, force.NumberOfAnchors);
             Assert.Equal(12946.89, force.Breakout_N, 2);
-            Assert.Equal(0.75, force.PHI_N_Breakout);
-            Assert.Equal(0.411939, force.DCR_N_Breakout, 6);
+            Assert.Equal(0.65, force.PHI_N_Breakout);
+            Assert.Equal(0.475315, force.DCR_N_Breakout, 6);
             Assert.Equal(7517.61, force.DCR_V_Breakout_F.Vcbg, 2);
-            Assert.Equal(0.354723, force.DCR_V_Breakout_F.DCR_V_Breakout, 6);
-            Assert.Equal(0.638885, force.DCR_Interaction, 6);
+            Assert.Equal(0.70, force.DCR_V_Breakout_F.PHI_V_Breakout);
+            Assert.Equal(0.380060, force.DCR_V_Breakout_F.DCR_V_Breakout, 6);
+            Assert.Equal(0.712812, force.DCR_Interaction, 6);
             Assert.Same(force.Errors, warnings.WarningsAndErrors);
         }
 
@@ -261,7 +262,7 @@ namespace Program.Tests
             Assert.Equal(0.101719, force.DCR_Tension_Steel, 6);
         }
 
-        /// <summary>One wedge anchor with no plate: no group, Ncb = Nb = 3628.71 (edge 5 ≥ 1.5·hef); 1000 / (0.75·3628.71) = 0.367440.</summary>
+        /// <summary>One wedge anchor with no plate: no group, Ncb = Nb = 3628.71 (edge 5 ≥ 1.5·hef); 1000 / (0.65·3628.71) = 0.423969.</summary>
         [Fact]
         public void SingleAnchorWithoutPlateIsCheckedAlone()
         {
@@ -272,7 +273,7 @@ namespace Program.Tests
 
             Assert.Equal(1, force.NumberOfAnchors);
             Assert.False(force.A_GROUPING);
-            Assert.Equal(0.367440, force.DCR_N_Breakout, 6);
+            Assert.Equal(0.423969, force.DCR_N_Breakout, 6);
         }
 
         /// <summary>The wedge anchor's cmin is 4 in; the validations allow half an inch less and refuse anything closer.</summary>

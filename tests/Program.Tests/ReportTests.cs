@@ -114,7 +114,7 @@ namespace Program.Tests
             string text = PdfText(new CBPRectangularSlabXtraReport(), design);
 
             Assert.Contains("Canopy post base", text);
-            Assert.Contains("Interaction N/phiNn + V/phiVn\n0.639\n", text);
+            Assert.Contains("Interaction N/phiNn + V/phiVn\n0.713\n", text);
         }
 
         [Fact]
@@ -130,8 +130,8 @@ namespace Program.Tests
             string text = PdfText(new SoffitOfDeckMemberXtraReport(), design);
 
             Assert.Contains("Sprinkler hanger", text);
-            Assert.Contains("Pullout strength phiNp,deck\n720\n", text);
-            Assert.Contains("Tension utilization N/phiNn\n0.556\n", text);
+            Assert.Contains("Pullout strength phiNp,deck\n624\n", text);
+            Assert.Contains("Tension utilization N/phiNn\n0.641\n", text);
         }
 
         /// <summary>

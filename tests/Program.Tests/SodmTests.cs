@@ -54,18 +54,18 @@ namespace Program.Tests
 
             // 3/8" wedge, hnom 2-3/8", cracked concrete f'c 3000 psi, upper-flute deck row; N = 400 lb, V = 300 lb.
             // Steel tension: phi Nsa = 0.75 (ductile) x 5850 = 4387.5 lb -> 400 / 4387.5 = 0.091
-            // Pullout: Np,deck,cr x (f'c / 3000)^n x psi,cp = 960 x 1 x 1.0 = 960 lb; phi 0.75 (category 1, condition B,
-            //          load combination 1) -> 720 lb -> 400 / 720 = 0.556, governs tension
+            // Pullout: Np,deck,cr x (f'c / 3000)^n x psi,cp = 960 x 1 x 1.0 = 960 lb; phi 0.65 (category 1, condition B,
+            //          load combination 1) -> 624 lb -> 400 / 624 = 0.641, governs tension
             // Steel shear: phi Vsa,deck = 0.65 (ductile) x 1660 = 1079 lb -> 300 / 1079 = 0.278
-            // Interaction: (0.556 + 0.278) / 1.2 = 0.695
+            // Interaction: (0.641 + 0.278) / 1.2 = 0.766
             AnchorForce force = result.CalculationResult;
             Assert.Empty(force.Errors);
             Assert.Equal(4387.5, force.Capacity_Steel_N, 6);
-            Assert.Equal(720, force.Capacity_Pullout, 6);
+            Assert.Equal(624, force.Capacity_Pullout, 6);
             Assert.Equal(1079, force.Capacity_Steel_V, 6);
-            Assert.Equal(400 / 720.0, force.DCR_N_Max, 6);
+            Assert.Equal(400 / 624.0, force.DCR_N_Max, 6);
             Assert.Equal(300 / 1079.0, force.DCR_V_Max, 6);
-            Assert.Equal((400 / 720.0 + 300 / 1079.0) / 1.2, force.DCR_Interaction, 6);
+            Assert.Equal((400 / 624.0 + 300 / 1079.0) / 1.2, force.DCR_Interaction, 6);
         }
 
         [Fact]
@@ -74,9 +74,9 @@ namespace Program.Tests
             Design("BX Screw", LowerFlute, DeckW4, strength: 3000);
 
             // 3/8" screw in the lower flute: Np,deck,cr 1080 and Vsa,deck 2020 lb (the upper flute has 840 and 1480);
-            // phi 0.75 for pullout, 0.60 for the shear of a brittle steel.
+            // phi 0.65 for pullout, 0.60 for the shear of a brittle steel.
             AnchorForce force = result.CalculationResult;
-            Assert.Equal(0.75 * 1080, force.Capacity_Pullout, 6);
+            Assert.Equal(0.65 * 1080, force.Capacity_Pullout, 6);
             Assert.Equal(0.60 * 2020, force.Capacity_Steel_V, 6);
 
             // Lower-flute rows need flutes 3-7/8" wide; the B deck's lower flute is 1-3/4".

@@ -41,7 +41,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     public enum DesignMethods { ACI_318_05_PSD = 1, ACI_318_08 = 1, ACI_318_11 = 1, ACI_318_14 = 2, ACI_318_14_S = 2, CSA_A233_94 = 5, CSA_A23_3_14 = 5 }
 
     /// <summary>LoadCombination IDs.</summary>
-    public enum LoadCombinations { ACI_318_08_9_2_1 = 1, Service = 1, ServiceAndSeismic = 2, Seismic = 3, Impact = 4 }
+    public enum LoadCombinations { ACI_318_08_9_2_1 = 2, Service = 1, ServiceAndSeismic = 2, Seismic = 3, Impact = 4 }
 
     /// <summary>The seismic load-state IDs.</summary>
     public enum Loads { S2 = 2, S4 = 4, S6 = 6, S8 = 8 }
