@@ -276,6 +276,21 @@ namespace Program.Tests
             Assert.Equal(0.423969, force.DCR_N_Breakout, 6);
         }
 
+        /// <summary>Two 3/8" wedges 2 in apart, where the catalogue's smin is 3 in: the pair is flagged and the design marked invalid.</summary>
+        [Fact]
+        public void AnchorsCloserThanTheCataloguesMinimumSpacingAreFlagged()
+        {
+            RectangularSlabBusinessObject design = Slab(8, "5", true, new AnchorPoint(-1, 0), new AnchorPoint(1, 0));
+            Mechanical(design, "3/8\"", 2.375);
+
+            AnchorForce force = Calculate(design, 1000, 0);
+
+            Assert.Equal(3, force.A_Smin);
+            Assert.False(force.AnchorSpacings.Single().SpacingGreaterThanA_Smin);
+            Assert.True(force.DesignInvalid);
+            Assert.Contains("Minimum Anchor Spacing Selected Samin: 2 in  does not meet minimum required Smin: 3 in", force.Errors);
+        }
+
         /// <summary>The wedge anchor's cmin is 4 in; the validations allow half an inch less and refuse anything closer.</summary>
         [Theory]
         [InlineData("3.5", false)]

@@ -579,8 +579,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
           }
           else
           {
-            anchorForce.A_Cmin_Disp = cminS;
-            anchorForce.A_Smin_Disp = smin;
+            anchorForce.A_Cmin_Disp = anchorForce.A_Cmin_Active = cminS;
+            anchorForce.A_Smin_Disp = anchorForce.A_Smin_Active = smin;
           }
         }
         else
