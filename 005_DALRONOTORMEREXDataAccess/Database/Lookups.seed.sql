@@ -1956,14 +1956,14 @@ INSERT INTO ACIMechanical (ID, AnchorID, DrillBitID, MaterialID, MaterialSteelID
     (4, 111, 1, 4, NULL, 0.0775, 0.0775, NULL, 1.0, 1.0, NULL, 0),
     (5, 112, 2, 4, NULL, 0.1419, 0.1419, NULL, 1.0, 1.0, NULL, 0),
     (6, 113, 3, 4, NULL, 0.226, 0.226, NULL, 1.0, 1.0, NULL, 0);
--- Nsa in lb (the calculations work in lb and psi)
+-- Nsa in lb (the calculations work in lb and psi); pullout exponent n 0.5
 INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNominal, EmbedmentEffective, AnchorLength, AnchorLengthEffective, HoleDepth, InstallationTorque, Kcr, KcrMetric, Kuncr, KuncrMetric, FutaN, FyaN, Nsa, nExp, GammaInstVconc) VALUES
-    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.75),
-    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.75),
-    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.75),
-    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 1.5, 0.65),
-    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 1.5, 0.65),
-    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 1.5, 0.65);
+    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 0.75),
+    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 0.75),
+    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 0.75),
+    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 0.65),
+    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 0.65),
+    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 0.65);
 -- NpCr, NpUncr, Vsa and VsaEq in lb, as the calculations compare them with loads in lb
 -- SminC is the spacing allowed at Cmin (the pair the hnom view model takes when CminS is not given)
 INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength, SminC) VALUES
