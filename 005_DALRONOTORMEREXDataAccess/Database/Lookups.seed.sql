@@ -1661,12 +1661,12 @@ INSERT INTO BaseMaterialForm (ID, DisplayOrder, FluteDepth, FluteSpan, FluteWidt
 -- ====================================================================================================
 -- Loads and design classes
 -- ====================================================================================================
--- Odd IDs are the non-seismic conditions (GetMinMaxStrength): 1-2 ACI, 3-4 EN 1992-4, 5-6 CSA and AS
+-- Odd IDs are the non-seismic conditions (GetMinMaxStrength): 1-2 ACI, 3-4 EN 1992-4 (named as its calculations compare them), 5-6 CSA and AS
 INSERT INTO LoadCondition (ID, Condition) VALUES
     (1, 'Non-Seismic'),
     (2, 'Seismic'),
-    (3, 'Static or Quasi-Static'),
-    (4, 'Seismic'),
+    (3, 'Non-Seismic'),
+    (4, 'Seismic C1'),
     (5, 'Non-Seismic'),
     (6, 'Seismic');
 INSERT INTO LoadConditionSpecificationLink (LoadConditionID, SpecificationID, DisplayOrder) VALUES
@@ -1956,23 +1956,25 @@ INSERT INTO ACIMechanical (ID, AnchorID, DrillBitID, MaterialID, MaterialSteelID
     (4, 111, 1, 4, NULL, 0.0775, 0.0775, NULL, 1.0, 1.0, NULL, 0),
     (5, 112, 2, 4, NULL, 0.1419, 0.1419, NULL, 1.0, 1.0, NULL, 0),
     (6, 113, 3, 4, NULL, 0.226, 0.226, NULL, 1.0, 1.0, NULL, 0);
--- Nsa in lb (the calculations work in lb and psi); pullout exponent n 0.5
-INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNominal, EmbedmentEffective, AnchorLength, AnchorLengthEffective, HoleDepth, InstallationTorque, Kcr, KcrMetric, Kuncr, KuncrMetric, FutaN, FyaN, Nsa, nExp, GammaInstVconc) VALUES
-    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 0.75),
-    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 0.75),
-    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 0.75),
-    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 0.65),
-    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 0.65),
-    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 0.65);
+-- Nsa in lb (the calculations work in lb and psi); pullout exponent n 0.5. EN 1992-4: gamma Ms,N = 1.2 fuk/fyk >= 1.4,
+-- gamma Ms,V 1.5 (fyk/fuk > 0.8), gamma inst 1.0 (category 1), k7 1.0 ductile / 0.8 screws, M0Rk,s = 1.2 Wel fuk (lb-in)
+INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNominal, EmbedmentEffective, AnchorLength, AnchorLengthEffective, HoleDepth, InstallationTorque, Kcr, KcrMetric, Kuncr, KuncrMetric, FutaN, FyaN, Nsa, nExp, GammaInstVconc, GammaMsN, GammaMsV, GammaInstMcCr, GammaInstMcUncr, GammaInstMpCr, GammaInstMpUncr, GammaInstMspCr, GammaInstMspUncr, FactorK7, M0Rks) VALUES
+    (1, 1, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 350.0),
+    (2, 2, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 870.0),
+    (3, 3, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 1745.0),
+    (4, 4, 1, 2.375, 2.0, 3.0, 2.75, 2.875, 25.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 5850.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 0.8, 350.0),
+    (5, 5, 1, 2.75, 2.25, 4.5, 4.25, 3.25, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 10705.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 0.8, 870.0),
+    (6, 6, 1, 3.875, 3.25, 5.5, 5.25, 4.375, 50.0, 17.0, 7.1, 24.0, 10.0, 96000.0, 80000.0, 17045.0, 0.5, 1.0, 1.44, 1.5, 1.0, 1.0, 1.0, 1.0, 1.0, 1.0, 0.8, 1745.0);
 -- NpCr, NpUncr, Vsa and VsaEq in lb, as the calculations compare them with loads in lb
 -- SminC is the spacing allowed at Cmin (the pair the hnom view model takes when CminS is not given)
-INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength, SminC) VALUES
-    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0),
-    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0),
-    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0),
-    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0),
-    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0),
-    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0);
+-- EN 1992-4: scr,N = 3 hef, ccr,N = 1.5 hef, ccr,sp = 2 hef, scr,sp = 2 ccr,sp; C2 displacements in tension and shear (DLS, ULS) in in
+INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength, SminC, ScrN, CcrN, ScrSP, CcrSP, DispDlsN, DispUlsN, DispDlsV, DispUlsV) VALUES
+    (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
+    (2, 2, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0, 6.75, 3.375, 9.0, 4.5, 0.1, 0.3, 0.14, 0.28),
+    (3, 3, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0, 9.75, 4.875, 13.0, 6.5, 0.12, 0.35, 0.16, 0.32),
+    (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
+    (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0, 6.75, 3.375, 9.0, 4.5, 0.1, 0.3, 0.14, 0.28),
+    (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0, 9.75, 4.875, 13.0, 6.5, 0.12, 0.35, 0.16, 0.32);
 -- wedge (embedments 1-3) and screw (4-6) anchors in the soffit of concrete over metal deck: 1-6 in the upper flute
 -- (hole location 4, any deck), 7-12 in the lower flute (5, flutes at least 3-7/8" wide); NpCr, NpUncr, Vsa in lb.
 -- The SODM material and insert queries join ACIMechanicalDeck.ID to ACIMechanical.ID, so IDs 1-6 stand for mechanicals 1-6 too.
@@ -2187,11 +2189,12 @@ INSERT INTO StandOffs (ID, DisplayOrder, ImageID, Type) VALUES
     (1, 1, 1, 'None'),
     (2, 2, 1, 'Grout Pad'),
     (5, 3, 1, 'Clamped with Leveling Nuts');
--- psi c,V in cracked concrete: 1 gives 1.0, 2 gives 1.2, 3 gives 1.4
+-- psi c,V in cracked concrete: 1 gives 1.0, 2 gives 1.2, 3 gives 1.4; EN 1992-4 psi re,V: 5 gives 1.4, any other 1.0
 INSERT INTO Edge (ID, EdgeType) VALUES
     (1, 'No Edge Reinforcement'),
     (2, 'Edge Reinforcement #4 or Greater'),
-    (3, 'Edge Reinforcement with Stirrups');
+    (3, 'Edge Reinforcement with Stirrups'),
+    (5, 'Edge Reinforcement and Stirrups (a <= 100 mm)');
 INSERT INTO EdgeSpecificationLink (EdgeID, SpecificationID) VALUES
     (1, 1),
     (2, 1),
@@ -2207,7 +2210,11 @@ INSERT INTO EdgeSpecificationLink (EdgeID, SpecificationID) VALUES
     (3, 5),
     (1, 6),
     (2, 6),
-    (3, 6);
+    (3, 6),
+    (1, 3),
+    (5, 3),
+    (1, 38),
+    (5, 38);
 -- 2 is the supplementary-reinforced case (the larger strength reduction factors), 3 not applicable
 INSERT INTO SpacingTensionShear (ID, Type) VALUES
     (1, 'Condition B'),

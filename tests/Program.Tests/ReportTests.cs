@@ -40,7 +40,7 @@ namespace Program.Tests
     /// </summary>
     public class ReportTests
     {
-        private static string PdfText(XtraReport report, object design)
+        internal static string PdfText(XtraReport report, object design)
         {
             report.DataSource = new ObjectDataSource { Constructor = new ObjectConstructorInfo(), DataSource = design };
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".pdf");
