@@ -12,6 +12,7 @@ using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Interface.Resources;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Utility;
+using DALRONO.TORMEREX.UIPresentation.Reports.CBP;
 using devDept.Geometry;
 using Xunit;
 using InsertSize = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize;
@@ -42,6 +43,7 @@ namespace Program.Tests
         {
             Messenger.Default.Unregister("CBPCalculationResultForResultComntainer", MessengerTokens.CBPCalculationCompleted);
             Messenger.Default.Unregister("OnWarningsAndErrorsReceivedJohn");
+            Globals.Default.CurrentDesignMethodValue = DesignMethod.ACI_318_14;
         }
 
         /// <summary>The anchor selector: family of the group, its first material and the size.</summary>
@@ -138,15 +140,16 @@ namespace Program.Tests
             design.BaseMaterialStrength = 4000;
             design.SelectedState = State.GetStates(false).First(s => s.Value == ((int)BaseMaterialState.Cracked).ToString());
             design.SelectedEdge = Edge.GetEdges(dm).First(e => e.Value == 1);
-            design.SelectedSpacingTension = SpacingTension.GetSpacingTensions(dm).First(s => s.Value == 1);
-            design.SelectedSpacingShear = SpacingShear.GetSpacingShears(dm).First(s => s.Value == 1);
+            bool cen = dm == DesignMethod.CEN;
+            design.SelectedSpacingTension = SpacingTension.GetSpacingTensions(dm).First(s => s.Value == (cen ? 3 : 1));
+            design.SelectedSpacingShear = SpacingShear.GetSpacingShears(dm).First(s => s.Value == (cen ? 3 : 1));
             TemperatureRange range = TemperatureRange.GetTemperatureRanges().First();
             design.SelectedTemperatureRange = range;
             design.ShortTerm = range.ShortTermName;
             design.LongTerm = range.LongTermName;
             design.SelectedMethod = Method.GetMethods(DesignPresets.RectangularSlab).First(m => m.Value == 1);
             design.SelectedDirection = Direction.GetDirections().First();
-            design.SelectedHoleCondition = HoleCondition.GetHoleConditions(dm).First(h => h.Value == "1");
+            design.SelectedHoleCondition = HoleCondition.GetHoleConditions(dm).First(h => h.Value == (cen ? "5" : "1"));
 
             design.SelectedType = BaseMaterialForm.GetBaseMaterialForms().First();
             design.BaseMaterialThickness = thickness;
@@ -158,10 +161,10 @@ namespace Program.Tests
             design.BasePlateThickness = 0.5;
             design.Strength = 36000;
 
-            design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(dm).First(c => c.Value == 1);
-            design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == (int)LoadStates.Cracked);
-            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).First(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
-            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).First(c => c.Value == 8);
+            design.SelectedLoadcombination = LoadCombination.GetLoadCombinations(dm).First(c => c.Value == (cen ? 3 : 1));
+            design.SelectedLoadState = LoadState.GetLoadStates().First(s => s.Value == (cen ? 3 : (int)LoadStates.Cracked));
+            design.SelectedSeismicConditionN = SeismicConditionN.GetSeismicConditionsN(dm).FirstOrDefault(c => c.Value == 10); // as the loads panel preselects for ACI 318-14
+            design.SelectedSeismicConditionV = SeismicConditionV.GetSeismicConditionsV(dm).FirstOrDefault(c => c.Value == 8);
             design.SelectedBaseCondition = BaseCondition.GetBaseConditions().First();
             design.CoverBase = design.SelectedBaseCondition.CoverBase;
             design.CoverEdge = design.SelectedBaseCondition.CoverEdge;
@@ -198,11 +201,11 @@ namespace Program.Tests
         /// 1/2" wedge anchor (hnom 2.75, hef 2.25, kcr 17, category 1, le 4.25), four at ±3 in on the 10 in plate,
         /// slab 8 in, the x- edge 5 in from the near anchors; Nuz 4000 lb, Vux 2000 lb toward that edge.
         /// Tension breakout: Nb = 17·√4000·2.25^1.5 = 3628.71; 1.5·hef = 3.375 &lt; 5, so ANc = (6 + 2·3.375)² = 162.5625,
-        /// ANco = 9·2.25² = 45.5625, ψ = 1: Ncbg = 3.5679·3628.71 = 12946.89; φ (condition B, category 1) 0.75:
-        /// 4000 / 9710.17 = 0.411939.
+        /// ANco = 9·2.25² = 45.5625, ψ = 1: Ncbg = 3.5679·3628.71 = 12946.89; φ (condition B, category 1, ACI 318-14
+        /// Table 17.3.3) 0.65: 4000 / 8415.48 = 0.475315.
         /// Shear breakout toward x-: ca1 = 5, Vb = min(7·(4.25/0.5)^0.2·√0.5·√4000·5^1.5, 9·√4000·5^1.5) = 5369.72;
-        /// Avc = (6 + 2·7.5)·min(7.5, 8) = 157.5, Avco = 4.5·25 = 112.5: Vcbg = 7517.61; φ 0.75: 2000 / 5638.21 = 0.354723.
-        /// Interaction (both above 0.2, bilinear): (0.411939 + 0.354723) / 1.2 = 0.638885.
+        /// Avc = (6 + 2·7.5)·min(7.5, 8) = 157.5, Avco = 4.5·25 = 112.5: Vcbg = 7517.61; φ 0.70: 2000 / 5262.33 = 0.380060.
+        /// Interaction (both above 0.2, bilinear): (0.475315 + 0.380060) / 1.2 = 0.712812.
         /// </summary>
         [Fact]
         public void FourAnchorPlateUnderTensionAndShearTowardAnEdgeTakesBreakoutAndInteractionFromTheEngine()
@@ -214,11 +217,12 @@ namespace Program.Tests
 
             Assert.Equal(4, force.NumberOfAnchors);
             Assert.Equal(12946.89, force.Breakout_N, 2);
-            Assert.Equal(0.75, force.PHI_N_Breakout);
-            Assert.Equal(0.411939, force.DCR_N_Breakout, 6);
+            Assert.Equal(0.65, force.PHI_N_Breakout);
+            Assert.Equal(0.475315, force.DCR_N_Breakout, 6);
             Assert.Equal(7517.61, force.DCR_V_Breakout_F.Vcbg, 2);
-            Assert.Equal(0.354723, force.DCR_V_Breakout_F.DCR_V_Breakout, 6);
-            Assert.Equal(0.638885, force.DCR_Interaction, 6);
+            Assert.Equal(0.70, force.DCR_V_Breakout_F.PHI_V_Breakout);
+            Assert.Equal(0.380060, force.DCR_V_Breakout_F.DCR_V_Breakout, 6);
+            Assert.Equal(0.712812, force.DCR_Interaction, 6);
             Assert.Same(force.Errors, warnings.WarningsAndErrors);
         }
 
@@ -261,7 +265,7 @@ namespace Program.Tests
             Assert.Equal(0.101719, force.DCR_Tension_Steel, 6);
         }
 
-        /// <summary>One wedge anchor with no plate: no group, Ncb = Nb = 3628.71 (edge 5 ≥ 1.5·hef); 1000 / (0.75·3628.71) = 0.367440.</summary>
+        /// <summary>One wedge anchor with no plate: no group, Ncb = Nb = 3628.71 (edge 5 ≥ 1.5·hef); 1000 / (0.65·3628.71) = 0.423969.</summary>
         [Fact]
         public void SingleAnchorWithoutPlateIsCheckedAlone()
         {
@@ -272,7 +276,46 @@ namespace Program.Tests
 
             Assert.Equal(1, force.NumberOfAnchors);
             Assert.False(force.A_GROUPING);
-            Assert.Equal(0.367440, force.DCR_N_Breakout, 6);
+            Assert.Equal(0.423969, force.DCR_N_Breakout, 6);
+        }
+
+        /// <summary>
+        /// The same slab and 1/2" wedges under EN 1992-4:2018: its lookups (the edge with its link, the not-applicable
+        /// spacing, the ultimate limit state, the non-seismic load state, dry or water-saturated holes) and the anchor's
+        /// EN factors (γMs, γinst, scr,N, ccr,N) give finite ratios, and the EN report prints them.
+        /// </summary>
+        [Fact]
+        public void CenSlabDesignGivesFiniteRatiosAndItsReportShowsThem()
+        {
+            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.CEN };
+            Globals.Default.CurrentDesignMethodValue = DesignMethod.CEN;
+            RectangularSlabBusinessObject design = Slab(8, "5", true, Square(3));
+            Mechanical(design, "1/2\"", 2.75);
+
+            AnchorForce force = Calculate(design, 4000, -2000);
+            string text = ReportTests.PdfText(new CBPRectangularSlabforCENXtraReport(), design);
+
+            Assert.Equal(1.44, force.Gamma_N_Steel);
+            Assert.All(new[] { force.DCR_N_Max, force.DCR_V_Max, force.DCR_Interaction }, ratio => Assert.True(ratio > 0 && !double.IsInfinity(ratio)));
+            Assert.Contains("12. Interaction of Tension and Shear Loads", text);
+            Assert.Contains("\n" + force.DCR_Interaction.ToString("0.000") + "\n", text);
+            Assert.DoesNotContain("NaN", text);
+            Assert.DoesNotContain("Infinity", text);
+        }
+
+        /// <summary>Two 3/8" wedges 2 in apart, where the catalogue's smin is 3 in: the pair is flagged and the design marked invalid.</summary>
+        [Fact]
+        public void AnchorsCloserThanTheCataloguesMinimumSpacingAreFlagged()
+        {
+            RectangularSlabBusinessObject design = Slab(8, "5", true, new AnchorPoint(-1, 0), new AnchorPoint(1, 0));
+            Mechanical(design, "3/8\"", 2.375);
+
+            AnchorForce force = Calculate(design, 1000, 0);
+
+            Assert.Equal(3, force.A_Smin);
+            Assert.False(force.AnchorSpacings.Single().SpacingGreaterThanA_Smin);
+            Assert.True(force.DesignInvalid);
+            Assert.Contains("Minimum Anchor Spacing Selected Samin: 2 in  does not meet minimum required Smin: 3 in", force.Errors);
         }
 
         /// <summary>The wedge anchor's cmin is 4 in; the validations allow half an inch less and refuse anything closer.</summary>

@@ -41,7 +41,7 @@ namespace Program.Tests
     /// </summary>
     public class ReportTests
     {
-        private static string PdfText(XtraReport report, object design)
+        internal static string PdfText(XtraReport report, object design)
         {
             report.DataSource = new ObjectDataSource { Constructor = new ObjectConstructorInfo(), DataSource = design };
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".pdf");
@@ -131,7 +131,7 @@ namespace Program.Tests
             string text = PdfText(new CBPRectangularSlabXtraReport(), design);
 
             Assert.Contains("Canopy post base", text);
-            Assert.Contains("Interaction N/phiNn + V/phiVn\n0.639\n", text);
+            Assert.Contains("Interaction N/phiNn + V/phiVn\n0.713\n", text);
         }
 
         [Fact]
@@ -147,8 +147,8 @@ namespace Program.Tests
             string text = PdfText(new SoffitOfDeckMemberXtraReport(), design);
 
             Assert.Contains("Sprinkler hanger", text);
-            Assert.Contains("Pullout strength phiNp,deck\n720\n", text);
-            Assert.Contains("Tension utilization N/phiNn\n0.556\n", text);
+            Assert.Contains("Pullout strength phiNp,deck\n624\n", text);
+            Assert.Contains("Tension utilization N/phiNn\n0.641\n", text);
         }
 
         /// <summary>
