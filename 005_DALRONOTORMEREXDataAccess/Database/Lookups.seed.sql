@@ -1688,7 +1688,7 @@ INSERT INTO LoadConditionSpecificationLink (LoadConditionID, SpecificationID, Di
     (4, 38, 2);
 INSERT INTO LoadCombination (ID, DisplayOrder, Type) VALUES
     (1, 1, 'Strength Design (LRFD)'),
-    (2, 2, 'Allowable Stress Design (ASD)'),
+    (2, 2, 'Appendix C (1.4D + 1.7L)'),
     (3, 1, 'Ultimate Limit State'),
     (4, 1, 'Factored Loads');
 INSERT INTO LoadCombinationSpecificationLink (LoadCombinationID, SpecificationID) VALUES
