@@ -1562,7 +1562,8 @@ INSERT INTO MaterialClass (ID, MaterialCategoryID, MaterialClassName) VALUES
     (4, 1, 'Masonry');
 INSERT INTO BaseMaterial (ID, BaseMaterialName, MaterialClassID) VALUES
     (1, 'Concrete', 1),
-    (2, 'Grout-Filled Masonry', 4);
+    (2, 'Grout-Filled Masonry', 4),
+    (3, 'Concrete over Metal Deck', 1);
 -- Materials 1-3 are the concrete types offered for base material 1 (strengths in psi, CENAS in MPa); 4+ are anchor steels.
 INSERT INTO Material (ID, DisplayOrder, ImageID, MaterialClassID, MaterialType, StrengthMinimum, StrengthMaximum, StrengthMinimumCENAS, StrengthMaximumCENAS, TranslationMenuID) VALUES
     (1, 1, 1, 1, 'Normal-Weight', 2500.0, 8500.0, 20.0, 60.0, 1),
@@ -1992,6 +1993,7 @@ INSERT INTO ACIMechanicalEmbedment (ID, ACIMechanicalID, Category, EmbedmentNomi
 -- NpCr, NpUncr, Vsa and VsaEq in lb, as the calculations compare them with loads in lb
 -- SminC is the spacing allowed at Cmin (the pair the hnom view model takes when CminS is not given)
 -- EN 1992-4: scr,N = 3 hef, ccr,N = 1.5 hef, ccr,sp = 2 hef, scr,sp = 2 ccr,sp; C2 displacements in tension and shear (DLS, ULS) in in.
+-- 7-12 repeat 1-6 in base material 3, the concrete over metal deck of the top-of-deck presets
 -- 21-23 (metric wedges) in mm, kN and MPa: N Rk,p in C20/25 (test strength fck 20), V Rk,s, c cr,sp as Cac
 INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Cac, Cmin, Smin, Hmin, NpCr, NpUncr, Vsa, VsaEq, FutaV, FyaV, TestStrength, SminC, ScrN, CcrN, ScrSP, CcrSP, DispDlsN, DispUlsN, DispDlsV, DispUlsV) VALUES
     (1, 1, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
@@ -2000,6 +2002,12 @@ INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID,
     (4, 4, 1, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
     (5, 5, 1, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0, 6.75, 3.375, 9.0, 4.5, 0.1, 0.3, 0.14, 0.28),
     (6, 6, 1, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0, 9.75, 4.875, 13.0, 6.5, 0.12, 0.35, 0.16, 0.32),
+    (7, 1, 3, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
+    (8, 2, 3, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0, 6.75, 3.375, 9.0, 4.5, 0.1, 0.3, 0.14, 0.28),
+    (9, 3, 3, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0, 9.75, 4.875, 13.0, 6.5, 0.12, 0.35, 0.16, 0.32),
+    (10, 4, 3, 6.0, 2.5, 3.0, 4.0, 1910.0, 2735.0, 2520.0, 1764.0, 96000.0, 80000.0, 2500.0, 3.0, 6.0, 3.0, 8.0, 4.0, 0.08, 0.24, 0.1, 0.22),
+    (11, 5, 3, 6.75, 4.0, 6.0, 6.0, 2855.0, 4085.0, 4830.0, 3381.0, 96000.0, 80000.0, 2500.0, 6.0, 6.75, 3.375, 9.0, 4.5, 0.1, 0.3, 0.14, 0.28),
+    (12, 6, 3, 9.75, 4.25, 5.0, 6.0, 4960.0, 7095.0, 7200.0, 5040.0, 96000.0, 80000.0, 2500.0, 5.0, 9.75, 4.875, 13.0, 6.5, 0.12, 0.35, 0.16, 0.32),
     (21, 21, 1, 120.0, 55.0, 55.0, 120.0, 9.0, 16.0, 23.0, 16.0, 800.0, 640.0, 20.0, 55.0, 180.0, 90.0, 240.0, 120.0, 2.0, 6.0, 2.5, 5.0),
     (22, 22, 1, 140.0, 60.0, 60.0, 140.0, 16.0, 25.0, 34.0, 24.0, 800.0, 640.0, 20.0, 60.0, 210.0, 105.0, 280.0, 140.0, 2.5, 7.5, 3.5, 7.0),
     (23, 23, 1, 170.0, 80.0, 80.0, 170.0, 25.0, 35.0, 63.0, 44.0, 800.0, 640.0, 20.0, 80.0, 255.0, 127.5, 340.0, 170.0, 3.0, 9.0, 4.0, 8.0);

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
@@ -17,6 +18,7 @@ using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
 using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
+using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -165,15 +167,20 @@ namespace Program.Tests
         };
 
         /// <summary>
-        /// Start screen > OK: the method and unit go to Globals, then RepositoryViewModel.FileOpen (WPF) loads the
-        /// bundled file named for the preset and unit, as Repository does here.
+        /// Start screen > OK: the method and unit go to Globals, then RepositoryViewModel.FileOpen loads the bundled
+        /// file named for the preset and unit into the preset's singleton (the working object and its copy) and sets
+        /// the preset, unit, design type and base material in Globals. Returns the design as read from that file.
         /// </summary>
         internal static object OpenAsStartScreen(string name, int unit, int method)
         {
             Globals.Default.SelectedDesignMethod = new DALRONO.TORMEREX.BusinessObject.DesignMethod { Value = method };
             Globals.Default.CurrentDesignMethodValue = method;
             Globals.Default.CurrentDesignUnit = unit;
-            return Open(Bundled(name + (unit == 1 ? "" : "Metric")), out SerializedContent _);
+            Globals.Default.IsNewDesign = true;
+            string path = Bundled(name + (unit == 1 ? "" : "Metric"));
+            typeof(RepositoryViewModel).GetMethod("FileOpen", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new RepositoryViewModel(), new object[] { path, new DALRONO.TORMEREX.BusinessLogic.Models.DesignUnit { Value = unit } });
+            return Open(path, out SerializedContent _);
         }
 
         /// <summary>
@@ -228,6 +235,41 @@ namespace Program.Tests
                 default:
                     PirTests.DefaultDesignCalculates(name, preset, unit, method);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// A new slab, top-of-deck or base-mounted design (ACI 318-14, inch-pound): the anchor selector
+        /// (userControlAnchorSelectorViewModelBME.LoadProducts, which the slab's selector inherits) asks the catalogue with
+        /// the design's drilling method and the design type and base material that opening the design set. The slab and
+        /// top-of-deck lists hold mechanical, adhesive and cast-in families; the base-mounted list holds the default
+        /// design's anchor, which the selected-anchor panel looks up by family.
+        /// </summary>
+        [Theory]
+        [InlineData("DefaultValuesforCBPRectangularSlab")]
+        [InlineData("DefaultValuesforTopOfDeckMember")]
+        [InlineData("DefaultValuesforBaseMounted")]
+        public void NewDesignsAnchorListHoldsTheFamiliesForItsDesignTypeAndBaseMaterial(string name)
+        {
+            DataAccessTests.UseShippedLookups();
+            object design = OpenAsStartScreen(name, 1, DALRONO.TORMEREX.BusinessObject.DesignMethod.ACI_318_14);
+            var method = (DALRONO.TORMEREX.BusinessLogic.Models.Method)design.GetType().GetProperty("SelectedMethod").GetValue(design);
+
+            var families = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.All, method.Value, Globals.Default.SelectedDesignMethod.Value,
+                (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId).Tables[0].AsEnumerable().ToList();
+
+            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted)
+            {
+                var anchor = (DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorFamily)design.GetType().GetProperty("SelectedAnchor").GetValue(design);
+                Assert.Contains(families, row => row.Field<int>("AnchorFamilyID") == anchor.AnchorFamilyID);
+            }
+            else
+            {
+                var names = families.Select(row => row.Field<string>("AnchorFamilyName")).ToList();
+                Assert.Contains("BX Wedge", names);
+                Assert.Contains("BX Screw", names);
+                Assert.Contains("BX Headed Bolt", names);
+                Assert.Contains(families, row => row.Field<int>("AnchorGroupID") == 2);
             }
         }
 

@@ -220,6 +220,10 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             // switch above sees the preset that was active before the open.
             Globals.Default.SelectedDesignPreset = fileContent.Presets;
             Globals.Default.IsCustomAnchorActive = fileContent.IsCustomAnchor;
+            // The anchor lists filter by the kind of design and the base material of the preset:
+            // concrete, or the concrete over metal deck of the top-of-deck and soffit presets.
+            Globals.Default.DesignType = fileContent.Presets < DesignPresets.RectangularSlab ? DesignTypes.Pir : DesignTypes.Cbp;
+            Globals.Default.BaseMaterialId = fileContent.Presets == DesignPresets.TopOfDeckMember || fileContent.Presets == DesignPresets.SoffitOfDeckMember ? 3 : 1;
 
             // The returned message echoes the method, type and unit names and values as read from
             // the file wrapper. The SelectedDesignUnit in it always comes from the file, even when
