@@ -27,11 +27,8 @@ namespace Program.Tests
         public CbpTests()
         {
             DataAccessTests.UseShippedLookups();
-            Globals.Default.CurrentDesignUnit = (int)enum_DesignUnit.IMPERIAL;
-            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.ACI_318_14 };
-            Globals.Default.CurrentDesignMethodValue = DesignMethod.ACI_318_14;
-            Globals.Default.SelectedDesignPreset = DesignPresets.RectangularSlab;
-            Globals.Default.DesignType = DesignTypes.Cbp;
+            // The start screen's new slab design sets the preset, unit, method, design type and base material.
+            ShellTests.OpenAsStartScreen("DefaultValuesforCBPRectangularSlab", (int)enum_DesignUnit.IMPERIAL, DesignMethod.ACI_318_14);
             // CBP_ResultContainerViewModel and WarningsandErrorsViewModel register under these keys.
             Messenger.Default.Register<RectangularSlabBusinessObject>("CBPCalculationResultForResultComntainer", design => result = design, MessengerTokens.CBPCalculationCompleted);
             Messenger.Default.Register<WarningsAndErrorsMessage>("OnWarningsAndErrorsReceivedJohn", message => warnings = message);
@@ -48,7 +45,7 @@ namespace Program.Tests
         private static AnchorSize Anchor(RectangularSlabBusinessObject design, AnchorTypes group, string family, string size)
         {
             int dm = Globals.Default.SelectedDesignMethod.Value;
-            AnchorFamily anchor = LoadLookupValues.GetAnchorsForCBP(group, design.SelectedMethod.Value, dm, (int)Globals.Default.DesignType, 1)
+            AnchorFamily anchor = LoadLookupValues.GetAnchorsForCBP(group, design.SelectedMethod.Value, dm, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == family);
             design.SelectedAnchor = anchor;
             if (anchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
@@ -58,7 +55,7 @@ namespace Program.Tests
             }
             AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID, (int)Globals.Default.DesignType, dm)
                 .Tables[0].ToObservableCollection<AnchorMaterial>().First();
-            AnchorSize anchorSize = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, 1)
+            AnchorSize anchorSize = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(anchor.AnchorFamilyID, anchor.AnchorGroupId, anchor.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorSize>().First(s => s.AnchorDisplaySize == size);
             design.SelectedAnchorMaterial = material;
             design.SelectedAnchorSize = anchorSize;
@@ -70,7 +67,7 @@ namespace Program.Tests
         {
             AnchorSize anchorSize = Anchor(design, AnchorTypes.MechanicalAnchors, "BX Wedge", size);
             anchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(design.SelectedAnchor.AnchorFamilyID,
-                    design.SelectedAnchor.AnchorGroupId, design.SelectedAnchor.AnchorTypeID, design.SelectedAnchorMaterial.MaterialID, size, Globals.Default.CurrentDesignUnit, 1, (int)Globals.Default.DesignType, 1, "")
+                    design.SelectedAnchor.AnchorGroupId, design.SelectedAnchor.AnchorTypeID, design.SelectedAnchorMaterial.MaterialID, size, Globals.Default.CurrentDesignUnit, 1, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId, "")
                 .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
             var row = anchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.First(p => p.EmbedmentNominal == hnom);
             anchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = row;
@@ -315,13 +312,7 @@ namespace Program.Tests
         /// </summary>
         internal static void DefaultDesignCalculates(string name, DesignPresets preset, int unit, int method)
         {
-            // RepositoryViewModel.FileOpen: the working object and its copy, each read from the file.
-            RectangularSlab.Instance = null;
-            RectangularSlab.Instance._rectangularSlabBusinessObject = (RectangularSlabBusinessObject)ShellTests.OpenAsStartScreen(name, unit, method);
-            RectangularSlab.Instance._rectangularSlabBusinessObjectCopy = (RectangularSlabBusinessObject)ShellTests.OpenAsStartScreen(name, unit, method);
-            Globals.Default.SelectedDesignPreset = preset;
-            Globals.Default.IsTopoftheDeckSelected = preset == DesignPresets.TopOfDeckMember;
-            // ProjectInputInformation after PopulateData; MainWindow ends the population and calculates.
+            // The singleton RepositoryViewModel.FileOpen filled; ProjectInputInformation after PopulateData; MainWindow ends the population and calculates.
             RectangularSlabBusinessObject design = RectangularSlab.Instance._rectangularSlabBusinessObject;
             design.SelectedDesignPreset = preset;
             Globals.Default.PlateAndAnchorData = RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.PlateAndAnchorData;
