@@ -79,13 +79,13 @@ namespace Program.Tests
         [Fact]
         public void CalculateAllGivesOneRowPerOfferedAnchorOfACbpDesign()
         {
-            Globals.Default.SelectedDesignPreset = DesignPresets.RectangularSlab;
-            Globals.Default.SelectedDesignMethod = new DALRONO.TORMEREX.BusinessObject.DesignMethod { Value = DALRONO.TORMEREX.BusinessObject.DesignMethod.ACI_318_14 };
-            Globals.Default.CurrentDesignUnit = 1;
-            Globals.Default.DesignType = (DesignTypes)0;
+            // The start screen opens the slab's default design, which sets the design type and base material the
+            // lookups filter by; the panels then set the design up from an empty slab.
+            ShellTests.OpenAsStartScreen("DefaultValuesforCBPRectangularSlab", 1, DALRONO.TORMEREX.BusinessObject.DesignMethod.ACI_318_14);
+            RectangularSlab.Instance = null;
             var slab = SetUpSlabDesign();
 
-            DataSet offered = LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(slab.SelectedMethod.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, 1, false);
+            DataSet offered = LoadLookupValues.GetAnchorTreeDataForRectangularSlabAndTopOfDeck(slab.SelectedMethod.Value, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId, false);
             var rows = offered.Tables[0].ToObservableCollection<AnchorData>().Where(row => row.AnchorGroupId == 1).ToList();
             Assert.True(rows.Count >= 2);
 
@@ -93,7 +93,7 @@ namespace Program.Tests
             foreach (AnchorData row in rows)
             {
                 var properties = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchorsCalculateAll(row.AnchorFamilyId, row.AnchorGroupId, row.AnchorTypeId, row.MaterialID,
-                    row.AnchorDisplaySize, row.AnchorBrandId, double.Parse(row.Embedment), row.Diameter, 1, 1).Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
+                    row.AnchorDisplaySize, row.AnchorBrandId, double.Parse(row.Embedment), row.Diameter, Globals.Default.BaseMaterialId, 1).Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
                 var property = properties.Where(p => p.EmbedmentNominal == double.Parse(row.Embedment) && slab.BaseMaterialThickness >= p.Hmin).OrderByDescending(p => p.Hmin).FirstOrDefault()
                     ?? properties.First();
 

@@ -25,11 +25,7 @@ namespace Program.Tests
         private static RectangularSlabBusinessObject Open(string name, int unit, int method)
         {
             DataAccessTests.UseShippedLookups();
-            Globals.Default.DesignType = DesignTypes.Cbp;
-            RectangularSlab.Instance = null;
-            RectangularSlab.Instance._rectangularSlabBusinessObject = (RectangularSlabBusinessObject)ShellTests.OpenAsStartScreen(name, unit, method);
-            RectangularSlab.Instance._rectangularSlabBusinessObjectCopy = (RectangularSlabBusinessObject)ShellTests.OpenAsStartScreen(name, unit, method);
-            Globals.Default.SelectedDesignPreset = DesignPresets.RectangularSlab;
+            ShellTests.OpenAsStartScreen(name, unit, method);
             RectangularSlabBusinessObject design = RectangularSlab.Instance._rectangularSlabBusinessObject;
             design.SelectedDesignPreset = DesignPresets.RectangularSlab;
             Globals.Default.PlateAndAnchorData = RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.PlateAndAnchorData;
@@ -71,12 +67,12 @@ namespace Program.Tests
         private static void Anchor(RectangularSlabBusinessObject design, string size)
         {
             int dm = Globals.Default.SelectedDesignMethod.Value, type = (int)Globals.Default.DesignType;
-            AnchorFamily family = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, design.SelectedMethod.Value, dm, type, 1).Tables[0].ToObservableCollection<AnchorFamily>().Single();
+            AnchorFamily family = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, design.SelectedMethod.Value, dm, type, Globals.Default.BaseMaterialId).Tables[0].ToObservableCollection<AnchorFamily>().Single();
             AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(family.AnchorFamilyID, family.AnchorGroupId, family.AnchorTypeID, type, dm).Tables[0].ToObservableCollection<AnchorMaterial>().First();
-            AnchorSize anchorSize = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(family.AnchorFamilyID, family.AnchorGroupId, family.AnchorTypeID, material.MaterialID, type, dm, 1)
+            AnchorSize anchorSize = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(family.AnchorFamilyID, family.AnchorGroupId, family.AnchorTypeID, material.MaterialID, type, dm, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorSize>().First(s => s.AnchorDisplaySize == size);
             anchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(family.AnchorFamilyID, family.AnchorGroupId,
-                    family.AnchorTypeID, material.MaterialID, size, Globals.Default.CurrentDesignUnit, 1, type, 1, "")
+                    family.AnchorTypeID, material.MaterialID, size, Globals.Default.CurrentDesignUnit, 1, type, Globals.Default.BaseMaterialId, "")
                 .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
             var row = anchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = anchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Single();
             Assert.Equal("BX Wedge M", family.AnchorFamilyName);
