@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using BusinessObjects.BusinessObjects;
@@ -12,7 +11,6 @@ using DALRONO.TORMEREX.BusinessLogic.Models.CBP;
 using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Reports.BME;
 using devDept.Geometry;
@@ -37,10 +35,8 @@ namespace Program.Tests
         public BmeTests()
         {
             DataAccessTests.UseShippedLookups();
-            Globals.Default.SelectedDesignPreset = DesignPresets.BaseMounted;
-            Globals.Default.CurrentDesignUnit = 1;
-            Globals.Default.BaseMaterialId = 1;
-            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.ACI_318_14 };
+            // The start screen opens a new design (ACI 318-14, inch-pound), which sets the preset, unit, design type and base material.
+            ShellTests.OpenAsStartScreen("DefaultValuesforBaseMounted", 1, DesignMethod.ACI_318_14);
             // BME_ResultContainerViewModel registers under this key and token.
             Messenger.Default.Register<BaseMountedBusinessObject>("BMECalculationResultForResultComntainer", results.Add, "CBPCalculationCompleted");
         }
@@ -189,25 +185,23 @@ namespace Program.Tests
             BaseMountedDesign.Instance = null;
             if (defaultFile != null)
             {
-                // The start screen opens a new design from the preset's default file (File > Open's Repository calls).
-                var repository = new Repository();
-                BaseMountedDesign.Instance._baseMountedBusinessObject = repository.Load<BaseMountedBusinessObject>(
-                    repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", defaultFile + ".tormerex")).XML);
+                // The start screen opens a new design from the preset's default file (RepositoryViewModel.FileOpen).
+                ShellTests.OpenAsStartScreen(defaultFile, 1, Globals.Default.SelectedDesignMethod.Value);
             }
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
             int dm = Globals.Default.SelectedDesignMethod.Value;
 
             // Anchor selector: a wedge anchor drilled with a hammer drill, its first material and the 1/2" size.
             Method hammerDrill = Method.GetMethods(DesignPresets.RectangularSlab).First(m => m.Value == 1);
-            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, 1)
+            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == "BX Wedge");
             AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, (int)Globals.Default.DesignType, dm)
                 .Tables[0].ToObservableCollection<AnchorMaterial>().First();
-            var sizes = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, 1)
+            var sizes = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorSize>();
             AnchorSize size = sizes.First();
             var rows = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID,
-                size.AnchorDisplaySize, Globals.Default.CurrentDesignUnit, 1, (int)Globals.Default.DesignType, 1, "").Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
+                size.AnchorDisplaySize, Globals.Default.CurrentDesignUnit, 1, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId, "").Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>();
             design.SelectedAnchor = wedge;
             design.SelectedAnchorMaterial = material;
             design.SelectedAnchorSize = size;
@@ -291,18 +285,12 @@ namespace Program.Tests
         /// </summary>
         internal static void DefaultDesignCalculates(string name, int unit, int method)
         {
-            var repository = new Repository();
-            string xml = repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", name + (unit == 1 ? "" : "Metric") + ".tormerex")).XML;
-            BaseMountedDesign.Instance = null;
-            BaseMountedDesign.Instance._baseMountedBusinessObject = repository.Load<BaseMountedBusinessObject>(xml);
-            BaseMountedDesign.Instance._baseMountedBusinessObjectCopy = repository.Load<BaseMountedBusinessObject>(xml);
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
-            Globals.Default.SelectedDesignPreset = DesignPresets.BaseMounted;
             Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
             design.IsDataPopulationComplete = design.CanCalculate = true;
             AnchorFamily anchor = design.SelectedAnchor;
             design.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(anchor.AnchorFamilyID,
-                    anchor.AnchorGroupId, anchor.AnchorTypeID, design.SelectedAnchorMaterial.MaterialID, design.SelectedAnchorSize.AnchorDisplaySize, unit, 1, (int)Globals.Default.DesignType, 1, "")
+                    anchor.AnchorGroupId, anchor.AnchorTypeID, design.SelectedAnchorMaterial.MaterialID, design.SelectedAnchorSize.AnchorDisplaySize, unit, 1, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId, "")
                 .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>()
                 .Where(p => p.EmbedmentNominal == design.SelectedHnom.Value && p.Hmin <= design.BaseMaterialThickness).OrderByDescending(p => p.Hmin).First();
             BaseMountedBusinessObject result = null;

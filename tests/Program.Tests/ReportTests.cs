@@ -159,23 +159,21 @@ namespace Program.Tests
         public void BaseMountedReportShowsTheGoverningInteractionOfTheCalculatedDesign()
         {
             DataAccessTests.UseShippedLookups();
-            Globals.Default.SelectedDesignPreset = DesignPresets.BaseMounted;
-            Globals.Default.CurrentDesignUnit = 1;
-            Globals.Default.BaseMaterialId = 1;
-            Globals.Default.SelectedDesignMethod = new DesignMethod { Name = "ACI 318-14", Value = DesignMethod.ACI_318_14 };
+            // The start screen opens a new design, which sets the preset, unit, design type and base material; it is filled afresh.
+            ShellTests.OpenAsStartScreen("DefaultValuesforBaseMounted", 1, DesignMethod.ACI_318_14);
             int dm = DesignMethod.ACI_318_14;
             BaseMountedDesign.Instance = null;
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
             design.DesignName = "Rooftop unit RTU-2";
             Method hammerDrill = Method.GetMethods(DesignPresets.RectangularSlab).First(m => m.Value == 1);
-            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, 1)
+            AnchorFamily wedge = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.MechanicalAnchors, hammerDrill.Value, dm, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == "BX Wedge");
             AnchorMaterial material = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, (int)Globals.Default.DesignType, dm)
                 .Tables[0].ToObservableCollection<AnchorMaterial>().First();
-            AnchorSize size = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, 1)
+            AnchorSize size = LoadLookupValues.GetAnchorsizesForSelectedAnchorCBP(wedge.AnchorFamilyID, wedge.AnchorGroupId, wedge.AnchorTypeID, material.MaterialID, (int)Globals.Default.DesignType, dm, Globals.Default.BaseMaterialId)
                 .Tables[0].ToObservableCollection<AnchorSize>().First(s => s.AnchorDisplaySize == "1/2\"");
             AnchorSizeAdditionalPropertiesForMechanicalAnchors embedment = LoadLookupValues.LoadAdditionalPropertiesForMechanicalAnchors(wedge.AnchorFamilyID, wedge.AnchorGroupId,
-                    wedge.AnchorTypeID, material.MaterialID, size.AnchorDisplaySize, 1, 1, (int)Globals.Default.DesignType, 1, "")
+                    wedge.AnchorTypeID, material.MaterialID, size.AnchorDisplaySize, 1, 1, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId, "")
                 .Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForMechanicalAnchors>().OrderBy(row => row.EmbedmentNominal).First();
             design.SelectedAnchor = wedge;
             design.SelectedAnchorMaterial = material;
