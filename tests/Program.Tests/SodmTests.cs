@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMembers;
@@ -12,7 +11,6 @@ using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.DataAccess;
 using DALRONO.TORMEREX.Interface.Resources;
 using DALRONO.TORMEREX.Shared;
-using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.Reports.Deck;
 using Xunit;
@@ -34,11 +32,7 @@ namespace Program.Tests
         public SodmTests()
         {
             DataAccessTests.UseShippedLookups();
-            Globals.Default.CurrentDesignUnit = (int)enum_DesignUnit.IMPERIAL;
-            Globals.Default.SelectedDesignMethod = new DesignMethod { Value = DesignMethod.ACI_318_14 };
-            Globals.Default.CurrentDesignMethodValue = DesignMethod.ACI_318_14;
-            Globals.Default.SelectedDesignPreset = DesignPresets.SoffitOfDeckMember;
-            Globals.Default.BaseMaterialId = 1;
+            ShellTests.OpenAsStartScreen("DefaultValuesforSoffitOfDeckMember", (int)enum_DesignUnit.IMPERIAL, DesignMethod.ACI_318_14);
             Messenger.Default.Register<SoffitOfDeckMemberBusinessObject>("SODMCalculationResultForResultComntainer", design => result = design, "SODMCalculationCompleted");
             Messenger.Default.Register<WarningsAndErrorsMessage>("SodmTestsWarnings", message => warnings = message);
             SoffitOfDeckMember.Instance = null;
@@ -180,13 +174,7 @@ namespace Program.Tests
         /// </summary>
         internal static void DefaultDesignCalculates(string name, int unit, int method)
         {
-            var repository = new Repository();
-            string xml = repository.Load(Path.Combine(Utilities.GetApplicationFolder(), "TestData", name + (unit == 1 ? "" : "Metric") + ".tormerex")).XML;
-            SoffitOfDeckMember.Instance = null;
-            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject = repository.Load<SoffitOfDeckMemberBusinessObject>(xml);
-            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy = repository.Load<SoffitOfDeckMemberBusinessObject>(xml);
             SoffitOfDeckMemberBusinessObject design = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
-            Globals.Default.SelectedDesignPreset = DesignPresets.SoffitOfDeckMember;
             Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
             design.IsDataPopulationComplete = design.CanCalculate = true;
             AnchorFamily anchor = design.SelectedAnchor;
