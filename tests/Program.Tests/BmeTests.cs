@@ -283,7 +283,7 @@ namespace Program.Tests
         /// rows, the hnom panel hands back the stored hnom's row with the largest hmin the thickness takes, and the
         /// anchor selector calculates.
         /// </summary>
-        internal static void DefaultDesignCalculates(string name, int unit, int method)
+        internal static void DefaultDesignCalculates(int unit)
         {
             BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
             Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;

@@ -310,7 +310,7 @@ namespace Program.Tests
         /// bolts, hnom 3, on a 12 in plate in an 8 in slab under Nuz 9500 lb and Nuy 3500 lb (in metric units as
         /// converted), whose imperial design passes with no error.
         /// </summary>
-        internal static void DefaultDesignCalculates(string name, DesignPresets preset, int unit, int method)
+        internal static void DefaultDesignCalculates(DesignPresets preset, int unit)
         {
             // The singleton RepositoryViewModel.FileOpen filled; ProjectInputInformation after PopulateData; MainWindow ends the population and calculates.
             RectangularSlabBusinessObject design = RectangularSlab.Instance._rectangularSlabBusinessObject;

@@ -224,13 +224,13 @@ namespace Program.Tests
                     break;
                 case DesignPresets.RectangularSlab:
                 case DesignPresets.TopOfDeckMember:
-                    CbpTests.DefaultDesignCalculates(name, preset, unit, method);
+                    CbpTests.DefaultDesignCalculates(preset, unit);
                     break;
                 case DesignPresets.SoffitOfDeckMember:
-                    SodmTests.DefaultDesignCalculates(name, unit, method);
+                    SodmTests.DefaultDesignCalculates(unit);
                     break;
                 case DesignPresets.BaseMounted:
-                    BmeTests.DefaultDesignCalculates(name, unit, method);
+                    BmeTests.DefaultDesignCalculates(unit);
                     break;
                 default:
                     PirTests.DefaultDesignCalculates(name, preset, unit, method);

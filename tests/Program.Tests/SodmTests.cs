@@ -172,7 +172,7 @@ namespace Program.Tests
         /// population complete and the hnom panel allows calculation; the anchor selector loads the size's embedment
         /// rows and the hnom panel, choosing the stored hnom, calculates.
         /// </summary>
-        internal static void DefaultDesignCalculates(string name, int unit, int method)
+        internal static void DefaultDesignCalculates(int unit)
         {
             SoffitOfDeckMemberBusinessObject design = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject;
             Globals.Default.PlateAndAnchorData = design.PlateAndAnchorData;
