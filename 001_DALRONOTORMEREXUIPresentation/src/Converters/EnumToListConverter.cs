@@ -19,7 +19,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Converters
         {
             var eValues = ((IEnumerable)value).Cast<object>();
             string removes = (parameter != null) ? parameter.ToString() : string.Empty;
-            List<String> removalList = new List<string>();
+            List<String> removalList = removes.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList();
             Type enumType = typeof(DesignPresets);
             Array presetValues = Enum.GetValues(typeof(DesignPresets));
 
@@ -27,8 +27,8 @@ namespace DALRONO.TORMEREX.UIPresentation.Converters
 
             try
             {
-                // The query is lazy, so the catch blocks only guard building it; removalList stays
-                // empty, so every preset is kept.
+                // The query is lazy, so the catch blocks only guard building it; presets named in
+                // removalList are left out.
                 allowedDesignPresets = presetValues.Cast<object>().Where(enumVal => removalList.Contains(Enum.GetName(enumType, enumVal)) == false);
             }
             catch (ArgumentNullException) { allowedDesignPresets = presetValues; }
