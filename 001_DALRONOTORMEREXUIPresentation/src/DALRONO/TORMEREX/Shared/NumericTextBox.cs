@@ -38,6 +38,7 @@ namespace DALRONO.TORMEREX.Shared
 
             text = text.Trim();
             this.Text = text;
+            base.OnLostFocus(e);
         }
     }
 }
