@@ -63,7 +63,7 @@ namespace DALRONO.TORMEREX.UIPresentation
             ObservableCollection<AnchorTree.AnchorGroup> AnchorGroups = null;
 
             // Any failure, such as a missing column, a missing first table or a DBNull in a
-            // non-nullable int or double field, is swallowed here and the method returns null.
+            // non-nullable int or double field, is logged here and the method returns null.
             try
             {
                 // Prepare / Load Data
@@ -131,8 +131,9 @@ namespace DALRONO.TORMEREX.UIPresentation
                                                   }).ToList().ToObservableCollection()
                                 }).ToList().ToObservableCollection();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.WriteLog("Error in GetAnchorGroups", LogType.Error, ex);
             }
 
             return AnchorGroups;
