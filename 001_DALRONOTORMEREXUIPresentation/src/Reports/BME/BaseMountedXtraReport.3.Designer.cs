@@ -39,6 +39,8 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // 
             // xrLabel524
             // 
+            this.xrLabel524.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "InchMetric")});
             this.xrLabel524.Dpi = 100F;
             this.xrLabel524.LocationFloat = new DevExpress.Utils.PointFloat(475.697F, 180.9998F);
             this.xrLabel524.Name = "xrLabel524";
