@@ -33,7 +33,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionConcreteBreakoutStatusOK
             // 
             this.SummaryTensionConcreteBreakoutStatusOK.Condition = "!([CalculationResult.DCR_N_Breakout]<=1.000)";
-            this.SummaryTensionConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionConcreteBreakoutStatusOK.Name = "SummaryTensionConcreteBreakoutStatusOK";
             // 
             // xrLabel760
@@ -136,7 +136,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelStrengthStatusOK
             // 
             this.SummaryTensionSteelStrengthStatusOK.Condition = "!([CalculationResult.DCR_Tension_Steel]<=1.000)";
-            this.SummaryTensionSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthStatusOK.Name = "SummaryTensionSteelStrengthStatusOK";
             // 
             // xrLine105
@@ -278,7 +278,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelStrengthStatusNotOK
             // 
             this.SummaryTensionSteelStrengthStatusNotOK.Condition = "!([CalculationResult.DCR_Tension_Steel]>1.000)";
-            this.SummaryTensionSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthStatusNotOK.Name = "SummaryTensionSteelStrengthStatusNotOK";
             // 
             // xrLabel308
@@ -295,7 +295,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionConcreteBreakoutStatusNotOK
             // 
             this.SummaryTensionConcreteBreakoutStatusNotOK.Condition = "!([CalculationResult.DCR_N_Breakout]>1.000)";
-            this.SummaryTensionConcreteBreakoutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionConcreteBreakoutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionConcreteBreakoutStatusNotOK.Name = "SummaryTensionConcreteBreakoutStatusNotOK";
             // 
             // xrLabel845
@@ -312,7 +312,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelStrengthControlsCheck
             // 
             this.SummaryTensionSteelStrengthControlsCheck.Condition = "[CalculationResult.TensionSteelStrengthControlsCheckforReport]!=true";
-            this.SummaryTensionSteelStrengthControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthControlsCheck.Name = "SummaryTensionSteelStrengthControlsCheck";
             // 
             // SubBand9
@@ -387,7 +387,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelDuctilityStatusOK
             // 
             this.SummaryTensionSteelDuctilityStatusOK.Condition = "!([CalculationResult.DCR_N_Steel_Mod]<=1.000)";
-            this.SummaryTensionSteelDuctilityStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelDuctilityStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelDuctilityStatusOK.Name = "SummaryTensionSteelDuctilityStatusOK";
             // 
             // xrLabel309
@@ -404,7 +404,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelDuctilityStatusNotOK
             // 
             this.SummaryTensionSteelDuctilityStatusNotOK.Condition = "!([CalculationResult.DCR_N_Steel_Mod]>1.000)";
-            this.SummaryTensionSteelDuctilityStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelDuctilityStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelDuctilityStatusNotOK.Name = "SummaryTensionSteelDuctilityStatusNotOK";
             // 
             // xrLabel857
@@ -421,7 +421,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSteelDuctilityControlsCheck
             // 
             this.SummaryTensionSteelDuctilityControlsCheck.Condition = "[CalculationResult.TensionSteelDuctilityControlsCheckforReport]!=true";
-            this.SummaryTensionSteelDuctilityControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelDuctilityControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelDuctilityControlsCheck.Name = "SummaryTensionSteelDuctilityControlsCheck";
             // 
             // ShowifL_SeismicNequalsCaseA
@@ -459,7 +459,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionPulloutStatusOK
             // 
             this.SummaryTensionPulloutStatusOK.Condition = "!([CalculationResult.DCR_N_Pullout]<=1.000)";
-            this.SummaryTensionPulloutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutStatusOK.Name = "SummaryTensionPulloutStatusOK";
             // 
             // xrLabel771
@@ -519,7 +519,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionPulloutStatusNotOK
             // 
             this.SummaryTensionPulloutStatusNotOK.Condition = "!([CalculationResult.DCR_N_Pullout]>1.000)";
-            this.SummaryTensionPulloutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutStatusNotOK.Name = "SummaryTensionPulloutStatusNotOK";
             // 
             // xrLabel858
@@ -536,14 +536,14 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionPulloutControlsCheck
             // 
             this.SummaryTensionPulloutControlsCheck.Condition = "[CalculationResult.TensionPulloutStrengthControlsCheckforReport]!=true";
-            this.SummaryTensionPulloutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutControlsCheck.Name = "SummaryTensionPulloutControlsCheck";
             // 
             // DisplayTensionPulloutStrength
             // 
             this.DisplayTensionPulloutStrength.Condition = "!(([SelectedAnchor.AnchorGroupId]==1 && [CalculationResult.A_Np]>0)|| [SelectedAn" +
                 "chor.AnchorGroupId]==3 )";
-            this.DisplayTensionPulloutStrength.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.DisplayTensionPulloutStrength.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.DisplayTensionPulloutStrength.Name = "DisplayTensionPulloutStrength";
             // 
             // SubBand19
@@ -625,7 +625,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSustainedBondStatusOK
             // 
             this.SummaryTensionSustainedBondStatusOK.Condition = "!([CalculationResult.DCR_N_Bond_Sustained]<=1.000)";
-            this.SummaryTensionSustainedBondStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSustainedBondStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSustainedBondStatusOK.Name = "SummaryTensionSustainedBondStatusOK";
             // 
             // xrLabel775
@@ -685,7 +685,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionBondStrengthStatusOK
             // 
             this.SummaryTensionBondStrengthStatusOK.Condition = "!([CalculationResult.DCR_N_Bond]<=1.000)";
-            this.SummaryTensionBondStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthStatusOK.Name = "SummaryTensionBondStrengthStatusOK";
             // 
             // xrLabel311
@@ -702,7 +702,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionBondStrengthStatusNotOK
             // 
             this.SummaryTensionBondStrengthStatusNotOK.Condition = "!([CalculationResult.DCR_N_Bond]>1.000)";
-            this.SummaryTensionBondStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthStatusNotOK.Name = "SummaryTensionBondStrengthStatusNotOK";
             // 
             // xrLabel312
@@ -719,7 +719,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSustainedBondStatusNotOK
             // 
             this.SummaryTensionSustainedBondStatusNotOK.Condition = "!([CalculationResult.DCR_N_Bond_Sustained]>1.000)";
-            this.SummaryTensionSustainedBondStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSustainedBondStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSustainedBondStatusNotOK.Name = "SummaryTensionSustainedBondStatusNotOK";
             // 
             // xrLabel859
@@ -736,7 +736,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionBondStrengthControlCheck
             // 
             this.SummaryTensionBondStrengthControlCheck.Condition = "[CalculationResult.TensionBondStrengthControlsCheckforReport]!=true";
-            this.SummaryTensionBondStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthControlCheck.Name = "SummaryTensionBondStrengthControlCheck";
             // 
             // xrLabel860
@@ -753,7 +753,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME
             // SummaryTensionSustainedBondControlCheck
             // 
             this.SummaryTensionSustainedBondControlCheck.Condition = "[CalculationResult.TensionSustainedLoadControlsCheckforReport]!=true";
-            this.SummaryTensionSustainedBondControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSustainedBondControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSustainedBondControlCheck.Name = "SummaryTensionSustainedBondControlCheck";
             // 
             // SubBand20
