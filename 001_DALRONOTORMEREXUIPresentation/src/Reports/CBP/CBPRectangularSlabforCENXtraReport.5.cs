@@ -269,7 +269,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             this.xrTableCell3.Name = "xrTableCell3";
             xrSummary13.FormatString = "{0:#}";
             xrSummary13.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
-            xrSummary13.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary13.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xrTableCell3.Summary = xrSummary13;
             this.xrTableCell3.Text = "xrTableCell1";
             this.xrTableCell3.Weight = 0.5221759465908014D;
