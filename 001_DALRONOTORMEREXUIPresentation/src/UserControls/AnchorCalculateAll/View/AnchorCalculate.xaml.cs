@@ -49,9 +49,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.View
                 for (int i = 0; i < gridCalculateAll.VisibleRowCount; i++)
                 {
                     int rowHandle = gridCalculateAll.GetRowHandleByVisibleIndex(i);
-                    // Assumes every visible row is AnchorData; a group row yields null here and
-                    // throws, which the catch below logs.
-                    if ((gridCalculateAll.GetRow(rowHandle) as BusinessObjects.BusinessObjects.AnchorData).IsChecked)
+                    // Only AnchorData rows are considered; a group row yields null here and is skipped.
+                    BusinessObjects.BusinessObjects.AnchorData anchorRow = gridCalculateAll.GetRow(rowHandle) as BusinessObjects.BusinessObjects.AnchorData;
+                    if (anchorRow != null && anchorRow.IsChecked)
                     {
                         SelectedAnchorHandle = rowHandle;
                         ParentHandle = gridCalculateAll.GetParentRowHandle(SelectedAnchorHandle);
