@@ -231,13 +231,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 _rectangularSlabBusinessObjectCopy = RectangularSlab.Instance._rectangularSlabBusinessObject;
                 // The existence test matches Name, while the lookup matches TabCaption. Both are
                 // set to "CustomAnchor" below, so a panel created here is found by either. A
-                // reused panel keeps its original anchor content and is not rebuilt for
-                // _anchorData.
+                // reused panel keeps its frame and gets a new view for _anchorData.
                 if (((LayoutGroup)Form.DocumentConatainer).Items.Where(x => x.Name == "CustomAnchor").ToList().Count > 0)
                 {
                     BaseLayoutItem customAnchorContains = ((LayoutGroup)Form.DocumentConatainer).Items.FirstOrDefault(p => p.TabCaption.ToString() == "CustomAnchor");
                     if (customAnchorContains != null)
                     {
+                        DocumentPanel customAnchorPanel = customAnchorContains as DocumentPanel;
+                        Frame customAnchorFrame = customAnchorPanel != null ? customAnchorPanel.Content as Frame : null;
+                        if (customAnchorFrame != null)
+                        {
+                            customAnchorFrame.Content = new UserControls.CustomAnchor.View.CustomAnchor(_anchorData);
+                        }
                         customAnchorContains.IsActive = true;
                     }
                 }
