@@ -123,7 +123,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     }
                 }
 
-                materialGrade = SelectedAnchor.MaterialGrade;
+                materialGrade = string.IsNullOrEmpty(materialGrade) ? SelectedAnchor.MaterialGrade : materialGrade;
 
                 // A null grade is written as an empty string, so the note has no "null" text.
                 materialGrade = materialGrade == null ? "" : materialGrade;
