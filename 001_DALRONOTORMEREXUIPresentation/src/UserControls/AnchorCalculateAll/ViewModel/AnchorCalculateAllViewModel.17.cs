@@ -238,10 +238,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             // the method to the catch block and a null result.
                             businessObject.Hef = Math.Round((double.Parse(selectedAnchorData.Embedment) - selectedAnchor.DistanceH), 3);
                             businessObject.Hmin = selectedAnchorData.Hmin;
-                            // The torque flag comes from the rectangular slab singleton, not from
-                            // the soffit design being copied. The two designs therefore have to
-                            // agree on that flag for the limits to match the calculation.
-                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.IsTorquedAnchor)
+                            // The torque flag comes from the soffit design being copied, so the
+                            // limits match the calculation for that design.
+                            if (businessObject.IsTorquedAnchor)
                             {
                                 // For a torqued anchor, both minimum edge distance and minimum
                                 // spacing are six diameters. For example, a 0.5 diameter gives 3.0
@@ -254,7 +253,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             {
                                 // For an untorqued anchor, minimum edge distance is the slab cover
                                 // edge rather than a multiple of diameter.
-                                businessObject.A_Cmin = RectangularSlab.Instance._rectangularSlabBusinessObject.CoverEdge;
+                                businessObject.A_Cmin = businessObject.CoverEdge;
                                 // For an untorqued anchor, minimum spacing is four diameters. For
                                 // example, a 0.5 diameter gives 2.0.
                                 businessObject.A_Smin = 4 * selectedAnchor.NominalDiameter;
@@ -352,7 +351,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                             businessObject.Hef = selectedAnchorData.Hef;
                             businessObject.Hmin = selectedAnchorData.Hmin;
-                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.IsTorquedAnchor)
+                            if (businessObject.IsTorquedAnchor)
                             {
                                 // This uses the same torqued rule as the bolt path, six diameters
                                 // for both limits, here taken from the cast-in anchor properties.
@@ -364,7 +363,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             {
                                 // This uses the same untorqued rule as the bolt path: cover edge
                                 // for edge distance and four diameters for spacing.
-                                businessObject.A_Cmin = RectangularSlab.Instance._rectangularSlabBusinessObject.CoverEdge;
+                                businessObject.A_Cmin = businessObject.CoverEdge;
                                 businessObject.A_Smin = 4 * selectedAnchor.NominalDiameter;
                             }
                             businessObject.InitialEmbedment = selectedAnchorData.InitialEmbedment;
