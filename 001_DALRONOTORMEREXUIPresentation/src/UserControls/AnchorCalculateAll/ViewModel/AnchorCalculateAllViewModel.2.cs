@@ -438,7 +438,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                         foreach (var _location in LocationList)
                                         {
                                             System.Collections.ObjectModel.ObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors> filteredCIPProperties = new System.Collections.ObjectModel.ObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>();
-                                            filteredCIPProperties = additionalPropertiesForCIPAnchors.Where(x => x.HoleLocationID == Convert.ToInt32(_location.Value)).ToList().ToObservableCollection();
+                                            filteredCIPProperties = filteredCIP.Where(x => x.HoleLocationID == Convert.ToInt32(_location.Value)).ToList().ToObservableCollection();
                                             if (filteredCIPProperties.Count > 0)
                                             {
                                                 foreach (var p in filteredCIPProperties)
