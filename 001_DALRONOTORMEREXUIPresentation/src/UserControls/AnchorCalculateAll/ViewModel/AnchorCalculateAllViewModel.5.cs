@@ -338,10 +338,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                     SelectedHnom = additionalPropertiesForCIPAnchors[0].EmbedmentNominal;
                                     // This first lookup matches on the result's existing
                                     // SelectedHnom and takes the row with the largest Hmin that is
-                                    // at least the slab thickness.
-                                    AnchorSizeAdditionalPropertiesForCastInPlaceAnchors item = additionalPropertiesForCIPAnchors.Where(t => t.EmbedmentNominal == dr.SelectedHnom && t.Hmin >= baseMaterialThickness).OrderByDescending(X => X.Hmin).FirstOrDefault();
+                                    // no more than the slab thickness.
+                                    AnchorSizeAdditionalPropertiesForCastInPlaceAnchors item = additionalPropertiesForCIPAnchors.Where(t => t.EmbedmentNominal == dr.SelectedHnom && baseMaterialThickness >= t.Hmin).OrderByDescending(X => X.Hmin).FirstOrDefault();
                                     if(item==null)
-                                        item = additionalPropertiesForCIPAnchors.Where(t => t.EmbedmentNominal == SelectedHnom && t.Hmin < baseMaterialThickness).OrderBy(X => X.Hmin).FirstOrDefault();
+                                        item = additionalPropertiesForCIPAnchors.Where(t => t.EmbedmentNominal == SelectedHnom && baseMaterialThickness < t.Hmin).OrderBy(X => X.Hmin).FirstOrDefault();
                                     if(item ==null)
                                         item = additionalPropertiesForCIPAnchors.Where(t => t.EmbedmentNominal == SelectedHnom).FirstOrDefault();
                                     // If no lookup finds a row, this throws, and the error is
