@@ -97,7 +97,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                     double? distanceH = cableBoltData.DistanceH;
 
-                    _anchorForce.SelectedAhefforReport = _anchorForce.A_Heff;
+                    _anchorForce.SelectedAhefforReport = Math.Round((hnom - (distanceH ?? 0)),3);
                     _anchorForce.SelectedHnomforReport = double.Parse(additionalPropertyForCastInPlace.Embedment);
 
                     // Torqued anchors use six nominal diameters for both edge distance and
@@ -471,7 +471,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         AnchorGroupName = additionalPropertyForMechanical.AnchorGroup,
                         AnchorTypeID = additionalPropertyForMechanical.AnchorTypeId,
                         AnchorTypeName = additionalPropertyForMechanical.AnchorType,
-                        IsDuctile = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsDuctile
+                        IsDuctile = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsDuctile,
+                        ActiveAnchor = additionalPropertyForMechanical.MechanicalAdditionalProperties.ActiveAnchor,
+                        IsSetActiveFromAnchorTree = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsSetActiveFromAnchorTree
                 };
 
                     _anchorForce.SelectedAnchorMaterial = new AnchorMaterial()
