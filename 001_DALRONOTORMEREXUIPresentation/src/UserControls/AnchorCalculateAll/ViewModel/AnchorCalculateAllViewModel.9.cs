@@ -161,9 +161,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     var embedment = double.Parse(additionalPropertyForCastInPlace.Embedment);
                     double? coveragevalue = item.DistanceH;
 
-                    // This copies A_Heff before it is recomputed from embedment further down, so
-                    // the report value is the one carried in on the clone.
-                    anchorForce.SelectedAhefforReport = anchorForce.A_Heff;
+                    // The report value is the effective embedment, computed the same way as
+                    // A_Heff further down.
+                    anchorForce.SelectedAhefforReport = Math.Round(embedment - (coveragevalue != null ? coveragevalue.Value : 0), 3);
                     anchorForce.SelectedHnomforReport = double.Parse(additionalPropertyForCastInPlace.Embedment);
                     // The torque choice here is read from the base-mounted business object, while
                     // the Hmin branch below reads IsTorquedAnchor from the cloned anchorForce.
