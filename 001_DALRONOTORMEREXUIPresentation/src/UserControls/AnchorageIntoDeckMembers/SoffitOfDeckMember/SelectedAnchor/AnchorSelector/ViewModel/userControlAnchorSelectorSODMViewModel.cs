@@ -330,7 +330,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 RaisePropertyChanged(nameof(SelectedAnchor));
 
                 // Reset other selected texts to default
-                switch (value.AnchorGroupId)
+                switch (value?.AnchorGroupId)
                 {
                     case MechanicalGroupId:
                         SelectedChemicalAnchor = null;
@@ -386,7 +386,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
 
         private void LoadAnchorSizes()
         {
-            if (SelectedAnchor.AnchorGroupId == CastInPlaceGroupId)
+            if (SelectedAnchor?.AnchorGroupId == CastInPlaceGroupId)
             {
                 if (SelectedAnchor.AnchorFamilyID == 20 //AC (PDA and PTD)
                     || SelectedAnchor.AnchorFamilyID == 36 // ASL (PTD)
@@ -454,13 +454,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 // Sizes depend on the material only for mechanical and ordinary cast-in-place
                 // families. For the chemical group and the four listed families, AnchorSizes is
                 // left as it was.
-                if (SelectedAnchor.AnchorGroupId == MechanicalGroupId)
+                if (SelectedAnchor?.AnchorGroupId == MechanicalGroupId)
                 {
                     AnchorSizes = LoadAnchorSizesSODM(SelectedAnchor, SelectedAnchorMaterial);
                 }
                 else
                 {
-                    if (SelectedAnchor.AnchorGroupId == CastInPlaceGroupId
+                    if (SelectedAnchor?.AnchorGroupId == CastInPlaceGroupId
                         && (SelectedAnchor.AnchorFamilyID != 20 //AC (PDA and PTD)
                         && SelectedAnchor.AnchorFamilyID != 36 // ASL (PTD)
                         && SelectedAnchor.AnchorFamilyID != 37 // AEW (PTD)
