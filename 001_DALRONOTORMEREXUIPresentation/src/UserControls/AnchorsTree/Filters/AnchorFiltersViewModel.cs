@@ -299,10 +299,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                     {
                         SelectedAnchorStyle = AnchorStyles.FirstOrDefault();
                     }
+                    else
+                    {
+                        SelectedAnchorStyle = null;
+                    }
                 }
                 else
                 {
                     AnchorStyles = null;
+                    SelectedAnchorStyle = null;
                 }
             }
         }
@@ -329,10 +334,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                     {
                         SelectedAnchorStyle = AnchorStyles.FirstOrDefault();
                     }
+                    else
+                    {
+                        SelectedAnchorStyle = null;
+                    }
                 }
                 else
                 {
                     AnchorStyles = null;
+                    SelectedAnchorStyle = null;
                 }
             }
         }
@@ -381,10 +391,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                     {
                         SelectedAnchorStyle = AnchorStyles.FirstOrDefault();
                     }
+                    else
+                    {
+                        SelectedAnchorStyle = null;
+                    }
                 }
                 else
                 {
                     AnchorStyles = null;
+                    SelectedAnchorStyle = null;
                 }
             }
         }
@@ -447,10 +462,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                 // Validation is blocking: .Result waits on the task on the UI thread for every
                 // keystroke, since the text box updates on each property change.
                 System.Threading.Tasks.Task<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage> _ValidationTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateDiameterMinValue(value);
-                // ErrorsChanged is raised before the new messages are stored, so a handler that
-                // reads GetErrors right away still sees the previous list.
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("DiameterMinValue"));
+                // The new messages are stored before ErrorsChanged is raised, so a handler that
+                // reads GetErrors right away sees the current list.
                 _PropertyErrors["DiameterMinValue"] = _ValidationTask.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("DiameterMinValue"));
                 // The property name is appended to the result key so each field's warning can be
                 // told apart by whoever receives the message.
                 Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(_ValidationTask.Result.Key + "DiameterMinValue", _ValidationTask.Result.Value));
@@ -472,8 +487,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                 // errors and message are the same as for the other three fields.
                 System.Threading.Tasks.Task<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage> _ValidationTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateDiameterMaxValue(value);
                 RaisePropertyChanged("DiameterMaxValue");
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("DiameterMaxValue"));
                 _PropertyErrors["DiameterMaxValue"] = _ValidationTask.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("DiameterMaxValue"));
                 Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(_ValidationTask.Result.Key + "DiameterMaxValue", _ValidationTask.Result.Value));
             }
         }
@@ -490,8 +505,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                 }
                 RaisePropertyChanged("EmbedmentMinValue");
                 System.Threading.Tasks.Task<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage> _ValidationTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateEmbedmentMinValue(value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EmbedmentMinValue"));
                 _PropertyErrors["EmbedmentMinValue"] = _ValidationTask.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EmbedmentMinValue"));
                 Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(_ValidationTask.Result.Key + "EmbedmentMinValue", _ValidationTask.Result.Value));
             }
         }
@@ -508,8 +523,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorsTree.Filters
                 }
                 RaisePropertyChanged("EmbedmentMaxValue");
                 System.Threading.Tasks.Task<BusinessObjects.Messages.ErrorMessage.RandomErrorMessage> _ValidationTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateEmbedmentMaxValue(value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EmbedmentMaxValue"));
                 _PropertyErrors["EmbedmentMaxValue"] = _ValidationTask.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EmbedmentMaxValue"));
                 Utilities.SendWarningsAndErrorMessages(new BusinessObjects.Messages.ErrorMessage.RandomErrorMessage(_ValidationTask.Result.Key + "EmbedmentMaxValue", _ValidationTask.Result.Value));
             }
         }
