@@ -220,16 +220,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             ymax = curDim.ExtLine2.Y;
                         }
 
-                        // In this case a non-negative point exactly at ymin moves by -amtChange/2.
-                        // Every other non-negative point, whether between zero and ymin or beyond
-                        // it, moves by +amtChange/2, and every negative point moves by
-                        // -amtChange/2. Example with ymin = 2, ymax = 5, Distance 3 and new value
-                        // 5: half is 1, so 2 becomes 1 and 5 becomes 6, and the span reads 5.
+                        // In this case a non-negative point at or below ymin (between zero and
+                        // the nearer extension point) moves by -amtChange/2, every point above
+                        // ymin by +amtChange/2, and every negative point by -amtChange/2. Example
+                        // with ymin = 2, ymax = 5, Distance 3 and new value 5: half is 1, so 2
+                        // becomes 1 and 5 becomes 6, and the span reads 5.
                         for (int i = 0; i < TempAnchorPatternPointList.Count; i++)
                         {
                             if (TempAnchorPatternPointList[i].Y >= 0)
                             {
-                                // Only an exact match with ymin takes the downward move. With ymin
+                                // ymin and the points below it take the downward move. With ymin
                                 // = 2, a point at 2.0000001 falls through to the next branch and
                                 // moves up instead.
                                 if ((TempAnchorPatternPointList[i].Y) == ymin)
@@ -249,7 +249,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 }
                                 else if ((TempAnchorPatternPointList[i].Y) < ymin)
                                 {
-                                    TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) + (amtChange / 2);
+                                    TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) - (amtChange / 2);
                                 }
                                 else if ((-TempAnchorPatternPointList[i].Y) == ymax)
                                 {
@@ -642,9 +642,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                     else if ((curDim.ExtLine1.Y != 0) && (curDim.ExtLine2.Y == 0))
                     {
-                        // Only ExtLine2 lies on zero. In both sub-cases non-negative points move
-                        // by +amtChange/2 and negative points by -amtChange/2, so a point at
-                        // exactly zero moves with the positive side.
+                        // Only ExtLine2 lies on zero. In both sub-cases positive points move by
+                        // +amtChange/2 and negative points by -amtChange/2, and a point at exactly
+                        // zero moves opposite to the nonzero extension line.
                         if (curDim.ExtLine1.Y < 0)
                         {
                             // ymin is the zero line and ymax the negative extension Y. Example:
@@ -712,8 +712,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         else
                         {
                             // ExtLine1 is positive here, so ymin is that positive Y and ymax is
-                            // zero. For a non-negative point -Y can never reach a positive ymin,
-                            // so such points take the -Y < ymin branch and move up. Negative
+                            // zero. A point at exactly zero matches ymax and moves down; other
+                            // non-negative points take the -Y < ymin branch and move up. Negative
                             // points likewise take Y < ymin and move down.
                             ymin = curDim.ExtLine1.Y;
                             ymax = curDim.ExtLine2.Y;
@@ -722,9 +722,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             {
                                 if (TempAnchorPatternPointList[i].Y >= 0)
                                 {
-                                    if ((-TempAnchorPatternPointList[i].Y) == ymin)
+                                    if ((TempAnchorPatternPointList[i].Y) == ymax)
                                     {
-                                        TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) + (amtChange / 2);
+                                        TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) - (amtChange / 2);
                                     }
                                     else if ((-TempAnchorPatternPointList[i].Y) > ymin)
                                     {
@@ -1084,8 +1084,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             xmax = curDim.ExtLine2.X;
                         }
 
-                        // A non-negative point exactly at xmin moves by -amtChange/2, every other
-                        // non-negative point by +amtChange/2, and every negative point by
+                        // A non-negative point at or below xmin moves by -amtChange/2, every point
+                        // above xmin by +amtChange/2, and every negative point by
                         // -amtChange/2. Example with xmin = 1, xmax = 4, Distance 3 and new value
                         // 7: half is 2, so 1 becomes -1 and 4 becomes 6, and the span reads 7. No
                         // limit is applied here, so the point at xmin crosses to the negative
@@ -1111,7 +1111,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 }
                                 else if ((TempAnchorPatternPointList[i].X) < xmin)
                                 {
-                                    TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) + (amtChange / 2);
+                                    TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) - (amtChange / 2);
                                 }
                                 else if ((-TempAnchorPatternPointList[i].X) == xmax)
                                 {
@@ -1496,8 +1496,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                     else if ((curDim.ExtLine1.X != 0) && (curDim.ExtLine2.X == 0))
                     {
-                        // Only ExtLine2.X is zero. Whichever sub-case runs, non-negative X
-                        // (including zero) moves by +amtChange/2 and negative X by -amtChange/2.
+                        // Only ExtLine2.X is zero. Whichever sub-case runs, positive X moves by
+                        // +amtChange/2 and negative X by -amtChange/2; X at zero moves opposite
+                        // to the nonzero extension line.
                         if (curDim.ExtLine1.X < 0)
                         {
                             // xmin is zero and xmax the negative extension X. Example: extension X
@@ -1564,9 +1565,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         }
                         else
                         {
-                            // xmin is the positive ExtLine1.X and xmax is zero. Non-negative X
-                            // falls to the -X < xmin branch and moves up; negative X falls to X <
-                            // xmin and moves down.
+                            // xmin is the positive ExtLine1.X and xmax is zero. X at exactly zero
+                            // matches xmax and moves down; other non-negative X falls to the
+                            // -X < xmin branch and moves up; negative X falls to X < xmin and
+                            // moves down.
                             xmin = curDim.ExtLine1.X;
                             xmax = curDim.ExtLine2.X;
 
@@ -1574,9 +1576,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             {
                                 if (TempAnchorPatternPointList[i].X >= 0)
                                 {
-                                    if ((-TempAnchorPatternPointList[i].X) == xmin)
+                                    if ((TempAnchorPatternPointList[i].X) == xmax)
                                     {
-                                        TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) + (amtChange / 2);
+                                        TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) - (amtChange / 2);
                                     }
                                     else if ((-TempAnchorPatternPointList[i].X) > xmin)
                                     {
@@ -1939,8 +1941,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 ymax = curDim.ExtLine2.Y;
                             }
 
-                            // Non-negative Y exactly at ymin moves by -amtChange/2, other
-                            // non-negative Y by +amtChange/2, and every negative Y by
+                            // Non-negative Y at or below ymin moves by -amtChange/2, Y above
+                            // ymin by +amtChange/2, and every negative Y by
                             // -amtChange/2. Example with ymin = 1, ymax = 3, Distance 2 and new
                             // value 4: half is 1, so 1 becomes 0 and 3 becomes 4, and the span
                             // reads 4.
@@ -1965,7 +1967,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                     }
                                     else if ((TempAnchorPatternPointList[i].Y) < ymin)
                                     {
-                                        TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) + (amtChange / 2);
+                                        TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) - (amtChange / 2);
                                     }
                                     else if ((-TempAnchorPatternPointList[i].Y) == ymax)
                                     {
@@ -2343,9 +2345,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         }
                         else if ((curDim.ExtLine1.Y != 0) && (curDim.ExtLine2.Y == 0))
                         {
-                            // Only ExtLine2.Y is zero. In both sub-branches non-negative Y,
-                            // including zero, moves by +amtChange/2 and negative Y by
-                            // -amtChange/2.
+                            // Only ExtLine2.Y is zero. In both sub-branches positive Y moves by
+                            // +amtChange/2 and negative Y by -amtChange/2; Y at zero moves
+                            // opposite to the nonzero extension line.
                             if (curDim.ExtLine1.Y < 0)
                             {
                                 ymin = curDim.ExtLine2.Y;
@@ -2409,9 +2411,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             }
                             else
                             {
-                                // ymin is the positive ExtLine1.Y and ymax is zero. Non-negative Y
-                                // falls to -Y < ymin and moves up; negative Y falls to Y < ymin
-                                // and moves down.
+                                // ymin is the positive ExtLine1.Y and ymax is zero. Y at exactly
+                                // zero matches ymax and moves down; other non-negative Y falls to
+                                // -Y < ymin and moves up; negative Y falls to Y < ymin and moves
+                                // down.
                                 ymin = curDim.ExtLine1.Y;
                                 ymax = curDim.ExtLine2.Y;
 
@@ -2419,9 +2422,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 {
                                     if (TempAnchorPatternPointList[i].Y >= 0)
                                     {
-                                        if ((-TempAnchorPatternPointList[i].Y) == ymin)
+                                        if ((TempAnchorPatternPointList[i].Y) == ymax)
                                         {
-                                            TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) + (amtChange / 2);
+                                            TempAnchorPatternPointList[i].Y = (TempAnchorPatternPointList[i].Y) - (amtChange / 2);
                                         }
                                         else if ((-TempAnchorPatternPointList[i].Y) > ymin)
                                         {
@@ -2773,8 +2776,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 xmax = curDim.ExtLine2.X;
                             }
 
-                            // Non-negative X exactly at xmin moves by -amtChange/2, other
-                            // non-negative X by +amtChange/2, and every negative X by
+                            // Non-negative X at or below xmin moves by -amtChange/2, X above
+                            // xmin by +amtChange/2, and every negative X by
                             // -amtChange/2.
                             for (int i = 0; i < TempAnchorPatternPointList.Count; i++)
                             {
@@ -2797,7 +2800,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                     }
                                     else if ((TempAnchorPatternPointList[i].X) < xmin)
                                     {
-                                        TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) + (amtChange / 2);
+                                        TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) - (amtChange / 2);
                                     }
                                     else if ((-TempAnchorPatternPointList[i].X) == xmax)
                                     {
@@ -3170,8 +3173,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         }
                         else if ((curDim.ExtLine1.X != 0) && (curDim.ExtLine2.X == 0))
                         {
-                            // Only ExtLine2.X is zero. Non-negative X, including zero, moves by
-                            // +amtChange/2 and negative X by -amtChange/2 in both sub-branches.
+                            // Only ExtLine2.X is zero. Positive X moves by +amtChange/2 and
+                            // negative X by -amtChange/2 in both sub-branches; X at zero moves
+                            // opposite to the nonzero extension line.
                             if (curDim.ExtLine1.X < 0)
                             {
                                 xmin = curDim.ExtLine2.X;
@@ -3235,8 +3239,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             }
                             else
                             {
-                                // xmin is the positive ExtLine1.X and xmax is zero, so
-                                // non-negative X takes -X < xmin and negative X takes X < xmin.
+                                // xmin is the positive ExtLine1.X and xmax is zero, so X at zero
+                                // matches xmax and moves down, other non-negative X takes
+                                // -X < xmin and negative X takes X < xmin.
                                 xmin = curDim.ExtLine1.X;
                                 xmax = curDim.ExtLine2.X;
 
@@ -3244,9 +3249,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 {
                                     if (TempAnchorPatternPointList[i].X >= 0)
                                     {
-                                        if ((-TempAnchorPatternPointList[i].X) == xmin)
+                                        if ((TempAnchorPatternPointList[i].X) == xmax)
                                         {
-                                            TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) + (amtChange / 2);
+                                            TempAnchorPatternPointList[i].X = (TempAnchorPatternPointList[i].X) - (amtChange / 2);
                                         }
                                         else if ((-TempAnchorPatternPointList[i].X) > xmin)
                                         {
