@@ -156,11 +156,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                                     foreach (LinearDim item1 in edgeCollection)
                                     {
-                                        // A side is marked only when its displayed text parses to
-                                        // exactly Camin. If the label is rounded, for example
-                                        // "150" against a Camin of 149.6, nothing is marked. Text
-                                        // that is not a number throws FormatException.
-                                        if (item1 != null && (Convert.ToDouble(item1.TextString) == (anchorForceObj.Camin)))
+                                        // A side is marked only when its measured distance, rounded
+                                        // to 2 decimals as Camin is, equals Camin, whatever
+                                        // rounding, units or decimal separator its label uses.
+                                        if (item1 != null && (Math.Round(item1.Distance, 2) == (anchorForceObj.Camin)))
                                         {
                                             item1.ColorMethod = colorMethodType.byEntity;
                                             item1.Color = System.Drawing.Color.Red;
