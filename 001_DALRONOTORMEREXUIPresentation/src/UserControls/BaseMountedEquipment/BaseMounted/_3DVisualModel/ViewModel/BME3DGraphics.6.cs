@@ -69,7 +69,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     CurrentViewPort.Labels.Remove(CurrentViewPort.Labels[indicesToRemoveAnchor[k]]);
                 }
 
-                for (int i = 0; i < CurrentViewPort.Entities.Count; i++)
+                for (int i = CurrentViewPort.Entities.Count - 1; i >= 0; i--)
                 {
                     // Old anchor geometry is found by its "anchors" line type name. It is cleared
                     // before anything is drawn again, so redraws do not pile up.
