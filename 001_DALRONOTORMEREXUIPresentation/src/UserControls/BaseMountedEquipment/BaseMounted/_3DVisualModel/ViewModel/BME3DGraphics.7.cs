@@ -96,11 +96,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // The angle starts at GetRotation(NoOfPoints) degrees and steps by
                     // 360/NoOfPoints. With 4 points and a start of 45, anchors sit at 45, 135, 225
                     // and 315 degrees.
-                    int Xp = ((int)((Center.X) + (Radius * Math.Cos(theta))));
-                    // Xp and Yp are truncated toward zero by the int cast, so every circle anchor
-                    // lands on a whole-unit coordinate, e.g. 12.9 becomes 12 and -12.9 becomes
-                    // -12.
-                    int Yp = ((int)((Center.Y) + (Radius * Math.Sin(theta))));
+                    double Xp = Math.Round((Center.X) + (Radius * Math.Cos(theta)), 3);
+                    // Xp and Yp keep their fractional parts, so every circle anchor lies on the
+                    // circle. Rounding to 3 decimals removes floating noise such as 1e-14.
+                    double Yp = Math.Round((Center.Y) + (Radius * Math.Sin(theta)), 3);
                     theta = theta + (2 * Math.PI)/NoOfPoints;
 
                     lstPoint3D.Add(new devDept.Geometry.Point3D(Xp, Yp, BasePlateThickness));
