@@ -1054,11 +1054,21 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                          && this.SelectedAnchor.AnchorFamilyID != 38 && this.SelectedAnchorMaterial != null
                          && this.SelectedAnchorSize != null)
                 {
-                    // Unlike the mechanical branch, this call has no catch. A "No data found"
-                    // exception thrown by the loader propagates out of the property setter.
-                    var info = this.LoadAdditionalPropertiesForCastInPlaceAnchorsAnchors(this.SelectedAnchor,this.SelectedAnchorMaterial,this.SelectedAnchorSize);
-                    this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors = info;
-                    Messenger.Default.Send(this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors);
+                    // As in the mechanical branch, a "No data found" exception thrown by the
+                    // loader is shown to the user instead of leaving the property setter.
+                    try
+                    {
+                        var info = this.LoadAdditionalPropertiesForCastInPlaceAnchorsAnchors(this.SelectedAnchor,this.SelectedAnchorMaterial,this.SelectedAnchorSize);
+                        this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors = info;
+                        Messenger.Default.Send(this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors);
+                    }
+                    catch (Exception ex)
+                    {
+                        WPFMessageBox.Show(
+                            LocalizedText.Error,
+                            ex.Message,
+                            WPFMessageBoxButtons.Close);
+                    }
                 }
             }
         }
