@@ -30,9 +30,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = true;
                 var dataContext = (userControlHnomViewModel) DataContext;
 
-                // This checks only the current design, so it also ends the load for a saved
-                // design, leaving no option selected.
-                if (BaseMounted.Instance._baseMountedBusinessObject.SelectedHnom == null) return;
+                // A saved design ends the load only when neither the current design nor the copy
+                // has an option selected.
+                if (BaseMounted.Instance._baseMountedBusinessObject.SelectedHnom == null &&
+                    (Globals.Default.IsNewDesign ||
+                     BaseMounted.Instance._baseMountedBusinessObjectCopy.SelectedHnom == null)) return;
 
                 if (Globals.Default.IsNewDesign)
                 {
