@@ -63,11 +63,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // the exception goes to the catch below.
                 MainWindow main = Application.Current.Windows[0] as MainWindow;
 
-                // The existence check uses Name but activation looks up TabCaption; both are set
-                // to "Anchors" below, and they must stay equal or FirstOrDefault returns null.
+                // The existence check and the activation lookup both use Name, which is set
+                // to "Anchors" below.
                 if (((LayoutGroup)main.DocumentConatainer).Items.Where(x => x.Name == "Anchors").ToList().Count > 0)
                 {
-                    ((LayoutGroup)main.DocumentConatainer).Items.FirstOrDefault(p => p.TabCaption.ToString() == "Anchors").IsActive = true;
+                    ((LayoutGroup)main.DocumentConatainer).Items.FirstOrDefault(p => p.Name == "Anchors").IsActive = true;
                 }
                 else
                 {
