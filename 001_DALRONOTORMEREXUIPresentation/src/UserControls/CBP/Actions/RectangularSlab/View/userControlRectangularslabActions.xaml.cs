@@ -30,7 +30,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
         }
         private void ValidationCheckforNumberTextBoxBetween0and1(object sender, TextCompositionEventArgs e)
         {
-            Regex regex = new Regex("0.[0-9]+");
+            Regex regex = new Regex("[^0-9.]+");
             e.Handled = regex.IsMatch(e.Text);
         } 
         #endregion private methods
