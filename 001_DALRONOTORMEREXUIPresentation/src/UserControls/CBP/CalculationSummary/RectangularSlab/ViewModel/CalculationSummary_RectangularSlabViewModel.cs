@@ -2615,9 +2615,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.Re
                 {
                     _k8_Pryout = value;
                 }
-                // The notified name differs in case from the property name K8_Pryout, so a binding
-                // to K8_Pryout is not refreshed by this event.
-                RaisePropertyChanged("k8_Pryout");
+                // The notified name matches the property name K8_Pryout, so a binding to
+                // K8_Pryout is refreshed by this event.
+                RaisePropertyChanged("K8_Pryout");
             }
         }
 
