@@ -565,6 +565,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "SelectedPlateShape", tskResultOfValidation.Result.Value));
 
                 } catch (Exception ex) {
+                    RectangularSlab.Instance._rectangularSlabBusinessObject.CanCalculate = true;
                     Log.WriteLog("Exception occured SelectedPlateShape():" + ex.Message, LogType.ERROR);
                 }
             }
@@ -650,8 +651,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCxMinus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                     _PropertyErrors["EdgeCxMinus"] = tskResultOfValidation.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                     // The edge name is appended to the message key so that each edge's empty-check
                     // message is tracked separately.
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCxMinus", tskResultOfValidation.Result.Value));
@@ -678,8 +679,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     if (value == false) {
                         this.EdgeCxMinus = Constants.Const_Infinity_Symbol;
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(this.EdgeCxMinus);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                         _PropertyErrors["EdgeCxMinus"] = tskResultOfValidation.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCxMinus", tskResultOfValidation.Result.Value));
                     } else {
                         // When an edge is turned back on from infinity, it starts at the selected
@@ -720,8 +721,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCxPlus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxPlusEmptyCheck(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                     _PropertyErrors["EdgeCxPlus"] = tskResultOfValidation.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCxPlus", tskResultOfValidation.Result.Value));
                 } catch (Exception ex) {
                     Log.WriteLog("Exception occured EdgeCxPlus():" + ex.Message, LogType.ERROR);
@@ -743,8 +744,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     if (value == false) {
                         this.EdgeCxPlus = Constants.Const_Infinity_Symbol;
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCxPlusEmptyCheck(this.EdgeCxPlus);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                         _PropertyErrors["EdgeCxPlus"] = tskResultOfValidation.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCxPlus", tskResultOfValidation.Result.Value));
                     } else {
                         // Same rule as the X-minus edge: infinity is replaced by Cmin, or "0", and
@@ -784,8 +785,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCyMinus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyMinusEmptyCheck(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                     _PropertyErrors["EdgeCyMinus"] = tskResultOfValidation.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCyMinus", tskResultOfValidation.Result.Value));
                 } catch (Exception ex) {
                     Log.WriteLog("Exception occured EdgeCyMinus():" + ex.Message, LogType.ERROR);
@@ -806,8 +807,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     if (value == false) {
                         this.EdgeCyMinus = Constants.Const_Infinity_Symbol;
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyMinusEmptyCheck(this.EdgeCyMinus);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                         _PropertyErrors["EdgeCyMinus"] = tskResultOfValidation.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCyMinus", tskResultOfValidation.Result.Value));
                     } else {
                         // Same rule as the other edges: an unbounded edge is given Cmin, or "0",
@@ -846,8 +847,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         RectangularSlab.Instance._rectangularSlabBusinessObject.EdgeCyPlus = value;
                     }
                     Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyPlusEmptyCheck(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                     _PropertyErrors["EdgeCyPlus"] = tskResultOfValidation.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                     Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCyPlus", tskResultOfValidation.Result.Value));
                 } catch (Exception ex) {
                     Log.WriteLog("Exception occured EdgeCyPlus():" + ex.Message, LogType.ERROR);
@@ -868,8 +869,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                     if (value == false) {
                         this.EdgeCyPlus = Constants.Const_Infinity_Symbol;
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateEdgeCyPlusEmptyCheck(this.EdgeCyPlus);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                         _PropertyErrors["EdgeCyPlus"] = tskResultOfValidation.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key + "EdgeCyPlus", tskResultOfValidation.Result.Value));
                     } else {
                         // Same rule as the other edges: an unbounded edge is given Cmin, or "0",
@@ -1360,8 +1361,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                         Task<RandomErrorMessage> tskResultOfValidation = RectangularSlabValidations.ValidateBaseSteelProfileRotation(value);
                         // The rotation is validated on a worker thread. The Key from the
                         // validation result is sent without a property suffix.
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Rotation"));
                         _PropertyErrors["Rotation"] = tskResultOfValidation.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Rotation"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(tskResultOfValidation.Result.Key, tskResultOfValidation.Result.Value));
                     } catch (Exception ex) {
                         Log.WriteLog("Exception occured Rotation():" + ex.Message, LogType.ERROR);
