@@ -42,6 +42,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularA
             System
                 .Windows.Interop.ComponentDispatcher.ThreadIdle +=
                 this.ComponentDispatcher_ThreadIdle;
+            this.Loaded += (s, a) =>
+            {
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle += this.ComponentDispatcher_ThreadIdle;
+            };
+            this.Unloaded += (s, a) =>
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
         } 
         #endregion
 
@@ -93,10 +100,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularA
 
         private void buttonGenerate_Click(object sender, RoutedEventArgs e)
         {
-            // The flag is set before the fields are parsed, so it is already true if parsing
-            // throws.
+            // The flag is set only after the fields have been parsed.
+            try
+            {
+                GetParameters();
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                Log.WriteLog("Error in function GetParameters", LogType.ERROR, ex);
+                return;
+            }
             bGeneratePattern = true;
-            GetParameters();
             closeWindow();
         }
 
