@@ -26,6 +26,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.CircularP
             // ThreadIdle is a static event that fires whenever the dispatcher goes idle. The
             // Generate state is therefore refreshed continually rather than on text changes.
             System.Windows.Interop.ComponentDispatcher.ThreadIdle += this.ComponentDispatcher_ThreadIdle;
+            this.Loaded += (s, e) =>
+            {
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle += this.ComponentDispatcher_ThreadIdle;
+            };
+            this.Unloaded += (s, e) => System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
         }
         #endregion
 
