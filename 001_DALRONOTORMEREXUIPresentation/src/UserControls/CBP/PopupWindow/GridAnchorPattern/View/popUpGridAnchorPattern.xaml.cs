@@ -51,7 +51,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAncho
             buttonShellPatternOff.IsEnabled = stAnchordata.bShellPattern;
             // The handler runs whenever the dispatcher goes idle, so Generate tracks the text
             // boxes without per-box change events.
-            ComponentDispatcher.ThreadIdle += ComponentDispatcher_ThreadIdle;
+            Loaded += (s, e) => ComponentDispatcher.ThreadIdle += ComponentDispatcher_ThreadIdle;
+            Unloaded += (s, e) => ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
         }
 
         private void ComponentDispatcher_ThreadIdle(object sender, EventArgs e)
