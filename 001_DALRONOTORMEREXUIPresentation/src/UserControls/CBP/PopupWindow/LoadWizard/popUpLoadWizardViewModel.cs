@@ -528,9 +528,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.LoadWizar
         {
             try
             {
-                // When the copy list has entries but none matches this Id,
-                // LoadwizardDataCollection keeps its previous value, and that can be null.
-                if (TORMEREX.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.ListLoadwizardDataCollectionfromBO.Count > 0)
+                // When the copy list has no entry for this Id, the in-memory dictionary is
+                // consulted instead.
+                if (TORMEREX.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.ListLoadwizardDataCollectionfromBO.Count > 0 && TORMEREX.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.ListLoadwizardDataCollectionfromBO.Any(lw => lw.Id == _selectedLoadCombination.Value))
                 {
                     foreach (BOCBP.LoadWizard.LoadWizardDataCollection item in TORMEREX.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.ListLoadwizardDataCollectionfromBO)
                     {
