@@ -41,9 +41,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.RegularPo
             textBoxSideCount.Focusable = true;
             textBoxSideCount.Text = platePolygon.nNumOfSides.ToString();
             textBoxSideLength.Text = platePolygon.dSideLength.ToString();
-            // This static handler is never detached in the code shown, so it keeps running after
-            // the popup closes.
+            // This static handler is detached when the popup unloads and attached again if it loads.
             ComponentDispatcher.ThreadIdle += new EventHandler(ComponentDispatcher_ThreadIdle);
+            Loaded += (s, args) =>
+            {
+                ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
+                ComponentDispatcher.ThreadIdle += ComponentDispatcher_ThreadIdle;
+            };
+            Unloaded += (s, args) => ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
            
             Keyboard.Focus(textBoxSideCount);
         }
