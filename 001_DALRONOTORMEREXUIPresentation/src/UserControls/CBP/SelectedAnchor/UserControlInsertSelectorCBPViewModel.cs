@@ -740,11 +740,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                         else if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab ||
                                  Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
                         {
-                            // SelectedMethod must have a value here. A missing anchor material is
-                            // passed as specification 0.
+                            // Method 1 is used when no method is selected yet, as in the family
+                            // setter. A missing anchor material is passed as specification 0.
                             InsertMaterialTypes =
                                 InsertMaterialType.LoadAllInsertMaterialTypeForCBP(value.InsertFamilyId, value.OriginalDiameter, _selectedAnchorSize,
-                                    RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod.Value,
+                                    RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedMethod?.Value ?? 1,
                                     RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorMaterial == null ? 0 :
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorMaterial.SpecificationID);
                         }
@@ -784,6 +784,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                                     SelectedInsertMaterialType = InsertMaterialTypes.Where(x => x.MaterialSteelID == _activeAnchorFromAnchorTree.MaterialID).FirstOrDefault();
                                 }
                             }
+                        }
+                        else
+                        {
+                            SelectedInsertMaterialType = null;
                         }
                     }
                     else
