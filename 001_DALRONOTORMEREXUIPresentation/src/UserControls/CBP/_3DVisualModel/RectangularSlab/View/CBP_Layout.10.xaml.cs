@@ -827,7 +827,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         }
                         else if (Math.Round(BPMesh.BoxMin.Z,3) != Math.Round(-BPThickness,3))
                         {
-                            BPMesh.Translate(0, 0, BPThickness);
+                            BPMesh.Translate(0, 0, -BPThickness);
                         }
                         // The plate is added back before the anchor meshes so that both appear in
                         // the same refresh.
