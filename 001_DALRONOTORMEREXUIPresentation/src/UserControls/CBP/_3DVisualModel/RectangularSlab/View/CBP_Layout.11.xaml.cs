@@ -82,10 +82,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     FilletRadius = PM.KM;
                     iRoundedCornerRadius = PM.K1M;
                     ODiameter = PM.DiameterOutsideM;
-                    // IDiameter is the outside diameter minus one wall thickness, and both are
+                    // IDiameter is the outside diameter minus two wall thicknesses, and both are
                     // halved when passed as radii. For example, OD 10 and wall 0.5 give radii 5
-                    // and 4.75.
-                    IDiameter = PM.DiameterOutsideM - PM.ThicknessWallM;
+                    // and 4.5.
+                    IDiameter = PM.DiameterOutsideM - 2 * PM.ThicknessWallM;
                     Thickness = PM.ThicknessWallM;
                 }
                 else
@@ -97,7 +97,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     FilletRadius = PM.K;
                     iRoundedCornerRadius = PM.K1;
                     ODiameter = PM.DiameterOutside.HasValue ? PM.DiameterOutside.Value : 0;
-                    IDiameter = ODiameter - (PM.ThicknessWall.HasValue ? PM.ThicknessWall.Value : 0);
+                    IDiameter = ODiameter - 2 * (PM.ThicknessWall.HasValue ? PM.ThicknessWall.Value : 0);
                     Thickness = PM.ThicknessWall.HasValue ? PM.ThicknessWall.Value : 0;
                 }
 
@@ -117,8 +117,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     Globals.Default.PlateAndAnchorData.plateData.beamProfileData.dRotnAngle = ProfileRotationAngle;
                 }
                 // Shape is chosen by the profile type name, which must match these strings
-                // exactly. Names not listed draw nothing here and leave ProfileEntity and
-                // ProfileMesh as they were.
+                // exactly. Names not listed draw nothing here and clear ProfileEntity and
+                // ProfileMesh.
                 switch (ProfileType)
                 {
                     case "C":
@@ -204,15 +204,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         break;
 
                     case "NO_PROFILE":
+                        ProfileEntity = null;
+                        ProfileMesh = null;
                         break;
 
                     default:
+                        ProfileEntity = null;
+                        ProfileMesh = null;
                         break;
                 }
-                // Only the name "None" skips this block. Every other name, including "NO_PROFILE"
-                // and unlisted ones, reaches the code below, which needs ProfileMesh and
-                // ProfileEntity already set.
-                if (ProfileType != "None")
+                // The name "None" and any name that drew no mesh skip this block. The code
+                // below needs ProfileMesh and ProfileEntity already set.
+                if (ProfileType != "None" && ProfileMesh != null)
                 {
                     if (Globals.Default.PlateAndAnchorData.plateData != null)
                     {
