@@ -271,7 +271,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             // For example, "∞" turns into "0.". The caret then moves to the end.
                             if (DimValue.Text.Contains(Constants.Const_Infinity_Symbol)) {
                                 DimValue.Text = "0.";
-                            } else if (DimValue.Text.Contains(".")) {
+                            } else if (DimValue.Text.Count(c => c == '.') > 1) {
                                 DimValue.Text = "0.";
                             } else if (DimValue.SelectedText.Count() > 0) {
                                 DimValue.Text = "0.";
