@@ -184,10 +184,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             if (PointList[i].Y >= 0)
                             {
-                                // Only a point exactly equal to minValue takes the downward move.
-                                // The match is exact double equality, so a point that differs from
-                                // the near line by rounding falls into the next arm and moves the
-                                // opposite way.
+                                // A point on minValue or below it takes the downward move. The
+                                // match is exact double equality, so a point just above the near
+                                // line by rounding falls into the next arm and moves the opposite
+                                // way.
                                 if (PointList[i].Y == minValue)
                                 {
                                     PointList[i].Y = PointList[i].Y - (valueToSubtract / 2);
@@ -203,7 +203,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 }
                                 else if (PointList[i].Y < minValue)
                                 {
-                                    PointList[i].Y = PointList[i].Y + (valueToSubtract / 2);
+                                    PointList[i].Y = PointList[i].Y - (valueToSubtract / 2);
                                 }
                                 else if (-PointList[i].Y == maxValue)
                                 {
@@ -570,9 +570,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             {
                                 if (PointList[i].Y >= 0)
                                 {
-                                    if (-PointList[i].Y == minValue)
+                                    if (PointList[i].Y == maxValue)
                                     {
-                                        PointList[i].Y = PointList[i].Y + (valueToSubtract / 2);
+                                        PointList[i].Y = PointList[i].Y - (valueToSubtract / 2);
                                     }
                                     else if (-PointList[i].Y > minValue)
                                     {
@@ -857,8 +857,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             if (PointList[i].X >= 0)
                             {
-                                // The line at minValue must match exactly for the downward move. A
-                                // near miss falls into the next arm and moves +half.
+                                // The line at minValue and points below it take the downward move.
+                                // A near miss above it falls into the next arm and moves +half.
                                 if (PointList[i].X == minValue)
                                 {
                                     PointList[i].X = PointList[i].X - (valueToSubtract / 2);
@@ -872,7 +872,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 }
                                 else if (PointList[i].X < minValue)
                                 {
-                                    PointList[i].X = PointList[i].X + (valueToSubtract / 2);
+                                    PointList[i].X = PointList[i].X - (valueToSubtract / 2);
                                 }
                                 else if (-PointList[i].X == maxValue)
                                 {
@@ -1232,9 +1232,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             {
                                 if (PointList[i].X >= 0)
                                 {
-                                    if (-PointList[i].X == minValue)
+                                    if (PointList[i].X == maxValue)
                                     {
-                                        PointList[i].X = PointList[i].X + (valueToSubtract / 2);
+                                        PointList[i].X = PointList[i].X - (valueToSubtract / 2);
                                     }
                                     else if (-PointList[i].X > minValue)
                                     {
