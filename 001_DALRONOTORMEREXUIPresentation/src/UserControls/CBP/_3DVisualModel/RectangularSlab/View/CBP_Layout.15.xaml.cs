@@ -388,24 +388,24 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             TempBMPointsList.Add(new AnchorPoint(AnchorYMaxDistance + Edge1, AnchorYMaxDistance + Edge3, 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(AnchorYMaxDistance + Edge1, -(AnchorYMinDistance + Edge4), 0, false, false));
-                            TempBMPointsList.Add(new AnchorPoint(AnchorYMaxDistance + Edge1, AnchorYMaxDistance + Edge3, 0, false, false));
                         }
                         else
                         {
                             TempBMPointsList.Add(new AnchorPoint(Edge1, AnchorYMaxDistance + Edge3, 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(Edge1, -(AnchorYMinDistance + Edge4), 0, false, false));
-                            TempBMPointsList.Add(new AnchorPoint(Edge1, AnchorYMaxDistance + Edge3, 0, false, false));
                         }
                           
                         if (IsEdgeCxMinusInfinity)
                         {
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorYMinDistance + Edge2), -(AnchorYMinDistance + Edge4), 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorYMinDistance + Edge2), AnchorYMaxDistance + Edge3, 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(TempBMPointsList[0].X, TempBMPointsList[0].Y, 0, false, false));
                         }
                         else
                         {
                             TempBMPointsList.Add(new AnchorPoint(-Edge2, -(AnchorYMinDistance + Edge4), 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-Edge2, AnchorYMaxDistance + Edge3, 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(TempBMPointsList[0].X, TempBMPointsList[0].Y, 0, false, false));
                         }   
                       
                          
@@ -416,24 +416,24 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, AnchorXMaxDistance + Edge3, 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorXMinDistance + Edge2), AnchorXMaxDistance + Edge3, 0, false, false));
-                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, AnchorXMaxDistance + Edge3, 0, false, false));
                         }
                         else
                         {
                             TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, Edge3, 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorXMinDistance + Edge2), Edge3, 0, false, false));
-                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, Edge3, 0, false, false));
                         }    
 
                         if (IsEdgeCyMinusInfinity)
                         {
-                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, -(AnchorXMinDistance + Edge4), 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorXMinDistance + Edge2), -(AnchorXMinDistance + Edge4), 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, -(AnchorXMinDistance + Edge4), 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(TempBMPointsList[0].X, TempBMPointsList[0].Y, 0, false, false));
                         }
                         else
                         {
-                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, -Edge4, 0, false, false));
                             TempBMPointsList.Add(new AnchorPoint(-(AnchorXMinDistance + Edge2), -Edge4, 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(AnchorXMaxDistance + Edge1, -Edge4, 0, false, false));
+                            TempBMPointsList.Add(new AnchorPoint(TempBMPointsList[0].X, TempBMPointsList[0].Y, 0, false, false));
                         }
                     }
                     else
