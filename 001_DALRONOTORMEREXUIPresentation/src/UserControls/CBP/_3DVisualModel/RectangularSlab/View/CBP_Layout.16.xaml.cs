@@ -175,19 +175,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                 Yuppervalue = SelectedDim.ExtLine2.Y;
                             }
-                            // This loop leaves every negative Y moved by -d/2, an anchor exactly
-                            // on Ylowervalue moved by -d/2, and every other non-negative Y moved
-                            // by +d/2, including anchors between zero and the nearer extension
-                            // line. Example: extension lines at 50 and 150, d = 20: Y 30 → 40, 50
-                            // → 40, 150 → 160, 200 → 210, -60 → -70, so the measured gap grows
-                            // from 100 to 120. The split at Ylowervalue is exact double equality,
-                            // so an anchor that differs from the line's value only by rounding
-                            // moves +d/2.
+                            // This loop leaves every negative Y moved by -d/2, an anchor on or
+                            // below Ylowervalue (between zero and the nearer extension line)
+                            // moved by -d/2, and every Y above it moved by +d/2. Example:
+                            // extension lines at 50 and 150, d = 20: Y 30 → 20, 50 → 40, 150 →
+                            // 160, 200 → 210, -60 → -70, so the measured gap grows from 100 to
+                            // 120. The split at Ylowervalue is exact double equality, so an
+                            // anchor just above the line's value by rounding moves +d/2.
                             for (var NewAnchorpts = 0; NewAnchorpts < TempAnchorPointsList.Count; NewAnchorpts++)
                             {
                                 if (TempAnchorPointsList[NewAnchorpts].Y >= 0)
                                 {
-                                    // Only an exact match with the nearer extension line moves by
+                                    // The nearer extension line and anchors below it move by
                                     // -d/2 on this side.
                                     if (TempAnchorPointsList[NewAnchorpts].Y == Ylowervalue)
                                         TempAnchorPointsList[NewAnchorpts].Y += -d / 2;
@@ -199,7 +198,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                             TempAnchorPointsList[NewAnchorpts].Y += -d / 2;
                                     }
                                     else if (TempAnchorPointsList[NewAnchorpts].Y < Ylowervalue)
-                                        TempAnchorPointsList[NewAnchorpts].Y += d / 2;
+                                        TempAnchorPointsList[NewAnchorpts].Y += -d / 2;
                                     else if (-(TempAnchorPointsList[NewAnchorpts].Y) == Yuppervalue)
                                     {
                                         if (TempAnchorPointsList[NewAnchorpts].Y >= 0)
@@ -471,9 +470,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                         else if (SelectedDim.ExtLine1.Y != 0 && SelectedDim.ExtLine2.Y == 0)//if one of them is zero
                         {
-                            // Reached only with ExtLine2.Y exactly 0 and ExtLine1.Y non-zero. In
-                            // both arms every Y >= 0, including 0 itself, moves +d/2 and every Y <
-                            // 0 moves -d/2. Example: extension lines at -120 and 0, d = 30: 0 →
+                            // Reached only with ExtLine2.Y exactly 0 and ExtLine1.Y non-zero. With
+                            // ExtLine1.Y negative every Y >= 0, including 0 itself, moves +d/2 and
+                            // every Y < 0 moves -d/2. Example: extension lines at -120 and 0, d = 30: 0 →
                             // 15, -120 → -135, and the gap grows from 120 to 150.
                             if (SelectedDim.ExtLine1.Y < 0)
                             {
@@ -519,20 +518,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             }
                             else
                             {
-                                // ExtLine1.Y is positive here, so Ylowervalue is positive: for Y
-                                // >= 0, -(Y) always lies below it, and for Y < 0, Y always lies
-                                // below it. The equality tests never match and the result is the
-                                // same +d/2 / -d/2 split by sign.
-                                Ylowervalue = SelectedDim.ExtLine1.Y;
+                                // ExtLine1.Y is positive here and Ylowervalue is the zero
+                                // extension line: an anchor at exactly 0 moves -d/2, every other
+                                // Y >= 0 moves +d/2 and every Y < 0 moves -d/2.
+                                Ylowervalue = SelectedDim.ExtLine2.Y;
 
-                                Yuppervalue = SelectedDim.ExtLine2.Y;
+                                Yuppervalue = SelectedDim.ExtLine1.Y;
 
                                 for (var NewAnchorpts = 0; NewAnchorpts < TempAnchorPointsList.Count; NewAnchorpts++)
                                 {
                                     if (TempAnchorPointsList[NewAnchorpts].Y >= 0)
                                     {
                                         if (-(TempAnchorPointsList[NewAnchorpts].Y) == Ylowervalue)
-                                            TempAnchorPointsList[NewAnchorpts].Y += d / 2;
+                                            TempAnchorPointsList[NewAnchorpts].Y += -d / 2;
                                         else if (-(TempAnchorPointsList[NewAnchorpts].Y) > Ylowervalue)
                                         {
                                             if (TempAnchorPointsList[NewAnchorpts].Y >= 0)
@@ -640,8 +638,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 // +d/2, while every other non-negative anchor moves +d/2 and every
                                 // negative one -d/2. Example: extension lines at 0 and 100, d =
                                 // 20: Y 0 → -10, 40 → 50, 100 → 110, -30 → -40, so the measured
-                                // gap grows from 100 to 120. In the other zero cases an anchor at
-                                // exactly 0 moves +d/2 instead.
+                                // gap grows from 100 to 120. In the zero cases where the other
+                                // extension line is negative an anchor at exactly 0 moves +d/2 instead.
                                 Ylowervalue = SelectedDim.ExtLine1.Y;
 
                                 Yuppervalue = SelectedDim.ExtLine2.Y;
@@ -797,14 +795,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 Yuppervalue = SelectedDim.ExtLine2.X;
                             }
                             // Same rule as the vertical both-positive case: every negative X and
-                            // an X exactly on Ylowervalue move -d/2, every other non-negative X
-                            // moves +d/2. Example: extension lines at 40 and 140, d = 10: X 40 →
-                            // 35, 140 → 145, 20 → 25, -50 → -55.
+                            // an X on or below Ylowervalue move -d/2, every X above it moves
+                            // +d/2. Example: extension lines at 40 and 140, d = 10: X 40 → 35,
+                            // 140 → 145, 20 → 15, -50 → -55.
                             for (var NewAnchorpts = 0; NewAnchorpts < TempAnchorPointsList.Count; NewAnchorpts++)
                             {
                                 if (TempAnchorPointsList[NewAnchorpts].X >= 0)
                                 {
-                                    // Only an exact match with the nearer extension line moves by
+                                    // The nearer extension line and anchors below it move by
                                     // -d/2 on this side.
                                     if (TempAnchorPointsList[NewAnchorpts].X == Ylowervalue)
                                         TempAnchorPointsList[NewAnchorpts].X += -d / 2;
@@ -816,7 +814,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                             TempAnchorPointsList[NewAnchorpts].X += -d / 2;
                                     }
                                     else if (TempAnchorPointsList[NewAnchorpts].X < Ylowervalue)
-                                        TempAnchorPointsList[NewAnchorpts].X += d / 2;
+                                        TempAnchorPointsList[NewAnchorpts].X += -d / 2;
                                     else if (-(TempAnchorPointsList[NewAnchorpts].X) == Yuppervalue)
                                     {
                                         if (TempAnchorPointsList[NewAnchorpts].X >= 0)
@@ -1077,9 +1075,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                         else if (SelectedDim.ExtLine1.X != 0 && SelectedDim.ExtLine2.X == 0)//if one of them is zero
                         {
-                            // Reached only with ExtLine2.X exactly 0 and ExtLine1.X non-zero. Both
-                            // arms give every X >= 0, including 0, a +d/2 shift and every X < 0 a
-                            // -d/2 shift.
+                            // Reached only with ExtLine2.X exactly 0 and ExtLine1.X non-zero. With
+                            // ExtLine1.X negative every X >= 0, including 0, moves +d/2 and every
+                            // X < 0 -d/2; with it positive an anchor at exactly 0 moves -d/2.
                             if (SelectedDim.ExtLine1.X < 0)
                             {
                                 Ylowervalue = SelectedDim.ExtLine2.X;
@@ -1124,16 +1122,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             }
                             else
                             {
-                                Ylowervalue = SelectedDim.ExtLine1.X;
+                                Ylowervalue = SelectedDim.ExtLine2.X;
 
-                                Yuppervalue = SelectedDim.ExtLine2.X;
+                                Yuppervalue = SelectedDim.ExtLine1.X;
 
                                 for (var NewAnchorpts = 0; NewAnchorpts < TempAnchorPointsList.Count; NewAnchorpts++)
                                 {
                                     if (TempAnchorPointsList[NewAnchorpts].X >= 0)
                                     {
                                         if (-(TempAnchorPointsList[NewAnchorpts].X) == Ylowervalue)
-                                            TempAnchorPointsList[NewAnchorpts].X += d / 2;
+                                            TempAnchorPointsList[NewAnchorpts].X += -d / 2;
                                         else if (-(TempAnchorPointsList[NewAnchorpts].X) > Ylowervalue)
                                         {
                                             if (TempAnchorPointsList[NewAnchorpts].X >= 0)
