@@ -169,7 +169,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             //end// Requirement #429:296013 [The HexNutSizeForLargeAnchors was used to create the 3D model anchor, while the WasherOD should be used as it is the correct dimension]
                             if (TempAnchorPointsList[j].m_bIsSlottAlongX || TempAnchorPointsList[j].m_bIsSlottAlongY)
                             {
-                                AnchorRegion = CreateOvalAnchorRegion(TempAnchorPointsList[j], AnchorDia, TempAnchorPointsList[j].m_bIsSlottAlongX ? RotateBasePlane : RotateBasePlane);
+                                AnchorRegion = CreateOvalAnchorRegion(TempAnchorPointsList[j], AnchorDia, TempAnchorPointsList[j].m_bIsSlottAlongX ? Plane.XY : Plane.YX);
                             }
                             else
                             {
