@@ -114,18 +114,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     Point3D LinearPoint2 = null;
                     EdgeSectionPoints = GetRoughEdgeSectionPoints(CxPlusEdgeRightStart, CxPlusEdgeRightEnd, Constants.Right_Edge);
                     // The first segment starts at the real corner and the last segment ends at the
-                    // real corner, so the zigzag stays closed with the neighbouring edges. A point
-                    // list of length 1 produces only the opening segment.
-                    for (int i = 0; i < EdgeSectionPoints.Count; i++)
+                    // real corner, so the zigzag stays closed with the neighbouring edges. An empty
+                    // point list produces a single segment between the two corners.
+                    for (int i = 0; i <= EdgeSectionPoints.Count; i++)
                     {
-                        if (i == 0)
+                        if (i == 0 && i < EdgeSectionPoints.Count)
                         {
                             EdgeSectionPoints.TryGetValue(i, out LinearPoint1);
                             EdgeLines.Add(new Line(CxPlusEdgeRightStart, LinearPoint1));
                         }
-                        else if (i + 1 == EdgeSectionPoints.Count)
+                        else if (i == EdgeSectionPoints.Count)
                         {
-                            EdgeSectionPoints.TryGetValue(i - 1, out LinearPoint2);
+                            LinearPoint2 = i == 0 ? CxPlusEdgeRightStart : EdgeSectionPoints[i - 1];
                             EdgeLines.Add(new Line(LinearPoint2, CxPlusEdgeRightEnd));
                         }
                         else
@@ -153,16 +153,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     Point3D LinearPoint2 = null;
 
                     EdgeSectionPoints = GetRoughEdgeSectionPoints(CyMinusEdgeFrontStart, CyMinusEdgeFrontEnd, Constants.Front_Edge);
-                    for (int i = 0; i < EdgeSectionPoints.Count; i++)
+                    for (int i = 0; i <= EdgeSectionPoints.Count; i++)
                     {
-                        if (i == 0)
+                        if (i == 0 && i < EdgeSectionPoints.Count)
                         {
                             EdgeSectionPoints.TryGetValue(i, out LinearPoint1);
                             EdgeLines.Add(new Line(CyMinusEdgeFrontStart, LinearPoint1));
                         }
-                        else if (i + 1 == EdgeSectionPoints.Count)
+                        else if (i == EdgeSectionPoints.Count)
                         {
-                            EdgeSectionPoints.TryGetValue(i - 1, out LinearPoint2);
+                            LinearPoint2 = i == 0 ? CyMinusEdgeFrontStart : EdgeSectionPoints[i - 1];
                             EdgeLines.Add(new Line(LinearPoint2, CyMinusEdgeFrontEnd));
                         }
                         else
@@ -194,16 +194,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     CyMinusDimensionConnector = new Line(new Point3D(CxMinusEdgeLeftStart.X, CxMinusEdgeLeftStart.Y, .2), new Point3D(CxMinusEdgeLeftStart.X, CxMinusEdgeLeftStart.Y, -(BPThickness + standOffDistance)));
                     CyPlusDimensionConnector = new Line(new Point3D(CxMinusEdgeLeftEnd.X, CxMinusEdgeLeftEnd.Y, .2), new Point3D(CxMinusEdgeLeftEnd.X, CxMinusEdgeLeftEnd.Y, -(BPThickness + standOffDistance)));
 
-                    for (int i = 0; i < EdgeSectionPoints.Count; i++)
+                    for (int i = 0; i <= EdgeSectionPoints.Count; i++)
                     {
-                        if (i == 0)
+                        if (i == 0 && i < EdgeSectionPoints.Count)
                         {
                             EdgeSectionPoints.TryGetValue(i, out LinearPoint1);
                             EdgeLines.Add(new Line(CxMinusEdgeLeftStart, LinearPoint1));
                         }
-                        else if (i + 1 == EdgeSectionPoints.Count)
+                        else if (i == EdgeSectionPoints.Count)
                         {
-                            EdgeSectionPoints.TryGetValue(i - 1, out LinearPoint2);
+                            LinearPoint2 = i == 0 ? CxMinusEdgeLeftStart : EdgeSectionPoints[i - 1];
                             EdgeLines.Add(new Line(LinearPoint2, CxMinusEdgeLeftEnd));
                         }
                         else
@@ -236,16 +236,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     CxMinusDimensionConnector = new Line(new Point3D(CyPlusEdgeBackStart.X, CyPlusEdgeBackStart.Y, 0), new Point3D(CyPlusEdgeBackStart.X, CyPlusEdgeBackStart.Y, -(BPThickness + standOffDistance)));
                     CxPlusDimensionConnector = new Line(new Point3D(CyPlusEdgeBackEnd.X, CyPlusEdgeBackEnd.Y, 0), new Point3D(CyPlusEdgeBackEnd.X, CyPlusEdgeBackEnd.Y, -(BPThickness + standOffDistance)));
 
-                    for (int i = 0; i < EdgeSectionPoints.Count; i++)
+                    for (int i = 0; i <= EdgeSectionPoints.Count; i++)
                     {
-                        if (i == 0)
+                        if (i == 0 && i < EdgeSectionPoints.Count)
                         {
                             EdgeSectionPoints.TryGetValue(i, out LinearPoint1);
                             EdgeLines.Add(new Line(CyPlusEdgeBackStart, LinearPoint1));
                         }
-                        else if (i + 1 == EdgeSectionPoints.Count)
+                        else if (i == EdgeSectionPoints.Count)
                         {
-                            EdgeSectionPoints.TryGetValue(i - 1, out LinearPoint2);
+                            LinearPoint2 = i == 0 ? CyPlusEdgeBackStart : EdgeSectionPoints[i - 1];
                             EdgeLines.Add(new Line(LinearPoint2, CyPlusEdgeBackEnd));
                         }
                         else
