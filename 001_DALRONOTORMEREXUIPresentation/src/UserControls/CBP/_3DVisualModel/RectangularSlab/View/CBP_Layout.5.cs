@@ -252,7 +252,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             {
                 // Only vertices lying on Z = 0, the bottom face of the profile, form the outline
                 // of the region.
-                points = ((Mesh)ProfileMesh.Clone()).Vertices.Where(vertice => vertice.Z == 0).ToList();
+                points = ((Mesh)Mesh.Clone()).Vertices.Where(vertice => vertice.Z == 0).ToList();
 
                 LinearPath LP = new LinearPath(points);
                 region = GetRegionFromLinearPath(LP);
@@ -278,7 +278,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     circle = new Circle(Plane.XY, Diameter / 2);
                     break;
                 default:
-                    circle = new Circle(Plane.XY, Point, Diameter);
+                    circle = new Circle(Plane.XY, Diameter / 2);
                     break;
             }
             // Moves the circle to the anchor position in the XY plane only. Z stays at 0.
@@ -292,7 +292,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         {
             // The slot length is Diameter and its end radius is Diameter / 2.
             SlotShapedCompositeCurve ssSection = new SlotShapedCompositeCurve(Plane, Diameter, Diameter / 2, false);
-            if (RotateBasePlane == Plane.XY)
+            if (Plane == Plane.XY)
             {
                 if (Point.X >= 0d)
                 {
@@ -364,8 +364,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                                                                                                                         Where(e => Convert.ToBoolean(!string.IsNullOrEmpty(e.LineTypeName) &&
                                                                                                                                         e.LineTypeName.Contains("BasePlate") &&
                                                                                                                                         e.LineTypeName.Contains("Dim") &&
-                                                                                                                                        e.LineTypeName != this.BPHorizontalDim.LineTypeName &&
-                                                                                                                                        e.LineTypeName != this.BPVerticalDim.LineTypeName)).FirstOrDefault() : null;
+                                                                                                                                        e.LineTypeName != this.BPHorizontalDim?.LineTypeName &&
+                                                                                                                                        e.LineTypeName != this.BPVerticalDim?.LineTypeName)).FirstOrDefault() : null;
                         Entity BMHeightDim;
                         Entity BPHeightDim;
                         switch (error)
@@ -423,8 +423,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                 foreach (var dim in DimsToBeUpdatedToRed)
                                 {
-                                    //if any edge dim has a DimText equal to Camin, then its color should be red
-                                    if (dim != null && Convert.ToDouble(dim.TextString) == anchorForceObj.Camin)
+                                    //if any edge dim has a DimText, rounded to 2 decimals as Camin is, equal to Camin, then its color should be red
+                                    if (dim != null && Math.Round(Convert.ToDouble(dim.TextString), 2) == anchorForceObj.Camin)
                                     {
                                         dim.ColorMethod = colorMethodType.byEntity;
                                         dim.Color = Color.Red;
