@@ -144,10 +144,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 break;
 
                             case "triangle":
-                                // A triangle is checked against 6 points here, not 4, so a
-                                // three-vertex outline closed to 4 points is recorded as "None".
+                                // Three vertices plus the closing point give 4.
                                 RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedPlateShape
-                                    .OriginalPlateShape = CustomBPPoints.Count == 6 ? "Triangle" : "None";
+                                    .OriginalPlateShape = CustomBPPoints.Count == 4 ? "Triangle" : "None";
                                 break;
 
                             case "hexagon":
@@ -186,7 +185,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                     case "triangle":
                                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedPlateShape
-                                            .OriginalPlateShape = CustomBPPoints.Count == 6 ? "Triangle" : "None";
+                                            .OriginalPlateShape = CustomBPPoints.Count == 4 ? "Triangle" : "None";
                                         break;
 
                                     case "hexagon":
