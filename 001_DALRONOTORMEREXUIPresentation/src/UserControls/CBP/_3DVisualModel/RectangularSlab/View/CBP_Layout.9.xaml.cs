@@ -85,7 +85,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                 ViewportLayout_CBP.Entities.Add(BPMesh);
                             }
-                            if (standOffType != null && standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
+                            else if (standOffType != null && (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate)))
                             {
                                 BPMesh = Eyeshot.Entities.Mesh.CreateCylinder(CircularBPSize / 2, BPThickness, 40);
                                 BPMesh.ApplyMaterial("plateMaterial", textureMappingType.Cubic, 1, 1);
@@ -126,7 +126,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 GountPadMesh.Translate(0, 0, -(standOffDistance));
                                 ViewportLayout_CBP.Entities.Add(GountPadMesh, 0, Color.FromArgb(55, EquipmentColor));
                             }
-                            if (standOffType != null && standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
+                            if (standOffType != null && (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate)))
                             {
                                 BPLinearPath = new LinearPath(GetPoint3DList(BPPointsList));
                                 BPRegion = new AnchorPlateRegion(BPLinearPath);
@@ -153,10 +153,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                             }
 
-                            // Here the correction moves the mesh up by the thickness, the opposite
-                            // direction from the round plates.
+                            // As for the round plates, the correction moves the mesh down by the
+                            // thickness.
                             if (Math.Round(BPMesh.BoxMin.Z, 3) != Math.Round(-BPThickness, 3))
-                                BPMesh.Translate(0, 0, BPThickness);
+                                BPMesh.Translate(0, 0, -BPThickness);
 
                             AddEntityToViewport(BPMesh, 0, Color.Gray);
                             // Keeps a running copy of the drawn outline points. The list is
@@ -190,7 +190,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                     ViewportLayout_CBP.Entities.Add(BPMesh);
                                 }
-                                if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
+                                else if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
                                 {
                                     BPMesh = Eyeshot.Entities.Mesh.CreateCylinder(CustomCircularBPSize / 2, BPThickness, 40);
                                     BPMesh.ApplyMaterial("plateMaterial", textureMappingType.Cubic, 1, 1);
@@ -214,14 +214,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             }
                             else
                             {
-                                // This round custom plate uses CircularBPSize and moves up by the
+                                // This round custom plate uses CircularBPSize and moves down by the
                                 // thickness when its bottom is not at -BPThickness, with no grout
                                 // pad drawn.
                                 BPMesh = Eyeshot.Entities.Mesh.CreateCylinder(CircularBPSize / 2, BPThickness, 40);
 
                                 BPMesh.ApplyMaterial("plateMaterial", textureMappingType.Cubic, 1, 1);
                                 if (Math.Round(BPMesh.BoxMin.Z, 3) != Math.Round(-BPThickness, 3))
-                                    BPMesh.Translate(0, 0, BPThickness);
+                                    BPMesh.Translate(0, 0, -BPThickness);
 
                                 ViewportLayout_CBP.Entities.Add(BPMesh);
 
@@ -267,7 +267,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                             }
                             if (Math.Round(BPMesh.BoxMin.Z, 3) != Math.Round(-BPThickness, 3))
-                                BPMesh.Translate(0, 0, BPThickness);
+                                BPMesh.Translate(0, 0, -BPThickness);
 
                             AddEntityToViewport(BPMesh, 0, Color.Gray);
                             TempBPPointsList.AddRange(CustomBPPoints);
