@@ -363,15 +363,24 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 // Toolbar buttons are reached by fixed position: 0 home, 2 pan, 3 zoom-fit, 4
                 // transparent, 5 to 8 edge views, 9 auto-hide, 10 toggle. Reordering the toolbar
                 // changes which handler each button runs.
+                ViewportLayout_CBP.GetToolBar().Buttons[0].Click -= new ToolBarButton.ClickEventHandler(HomeViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[0].Click += new ToolBarButton.ClickEventHandler(HomeViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[2].Click -= new ToolBarButton.ClickEventHandler(PanViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[2].Click += new ToolBarButton.ClickEventHandler(PanViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[3].Click -= new ToolBarButton.ClickEventHandler(ZoomFitViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[3].Click += new ToolBarButton.ClickEventHandler(ZoomFitViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[4].Click += new ToolBarButton.ClickEventHandler(TransparentViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[5].Click -= new ToolBarButton.ClickEventHandler(FrontEdgeViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[5].Click += new ToolBarButton.ClickEventHandler(FrontEdgeViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[6].Click -= new ToolBarButton.ClickEventHandler(LeftEdgeViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[6].Click += new ToolBarButton.ClickEventHandler(LeftEdgeViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[7].Click -= new ToolBarButton.ClickEventHandler(RightEdgeViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[7].Click += new ToolBarButton.ClickEventHandler(RightEdgeViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[8].Click -= new ToolBarButton.ClickEventHandler(TopEdgeViewClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[8].Click += new ToolBarButton.ClickEventHandler(TopEdgeViewClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[9].Click -= new ToolBarButton.ClickEventHandler(AutoHideClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[9].Click += new ToolBarButton.ClickEventHandler(AutoHideClickEventHandler);
+                ViewportLayout_CBP.GetToolBar().Buttons[10].Click -= new ToolBarButton.ClickEventHandler(ToggleClickEventHandler);
                 ViewportLayout_CBP.GetToolBar().Buttons[10].Click += new ToolBarButton.ClickEventHandler(ToggleClickEventHandler);
                 // Entities are regenerated before Invalidate, so the redraw shows the current
                 // entity state.
