@@ -997,9 +997,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
 
                 _rectangularSlabBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.Phi = Phi;
 
-                // The form's Npcr and Npuncr values go into the adhesive normalization exponents.
-                _rectangularSlabBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.nExpCr = Npcr  ;
-                _rectangularSlabBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.nExpUncr = Npuncr;
+                // The form's normalization exponent values go into the adhesive normalization exponents.
+                _rectangularSlabBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.nExpCr = NormalizationExponentCr  ;
+                _rectangularSlabBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.nExpUncr = NormalizationExponentUncr;
 
 
 
@@ -1063,9 +1063,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CustomAnchor.ViewModel
                         _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Abrg = Abrg;
                         // Convert.ToInt32 on a double rounds to the nearest integer, with halves
                         // going to the even number. For example, 2.5 becomes 2 and 3.5 becomes 4.
-                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpUncr = Convert.ToInt32(NormalizationExponentUncr);
-                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpEq = Convert.ToInt32( NormalizationExponent);
-                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpCr = Convert.ToInt32(NormalizationExponentCr);
+                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpUncr = Convert.ToInt32(Npuncr);
+                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpEq = Convert.ToInt32( Npeq);
+                        _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NpCr = Convert.ToInt32(Npcr);
                         _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Vsa = Vsa;
                         _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.VsaEq = VsaEq;
                         _rectangularSlabBusinessObject.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.FutaN = FutaN;
