@@ -449,7 +449,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 #endregion spmoment
             }
 
-            viewportLayout_PIR.Entities.AddRange(var);
+            AddMissingToViewport(var);
             viewportLayout_PIR.Invalidate();
 
             // The result handler is only registered once a layout message has arrived. Results
@@ -619,8 +619,26 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 #endregion spmoment
             }
 
-            viewportLayout_PIR.Entities.AddRange(var);
+            AddMissingToViewport(var);
             viewportLayout_PIR.Invalidate();
+        }
+
+        private void AddMissingToViewport(Entity[] items)
+        {
+            foreach (Entity item in items)
+            {
+                if (!viewportLayout_PIR.Entities.Contains(item))
+                {
+                    viewportLayout_PIR.Entities.Add(item);
+                }
+            }
+            for (int i = viewportLayout_PIR.Labels.Count - 1; i >= 0; i--)
+            {
+                if (viewportLayout_PIR.Labels.IndexOf(viewportLayout_PIR.Labels[i]) < i)
+                {
+                    viewportLayout_PIR.Labels.RemoveAt(i);
+                }
+            }
         }
 
         /// <summary>
@@ -1432,7 +1450,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
         {
             if (e.Key == Key.Return)
             {
-                if (string.IsNullOrWhiteSpace(DimValue.Text) == true || DimValue.Text == ".")
+                double dimNumber;
+                if (string.IsNullOrWhiteSpace(DimValue.Text) == true || DimValue.Text == "." || !double.TryParse(DimValue.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dimNumber))
                 {
                     WPFMessageBox.Show(LocalizedText.BraterioDesignAssist, LocalizedText.ValidValueWarning, WPFMessageBoxButtons.OK, WPFMessageBoxImage.Error);
                     DimValue.Clear();
@@ -1443,9 +1462,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                     string str = string.Empty;
                     PIRGeometric objPIRDimension = new PIRGeometric();
                     objPIRDimension.geometricName = DimValue.Mask;
-                    // Parsed with the current culture. This relies on the input filter having let
-                    // through only digits and one separator.
-                    objPIRDimension.geometricvalue = Convert.ToDouble(DimValue.Text);
+                    // Parsed with the current culture. Text that does not parse was refused
+                    // above.
+                    objPIRDimension.geometricvalue = dimNumber;
                     if (ld_Selected != null)
                     {
                         ld_Selected.TextOverride = DimValue.Text;
@@ -1489,7 +1508,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
         {
             // Same checks and same order as pressing Return in DimValue_KeyDown, so both ways of
             // applying behave alike.
-            if (string.IsNullOrWhiteSpace(DimValue.Text) == true || DimValue.Text == ".")
+            double dimNumber;
+            if (string.IsNullOrWhiteSpace(DimValue.Text) == true || DimValue.Text == "." || !double.TryParse(DimValue.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dimNumber))
             {
                 WPFMessageBox.Show(LocalizedText.BraterioDesignAssist, LocalizedText.ValidValueWarning, WPFMessageBoxButtons.OK, WPFMessageBoxImage.Error);
                 DimValue.Clear();
@@ -1500,7 +1520,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
             PIRGeometric objPIRDimension = new PIRGeometric();
             PIRResultMessage pIRResult = new PIRResultMessage();
             objPIRDimension.geometricName = DimValue.Mask;
-            objPIRDimension.geometricvalue = Convert.ToDouble(DimValue.Text);
+            objPIRDimension.geometricvalue = dimNumber;
             if (ld_Selected != null)
             {
                 ld_Selected.Selected = false;
