@@ -157,11 +157,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                     ObservableCollection<DALRONO.TORMEREX.Services.Request.AnchorSpacingData> AnchorSpacings = new ObservableCollection<DALRONO.TORMEREX.Services.Request.AnchorSpacingData>();
 
+                    if (baseMounted.CalculationResult.AnchorSpacings != null)
+                    {
                         foreach (var item in baseMounted.CalculationResult.AnchorSpacings)
                         {
                             AnchorSpacings.Add(item);
                         }
                         anchorForceModel.AnchorSpacings = AnchorSpacings;
+                    }
 
                     ObservableCollection<DALRONO.TORMEREX.Services.Request.EdgeSpacingData> EdgeSpacings = new ObservableCollection<DALRONO.TORMEREX.Services.Request.EdgeSpacingData>();
 
