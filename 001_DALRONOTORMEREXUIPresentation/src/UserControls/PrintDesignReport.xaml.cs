@@ -586,8 +586,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         var AnchorBrandName = StarterBar.Instance._starterBarBusinessObject.SelectedAnchor.AnchorBrandName;
                         var AnchorFamilyId = StarterBar.Instance._starterBarBusinessObject.SelectedAnchor.AnchorFamilyID;
                         // reportsToMerge is passed by ref and extended in place with attachment
-                        // paths. The return value only says whether the last checked attachment
-                        // group added something, not whether anything was added at all.
+                        // paths. The return value says whether any attachment was added.
                         var addedDocuments = AddDocumentsToMerge(ref reportsToMerge, ApprovalReportNumber, AnchorBrandName, AnchorFamilyId);
                         if (addedDocuments)
                         {
@@ -1308,6 +1307,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // This recomputes the page range for the main report, overwriting the value built
                 // for the competitor block. Both blocks use the same checkbox-to-page mapping, so
                 // the two reports export matching sections.
+                selectedPages = string.Empty;
                 if (ShortSummaryRadio.IsChecked == true)
                 {
                     //1   Cover Page, 2 Project data and Design Summary,3 Geometry and Load Information
@@ -1377,15 +1377,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         // Approval and literature documents are looked up for the selected anchor
                         // only when its brand name is one of these two strings. Otherwise the
                         // competitor anchor's values, stored in Globals at lines 1099-1101, are
-                        // used instead. If no competitor report was built in this session, those
-                        // Globals may still hold values from an earlier run.
+                        // used instead, but only when a competitor report was built in this run.
+                        // With no competitor report, no brand-specific documents are looked up.
                         if ((RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName == "BRATERIO" || RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName == "Powers"))
                         {
                             ApprovalReportNumber = RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.ApprovalReportNumber;
                             AnchorBrandName = RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName;
                             AnchorFamilyId = RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID;
                         }
-                        else
+                        else if (CompetitorResult != null)
                         {
                             ApprovalReportNumber = Globals.Default.ApprovalReportNumber;
                             AnchorBrandName = Globals.Default.AnchorBrandName;
@@ -2214,6 +2214,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             try
             {
                 bool added = false;
+                int initialCount = reportsToMerge.Count;
                 string attachementFileName = string.Empty;
                 var path = string.Empty;
                 // All attachment paths are built from the application folder plus a fixed
@@ -2386,6 +2387,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     {
                         if (approvalNumber != null)
                         {
+                            approvalPath = string.Empty;
                             // Only method 38 selects the AS literature folder. Method 3 falls to
                             // the ESR list, although its box is hidden by the constructor.
                             if (Globals.Default.SelectedDesignMethod.Value == 38)
@@ -2460,9 +2462,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                         break;
                                     case "ESR-3657":
                                         // Cases with a family check set a path only for the listed
-                                        // families. For any other family, approvalPath keeps its
-                                        // previous value, which may be the approval report path.
-                                        // That same path is then appended again at line 2292.
+                                        // families. For any other family, approvalPath stays empty
+                                        // and nothing is appended.
                                         if (anchorFamilyId == 14 || anchorFamilyId == 67)
                                         {
                                             approvalPath = path + "\\Resources\\Documents\\TechnicalLiterature\\Bang-it+_E_EN.pdf";
@@ -2521,11 +2522,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                         break;
                                 }
                             }
-                            // The path is appended even when no case set it in this block. In that
-                            // situation it still holds the empty string or the path left from the
-                            // approval block.
-                            reportsToMerge.Add(approvalPath);
-                            added = true;
+                            if (!string.IsNullOrEmpty(approvalPath))
+                            {
+                                reportsToMerge.Add(approvalPath);
+                                added = true;
+                            }
                         }
                         else if (anchorFamilyId == 15)//Special option for DDI
                         {
@@ -2536,8 +2537,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         else
                         {
                             // This overwrites added from the approval block. A document already
-                            // appended there stays in the list, but the caller may then skip the
-                            // merge.
+                            // appended there stays in the list and still counts toward the return
+                            // value.
                             added = false;
                         }
                     }
@@ -2558,13 +2559,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     }
                     else
                     {
-                        // For other brands, this false replaces any earlier true, so attachments
-                        // already appended may never be merged by the caller.
+                        // For other brands, this false replaces any earlier true; attachments
+                        // already appended still count toward the return value.
                         added = false;
                     }
                 }
-                // The result reflects the last ticked group, not a combined check of all groups.
-                return added;
+                // The result is true when any ticked group appended a document.
+                return added || reportsToMerge.Count > initialCount;
             }
             catch (Exception ex)
             {
