@@ -1352,6 +1352,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         {
                             // Some approval numbers cover several anchor families, so the
                             // literature file also depends on the family id.
+                            path = string.Empty;
                             switch (approvalNumber)
                             {
                                 case "ESR-4027":
@@ -1381,9 +1382,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                     }
                                     else
                                     {
-                                        // A family outside these lists leaves the path from an
-                                        // earlier option, or an empty one. That path is still
-                                        // added below.
+                                        // A family outside these lists leaves the path empty,
+                                        // and nothing is added below.
                                         switch(anchorFamilyId)
                                         {
                                                 case 13:
@@ -1451,8 +1451,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                     path = localSampleReportsPath + @"\Resources\Documents\TechnicalLiterature.pdf";
                                     break;
                             }
-                            reportsToMerge.Add(path);
-                            result = true;
+                            if (!string.IsNullOrEmpty(path))
+                            {
+                                reportsToMerge.Add(path);
+                                result = true;
+                            }
                         }
                         else if(anchorFamilyId == 15)
                         {
