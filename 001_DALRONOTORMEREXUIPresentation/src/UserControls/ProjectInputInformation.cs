@@ -348,7 +348,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             layoutmsg6.SelectedSeismicConditionV = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy.SelectedSeismicConditionV;
                             layoutmsg6.LoadReversalX = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy.LoadReversalX;
                             layoutmsg6.LoadReversalY = SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy.LoadReversalY;
-                            if ( SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObjectCopy.PlateAndAnchorData == null)
+                            if ( SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.PlateAndAnchorData == null)
                             {
                                 SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.PlateAndAnchorData = new _2DLayoutData();
                                 SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.PlateAndAnchorData.holeData = new AnchorHoleLayoutData();                                 
@@ -549,6 +549,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
 
                             break;
