@@ -116,11 +116,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
         {
             try
             {
-                GetReportSummary();
                 timer.Stop();
+                GetReportSummary();
                 // GetReportSummary catches its own exceptions, so this line is reached even when
-                // report generation fails. The timer is stopped before the window closes so the
-                // two-second tick cannot fire a second time and rebuild the report.
+                // report generation fails. The timer is stopped before the report is built so the
+                // two-second tick cannot fire a second time, even while an error box is open,
+                // and rebuild the report.
                 Window.GetWindow(this).Close();
             }
             catch (Exception ex)
@@ -417,11 +418,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 // its caption.
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "LapSpliceReport").ToList().Count > 0)
                 {
-                    // This closes the first document whose tab caption is "Report". All presets
-                    // except base mounted use that caption, so the tab closed may belong to
-                    // another design type's report. FirstOrDefault returns null when no tab has
-                    // that caption.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // This closes the existing lap splice report tab, found by the same Name as
+                    // the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "LapSpliceReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name =  "LapSpliceReport";
@@ -455,7 +454,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     }
                     documentPanel.Content = frame;
                     // Both branches build the panel the same way. The only difference is that the
-                    // branch above first closes a tab captioned "Report".
+                    // branch above first closes the existing lap splice report tab.
                     asad.DocumentConatainer.Add(documentPanel);
                 }
                 else
@@ -543,9 +542,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "ShearDowelsReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by the caption "Report", not by the
-                    // ShearDowelsReport name the check above used.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the ShearDowelsReport name the check
+                    // above used.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "ShearDowelsReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "ShearDowelsReport";
@@ -655,9 +654,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialStructuralWallReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialStructuralWallReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SpecialStructuralWallReport";
@@ -765,9 +763,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialMomentFrameReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialMomentFrameReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SpecialMomentFrameReport";
@@ -875,9 +872,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "StarterBarsReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "StarterBarsReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "StarterBarsReport";
@@ -1006,9 +1002,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "RectangularSlabReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "RectangularSlabReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "RectangularSlabReport";
@@ -1141,9 +1136,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SoffitOfDeckMemberReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SoffitOfDeckMemberReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SoffitOfDeckMemberReport";
@@ -1276,9 +1270,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
                 if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "TopOfDeckMemberReport").ToList().Count > 0)
                 {
-                    // The tab closed here is matched by caption, so it may belong to any design
-                    // type whose tab is captioned "Report".
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Report").Closed = true;
+                    // The tab closed here is matched by the same name as the check above.
+                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "TopOfDeckMemberReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "TopOfDeckMemberReport";
