@@ -32,8 +32,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
     {
         /// <summary>
         /// Saves the active design to filepath and then builds one design-analytics record for it.
-        /// Returns true once all steps finish, even when _viewModel.FileSave reports false. Returns
-        /// false only when an exception is thrown, and in that case the user also sees an error
+        /// Returns true once all steps finish. Returns false when _viewModel.FileSave reports
+        /// false, or when an exception is thrown; in the latter case the user also sees an error
         /// box.
         /// </summary>
         private bool FileSaveCore(string filepath, bool isSaveAs)
@@ -55,7 +55,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (_viewModel.FileSave(filepath, isSaveAs))
                 {
                     // The file is added to the recent list and shown as the current path only when
-                    // FileSave returns true. The analytics work below still runs when FileSave
+                    // FileSave returns true. The analytics work below is skipped when FileSave
                     // returns false.
                     RecentFileList.InsertFile(new RecentFileContent
                     {
@@ -64,6 +64,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         Presets = Globals.Default.SelectedDesignPreset
                     });
                     TORMEREXMenuBarFilePath(new TORMEREXMenuBarFilePath { FilePath = filepath });
+                }
+                else
+                {
+                    return false;
                 }
                 // Every branch below fills in this one request. It is then either sent to the
                 // service or written to the local analytics table.
