@@ -548,9 +548,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 BaseLayoutItemCollection items = Form.DocumentConatainer.Items;
                 try
                 {
-                    foreach (BaseLayoutItem item in items)
+                    foreach (BaseLayoutItem item in items.ToList())
                     {
-                        if (!item.TabCaption.Equals("Visual Model"))
+                        if (!item.TabCaption.Equals("Visual Model") && Form.DocumentConatainer.Items.Contains(item))
                         {
                             // The tab is looked up again by caption. If two tabs share a caption,
                             // the first match is closed each time.
