@@ -77,12 +77,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 Shared.Utility.Messenger.Default.Register<TORMEREXMenuBarFilePath>("TORMEREXMenuBarFilePath", TORMEREXMenuBarFilePath);
                 Shared.Utility.Messenger.Default.Register<RectangularSlabBusinessObject>("TORMEREXMenuBar", SetCustomAnchorForm, "SetCustomAnchorForm");
                 // A recent-file click goes through the same unsaved-changes prompt as File > Open.
-                // Cancel stops the open. Choosing Yes or No continues even if the save failed,
-                // because isFileSaved is not checked here.
+                // Cancel, or Yes with a save that failed or was cancelled, stops the open.
                 RecentFileList.MenuClick += (s, e) =>
                 {
                     bool isFileSaved;
                     if (DirtyDataValidation(out isFileSaved))
+                        return;
+                    if (!isFileSaved)
                         return;
                     FileOpenCore(e.FileContent);
                 };
@@ -151,24 +152,24 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             foreach (DataRow dr in dt.Rows)
                             {
-                                dReq.DesignFile = dr["DesignFile"] != null ? (byte[])dr["DesignFile"] : null;
-                                dReq.DesignFileId = dr["DesignFileId"] != null ? (dr["DesignFileId"].ToString()) : string.Empty;
-                                dReq.DesignFileName = dr["DesignFileName"] != null ? (dr["DesignFileName"].ToString()) : string.Empty;
-                                // CreatedOn and UpdatedOn are parsed before their null checks
-                                // below. A value that cannot be parsed throws here and ends the
-                                // whole upload loop for this tick.
-                                DateTime dtCreatedOn = DateTime.Parse(dr["CreatedOn"].ToString());
-                                DateTime dtUpdatedOn = DateTime.Parse(dr["UpdatedOn"].ToString());
+                                dReq.DesignFile = dr["DesignFile"] != DBNull.Value ? (byte[])dr["DesignFile"] : null;
+                                dReq.DesignFileId = dr["DesignFileId"] != DBNull.Value ? (dr["DesignFileId"].ToString()) : string.Empty;
+                                dReq.DesignFileName = dr["DesignFileName"] != DBNull.Value ? (dr["DesignFileName"].ToString()) : string.Empty;
+                                // CreatedOn and UpdatedOn are parsed here when present. A value
+                                // that cannot be parsed throws here and ends the whole upload
+                                // loop for this tick.
+                                DateTime dtCreatedOn = dr["CreatedOn"] != DBNull.Value ? DateTime.Parse(dr["CreatedOn"].ToString()) : DateTime.MinValue;
+                                DateTime dtUpdatedOn = dr["UpdatedOn"] != DBNull.Value ? DateTime.Parse(dr["UpdatedOn"].ToString()) : DateTime.MinValue;
 
-                                dReq.CreatedOn = dr["CreatedOn"] != null ? ConvertData(dtCreatedOn) : string.Empty;
-                                dReq.UpdatedOn = dr["UpdatedOn"] != null ? ConvertData(dtUpdatedOn) : string.Empty;
+                                dReq.CreatedOn = dr["CreatedOn"] != DBNull.Value ? ConvertData(dtCreatedOn) : string.Empty;
+                                dReq.UpdatedOn = dr["UpdatedOn"] != DBNull.Value ? ConvertData(dtUpdatedOn) : string.Empty;
                                 dReq.IsRead = null;
-                                dReq.IsTesting = dr["IsTesting"] != null ? (bool)dr["IsTesting"] : false;
+                                dReq.IsTesting = dr["IsTesting"] != DBNull.Value ? (bool)dr["IsTesting"] : false;
                                 dReq.FileAnalyticsID = null;
-                                dReq.ApplicationName = dr["ApplicationName"] != null ? (dr["ApplicationName"]).ToString() : string.Empty;
+                                dReq.ApplicationName = dr["ApplicationName"] != DBNull.Value ? (dr["ApplicationName"]).ToString() : string.Empty;
                                 // If there is no TriggerPoint, the default trigger value 1 is
                                 // used.
-                                dReq.TriggerPoint = dr["TriggerPoint"] != null ? Convert.ToInt32(dr["TriggerPoint"]) : 01;
+                                dReq.TriggerPoint = dr["TriggerPoint"] != DBNull.Value ? Convert.ToInt32(dr["TriggerPoint"]) : 01;
                                 string isUpdate = null;
 
                                 // The returned string decides the call: "1" means the record
@@ -601,6 +602,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (DirtyDataValidation(out isFileSaved))
                     return false;
 
+                if (!isFileSaved)
+                    return false;
+
                 // The dialog opens in the PDA subfolder of the application settings folder.
                 OpenFileDialog dlg = new OpenFileDialog
                 {
@@ -658,8 +662,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 Messenger.Default.Unregister("PIR_StarterBars_UCGeometricConditionsViewModel1");
                 closePanel();
                 Globals.Default.IsApplicationStart = true;
-                // The deck flag is based on the preset passed in. For a file opened through the
-                // dialog, that is the value set by the caller, not the value read from the file.
+                // The deck flag is first based on the preset passed in. Loading the file then sets
+                // it from the file's own preset for slab and top-of-deck designs.
                 if (fileContent.Presets == DesignPresets.TopOfDeckMember)
                 {
                     Globals.Default.IsTopoftheDeckSelected = true;
