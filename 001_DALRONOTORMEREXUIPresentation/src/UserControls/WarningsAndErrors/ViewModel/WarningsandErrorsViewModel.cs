@@ -33,7 +33,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
         private ConcurrentDictionary<string, List<string>> _GeometricConditionErrors;
         private ConcurrentDictionary<string, List<string>> _LoadConditionErrors;
         /// <summary>
-        /// Never assigned here, so it stays null and BuildErrorMessages has to null-check it.
+        /// Null until the first rectangular slab message arrives, so BuildErrorMessages has to null-check it.
         /// </summary>
         private ConcurrentDictionary<string, List<string>> _RectangularSlabCalculationErrors;
 
@@ -105,8 +105,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
 
                         case ErrorMessageType.RectangularSlabCalculations:
 
-                            // Rectangular slab errors are accepted but not stored, so they are not
-                            // added to the list.
+                            _RectangularSlabCalculationErrors = obj.ErrorMessage;//Rectangular slab calculation errors.
                             break;
                     }
                     BuildErrorMessages();
@@ -264,8 +263,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.WarningsAndErrors.ViewMod
                         }
                     }
                 }
-                // This field is never assigned here, so the block only runs if it is set
-                // elsewhere.
+                // This field stays null until a rectangular slab message arrives, so the block
+                // only runs after one.
                 if (_RectangularSlabCalculationErrors != null)
                 {
                     foreach (var errors in _RectangularSlabCalculationErrors.Values)
