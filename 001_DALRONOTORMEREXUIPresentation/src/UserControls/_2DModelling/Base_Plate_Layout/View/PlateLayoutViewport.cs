@@ -349,6 +349,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                             return;
                         }
 
+                        List<Point3D> listPrevPoints = new List<Point3D>(m_listFinalPoints);
                         m_listFinalPoints[nSelectedNodeIndex] = pEndPoint;
                         // Index 0 is also stored as the closing copy at the end of the list. Both
                         // entries must change together or the loop no longer closes.
@@ -361,6 +362,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                         // invalid. The old position is then restored and redrawn.
                         if (Show2DLayout(false) == false)
                         {
+                            m_listFinalPoints = listPrevPoints;
 
                             m_listFinalPoints[nSelectedNodeIndex] = ptProp;
                             if (nSelectedNodeIndex == 0)
@@ -502,9 +504,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                                 ShowError("Cannot insert this point because it would make the shape invalid" +
                                           "Please check the point coordinates.");
 
-                                // Removes the entry just before the closing copy, which is the
-                                // last corner added.
-                                m_listFinalPoints.RemoveAt(m_listFinalPoints.Count - 2);
+                                // The corner list is rebuilt from the remaining clicked corners
+                                // and closed again.
+                                m_listFinalPoints = new List<Point3D>(m_listClickedPoints);
+                                AddFinalNode(GetNodeFromFinalList(0), true);
                                 RemoveEntity(rDynamicForInvalid);
                                 Invalidate();
                                 base.OnMouseUp(e);
@@ -698,7 +701,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 if (this.ptPlateCentroid != null)
                 {
                     beamProfile.Translate(this.ptPlateCentroid.X + dBeamXOffset, this.ptPlateCentroid.Y + dBeamYOffset, this.ptPlateCentroid.Z);
-                    this.beamProfile.Rotate((Math.PI / 180) * (this.dBeamOffsetAngle), Vector3D.AxisZ, ptPlateCentroidEx);
+                    this.beamProfile.Rotate((Math.PI / 180) * (this.dBeamOffsetAngle), Vector3D.AxisZ, this.ptPlateCentroid);
 
                 }
 
@@ -778,8 +781,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         /// <summary>
         /// Sets the beam X offset, Y offset or angle to dTranslateValue (an absolute value, not an
         /// increment), then redraws. With a plate present, every beam bounding point is shifted by
-        /// the value and must stay inside the plate. Otherwise an error is shown and nothing
-        /// changes.
+        /// the change from the current offset and must stay inside the plate. Otherwise an error
+        /// is shown and nothing changes.
         /// </summary>
         public void TranlateBeamProfile(eBeamProfTranlsateDir etransDir, double dTranslateValue)
         {
@@ -791,11 +794,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     double dYtranslateFactor = 0;
                     if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirX)
                     {
-                        dXtranslateFactor = dTranslateValue;
+                        dXtranslateFactor = dTranslateValue - this.dBeamXOffset;
                     }
                     else if (etransDir == eBeamProfTranlsateDir.eBeamProfTranlsateDirY)
                     {
-                        dYtranslateFactor = dTranslateValue;
+                        dYtranslateFactor = dTranslateValue - this.dBeamYOffset;
                     }
 
                     for (int i = 0; i < m_listBeamProfilePoints.Count; i++)
@@ -2331,9 +2334,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     ShowError("Cannot insert this point because it would make the shape invalid" +
                                       "Please check the point coordinates.");
 
-                    // Drops the entry before the closing copy, which is the trial point added by
-                    // IsValidNode.
-                    m_listFinalPoints.RemoveAt(m_listFinalPoints.Count - 2);
+                    // Drops the trial point that IsValidNode added to both lists.
+                    m_listClickedPoints.Remove(ptTemp);
+                    RemoveFinalNode(ptTemp);
                     return false;
 
                 }
@@ -2394,6 +2397,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                     }
                     else
                     {
+                        m_listClickedPoints.Remove(ptInput);
+                        RemoveFinalNode(ptInput);
                         ShowError("Cannot insert this point because it would make the shape invalid. " +
                                        "Please check the point coordinates.");
 
@@ -2453,6 +2458,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
                 Point3D ptProp = m_listFinalPoints.ElementAt(nIndex);
                 Point3D ptPropCloned = new Point3D(ptProp.X, ptProp.Y, ptProp.Z);
+                List<Point3D> listPrevPoints = new List<Point3D>(m_listFinalPoints);
 
                 Point3D ptTemp = new Point3D(dX, dY, 0.0);
 
@@ -2474,6 +2480,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 }
 
 
+                m_listFinalPoints = listPrevPoints;
                 ptProp.X = ptPropCloned.X;
                 ptProp.Y = ptPropCloned.Y;
 
