@@ -67,9 +67,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             // are seeded from these structs.
             m_stAnchorData.Initialize();
             m_circPatternData.Initialize();
-            // This handler stays attached for as long as the dispatcher holds it. Nothing shown
-            // here detaches it.
+            // This handler is attached while the control is loaded and detached when it is
+            // unloaded.
             ComponentDispatcher.ThreadIdle += ComponentDispatcher_ThreadIdle;
+            this.Unloaded += (s, args) => ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
+            this.Loaded += (s, args) =>
+            {
+                ComponentDispatcher.ThreadIdle -= ComponentDispatcher_ThreadIdle;
+                ComponentDispatcher.ThreadIdle += ComponentDispatcher_ThreadIdle;
+            };
             this.PreviewKeyDown += HandleEsc;
         }
 
@@ -328,8 +334,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     if (nRowIndex >= m_iHoleCount)
                     {
                         // A hole is created only after both X and Y hold real values. While either
-                        // one still shows the placeholder, nothing is added.
-                        if (m_strCurrXVal != "Add Hole" && m_strCurrYVal != "Add Hole")
+                        // one is still empty or shows the placeholder, nothing is added.
+                        if (m_strCurrXVal != "" && m_strCurrXVal != "Add Hole" && m_strCurrYVal != "" && m_strCurrYVal != "Add Hole")
                         {
                             AddHole();
                             m_bNodeDataInGridEdited = false;
@@ -1434,17 +1440,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     string strValue = "";
                     TextBox textBox = e.EditingElement as TextBox;
                     strValue = textBox.Text;
-                    // Text that is not a number restores the last stored coordinate text and
+                    // Text that is not a number restores the current offset text and
                     // leaves the offsets unchanged.
                     if (!double.TryParse(strValue, out dValue))
                     {
                         if (nColumnIndex == 0)
                         {
-                            textBox.Text = m_strCurrXVal;
+                            textBox.Text = listOffsetVal[0].xOffset.ToString(Constants.GeomEditorDecimalFormat);
                         }
                         if (nColumnIndex == 1)
                         {
-                            textBox.Text = m_strCurrYVal;
+                            textBox.Text = listOffsetVal[0].yOffset.ToString(Constants.GeomEditorDecimalFormat);
                         }
                         return;
                     }
