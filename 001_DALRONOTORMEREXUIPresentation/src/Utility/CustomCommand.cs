@@ -29,6 +29,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility
         {
             this.onBaseMaterialChanged = onBaseMaterialChanged;
             this.canBaseMaterialChangedExecute = canBaseMaterialChangedExecute;
+            this.execute = parameter => this.onBaseMaterialChanged.Execute(parameter);
         }
         #endregion COnstructor
 
