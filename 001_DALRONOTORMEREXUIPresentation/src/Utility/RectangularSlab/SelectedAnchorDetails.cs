@@ -26,8 +26,8 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
     public class SelectedAnchorDetails : INotifyPropertyChanged
     {
         /// <summary>
-        /// This field outlives a single call. A lookup that matches no branch, or that throws,
-        /// returns the result of the previous call. On a fresh instance that result is null.
+        /// This field outlives a single call. A lookup that matches no branch returns the result
+        /// of the previous call, and one that throws returns null. On a fresh instance that result is null.
         /// </summary>
         private AnchorSize selectedItem = null;
         private ObservableCollection<AnchorGroup> _anchorGroups;
@@ -40,8 +40,8 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
         /// <summary>
         /// Soffit-of-deck lookup. The branch order matters. The R1417 tests read
         /// SelectedAnchorSize.ConnectionStyleID before the null check further down. So when the
-        /// anchor is R1417 and SelectedAnchorSize is null, the call throws into the catch and the
-        /// earlier result comes back. The R2277 branch is reached only when SelectedAnchorSize is
+        /// anchor is R1417 and SelectedAnchorSize is null, the call throws into the catch and
+        /// null comes back. The R2277 branch is reached only when SelectedAnchorSize is
         /// null, because any non-null size is taken by the general branch first.
         /// </summary>
         public AnchorSize GetSelectedItemDetailsSODM(SoffitOfDeckMemberBusinessObject obj)
@@ -51,7 +51,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                 // Anchor data is reloaded only under the LRFD soffit preset. Under any other
                 // preset the method searches whatever AnchorGroups was last assigned. If nothing
                 // was ever assigned, AnchorGroups is null, the Count check below throws, and the
-                // catch returns the earlier result.
+                // catch returns null.
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
                     DataSet ds = LoadLookupValues.GetSoffitAnchorData(Globals.Default.SelectedDesignMethod.Value);
@@ -145,6 +145,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             }
             catch (Exception)
             {
+                selectedItem = null;
             }
             // Returns null or the previous result when nothing matched. The caller has to tell
             // these two apart from a real hit.
@@ -207,7 +208,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // The imperial path chooses criteria by whether an insert material is set.
                         // The metric path always reads SelectedInsertMaterialType, so a null
-                        // insert material throws there and the catch returns the earlier result.
+                        // insert material throws there and the catch returns null.
                         if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
                         {
                             if (obj.SelectedInsertMaterialType != null)
@@ -244,6 +245,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             }
             catch (Exception)
             {
+                selectedItem = null;
             }
             // Null or the previous result when nothing matched.
             return selectedItem;
@@ -335,6 +337,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             }
             catch (Exception)
             {
+                selectedItem = null;
             }
             // Null or the previous result when nothing matched.
             return selectedItem;
@@ -458,6 +461,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
             }
             catch (Exception)
             {
+                selectedItem = null;
             }
             // Null or the previous result when nothing matched.
             return selectedItem;
