@@ -621,9 +621,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                     _selectedRPILocationFactors = value;
                 }
                 RaisePropertyChanged("SelectedRPILocationFactors");
-                // A factor whose Value is null is stored as 0.
-                StarterBar.Instance._starterBarBusinessObject.PI_Psi_T =
-                 this.SelectedRPILocationFactors.Value ?? default;
+                // A factor whose Value is null is stored as 0. A cleared selection leaves the
+                // stored factor as it was.
+                if (this.SelectedRPILocationFactors != null)
+                    StarterBar.Instance._starterBarBusinessObject.PI_Psi_T =
+                     this.SelectedRPILocationFactors.Value ?? default;
 
             }
         }
@@ -723,8 +725,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
                     throw;
                 }
 
-                // The result returned to WPF differs from the global flag. It is true when any
-                // property has a non-null list, even an empty one.
+                // The result returned to WPF agrees with the global flag: only a non-empty list
+                // counts.
                 return PropertyErrorsPresent();
 
             }
@@ -749,8 +751,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
             var blnRetValue = false;
             foreach (var item in _PropertyErrors.Keys)
             {
-                // Only nullness is checked here, so an empty list still counts as present.
-                if (_PropertyErrors[item] != null)
+                // Only a non-null, non-empty list counts as an error.
+                if (_PropertyErrors[item] != null && _PropertyErrors[item].Count > 0)
                 {
                     blnRetValue = true;
                     break;
