@@ -210,7 +210,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.LoadConditions.StarterB
             bool result = false;
             foreach (var item in _PropertyErrors.Keys)
             {
-                if (_PropertyErrors[item] != null)
+                if (_PropertyErrors[item] != null && _PropertyErrors[item].Count > 0)
                 {
                     result = true;
                     break;
