@@ -148,15 +148,14 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 if (_bmEndCover != value)
                 {
                     _bmEndCover = value;
-                    // Here ErrorsChanged is raised before the new error list is stored, so a
-                    // binding that queries GetErrors at once still sees the previous list for this
-                    // property; the other setters store the list first and then raise the event.
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(BMEndCover)));
                     // End cover is validated against the CCMin of both the selected PIR insert
                     // size and the selected CIP insert size; both selections must be non-null when
                     // this setter runs. Calling .Result blocks the UI thread until the validation
                     // task completes.
                     _PropertyErrors[nameof(BMEndCover)] = PIRValidations.ValidateEndCover(value, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin,  LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize.CCMin).Result;
+                    // ErrorsChanged is raised after the new error list is stored, as in the other
+                    // setters, so a binding that queries GetErrors sees the current list.
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(BMEndCover)));
                     // The business object is updated even when validation reports errors, so it
                     // can hold a value the panel is currently flagging as invalid.
                     LapSplice.Instance._lapspliceBusinessObject.BMEndCover = value;
@@ -178,9 +177,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 {
                     _pibEdgeDistance = value;
                     RaisePropertyChanged(nameof(PIBEdgeDistance));
-                    // Edge distance is validated together with the current PIBSpacing, but
-                    // changing PIBSpacing later does not revalidate this entry, so the error shown
-                    // here can become out of date.
+                    // Edge distance is validated together with the current PIBSpacing; the
+                    // PIBSpacing setter revalidates this entry when spacing changes.
                     _PropertyErrors[nameof(PIBEdgeDistance)] = PIRValidations.ValidateEdgeDistance(PIBSpacing, value, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.NominalDiameter).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(PIBEdgeDistance)));
                     LapSplice.Instance._lapspliceBusinessObject.PIBEdgeDistance = value;
@@ -205,6 +203,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     // size only.
                     _PropertyErrors[nameof(PIBSpacing)] = PIRValidations.ValidateSpacing(value, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(PIBSpacing)));
+                    if (_PropertyErrors.ContainsKey(nameof(PIBEdgeDistance)))
+                    {
+                        _PropertyErrors[nameof(PIBEdgeDistance)] = PIRValidations.ValidateEdgeDistance(value, _pibEdgeDistance, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(PIBEdgeDistance)));
+                    }
                     LapSplice.Instance._lapspliceBusinessObject.PIBSpacing = value;
                 }
             }
@@ -269,6 +272,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     RaisePropertyChanged(nameof(CIPBSpacing));
                     _PropertyErrors[nameof(CIPBSpacing)] = PIRValidations.ValidateSpacing(value, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(CIPBSpacing)));
+                    if (_PropertyErrors.ContainsKey(nameof(CIPBEdgeDistance)))
+                    {
+                        _PropertyErrors[nameof(CIPBEdgeDistance)] = PIRValidations.ValidateEdgeDistance(value, _cipbEdgeDistance, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedCIPInsertSize.CCMin, LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(CIPBEdgeDistance)));
+                    }
                     LapSplice.Instance._lapspliceBusinessObject.CIPBSpacing = value;
                 }
             }
@@ -283,8 +291,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         {
             get
             {
-                // ErrorsPresent counts only non-empty lists, while the value returned below counts
-                // any non-null list, so the two results can differ.
+                // ErrorsPresent counts only non-empty lists, and its result is also the value
+                // returned below.
                 bool bHasErrors = ErrorsPresent();
                 // The global error state is updated as a side effect every time the binding engine
                 // reads this getter.
@@ -314,9 +322,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     }
                 }
 
-                // The result is true whenever any property has been validated, even if its list is
-                // empty, because validators return a list rather than null.
-                return PropertyErrorsPresent();
+                // The result is true only when some property has a non-empty error list.
+                return bHasErrors;
             }
         }
 
