@@ -146,7 +146,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     RaisePropertyChanged(nameof(EdgeDistance));
                     // Edge distance is checked against the current Spacing, and the single
                     // insert's CCMin fills both clearance arguments; a later change to Spacing
-                    // does not recheck it.
+                    // rechecks it.
                     _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(Spacing, value, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.CCMin, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.CCMin, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.NominalDiameter).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
                     SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.EdgeDistance = value;
@@ -171,6 +171,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     // SelectedInsertSize must be set before any value arrives here.
                     _PropertyErrors[nameof(Spacing)] = PIRValidations.ValidateSpacing(value, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.CCMin, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(Spacing)));
+                    if (_PropertyErrors.ContainsKey(nameof(EdgeDistance)))
+                    {
+                        _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(value, _edgeDistance, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.CCMin, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.CCMin, SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
+                    }
                     SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.Spacing = value;
                 }
             }
@@ -185,8 +190,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         {
             get
             {
-                // A list that is present but empty counts as no error here, yet it still makes the
-                // value returned below true.
+                // A list that is present but empty counts as no error here, and the value
+                // returned below agrees.
                 bool bHasErrors = ErrorsPresent();
                 Globals.OnErrorsAndWarningsChanged(DesignConditionTypes.GeometricCondition, bHasErrors);
 
@@ -213,7 +218,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     }
                 }
 
-                return PropertyErrorsPresent();
+                return bHasErrors;
             }
         }
 
