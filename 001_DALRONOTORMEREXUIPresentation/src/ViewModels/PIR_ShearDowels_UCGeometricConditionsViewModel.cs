@@ -178,14 +178,9 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 {
                     _edgeDistance = value;
                     RaisePropertyChanged(nameof(EdgeDistance));
-                    // This first result is overwritten by the SpacingY check two lines below, so
-                    // only errors against SpacingY remain stored; listeners still receive two
-                    // ErrorsChanged events for each edit.
-                    _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(SpacingX, value, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.NominalDiameter).Result;
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
-                    // This check runs against the current SpacingY; changing SpacingX or SpacingY
-                    // afterwards does not revalidate edge distance.
-                    _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(SpacingY, value, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                    // Edge distance is checked against the larger of SpacingX and SpacingY, the
+                    // stricter of the two checks; the spacing setters revalidate it.
+                    _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(Math.Max(SpacingX, SpacingY), value, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.NominalDiameter).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
                     ShearDowels.Instance._shearDowelsBusinessObject.EdgeDistance = value;
                 }
@@ -209,6 +204,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     // insert CCMin and DrillHoleSize.
                     _PropertyErrors[nameof(SpacingX)] = PIRValidations.ValidateSpacing(value, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(SpacingX)));
+                    if (_PropertyErrors.ContainsKey(nameof(EdgeDistance)))
+                    {
+                        _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(Math.Max(SpacingX, SpacingY), _edgeDistance, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
+                    }
                     ShearDowels.Instance._shearDowelsBusinessObject.SpacingX = value;
                 }
             }
@@ -229,6 +229,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     RaisePropertyChanged(nameof(SpacingY));
                     _PropertyErrors[nameof(SpacingY)] = PIRValidations.ValidateSpacing(value, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(SpacingY)));
+                    if (_PropertyErrors.ContainsKey(nameof(EdgeDistance)))
+                    {
+                        _PropertyErrors[nameof(EdgeDistance)] = PIRValidations.ValidateEdgeDistance(Math.Max(SpacingX, SpacingY), _edgeDistance, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.CCMin, ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs(nameof(EdgeDistance)));
+                    }
                     ShearDowels.Instance._shearDowelsBusinessObject.SpacingY = value;
                 }
             }
@@ -271,7 +276,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     }
                 }
 
-                return PropertyErrorsPresent();
+                return bHasErrors;
             }
         }
 
