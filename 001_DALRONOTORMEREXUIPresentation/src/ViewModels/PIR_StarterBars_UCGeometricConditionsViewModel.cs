@@ -43,8 +43,9 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
         public void OnWarningsAndErrorsReceived(WarningsAndErrorsMessage obj)
         {
             // Only _PropertyErrors is updated, so these entries reach GetErrors and HasErrors but
-            // not the list broadcast from _PropertyErrors1; no ErrorsChanged is raised here.
+            // not the list broadcast from _PropertyErrors1; ErrorsChanged is raised for Thickness.
             _PropertyErrors["Thickness"] = obj.WarningsAndErrors;
+            ErrorsChanged(this, new DataErrorsChangedEventArgs("Thickness"));
         }
         #endregion
 
@@ -174,8 +175,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 {
                     _edgeDistance = value;
                     StarterBar.Instance._starterBarBusinessObject.PI_Edge_Distance = value;
-                    // Edge distance validation uses the current Spacing, so setting spacing after
-                    // edge distance leaves this result based on the old spacing.
+                    // Edge distance validation uses the current Spacing; the Spacing setter
+                    // revalidates this result when spacing changes.
                     _PropertyErrors1["EdgeDistance"]= _PropertyErrors["EdgeDistance"] = PIRValidations.ValidateEdgeDistance(Spacing, value,
                         StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
                             StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
@@ -201,6 +202,14 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     _PropertyErrors1["Spacing"] = _PropertyErrors["Spacing"] = PIRValidations.ValidateSpacing(value, StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
                     StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs("Spacing"));
+                    if (_PropertyErrors.ContainsKey("EdgeDistance"))
+                    {
+                        _PropertyErrors1["EdgeDistance"] = _PropertyErrors["EdgeDistance"] = PIRValidations.ValidateEdgeDistance(value, EdgeDistance,
+                            StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
+                                StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
+                                    StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeDistance"));
+                    }
                    
                     RaisePropertyChanged("Spacing");
                 }
@@ -257,9 +266,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             bool result = false;
             foreach (var item in _PropertyErrors.Keys)
             {
-                // A non-null empty list still counts, so this stays true once any property has
-                // been validated.
-                if (_PropertyErrors[item] != null)
+                // Only a non-null, non-empty list counts as an error.
+                if (_PropertyErrors[item] != null && _PropertyErrors[item].Count > 0)
                 {
                     result = true;
                     break;
