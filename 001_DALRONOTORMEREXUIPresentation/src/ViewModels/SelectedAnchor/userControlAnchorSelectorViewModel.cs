@@ -253,7 +253,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                         // Setting SelectedAnchor first means the business objects and the message
                         // already reflect this anchor before the other tab lists are rebuilt.
                         this.SelectedAnchor = SelectedMechanicalAnchor;
-                        ChemicalAnchors = _anchors;
+                        ChemicalAnchors = LoadProducts(AnchorTypes.All);
                         // Rebuilding the cast-in-place list gives that tab new instances, so its
                         // old selection no longer matches anything in it.
                         CastInPlaceAnchors = LoadProducts(AnchorTypes.CastInPlaceAnchors);
@@ -325,7 +325,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                     {
                         this.SelectedAnchor = SelectedCastInPlaceAnchor;
                         MechanicalAnchors = LoadProducts(AnchorTypes.MechanicalAnchors);
-                        ChemicalAnchors = _anchors;
+                        ChemicalAnchors = LoadProducts(AnchorTypes.All);
                     }
                 }
             }
