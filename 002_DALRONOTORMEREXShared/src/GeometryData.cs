@@ -60,7 +60,8 @@ namespace DALRONO.TORMEREX.Shared
         /// </summary>
         public void SetPlateCoordinates(List<Point3D> listIn)
         {
-            listPlateCoordiantes.Clear();
+            if (!ReferenceEquals(listIn, listPlateCoordiantes))
+                listPlateCoordiantes.Clear();
             listPlateCoordiantes = listIn;
         }
 
@@ -70,7 +71,8 @@ namespace DALRONO.TORMEREX.Shared
         /// </summary>
         public void SetConcreteCoordinates(List<Point3D> listIn)
         {
-            listBaseMtlCoordiantes.Clear();
+            if (!ReferenceEquals(listIn, listBaseMtlCoordiantes))
+                listBaseMtlCoordiantes.Clear();
             listBaseMtlCoordiantes = listIn;
         }
 
