@@ -47,9 +47,9 @@ namespace DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML
             }
             catch (Exception e)
             {
-                // Any failure returns an empty string instead of throwing, so callers may write an
-                // empty file without any error.
-                return string.Empty;
+                // Any failure is logged and rethrown so that callers do not write an empty file.
+                Log.WriteLog("Entered in SerializeObject catch block: " + e.Message + e.StackTrace, LogType.Error);
+                throw;
             }
         }
 
