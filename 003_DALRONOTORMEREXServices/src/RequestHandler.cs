@@ -75,6 +75,8 @@ namespace DALRONO.TORMEREX.Services
                     request.AddParameter("username", Username);
                     request.AddParameter("password", Password);
                     IRestResponse response = client.Execute(request);
+                    if (response.StatusCode != HttpStatusCode.OK)
+                        throw new Exception(string.IsNullOrEmpty(response.ErrorMessage) ? response.Content : response.ErrorMessage);
                     // The token response is deserialized straight into ApplicationProfile, so its
                     // field names (access_token, expires_in, expires and the rest) must match the
                     // JSON keys the server sends.
@@ -90,6 +92,8 @@ namespace DALRONO.TORMEREX.Services
                 requestModel.AddParameter("username", Username);
                 requestModel.AddParameter("password", Password);
                 IRestResponse responseMethod = client.Execute(requestModel);
+                if (responseMethod.StatusCode != HttpStatusCode.OK)
+                    throw new Exception(string.IsNullOrEmpty(responseMethod.ErrorMessage) ? responseMethod.Content : responseMethod.ErrorMessage);
                 var accessToken = JsonConvert.DeserializeObject<ApplicationProfile>(responseMethod.Content);
                 return SetApplicationProfileInformation(accessToken, null);
             }
