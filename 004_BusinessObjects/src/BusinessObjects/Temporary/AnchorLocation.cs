@@ -6,8 +6,8 @@ using System.Runtime.CompilerServices;
 namespace BusinessObjects.Temporary
 {
     /// <summary>
-    /// Anchor position with slot flags. It is Serializable, but its event is not marked
-    /// NonSerialized as the other classes' events are.
+    /// Anchor position with slot flags. It is Serializable, and its event is marked
+    /// NonSerialized so listeners are not serialized with it.
     /// </summary>
     [Serializable]
     public class AncLoc : INotifyPropertyChanged
@@ -75,6 +75,7 @@ namespace BusinessObjects.Temporary
             }
         }
 
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propertyName)
