@@ -37,7 +37,8 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             excelConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0; data source='" + filename + "'" + ";Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\" ";
 
             #endregion intialize variables
-            OleDbConnection excelConn = new OleDbConnection(excelConnectionString);
+            using (OleDbConnection excelConn = new OleDbConnection(excelConnectionString))
+            {
             excelConn.Open();
             // Lists the sheets; sheet names end with '$', which is trimmed off to form the table
             // name, so "Bars$" becomes table "Bars".
@@ -50,6 +51,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                 // trailing '$' would make Add throw.
                 tableExcelSheet.TableName = dtSchemaTable.Rows[i]["TABLE_NAME"].ToString().Trim(new char[] { '$' });
                 testData.Tables.Add(tableExcelSheet);
+            }
             }
 
             return Globals.Default.TestData = testData;
