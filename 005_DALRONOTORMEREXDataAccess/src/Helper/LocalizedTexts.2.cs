@@ -41,7 +41,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// </summary>
         public static void OnGlobalPropertyChanged(string propertyName)
         {
-            GlobalPropertyChanged(typeof(LocalizedTexts), new PropertyChangedEventArgs(propertyName));
+            GlobalPropertyChanged?.Invoke(typeof(LocalizedTexts), new PropertyChangedEventArgs(propertyName));
 
         }
 
