@@ -75,10 +75,11 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         {
             get
             {
+                if (!string.IsNullOrWhiteSpace(_pIRStarterBarValidateStrengthErrorMessage2)) return _pIRStarterBarValidateStrengthErrorMessage2;
+
                 // The placeholder order differs from the range message above. Here {2} is the unit
                 // and {1} is the required value, so the arguments are actual, required and unit.
-                // This getter does not consult the stored text, so it always returns this English
-                // wording.
+                // When no stored text is set, this English wording is returned.
                 return "Base Material Strength {0} {2} Must Equal {1} {2}";
             }
             set
