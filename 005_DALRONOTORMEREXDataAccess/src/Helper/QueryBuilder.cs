@@ -30,7 +30,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                                      BM.ID AS BaseMaterialID
                                     ,CASE WHEN " + localColumnName + " IS NULL THEN " + englishColumnName + @" ELSE " + localColumnName + @" END AS BaseMaterialName
                                      FROM BaseMaterial BM
-                                     LEFT JOIN Translation TL ON TL.ID = BM.ID
+                                     LEFT JOIN Translation TL ON TL.LookupID = BM.ID
                                      LEFT JOIN TranslationLookup TLL ON TLL.ID = TL.TranslationLookupID
                                      WHERE TLL.ColumnName = 'BaseMaterialName'"
                     );
@@ -210,14 +210,18 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
 
 
         /// <summary>
-        /// Dictionary.Add throws ArgumentException if a table name repeats, for example when a
-        /// query joins the same table twice.
+        /// A table name that repeats, for example when a query joins the same table twice, is
+        /// read only once.
         /// </summary>
         private static Dictionary<string, List<string>> GetTableColumnMappimgs(List<string> tableNames)
         {
             Dictionary<string, List<string>> tableColumnMapping = new Dictionary<string, List<string>>();
             foreach (string tableName in tableNames)
             {
+                if (tableColumnMapping.ContainsKey(tableName))
+                {
+                    continue;
+                }
                 List<string> columnNames = GetColumnNames(tableName);
                 tableColumnMapping.Add(tableName, columnNames);
             }
@@ -250,7 +254,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         {
             List<string> tableNames = new List<string>();
             string[] separators = new string[] { " FROM" };
-            string[] splitSeparators = new string[] { " " };
+            string[] splitSeparators = new string[] { " ", "\r", "\n", "\t" };
             // Takes the first word after the first " FROM". For "SELECT A FROM T1 X" this gives
             // "T1". A query without " FROM" throws IndexOutOfRangeException.
             string[] words = query.ToUpperInvariant().Split(separators, StringSplitOptions.None)[1].Split(splitSeparators, StringSplitOptions.RemoveEmptyEntries);
