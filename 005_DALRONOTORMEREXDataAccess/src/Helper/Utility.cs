@@ -71,8 +71,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// <returns></returns>
         public static double GetNominalDiameterForDrillBit(int drillBitId)
         {
-            // If the lookup fails, the error is logged and 0 is returned, which drops the
-            // 2×diameter term.
+            // If the lookup fails, the error is logged and rethrown to the caller.
             double diameter = 0;
 
             try
@@ -82,6 +81,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             catch (Exception ex)
             {
                 Log.WriteLog("Error While loading - GetNominalDiameterForDrillBit()", Logging.LogType.ERROR, ex);
+                throw;
             }
             return diameter;
         }
