@@ -352,7 +352,7 @@ namespace DALRONO.TORMEREX.DataAccess
 		{
 			var culture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
 			culture.NumberFormat.NumberDecimalSeparator = ".";
-			culture.NumberFormat.NumberGroupSeparator = ".";
+			culture.NumberFormat.NumberGroupSeparator = CultureInfo.InvariantCulture.NumberFormat.NumberGroupSeparator;
 			Thread.CurrentThread.CurrentCulture = culture;
 			Thread.CurrentThread.CurrentUICulture = culture;
 		}
@@ -375,9 +375,8 @@ namespace DALRONO.TORMEREX.DataAccess
 					case 36:
 					case 37:
 					case 38:
-						// Coating is joined with LEFT JOIN, but the INNER JOINs on its
-						// specification and organization that follow still require a coating, so
-						// uncoated inserts do not appear. DISTINCT removes the repeats that come
+						// Coating, its specification and organization are joined with LEFT JOIN,
+						// so uncoated inserts appear too. DISTINCT removes the repeats that come
 						// from the approval, design type and brand joins.
 						return ExecuteQueryForDataSet(string.Format(@"SELECT DISTINCT
 	                                InsF.ID AS InsertFamilyId
@@ -417,8 +416,8 @@ namespace DALRONO.TORMEREX.DataAccess
 	                                INNER JOIN InsertGeometry IG ON IG.ID = I.InsertGeometryID
 	                                INNER JOIN InsertFamily InsF ON InsF.ID = IG.InsertFamilyID
 	                                LEFT JOIN Coating C ON C.ID = I.CoatingID
-	                                INNER JOIN Specification CotSp ON CotSp.ID = C.SpecificationID
-	                                INNER JOIN Organization OrgCotSp On OrgCotSp.ID = CotSp.OrganizationID
+	                                LEFT JOIN Specification CotSp ON CotSp.ID = C.SpecificationID
+	                                LEFT JOIN Organization OrgCotSp On OrgCotSp.ID = CotSp.OrganizationID
 	                                INNER JOIN MaterialSteel MS ON Ms.ID = I.MaterialSteelID
 	                                INNER JOIN Material M ON M.ID = MS.MaterialID
 	                                INNER JOIN MaterialClass MC ON Mc.ID = M.MaterialClassID
