@@ -2013,7 +2013,7 @@ INSERT INTO ACIMechanicalMaterial (ID, ACIMechanicalEmbedmentID, BaseMaterialID,
     (23, 23, 1, 170.0, 80.0, 80.0, 170.0, 25.0, 35.0, 63.0, 44.0, 800.0, 640.0, 20.0, 80.0, 255.0, 127.5, 340.0, 170.0, 3.0, 9.0, 4.0, 8.0);
 -- wedge (embedments 1-3) and screw (4-6) anchors in the soffit of concrete over metal deck: 1-6 in the upper flute
 -- (hole location 4, any deck), 7-12 in the lower flute (5, flutes at least 3-7/8" wide); NpCr, NpUncr, Vsa in lb.
--- The SODM material and insert queries join ACIMechanicalDeck.ID to ACIMechanical.ID, so IDs 1-6 stand for mechanicals 1-6 too.
+-- The SODM material and insert queries reach a deck row through its ACIMechanicalEmbedmentID.
 INSERT INTO ACIMechanicalDeck (ID, ACIMechanicalEmbedmentID, BaseMaterialID, Clearance, Cmin, CminF, DeckSize, Hmin, HoleLocationID, NpCr, NpEq, NpUncr, SminC, Vsa, VsaEq) VALUES
     (1, 1, 1, 0.5, 3.0, NULL, 1.25, 3.25, 4, 960.0, 960.0, 1360.0, 6.0, 1660.0, 1160.0),
     (2, 2, 1, 0.5, 4.0, NULL, 1.25, 3.25, 4, 1420.0, 1420.0, 2010.0, 6.75, 2460.0, 1720.0),
