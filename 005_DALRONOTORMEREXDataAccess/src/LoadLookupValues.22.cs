@@ -338,7 +338,7 @@ namespace DALRONO.TORMEREX.DataAccess
 							,AType.AnchorTypeName
 							,Img.Id
 							--,Img.Image
-							,I.ID AS ImageId
+							,Img.ID AS ImageId
 							,AnchorDiameterInsert
 							,AnchorDiameter
 							,InteractionExponet
