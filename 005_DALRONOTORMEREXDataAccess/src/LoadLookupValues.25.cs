@@ -424,7 +424,7 @@ namespace DALRONO.TORMEREX.DataAccess
 									,MType.ID AS InsertMaterialID
 									FROM InsertFamily InsF
 									INNER JOIN InsertGeometry IG ON IG.InsertFamilyID = InsF.ID
-									INNER JOIN [Insert] Ins ON Ins.ID = IG.InsertFamilyID
+									INNER JOIN [Insert] Ins ON Ins.InsertGeometryID = IG.ID
 									INNER JOIN MaterialSteel Mat ON Mat.ID = Ins.MaterialSteelID
 									INNER JOIN MaterialType MType ON MType.ID = Mat.MaterialtypeID 
 									WHERE
@@ -646,7 +646,7 @@ namespace DALRONO.TORMEREX.DataAccess
             DateTime CreatedOnDate = DateTime.ParseExact(CreatedOn, "MM/dd/yyyy HH:mm:ss zzz", null);
             DateTime UpdatedOnDate = DateTime.ParseExact(UpdatedOn, "MM/dd/yyyy HH:mm:ss zzz", null);
           
-            var DesignAnalyticsID = (string) null;
+            var DesignAnalyticsID = FileAnalyticsID;
             // Always equal to IsTesting.
             Boolean testing = IsTesting != true ? false : IsTesting;
             string CompareID = null;
@@ -670,8 +670,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 qry.Parameters.AddWithValue("@FileContent", DesignFileData);
                 // A null IsRead is written as a database NULL.
                 qry.Parameters.AddWithValue("@IsRead", IsRead ?? (object)DBNull.Value);
-                // DesignAnalyticsID is always null here, so the FileAnalyticsID column is always
-                // stored as NULL.
+                // A null FileAnalyticsID is written as a database NULL.
                 qry.Parameters.AddWithValue("@DesignAnalyticsID", DesignAnalyticsID ?? (object)DBNull.Value);
                 qry.Parameters.AddWithValue("@ApplicationName", ApplicationName);
                 // CompareID is always null and stored as NULL.
