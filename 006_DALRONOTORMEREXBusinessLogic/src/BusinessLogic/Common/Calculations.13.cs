@@ -75,7 +75,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 {
                     A_S_Bolt_V_BI1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.EffectiveSteelArea;
                     Steel_F_uk_V_BI1 = (anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialUltimate / 1000);
-                    Steel_F_yk_V_BI1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialYield;
+                    Steel_F_yk_V_BI1 = (anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialYield / 1000);
 
                     K6_V_BI1 = CEN_Select_K6(Steel_F_uk_V_BI1);
                     V0_RK_C1 = CEN_Calc_V0_RK_Steel(K6_V_BI1, A_S_Bolt_V_BI1, Steel_F_uk_V_BI1, 1);
@@ -268,7 +268,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     bool Ductility = !(anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.IsBrittle);
                     double A_S_Bolt_V_C2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.EffectiveSteelArea;
                     Steel_F_uk_V_C2 = (anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialUltimate / 1000);
-                    double Steel_F_yk_V_C2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialYield;
+                    double Steel_F_yk_V_C2 = (anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialYield / 1000);
 
                     K7_v_C1 = CEN_Select_K7(Ductility);
                     K6_V_C1 = CEN_Select_K6(Steel_F_uk_V_C2);
