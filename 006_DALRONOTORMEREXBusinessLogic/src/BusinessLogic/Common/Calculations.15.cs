@@ -59,6 +59,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                 double[,] Caone_Value_List = new double[anchorForce.AnchorLocations.Count, 4];
                 bool[,] Caone_Determine_Critical_List = new bool[anchorForce.AnchorLocations.Count, 4];
+                bool[,] Caone_Loads_Edge_List = new bool[anchorForce.AnchorLocations.Count, 4];
 
                 double Gamma_Installation_Vtype = 0;
                 double Diameter = 0;
@@ -142,6 +143,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         {
                             Caone_Value_List[a, i] = Math.Abs(anchorForce.Con_Edge_Array[i] - yy);
                             Caone_Min_Case1[i] = Math.Min(Caone_Min_Case1[i], Caone_Value_List[a, i]);
+                            Caone_Loads_Edge_List[a, i] = true;
                             p = true;
                         }
                     }
@@ -158,7 +160,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         // Anchors within 5 length units of the nearest edge distance count as one
                         // front row. Example: with distances 100, 104 and 110, the first two are
                         // critical.
-                        if (Caone_Value_List[a, i] <= (Caone_Min_Case1[i] + 5))
+                        if (Caone_Loads_Edge_List[a, i] && Caone_Value_List[a, i] <= (Caone_Min_Case1[i] + 5))
                         {
                             Caone_Determine_Critical_List[a, i] = true;
                             Caone_Determine_Critical_Count += 1;
