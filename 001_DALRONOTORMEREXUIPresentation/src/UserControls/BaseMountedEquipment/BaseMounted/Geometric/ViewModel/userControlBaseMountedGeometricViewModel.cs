@@ -1258,10 +1258,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     tskGradeReinforcement =
                         RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(
                         EdgeCxMinus);
-                    // In this branch ErrorsChanged is raised before the error list is stored. A
-                    // listener that reads GetErrors during the event sees the previous list.
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                     _PropertyErrors["EdgeCxMinus"] = tskGradeReinforcement.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                     Utilities.SendWarningsAndErrorMessages(
                         new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCxMinus", tskGradeReinforcement.Result.Value));
                 }
@@ -1315,8 +1313,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 tskGradeReinforcement = RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(
                     value);
 
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                 _PropertyErrors["EdgeCxMinus"] = tskGradeReinforcement.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxMinus"));
                 Utilities.SendWarningsAndErrorMessages(
                     new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCxMinus", tskGradeReinforcement.Result.Value));
             }
@@ -1344,8 +1342,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     tskGradeReinforcement =
                        RectangularSlabValidations.ValidateEdgeCxPlusEmptyCheck(
                             EdgeCxPlus);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                     _PropertyErrors["EdgeCxPlus"] = tskGradeReinforcement.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                     Utilities.SendWarningsAndErrorMessages(
                         new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCxPlus", tskGradeReinforcement.Result.Value));
                 }
@@ -1391,8 +1389,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 Task<RandomErrorMessage> tskGradeReinforcement;
                 tskGradeReinforcement = RectangularSlabValidations.ValidateEdgeCxPlusEmptyCheck(
                     value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                 _PropertyErrors["EdgeCxPlus"] = tskGradeReinforcement.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCxPlus"));
                 Utilities.SendWarningsAndErrorMessages(
                     new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCxPlus", tskGradeReinforcement.Result.Value));
             }
@@ -1420,8 +1418,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     tskGradeReinforcement =
                        RectangularSlabValidations.ValidateEdgeCyMinusEmptyCheck(
                             EdgeCyMinus);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                     _PropertyErrors["EdgeCyMinus"] = tskGradeReinforcement.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                     Utilities.SendWarningsAndErrorMessages(
                         new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCyMinus", tskGradeReinforcement.Result.Value));
                 }
@@ -1468,8 +1466,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 Task<RandomErrorMessage> tskGradeReinforcement;
                 tskGradeReinforcement = RectangularSlabValidations.ValidateEdgeCyMinusEmptyCheck(
                     value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                 _PropertyErrors["EdgeCyMinus"] = tskGradeReinforcement.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyMinus"));
                 Utilities.SendWarningsAndErrorMessages(
                     new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCyMinus", tskGradeReinforcement.Result.Value));
             }
@@ -1497,8 +1495,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     tskGradeReinforcement =
                         RectangularSlabValidations.ValidateEdgeCyPlusEmptyCheck(
                               EdgeCyPlus);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                     _PropertyErrors["EdgeCyPlus"] = tskGradeReinforcement.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                     Utilities.SendWarningsAndErrorMessages(
                         new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCyPlus", tskGradeReinforcement.Result.Value));
                 }
@@ -1549,8 +1547,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 Task<RandomErrorMessage> tskGradeReinforcement;
                 tskGradeReinforcement = RectangularSlabValidations.ValidateEdgeCyPlusEmptyCheck(
                     value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                 _PropertyErrors["EdgeCyPlus"] = tskGradeReinforcement.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("EdgeCyPlus"));
                 Utilities.SendWarningsAndErrorMessages(
                     new RandomErrorMessage(tskGradeReinforcement.Result.Key + "EdgeCyPlus", tskGradeReinforcement.Result.Value));
             }
