@@ -173,11 +173,19 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                 {
                     _pibSpacingYE = value;
                     RaisePropertyChanged("PIBSpacingYE");
-                    // Spacing is validated alone; edge distance is validated only when its own
-                    // setter runs, so a spacing change does not refresh the edge distance error.
+                    // Spacing is validated alone; an edge distance already entered is then
+                    // revalidated against the new spacing.
                     _PropertyErrors["PIBSpacingYE"] = PIRValidations.ValidateSpacing(value, SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertSize.CCMin,
                                 SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertSize.DrillHoleSize).Result;
                     ErrorsChanged(this, new DataErrorsChangedEventArgs("PIBSpacingYE"));
+                    if (_PropertyErrors.ContainsKey("PIBEdgeDistanceYE"))
+                    {
+                        _PropertyErrors["PIBEdgeDistanceYE"] = PIRValidations.ValidateEdgeDistance(value, PIBEdgeDistanceYE,
+                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertSize.CCMin,
+                                SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertSize.CCMin,
+                                    SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertSize.NominalDiameter).Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("PIBEdgeDistanceYE"));
+                    }
                     SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.PIBSpacingYE = value;
                 }
             }
@@ -212,8 +220,6 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                         throw;
                     }
                 }
-                // This counts a key with a non-null but empty list as an error, so it can return
-                // true while ErrorsPresent returned false.
                 return PropertyErrorsPresent();
             }
         }
@@ -236,9 +242,8 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
             bool result = false;
             foreach (var item in _PropertyErrors.Keys)
             {
-                // Any key ever written with a non-null list keeps this true, even after validation
-                // reports no messages.
-                if (_PropertyErrors[item] != null)
+                // Only a non-null, non-empty list counts as an error.
+                if (_PropertyErrors[item] != null && _PropertyErrors[item].Count > 0)
                 {
                     result = true;
                     break;
