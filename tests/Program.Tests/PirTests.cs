@@ -17,6 +17,7 @@ using DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML;
 using DALRONO.TORMEREX.Shared.Utility;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.LapSplice;
 using DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.StarterBars;
+using DALRONO.TORMEREX.UIPresentation.ViewModels;
 using Xunit;
 using LapSpliceDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice;
 using ShearDowelsDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.ShearDowels.ShearDowels;
@@ -252,6 +253,25 @@ namespace Program.Tests
                 LapSpliceDesign.Instance._lapspliceBusinessObject = Open<LapSpliceBusinessObject>("SampleDataLapSplice" + unit);
                 Assert.NotEmpty(new userControlPIRLapSpliceViewModel().Materials);
             }
+        }
+
+        /// <summary>
+        /// The shear-dowel geometry panel checks the edge distance against both spacings, and again when a
+        /// spacing changes. #8 in BX Hybrid 300: required edge distance min(hole/2 + CCMin, s/2) is above 2
+        /// for SpacingX 12 and 2 for SpacingY 4, so an edge distance of 2 fails over SpacingX alone.
+        /// </summary>
+        [Fact]
+        public void ShearDowelsPanelChecksTheEdgeDistanceAgainstBothSpacings()
+        {
+            ShearDowelsDesign.Instance = null;
+            ShearDowelsDesign.Instance._shearDowelsBusinessObject.SelectedInsertSize = Bar(BarMaterial(Adhesive("BX Hybrid 300")), "#8");
+            var panel = new PIR_ShearDowels_UCGeometricConditionsViewModel();
+            panel.SpacingX = 12;
+            panel.SpacingY = 4;
+            panel.EdgeDistance = 2;
+            Assert.NotEmpty(panel.GetErrors(nameof(panel.EdgeDistance)).Cast<string>());
+            panel.SpacingX = 4;
+            Assert.Null(panel.GetErrors(nameof(panel.EdgeDistance)));
         }
 
         [Fact]
