@@ -332,7 +332,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 if (ViewportLayout_CBP.Entities != null && ViewportLayout_CBP.Entities.Count > 0)
                 {
-                    for (int i = 0; i < ViewportLayout_CBP.Entities.Count; i++)
+                    for (int i = ViewportLayout_CBP.Entities.Count - 1; i >= 0; i--)
                     {
                         // Anchor entities are recognised by the line type name "anchors" and
                         // removed before the anchors are redrawn.
