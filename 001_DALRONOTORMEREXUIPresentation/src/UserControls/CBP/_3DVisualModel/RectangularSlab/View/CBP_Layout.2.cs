@@ -689,10 +689,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 for (int i = 0; i < AnchorCount; i++)
                 {
-                    // The cast truncates toward zero, so coordinates are whole numbers. For
-                    // example, 60·cos 120° = -30 stays -30, and 60·sin 120° ≈ 51.96 becomes 51.
-                    int X = (int)(Center.X + Radius * Math.Cos(radians));
-                    int Y = (int)(Center.Y + Radius * Math.Sin(radians));
+                    // Coordinates keep their fractional parts, rounded to 3 decimals to remove
+                    // floating noise. For example, 60·sin 120° ≈ 51.9615 becomes 51.962.
+                    double X = Math.Round(Center.X + Radius * Math.Cos(radians), 3);
+                    double Y = Math.Round(Center.Y + Radius * Math.Sin(radians), 3);
                     // The angle is advanced after the point is computed, so the first anchor lies
                     // exactly at Rotation. With 4 anchors the step is 90°.
                     radians += (2 * Math.PI) / AnchorCount;
