@@ -75,11 +75,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                                                       select x).ToList();
                 if (groupItemList.Count > 0)
                 {
-                    // The tab to activate is looked up by its caption "Anchors"; if no item
-                    // carries that caption, item is null and setting IsActive throws, which the
-                    // catch below only logs.
+                    // The tab to activate is looked up by the same Name "Anchors".
                     var item = childWindow.DocumentConatainer.Items.Where(
-                        p => p.TabCaption.ToString() == "Anchors").FirstOrDefault();
+                        p => p.Name == "Anchors").FirstOrDefault();
 
                     item.IsActive = true;
                 }
