@@ -63,8 +63,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 var win = Application.Current.Windows[0] as MainWindow;
 
                 // Only one Anchors tab is allowed: if one exists it is activated, otherwise a new
-                // one is created. The lookup matches by Name but activates by TabCaption, so both
-                // must stay "Anchors".
+                // one is created. The lookup and the activation both match by Name "Anchors".
                 var anchortabs = (from p in ((LayoutGroup) win.DocumentConatainer).Items
                     where p.Name == "Anchors"
                     select p).ToList();
@@ -72,7 +71,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 if (anchortabs.Count > 0)
                 {
                     ((from p in ((LayoutGroup) win.DocumentConatainer).Items
-                            where p.TabCaption.ToString() == "Anchors"
+                            where p.Name == "Anchors"
                             select p)
                         .FirstOrDefault()).IsActive = true;
                 }
