@@ -108,6 +108,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
 
             //this done to capture idle event for enabling/disabling controls
             System.Windows.Interop.ComponentDispatcher.ThreadIdle += this.ComponentDispatcher_ThreadIdle;
+            this.Unloaded += (s, args) => System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
+            this.Loaded += (s, args) =>
+            {
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle -= this.ComponentDispatcher_ThreadIdle;
+                System.Windows.Interop.ComponentDispatcher.ThreadIdle += this.ComponentDispatcher_ThreadIdle;
+            };
             // Preview handler, so Escape reaches HandleEsc even when a child control has focus.
             this.PreviewKeyDown += new KeyEventHandler(HandleEsc);
 
@@ -468,9 +474,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                         // if last row is being edited
                         if (nRowIndex >= m_iNodeCount)
                         {
-                            // Both fallbacks must hold real values and not the placeholder, or no
-                            // node is created.
-                            if (m_strCurrXVal != "Add Node" && m_strCurrYVal != "Add Node")
+                            // Both fallbacks must hold real values, not empty and not the
+                            // placeholder, or no node is created.
+                            if (m_strCurrXVal != "" && m_strCurrXVal != "Add Node" && m_strCurrYVal != "" && m_strCurrYVal != "Add Node")
                             {
                                 AddNode();
                                 // The flag is cleared after adding, so a later ResetCell does not
