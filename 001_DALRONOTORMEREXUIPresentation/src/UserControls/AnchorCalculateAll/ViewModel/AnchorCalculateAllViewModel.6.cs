@@ -268,15 +268,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                 SelectedHnom = additionalPropertiesForCIPAnchors[0].EmbedmentNominal;
                                                                    
                                 // This first filter compares against dr.SelectedHnom, not the
-                                // local SelectedHnom, and keeps rows with Hmin at or above the
+                                // local SelectedHnom, and keeps rows with Hmin at or below the
                                 // slab thickness. The fallbacks that follow use the first row's
                                 // nominal embedment.
                                 var additionalProperties = additionalPropertiesForCIPAnchors
-                                    .Where(t => t.EmbedmentNominal == dr.SelectedHnom && t.Hmin >= BaseMaterialThickness).OrderByDescending(X => X.Hmin).FirstOrDefault();
+                                    .Where(t => t.EmbedmentNominal == dr.SelectedHnom && BaseMaterialThickness >= t.Hmin).OrderByDescending(X => X.Hmin).FirstOrDefault();
                                 if (additionalProperties == null)
                                 {
                                     additionalProperties = additionalPropertiesForCIPAnchors
-                                        .Where(t => t.EmbedmentNominal == SelectedHnom && t.Hmin < BaseMaterialThickness).OrderBy(X => X.Hmin).FirstOrDefault();
+                                        .Where(t => t.EmbedmentNominal == SelectedHnom && BaseMaterialThickness < t.Hmin).OrderBy(X => X.Hmin).FirstOrDefault();
                                 }
                                 if (additionalProperties == null)
                                 {
