@@ -719,7 +719,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.BME {
             this.xrTableCell27.Name = "xrTableCell27";
             xrSummary1.FormatString = "{0:#}";
             xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
-            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.xrTableCell27.Summary = xrSummary1;
             this.xrTableCell27.Text = "xrTableCell1";
             this.xrTableCell27.Weight = 0.5221759465908014D;
