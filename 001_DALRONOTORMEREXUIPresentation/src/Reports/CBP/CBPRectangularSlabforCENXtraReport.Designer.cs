@@ -291,7 +291,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // ShowonlyforAdhesive
             // 
             this.ShowonlyforAdhesive.Condition = "[SelectedAnchor.AnchorGroupId] != 2";
-            this.ShowonlyforAdhesive.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.ShowonlyforAdhesive.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowonlyforAdhesive.Name = "ShowonlyforAdhesive";
             // 
             // SubBand6
@@ -507,7 +507,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // SummaryTensionConcreteBreakoutControlsCheck
             // 
             this.SummaryTensionConcreteBreakoutControlsCheck.Condition = "[CalculationResult.TensionConcreteBreakoutControlsCheckforReport]!=true";
-            this.SummaryTensionConcreteBreakoutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionConcreteBreakoutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionConcreteBreakoutControlsCheck.Name = "SummaryTensionConcreteBreakoutControlsCheck";
             // 
             // xrLabel759
@@ -524,7 +524,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // SummaryTensionConcreteBreakoutStatusOK
             // 
             this.SummaryTensionConcreteBreakoutStatusOK.Condition = "!([CalculationResult.DCR_N_Breakout]<=1.000)";
-            this.SummaryTensionConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionConcreteBreakoutStatusOK.Name = "SummaryTensionConcreteBreakoutStatusOK";
             // 
             // xrLabel760
@@ -627,7 +627,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // SummaryTensionSteelStrengthStatusOK
             // 
             this.SummaryTensionSteelStrengthStatusOK.Condition = "!([CalculationResult.DCR_Tension_Steel]<=1.000)";
-            this.SummaryTensionSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthStatusOK.Name = "SummaryTensionSteelStrengthStatusOK";
             // 
             // xrLine105
@@ -772,7 +772,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // SummaryTensionSteelStrengthStatusNotOK
             // 
             this.SummaryTensionSteelStrengthStatusNotOK.Condition = "!([CalculationResult.DCR_Tension_Steel]>1.000)";
-            this.SummaryTensionSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthStatusNotOK.Name = "SummaryTensionSteelStrengthStatusNotOK";
             // 
             // xrLabel308
@@ -789,7 +789,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP
             // SummaryTensionConcreteBreakoutStatusNotOK
             // 
             this.SummaryTensionConcreteBreakoutStatusNotOK.Condition = "!([CalculationResult.DCR_N_Breakout]>1.000)";
-            this.SummaryTensionConcreteBreakoutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionConcreteBreakoutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionConcreteBreakoutStatusNotOK.Name = "SummaryTensionConcreteBreakoutStatusNotOK";
             // 
             // xrLabel845
