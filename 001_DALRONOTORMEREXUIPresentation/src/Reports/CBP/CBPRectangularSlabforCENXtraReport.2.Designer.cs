@@ -14,7 +14,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // 
             // SummaryTensionSteelStrengthControlsCheck
             // 
-            this.SummaryTensionSteelStrengthControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSteelStrengthControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSteelStrengthControlsCheck.Name = "SummaryTensionSteelStrengthControlsCheck";
             // 
             // SubBand9
@@ -46,7 +46,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionPulloutStatusOK
             // 
             this.SummaryTensionPulloutStatusOK.Condition = "!([CalculationResult.DCR_N_Pullout]<=1.000)";
-            this.SummaryTensionPulloutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutStatusOK.Name = "SummaryTensionPulloutStatusOK";
             // 
             // xrLabel771
@@ -106,7 +106,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionPulloutStatusNotOK
             // 
             this.SummaryTensionPulloutStatusNotOK.Condition = "!([CalculationResult.DCR_N_Pullout]>1.000)";
-            this.SummaryTensionPulloutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutStatusNotOK.Name = "SummaryTensionPulloutStatusNotOK";
             // 
             // xrLabel858
@@ -123,13 +123,13 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionPulloutControlsCheck
             // 
             this.SummaryTensionPulloutControlsCheck.Condition = "[CalculationResult.TensionPulloutStrengthControlsCheckforReport]!=true";
-            this.SummaryTensionPulloutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionPulloutControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionPulloutControlsCheck.Name = "SummaryTensionPulloutControlsCheck";
             // 
             // ShowPulloutRule
             // 
             this.ShowPulloutRule.Condition = "!([SelectedAnchor.AnchorGroupId]==1 && [CalculationResult.DCR_N_Pullout]!=0)";
-            this.ShowPulloutRule.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.ShowPulloutRule.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowPulloutRule.Name = "ShowPulloutRule";
             // 
             // SubBand10
@@ -204,7 +204,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionBondStrengthStatusOK
             // 
             this.SummaryTensionBondStrengthStatusOK.Condition = "!([CalculationResult.DCR_N_Bond]<=1.000)";
-            this.SummaryTensionBondStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthStatusOK.Name = "SummaryTensionBondStrengthStatusOK";
             // 
             // xrLabel311
@@ -221,7 +221,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionBondStrengthStatusNotOK
             // 
             this.SummaryTensionBondStrengthStatusNotOK.Condition = "!([CalculationResult.DCR_N_Bond]>1.000)";
-            this.SummaryTensionBondStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthStatusNotOK.Name = "SummaryTensionBondStrengthStatusNotOK";
             // 
             // xrLabel859
@@ -238,7 +238,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionBondStrengthControlCheck
             // 
             this.SummaryTensionBondStrengthControlCheck.Condition = "[CalculationResult.TensionBondStrengthControlsCheckforReport]!=true";
-            this.SummaryTensionBondStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionBondStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionBondStrengthControlCheck.Name = "SummaryTensionBondStrengthControlCheck";
             // 
             // SubBand11
@@ -313,7 +313,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionSplitStatusOK
             // 
             this.SummaryTensionSplitStatusOK.Condition = "!([CalculationResult.DCR_Split]<=1.000)";
-            this.SummaryTensionSplitStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSplitStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSplitStatusOK.Name = "SummaryTensionSplitStatusOK";
             // 
             // xrLabel313
@@ -330,7 +330,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionSplitStatusNotOK
             // 
             this.SummaryTensionSplitStatusNotOK.Condition = "!([CalculationResult.DCR_Split]>1.000)";
-            this.SummaryTensionSplitStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSplitStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSplitStatusNotOK.Name = "SummaryTensionSplitStatusNotOK";
             // 
             // xrLabel861
@@ -347,13 +347,13 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryTensionSplitControlCheck
             // 
             this.SummaryTensionSplitControlCheck.Condition = "[CalculationResult.TensionSplitControlsCheckforReport]!=true";
-            this.SummaryTensionSplitControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryTensionSplitControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryTensionSplitControlCheck.Name = "SummaryTensionSplitControlCheck";
             // 
             // ShowConcreteSplittingRule
             // 
             this.ShowConcreteSplittingRule.Condition = "[CalculationResult.DCR_Split]==0";
-            this.ShowConcreteSplittingRule.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.ShowConcreteSplittingRule.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowConcreteSplittingRule.Name = "ShowConcreteSplittingRule";
             // 
             // SubBand12
@@ -499,7 +499,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelStrengthStatusOK
             // 
             this.SummaryShearSteelStrengthStatusOK.Condition = "!([CalculationResult.DCR_Shear_Steel]<=1.000)";
-            this.SummaryShearSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelStrengthStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelStrengthStatusOK.Name = "SummaryShearSteelStrengthStatusOK";
             // 
             // xrLabel795
@@ -559,7 +559,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelStrengthStatusNotOK
             // 
             this.SummaryShearSteelStrengthStatusNotOK.Condition = "!([CalculationResult.DCR_Shear_Steel]>1.000)";
-            this.SummaryShearSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelStrengthStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelStrengthStatusNotOK.Name = "SummaryShearSteelStrengthStatusNotOK";
             // 
             // xrLabel862
@@ -576,7 +576,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelStrengthControlCheck
             // 
             this.SummaryShearSteelStrengthControlCheck.Condition = "[CalculationResult.ShearSteelStrengthControlsCheckforReport]!=true";
-            this.SummaryShearSteelStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelStrengthControlCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelStrengthControlCheck.Name = "SummaryShearSteelStrengthControlCheck";
             // 
             // SubBand13
@@ -609,7 +609,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelLeverControlsCheck
             // 
             this.SummaryShearSteelLeverControlsCheck.Condition = "[CalculationResult.ShearSteelLeverArmControlsCheckforReport]!=true";
-            this.SummaryShearSteelLeverControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelLeverControlsCheck.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelLeverControlsCheck.Name = "SummaryShearSteelLeverControlsCheck";
             // 
             // xrLabel803
@@ -626,7 +626,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelLeverStatusOK
             // 
             this.SummaryShearSteelLeverStatusOK.Condition = "!([CalculationResult.DCR_V_Steel_Lever]<=1.000)";
-            this.SummaryShearSteelLeverStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelLeverStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelLeverStatusOK.Name = "SummaryShearSteelLeverStatusOK";
             // 
             // xrLabel802
@@ -686,19 +686,19 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearSteelLeverStatusNotOK
             // 
             this.SummaryShearSteelLeverStatusNotOK.Condition = "!([CalculationResult.DCR_V_Steel_Lever]>1.000)";
-            this.SummaryShearSteelLeverStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearSteelLeverStatusNotOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearSteelLeverStatusNotOK.Name = "SummaryShearSteelLeverStatusNotOK";
             // 
             // ShowwhenBP_STANDOFFisnotNone
             // 
             this.ShowwhenBP_STANDOFFisnotNone.Condition = "Trim([SelectedStandoffType.Name])==\'None\'";
-            this.ShowwhenBP_STANDOFFisnotNone.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.ShowwhenBP_STANDOFFisnotNone.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowwhenBP_STANDOFFisnotNone.Name = "ShowwhenBP_STANDOFFisnotNone";
             // 
             // ShowSteelStrengthwithLeverArm
             // 
             this.ShowSteelStrengthwithLeverArm.Condition = "[CalculationResult.DCR_V_Steel_Lever]==0";
-            this.ShowSteelStrengthwithLeverArm.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.ShowSteelStrengthwithLeverArm.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowSteelStrengthwithLeverArm.Name = "ShowSteelStrengthwithLeverArm";
             // 
             // SubBand14
@@ -736,7 +736,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearConcreteBreakoutStatusOK
             // 
             this.SummaryShearConcreteBreakoutStatusOK.Condition = "!([CalculationResult.DCR_V_Breakout_1.DCR_V_Breakout]<=1.000)";
-            this.SummaryShearConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearConcreteBreakoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearConcreteBreakoutStatusOK.Name = "SummaryShearConcreteBreakoutStatusOK";
             // 
             // xrLabel806
@@ -796,7 +796,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Reports.CBP {
             // SummaryShearPrayoutStatusOK
             // 
             this.SummaryShearPrayoutStatusOK.Condition = "!([CalculationResult.DCR_V_Pryout]<=1.000)";
-            this.SummaryShearPrayoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
+            this.SummaryShearPrayoutStatusOK.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.SummaryShearPrayoutStatusOK.Name = "SummaryShearPrayoutStatusOK";
             // 
             // xrLabel811
