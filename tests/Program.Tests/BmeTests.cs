@@ -169,6 +169,26 @@ namespace Program.Tests
             Assert.Contains("13. Interaction of Tension and Shear Loads", text);
         }
 
+        /// <summary>
+        /// A 125 mph wind on the two-anchor design: pullout (1.041) fails, steel (0.430), breakout (0.950) and
+        /// ductility pass. The report's tension summary marks only pullout Not OK and only it Controlling.
+        /// </summary>
+        [Fact]
+        public void TensionSummaryMarksOnlyTheFailingCheckNotOkAndControlling()
+        {
+            BaseMountedBusinessObject design = Design(true, false, false);
+            design.BMELoadWizard.Wind_Velocity = 117;
+            design.EquipmentWeight = 200;
+
+            string text = ReportText(new BaseMountedXtraReport(), design);
+            string[] tension = text.Substring(text.IndexOf("\nTension Loading\n")).Split(new[] { "\nShear Loading\n" }, StringSplitOptions.None)[0].Split('\n');
+
+            Assert.Equal(1.046, Math.Round(design.CalculationResult.DCR_N_Pullout, 3));
+            Assert.Equal(1, tension.Count(line => line == "Not OK"));
+            Assert.Equal(3, tension.Count(line => line == "OK"));
+            Assert.Equal(1, tension.Count(line => line == "Controlling"));
+        }
+
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
         internal static string ReportText(XtraReport report, object design)
         {
