@@ -245,8 +245,8 @@ namespace DALRONO.TORMEREX.DataAccess
                 if (anchorFamilyID == 20 || anchorFamilyID == 36 || anchorFamilyID == 37 || anchorFamilyID == 38)
                 {
                     // The material name here has no grade, and grade is returned as its own
-                    // column. Since the insert chain is all INNER joins, an insert without a
-                    // coating specification or a steel specification removes the row.
+                    // column. Since the insert chain is all INNER joins apart from the coating, an
+                    // insert without a steel specification removes the row.
                     SQLSelect = string.Format(@"SELECT DISTINCT 
 	                                    Af.ID AS [AnchorFamilyId] ,
 	                                    Af.AnchorFamilyName AS [AnchorFamily],
@@ -277,8 +277,8 @@ namespace DALRONO.TORMEREX.DataAccess
 	                                    INNER JOIN InsertGeometry IG ON IG.ID = I.InsertGeometryID
 	                                    INNER JOIN InsertFamily InsF ON InsF.ID = IG.InsertFamilyID
 	                                    LEFT JOIN Coating C ON C.ID = I.CoatingID
-	                                    INNER JOIN Specification CotSp ON CotSp.ID = C.SpecificationID
-	                                    INNER JOIN Organization OrgCotSp On OrgCotSp.ID = CotSp.OrganizationID
+	                                    LEFT JOIN Specification CotSp ON CotSp.ID = C.SpecificationID
+	                                    LEFT JOIN Organization OrgCotSp On OrgCotSp.ID = CotSp.OrganizationID
 	                                    INNER JOIN MaterialSteel MS ON Ms.ID = I.MaterialSteelID
 	                                    INNER JOIN Material M ON M.ID = MS.MaterialID
 	                                    INNER JOIN MaterialClass MC ON Mc.ID = M.MaterialClassID
