@@ -108,7 +108,7 @@ namespace Program.Tests
             Globals.Default.CAAppSettingsFolderPath = Path.Combine(personal, ConfigurationManager.AppSettings["AppSettingsFolder"], ConfigurationManager.AppSettings["CAAppSettingsFolder"]);
             Directory.CreateDirectory(Globals.Default.AppSettingsFolderPath);
             Directory.CreateDirectory(Globals.Default.CAAppSettingsFolderPath);
-            var design = new RectangularSlabBusinessObject { SelectedAnchor = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorFamily { AnchorFamilyName = "Test Wedge" }, IsCustomAnchor = true };
+            var design = new RectangularSlabBusinessObject { SelectedAnchor = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorFamily { AnchorFamilyName = "Test Wedge" }, IsCustomAnchor = true, CalculationResult = new AnchorForce() };
             try
             {
                 new Repository().Save(design, Path.Combine(Globals.Default.CAAppSettingsFolderPath, design.SelectedAnchor.AnchorFamilyName + "_CustomAnchor.ddac"));
