@@ -184,6 +184,32 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>An expired stored token and a password the server refuses: the refusal comes back as ErrorMessage and the stored profile keeps its account.</summary>
+        [Fact]
+        public void RefusedTokenRequestLeavesTheStoredProfileAlone()
+        {
+            string profileFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "RestCaller.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(profileFile));
+            File.Delete(profileFile);
+            try
+            {
+                Start(profileFile);
+                Register("eve@example.com", "Secret#1");
+                ApplicationProfile signedIn = JsonConvert.DeserializeObject<ApplicationProfile>(handler.Login("eve@example.com", "Secret#1").Content);
+                signedIn.expires = DateTime.Now.AddDays(-1).ToString();
+                new RequestHandler().SetApplicationProfileInformation(signedIn, null);
+
+                ApplicationProfile token = handler.GetAccessToken("eve@example.com", "Wrong#1");
+
+                Assert.NotNull(token.ErrorMessage);
+                Assert.Equal(signedIn.Id, new Repository().DecryptProfile<ApplicationProfile>(profileFile).Id);
+            }
+            finally
+            {
+                File.Delete(profileFile);
+            }
+        }
+
         [Fact]
         public void StartUpTakesTheProgramVersionThatASavedDesignCarries()
         {
