@@ -129,5 +129,32 @@ namespace Program.Tests
             Assert.Contains("12. Interaction of Tension and Shear Loads", text);
             Assert.All(new[] { "0.765", "0.213", "0.768" }, ratio => Assert.Contains("\n" + ratio + "\n", text));
         }
+
+        /// <summary>
+        /// The same slab and M12 wedge with V 6 kN toward the x- edge and a torsion Mz of 1 kN·m: each anchor takes
+        /// -3 kN plus ±1000·100 / (100² + 100²) = ±5 kN, so the anchor at y = -100 is pushed away from the edge (+2 kN)
+        /// and only the one at y = +100 (-8 kN) loads it. Its cone alone: Ac,V = 2·1.5·200 · h 200 = 120000, A0c,V = 180000,
+        /// V0Rk,c = 38.861 kN, ψh,V = 1.2247, ψs,V = ψec,V = ψα,V = ψre,V = 1: VRk,c = 31.730 kN, 8 / (31.730 / 1.5) = 0.378195.
+        /// </summary>
+        [Fact]
+        public void EnEdgeBreakoutTakesOnlyTheAnchorsThatLoadTheEdge()
+        {
+            RectangularSlabBusinessObject design = Open("DefaultValuesforCENRectangularSlab", 2, DesignMethod.CEN);
+
+            AnchorForce force = Calculated(() =>
+            {
+                Anchor(design, "M12");
+                design.SelectedState = State.GetStates(false).First(s => s.Name == "Cracked");
+                design.BaseMaterialStrength = 30;
+                design.ForceYAxis = 0;
+                design.ForceXAxis = -6;
+                design.ForceZAxis = 20;
+                design.MomentZAxis = 1;
+            });
+
+            Assert.Equal(120000, force.DCR_V_Breakout_1.Avc, 6);
+            Assert.Equal(8, force.DCR_V_Breakout_1.V_ED, 6);
+            Assert.Equal(0.378195, force.DCR_V_Breakout_1.DCR_V_Breakout, 6);
+        }
     }
 }
