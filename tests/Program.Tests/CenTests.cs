@@ -64,6 +64,17 @@ namespace Program.Tests
         /// The anchor selector (the only mechanical family the EN methods offer, its material, the size) and the hnom
         /// panel's embedment row, as they set the design.
         /// </summary>
+        /// <summary>The M12 wedge in cracked C30 concrete under N 20 kN and V 6 kN toward the x- edge.</summary>
+        private static void CrackedM12UnderLoad(RectangularSlabBusinessObject design)
+        {
+            Anchor(design, "M12");
+            design.SelectedState = State.GetStates(false).First(s => s.Name == "Cracked");
+            design.BaseMaterialStrength = 30;
+            design.ForceYAxis = 0;
+            design.ForceXAxis = -6;
+            design.ForceZAxis = 20;
+        }
+
         private static void Anchor(RectangularSlabBusinessObject design, string size)
         {
             int dm = Globals.Default.SelectedDesignMethod.Value, type = (int)Globals.Default.DesignType;
@@ -106,15 +117,7 @@ namespace Program.Tests
         {
             RectangularSlabBusinessObject design = Open("DefaultValuesforCENRectangularSlab", 2, DesignMethod.CEN);
 
-            AnchorForce force = Calculated(() =>
-            {
-                Anchor(design, "M12");
-                design.SelectedState = State.GetStates(false).First(s => s.Name == "Cracked");
-                design.BaseMaterialStrength = 30;
-                design.ForceYAxis = 0;
-                design.ForceXAxis = -6;
-                design.ForceZAxis = 20;
-            });
+            AnchorForce force = Calculated(() => CrackedM12UnderLoad(design));
             string text = ReportTests.PdfText(new CBPRectangularSlabforCENXtraReport(), design);
 
             Assert.Equal(0.375, force.DCR_Tension_Steel, 6);
@@ -143,12 +146,7 @@ namespace Program.Tests
 
             AnchorForce force = Calculated(() =>
             {
-                Anchor(design, "M12");
-                design.SelectedState = State.GetStates(false).First(s => s.Name == "Cracked");
-                design.BaseMaterialStrength = 30;
-                design.ForceYAxis = 0;
-                design.ForceXAxis = -6;
-                design.ForceZAxis = 20;
+                CrackedM12UnderLoad(design);
                 design.MomentZAxis = 1;
             });
 
