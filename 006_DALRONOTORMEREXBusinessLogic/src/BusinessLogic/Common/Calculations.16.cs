@@ -283,7 +283,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // earlier mode in the chain wins. Earlier flags are never cleared here.
             var highestUtilization = (new List<double>()
             {
-                anchorForce.DCR_Tension_Steel, anchorForce.DCR_N_Breakout, anchorForce.DCR_N_Pullout,
+                anchorForce.DCR_Tension_Steel, anchorForce.DCR_N_Breakout, anchorForce.DCR_N_Steel_Mod, anchorForce.DCR_N_Pullout,
                 anchorForce.DCR_N_Bond, anchorForce.DCR_N_Bond_Sustained, anchorForce.Final_DCR_N_Blowout, 
                 anchorForce.DCR_Split
             }).Max();
