@@ -19,6 +19,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         {
             // Time budget that caps the whole iterative solve. The token source is never disposed.
             var token = new CancellationTokenSource(TimeSpan.FromSeconds(10)).Token;
+            var initialGuessSet = false;
 
             // Newton iteration over stress, angle and compressed depth. It runs only while the
             // case is unsolved, the stress stays positive and the depth stays non-negative. The 10
@@ -33,12 +34,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // frame. The absolute moment makes the Max-Y edge the compressed one.
                 var temp1 = CompressiveStress + Math.Abs(moments.X) * limits["Max"].Y / I; ////\concrete_RBP.m: 2913
                 var temp2 = CompressiveStress + Math.Abs(moments.X) * limits["Min"].Y / I; ////\concrete_RBP.m: 2914
-                Stress = temp1; ////\concrete_RBP.m: 3000
-                // Depth of the compressed zone, found by linear interpolation between the
-                // extreme-fibre stresses temp1 and temp2. With temp1=10, temp2=-5 and a plate
-                // depth of 300, Length=10*300/15=200. This divides by zero when temp1 equals
-                // temp2, which happens when there is no moment about the rotated X axis.
-                Length = temp1 * (limits["Max"].Y - limits["Min"].Y) / (temp1 - temp2); ////\concrete_RBP.m: 3001
+                if (!initialGuessSet)
+                {
+                    Stress = temp1; ////\concrete_RBP.m: 3000
+                    // Depth of the compressed zone, found by linear interpolation between the
+                    // extreme-fibre stresses temp1 and temp2. With temp1=10, temp2=-5 and a plate
+                    // depth of 300, Length=10*300/15=200. This divides by zero when temp1 equals
+                    // temp2, which happens when there is no moment about the rotated X axis.
+                    Length = temp1 * (limits["Max"].Y - limits["Min"].Y) / (temp1 - temp2); ////\concrete_RBP.m: 3001
+                    initialGuessSet = true;
+                }
                 var nilSpace = OnlyCompression(Theta, Length, Stress, anchorForce);
                 // All three residuals (axial force, Mx, My) must fall within tolerance before the
                 // pure-compression solution is accepted.
