@@ -244,11 +244,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 anchorForce.Moments_R = Rotate_Coords(temp_joints, Theta).FirstOrDefault();
 
                 //FS3.35.06.03.00: Extreme Tension
-                anchorForce.T_Max = ((-Fv) / Convert.ToDouble(anchorForce.AnchorLocations.Count)) - (((anchorForce.Moments_R.PointX) + ((Fv) * ybar)) / (anchorForce.Ix) * YMax);
+                double bendingNum = (anchorForce.Moments_R.PointX) + ((Fv) * ybar);
+                double bendingPerY = bendingNum == 0 ? 0 : bendingNum / (anchorForce.Ix);
+                anchorForce.T_Max = ((-Fv) / Convert.ToDouble(anchorForce.AnchorLocations.Count)) - (bendingPerY * YMax);
                 // Axial share per anchor minus the bending term at the extreme fibre. For example,
                 // with -Fv = 40 over 4 anchors, a bending term of 5 per unit of y and YMin = -2,
                 // T_Min = 10 + 10 = 20.
-                anchorForce.T_Min = ((-Fv) / Convert.ToDouble(anchorForce.AnchorLocations.Count)) - (((anchorForce.Moments_R.PointX) + ((Fv) * ybar)) / (anchorForce.Ix) * YMin);
+                anchorForce.T_Min = ((-Fv) / Convert.ToDouble(anchorForce.AnchorLocations.Count)) - (bendingPerY * YMin);
 
                 T_Max_Arr = 0;
                 T_Min_Arr = 0;
