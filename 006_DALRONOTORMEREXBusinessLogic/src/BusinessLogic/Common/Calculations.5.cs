@@ -228,7 +228,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         j = i + 1;
                         for (j = i + 1; j < (anchorForce.AnchorLocations.Count); j++)
                         {
-                            if (Case_List[i, E_ID] && Case_List[i, E_ID])
+                            if (Case_List[i, E_ID] && Case_List[j, E_ID])
                             {
                                 // Zero spacing on an axis means the two anchors share that
                                 // coordinate, so it does not count as a separation.
