@@ -212,7 +212,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     return anchorForce;
                 }
             }
-            else if (!anchorForce.SelectedAnchor.IsBending)
+            if (!anchorForce.SelectedAnchor.IsBending)
             {
             return anchorForce;
             }
@@ -406,7 +406,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     DegOfRestraintValue++;
                     continue;
                 }
-                s_case2[i]                          = 0.0;
+                s_case2[i]                          = double.MaxValue;
                 lub_check                         = false;
                 // Sign is +1 for i = 0 and i = 1, and −1 for i = 2 and i = 3. It sets which shear
                 // direction loads the edge.
@@ -445,8 +445,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     if (Sign * Left_V_SidesValue > 0 || Left_N_SidesValue != 0)
                     {
                         Distances_Left_and_Top[a, i]     = System.Math.Abs(anchorForce.Con_Edge_Array[i] - Top_V_SidesValue);
-                        // s_case2 starts at 0 and distances are non-negative, so Min keeps it at
-                        // 0. Only anchors at distance 0 are then selected below.
+                        // s_case2 keeps the smallest distance of the loaded anchors. Only anchors
+                        // at that distance are then selected below.
                         s_case2[i]                        = System.Math.Min(s_case2[i], Distances_Left_and_Top[a, i]);
                         lub_check                         = true;
                     }
