@@ -549,13 +549,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             }
             else if ((T_Type == 2))
             {
-                // For type 2, the distance sign decides the value: upwind (x ≥ 0) uses 4, and
-                // downwind uses 1.5.
+                // For type 2, the distance sign decides the value: upwind (x ≥ 0) uses 1.5, and
+                // downwind uses 4.
                 if (T_Distance >= 0)
                 {
-                    return 4;
+                    return 1.5;
                 }
-                else { return 1.5; }
+                else { return 4; }
             }
             return 1.5;
         }
@@ -629,11 +629,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // GCrN is 1.5 while the roof area is under 10% of the building plan area. It then
             // falls linearly to 1.0 at 100%. For example, 55% of plan gives (0.45 / 0.9)·(−0.5) +
             // 1.5 = 1.25.
-            if ((Area_Roof / Constants.BME_Winds_Const3()) < (0.1 * Building_Width * Building_Length))
+            if (Area_Roof < (0.1 * Building_Width * Building_Length))
             {
                 return 1.5;
             }
-            return ((Area_Roof / Constants.BME_Winds_Const3() - 0.1 * Building_Width * Building_Length)
+            return ((Area_Roof - 0.1 * Building_Width * Building_Length)
                 / (Building_Width * Building_Length - 0.1 * Building_Width * Building_Length)) * (-0.5) + 1.5;
         }
 
@@ -644,11 +644,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             double Building_Roof = anchorForce.BuildingRoof;
             // GCrV works the same way, using width × roof height: 1.9 below 10%, falling linearly
             // to 1.0 at 100%.
-            if ((Area_Face / Constants.BME_Winds_Const3()) < (0.1 * Building_Width * Building_Roof))
+            if (Area_Face < (0.1 * Building_Width * Building_Roof))
             {
                 return 1.9;
             }
-            return ((Area_Face / Constants.BME_Winds_Const3() - 0.1 * Building_Width * Building_Roof)
+            return ((Area_Face - 0.1 * Building_Width * Building_Roof)
                 / (Building_Width * Building_Roof - 0.1 * Building_Width * Building_Roof)) * (1 - 1.9) + 1.9;
         }
 
