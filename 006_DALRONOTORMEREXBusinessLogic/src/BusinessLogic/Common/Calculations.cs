@@ -69,6 +69,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             catch (Exception ex)
             {
                 Logging.Log.WriteLog("Error" + ex, Logging.LogType.ERROR);
+                if (anchorForce != null)
+                    anchorForce.CanContinueCalculations = false;
             }
             return anchorForce;
         }
