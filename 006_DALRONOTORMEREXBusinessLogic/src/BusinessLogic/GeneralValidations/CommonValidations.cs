@@ -260,7 +260,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                 {
                     // With a single anchor, shear in one direction is allowed only when the anchor
                     // sits at the profile eccentricity on the other axis.
-                    if (Math.Round(anchorForce.AnchorLocations[0].PointX, 0) != anchorForce.Prof_e_X && anchorForce.Nuy != 0)
+                    if (Math.Round(anchorForce.AnchorLocations[0].PointX, 6) != anchorForce.Prof_e_X && anchorForce.Nuy != 0)
                     {
                         anchorForce.CanContinueCalculations = false;
                         anchorForce.Errors.Add(LocalizedText.AppliedShearLoadEccentricityXAxisErrorMessage);
@@ -656,7 +656,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations
                     anchorForce.SelectedDesignPreset != DesignPresets.SoffitOfDeckMember &&
                     anchorForce.SelectedDesignPreset != DesignPresets.BaseMounted)
                 {
-                    if (Math.Round(anchorForce.AnchorLocations[0].PointX, 0) != anchorForce.Prof_e_X && anchorForce.Nuy != 0)
+                    if (Math.Round(anchorForce.AnchorLocations[0].PointX, 6) != anchorForce.Prof_e_X && anchorForce.Nuy != 0)
                     {
                         anchorForce.CanContinueCalculations = false;
                         anchorForce.Errors.Add(LocalizedText.AppliedShearLoadEccentricityXAxisErrorMessage);
