@@ -88,10 +88,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar
                 double VarC = 0; double ldCalc = 0;
                 double Cb = 0;
 
-                // LdCalc1, Ktr, VarC2, LdCalc2 and Cb2 are never assigned here, so the
+                // LdCalc1, VarC2, LdCalc2 and Cb2 are never assigned here, so the
                 // PIR-prefixed report fields below always get 0.
                 double LdCalc1 = 0;
-                double Ktr = 0;
 
                 double VarC2 = 0;
                 double LdCalc2 = 0;
@@ -267,7 +266,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.StarterBar
                 result.PIRC1 = _starterBarBusinessObject.PI_Edge_Distance;
                 result.PIRSb = _starterBarBusinessObject.PI_Spacing;
                 result.PIRCb = Cb2;
-                result.Ktr = Ktr;
+                result.Ktr = _starterBarBusinessObject.Transverse_K_Factor;
                 result.PIRVarC = VarC2;
                 result.LdMin = Constants.LdMinValue();
                 result.LstMin = Constants.LdMinValue();
