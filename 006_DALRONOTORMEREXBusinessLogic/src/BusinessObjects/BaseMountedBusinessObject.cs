@@ -1218,8 +1218,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
 
                 }
 
-                // Check whether new value is User Defined Loads
-                if (value == "User Defined Loads")
+                // Check whether new value is a user defined load combination set
+                if (value == "User Defined Loads" || value == "User Defined Load" || value == "User Defined")
                 {
                     _cLOmega = "User Defined";
                 }
@@ -1374,8 +1374,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         }
 
         /// <summary>
-        /// Defaults to "User Defined". While CombinationSet is exactly "User Defined Load" or "User
-        /// Defined", any new value is replaced by "User Defined". An assignment equal to the
+        /// Defaults to "User Defined". While CombinationSet is exactly "User Defined Loads", "User
+        /// Defined Load" or "User Defined", any new value is replaced by "User Defined". An assignment equal to the
         /// current value is ignored before that check, and no recalculation is triggered from here.
         /// </summary>
         public string CLOmega
@@ -1390,7 +1390,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
                 if (value != _cLOmega)
                 {
                     // Editing is not allowed for a user defined load combination set.
-                    if (this.CombinationSet == "User Defined Load" ||
+                    if (this.CombinationSet == "User Defined Loads" ||
+                        this.CombinationSet == "User Defined Load" ||
                         this.CombinationSet == "User Defined")
                     {
                         _cLOmega = "User Defined";
@@ -1844,8 +1845,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         /// result is an active anchor or the anchor group is not BoltStud. In that case the stored
         /// field is overwritten, so a value assigned through the setter survives only until the
         /// next such read. With no anchor, or with a BoltStud anchor whose result is not active,
-        /// AnchorMaterialforReport1 is returned instead. CalculationResult is dereferenced whenever
-        /// an anchor is selected.
+        /// AnchorMaterialforReport1 is returned instead. A missing CalculationResult counts as not
+        /// active.
         /// </summary>
         public string AnchorMaterialforReport
         {
@@ -1855,7 +1856,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
                 {
                     // The || short-circuits, so IsActiveAnchor is evaluated before the group check
                     // and is read for every group.
-                    if (CalculationResult.IsActiveAnchor || SelectedAnchor.AnchorGroupId != (int)SelectedAnchorGroupType.BoltStud)
+                    if (CalculationResult?.IsActiveAnchor == true || SelectedAnchor.AnchorGroupId != (int)SelectedAnchorGroupType.BoltStud)
                     {
                         string materialGrade = default;
                         // BoltStud prefers the insert description when size, family and material
