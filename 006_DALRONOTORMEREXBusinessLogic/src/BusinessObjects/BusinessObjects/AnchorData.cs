@@ -267,8 +267,11 @@ namespace BusinessObjects.BusinessObjects
                 // "12,5" reads as "12.5", but "1,234.5" is returned unchanged because it contains
                 // a dot and "." is already the decimal separator.
                 System.Globalization.NumberFormatInfo currentCultureInfo = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
-                // The getter has no null check, so reading Embedment before it has been set
-                // throws.
+                // Reading Embedment before it has been set returns null.
+                if (_embedment == null)
+                {
+                    return _embedment;
+                }
                 if (_embedment.Contains(Convert.ToString(".")) && currentCultureInfo.NumberDecimalSeparator != ".")
                 {
                     return _embedment.Replace(".", currentCultureInfo.NumberDecimalSeparator);
