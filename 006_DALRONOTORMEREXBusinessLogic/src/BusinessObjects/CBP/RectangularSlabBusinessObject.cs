@@ -1389,9 +1389,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
                 // printed.
                 string hnom = SelectedHnom == null ? "" : SelectedHnom.Name.ToString();
 
-                // The unit text is fixed to inch, whatever the current design unit. For Hef 4.5
-                // and Hnom "5" this gives "hef= 4.5 inch / hnom= 5 inch".
-                return "hef= " + heff + " inch / hnom= " + hnom + " inch";
+                // The unit text is inch for imperial designs and mm otherwise. For Hef 4.5
+                // and Hnom "5" in imperial this gives "hef= 4.5 inch / hnom= 5 inch".
+                string unit = Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial ? "inch" : "mm";
+                return "hef= " + heff + " " + unit + " / hnom= " + hnom + " " + unit;
             }
         }
 
