@@ -266,14 +266,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialStructuralWa
         public InsertMaterial SelectedInsertMaterial
         {
             get { return _selectedInsertMaterial; }
-            // Recalculation happens through PI_Yield. A null value throws after the field is
-            // already set.
+            // Recalculation happens through PI_Yield. A null value keeps the current yield.
             set
             {
                 if (_selectedInsertMaterial != value)
                 {
                     _selectedInsertMaterial = value;
-                    this.PI_Yield = value.MaterialYield;
+                    if (value != null)
+                        this.PI_Yield = value.MaterialYield;
+                    else
+                        TriggerCalculation("SelectedInsertMaterial", SelectedInsertMaterial);
                 }
             }
         }
