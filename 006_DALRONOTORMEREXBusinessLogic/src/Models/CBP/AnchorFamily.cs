@@ -201,9 +201,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
 
         private void RaisePropertyChanged(string propertyName)
         {
-            // This invokes the event without a null check, relying on the empty handler set by the
-            // field initializer.
-            PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            // This invokes the event only when a handler is present, since deserialized objects do
+            // not run the field initializer.
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
         }
 
         public bool IsBendingAllowed
