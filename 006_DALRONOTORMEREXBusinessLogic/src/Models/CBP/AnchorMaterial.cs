@@ -60,9 +60,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _anchorFamilyID)
                 {
-                    _anchorFamilyID = value;
+                    RaisePropertyChanged(value, ref _anchorFamilyID);
                 }
-                RaisePropertyChanged(value, ref _anchorFamilyID);
             }
         }
         public string AnchorFamilyName
@@ -72,9 +71,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _anchorFamilyName)
                 {
-                    _anchorFamilyName = value;
+                    RaisePropertyChanged(value, ref _anchorFamilyName);
                 }
-                RaisePropertyChanged(value, ref _anchorFamilyName);
             }
         }
 
@@ -85,9 +83,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialID)
                 {
-                    _materialID = value;
+                    RaisePropertyChanged(value, ref  _materialID);
                 }
-                RaisePropertyChanged(value, ref  _materialID);
             }
         }
         public string MaterialType
@@ -97,9 +94,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialType)
                 {
-                    _materialType = value;
+                    RaisePropertyChanged(value, ref  _materialType);
                 }
-                RaisePropertyChanged(value, ref  _materialType);
             }
         }
         public string MaterialClassName
@@ -109,9 +105,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialClassName)
                 {
-                    _materialClassName = value;
+                    RaisePropertyChanged(value, ref _materialClassName);
                 }
-                RaisePropertyChanged(value, ref _materialClassName);
             }
         }
         public string MaterialGrade
@@ -122,7 +117,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             }
             set
             {
-                _materialGrade = value;
                 RaisePropertyChanged(value, ref _materialGrade);
             }
         }
@@ -134,7 +128,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             }
             set
             {
-                _specificationID = value;
                 RaisePropertyChanged(value, ref _specificationID);
             }
         }
