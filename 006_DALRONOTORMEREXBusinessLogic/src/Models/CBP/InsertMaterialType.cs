@@ -269,7 +269,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialSteelOrganizationID)
                 {
-                    _materialSteelOrganizationID = value;
                 }
                 RaisePropertyChanged(value, ref  _materialSteelOrganizationID);
             }
@@ -281,7 +280,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialSteelSpecificationID)
                 {
-                    _materialSteelSpecificationID = value;
                 }
                 RaisePropertyChanged(value, ref _materialSteelSpecificationID);
             }
@@ -293,7 +291,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _coatingID)
                 {
-                    _coatingID = value;
                 }
                 RaisePropertyChanged(value, ref  _coatingID);
             }
@@ -306,7 +303,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _materialSteelID)
                 {
-                    _materialSteelID = value;
                 }
                 RaisePropertyChanged(value, ref _materialSteelID);
             }
@@ -332,7 +328,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         public byte[] Image 
         { 
             get { return _image; }
-            set { if (_image == value) return; _image = value; RaisePropertyChanged(value, ref _image); }
+            set { if (_image == value) return; RaisePropertyChanged(value, ref _image); }
         }
 
         public int ImageId
@@ -340,7 +336,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             get { return _imageId; }
             set
             {                
-                _imageId = value;
                 RaisePropertyChanged(value, ref _imageId);
             }
         }
