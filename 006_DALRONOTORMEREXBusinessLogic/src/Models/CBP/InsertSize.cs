@@ -158,7 +158,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _anchorID)
                 {
-                    _anchorID = value;
+                    RaisePropertyChanged(value, ref _anchorID);
                 }
 
                 RaisePropertyChanged(value, ref _anchorID);
@@ -192,7 +192,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _insertSizeAdditionalPropertiesForAdhesiveAnchors)
                 {
-                    _insertSizeAdditionalPropertiesForAdhesiveAnchors = value;
+                    RaisePropertyChanged(value, ref _insertSizeAdditionalPropertiesForAdhesiveAnchors);
                 }
 
                 RaisePropertyChanged(value, ref _insertSizeAdditionalPropertiesForAdhesiveAnchors);
@@ -206,7 +206,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _selectedInsertSizeAdditionalPropertiesForAdhesiveAnchors)
                 {
-                    _selectedInsertSizeAdditionalPropertiesForAdhesiveAnchors = value;
+                    RaisePropertyChanged(value, ref _selectedInsertSizeAdditionalPropertiesForAdhesiveAnchors);
                 }
 
                 // Choosing an adhesive row copies its AnchorID onto this size. Clearing the
@@ -223,7 +223,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             get => _insertSizeAdditionalPropertiesForCastInPlaceBolts;
             set
             {
-                _insertSizeAdditionalPropertiesForCastInPlaceBolts = value;
                 RaisePropertyChanged(value, ref _insertSizeAdditionalPropertiesForCastInPlaceBolts);
             }
         }
@@ -233,7 +232,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             get => _selectedInsertSizeAdditionalPropertiesForCastInPlaceBolt;
             set
             {
-                _selectedInsertSizeAdditionalPropertiesForCastInPlaceBolt = value;
                 RaisePropertyChanged(value, ref _selectedInsertSizeAdditionalPropertiesForCastInPlaceBolt);
             }
         }
@@ -245,7 +243,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _nutGeometryID)
                 {
-                    _nutGeometryID = value;
                 }
 
                 RaisePropertyChanged(value, ref _nutGeometryID);
@@ -259,7 +256,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _nutFamilyID)
                 {
-                    _nutFamilyID = value;
                 }
 
                 RaisePropertyChanged(value, ref _nutFamilyID);
@@ -273,7 +269,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _widthAcrossFlats)
                 {
-                    _widthAcrossFlats = value;
                 }
 
                 RaisePropertyChanged(value, ref _widthAcrossFlats);
@@ -287,7 +282,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _widthAcrossCorners)
                 {
-                    _widthAcrossCorners = value;
                 }
 
                 RaisePropertyChanged(value, ref _widthAcrossCorners);
@@ -301,7 +295,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _nutHeight)
                 {
-                    _nutHeight = value;
                 }
 
                 RaisePropertyChanged(value, ref _nutHeight);
@@ -315,7 +308,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _washerGeometryID)
                 {
-                    _washerGeometryID = value;
                 }
 
                 RaisePropertyChanged(value, ref _washerGeometryID);
@@ -329,7 +321,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _washerFamilyID)
                 {
-                    _washerFamilyID = value;
                 }
 
                 RaisePropertyChanged(value, ref _washerFamilyID);
@@ -343,7 +334,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _washerOD)
                 {
-                    _washerOD = value;
                 }
 
                 RaisePropertyChanged(value, ref _washerOD);
@@ -357,7 +347,6 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             {
                 if (value != _washerThickness)
                 {
-                    _washerThickness = value;
                 }
 
                 RaisePropertyChanged(value, ref _washerThickness);
