@@ -929,10 +929,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         }
 
         /// <summary>
-        /// The installation gamma factors carry the same pressure tag as the bond strengths, so
-        /// they go through the same unit handling.
+        /// The installation gamma factors are dimensionless and carry the factor tag, so no unit
+        /// conversion applies to them.
         /// </summary>
-        [Quantity(UnitsNet.QuantityType.Pressure, 29)]
+        [Quantity(UnitsNet.QuantityType.Factor, -1)]
         public double GammaInstNuncr
         {
             get
@@ -949,7 +949,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             }
         }
 
-        [Quantity(UnitsNet.QuantityType.Pressure, 29)]
+        [Quantity(UnitsNet.QuantityType.Factor, -1)]
         public double GammaInstNcr
         {
             get
@@ -966,7 +966,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
             }
         }
 
-        [Quantity(UnitsNet.QuantityType.Pressure, 29)]
+        [Quantity(UnitsNet.QuantityType.Factor, -1)]
         public double GammaInstVconc
         {
             get
@@ -1127,9 +1127,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         public double DistanceF { get; set; }
 
         /// <summary>
-        /// DistanceFMin has no Quantity tag, unlike DistanceF and DistanceFMax, so it is not
+        /// DistanceFMin carries the same length tag as DistanceF and DistanceFMax, so it is
         /// handled as a length.
         /// </summary>
+        [Quantity(UnitsNet.QuantityType.Length, -1)]
         public double DistanceFMin { get; set; }
 
         [Quantity(UnitsNet.QuantityType.Length, -1)]
@@ -1181,8 +1182,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         public double AlphaSeismicVC2 { get; set; }
 
         /// <summary>
-        /// Subscribers are stored in this event field. Nothing here marks it NonSerialized.
+        /// Subscribers are stored in this event field. It is marked NonSerialized.
         /// </summary>
+        [field: NonSerialized]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
