@@ -42,13 +42,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP.LoadWizard
 
 		private void RaisePropertyChanged(string propertyName)
 		{
-			PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			PropertyChangedEventHandler handler = PropertyChanged;
+			if (handler != null)
+				handler(this, new PropertyChangedEventArgs(propertyName));
 		}
 
 		/// <summary>
-		/// Starting with an empty delegate means PropertyChanged is never null, so
-		/// RaisePropertyChanged can invoke it without a check.
+		/// Starts with an empty delegate; the event is not serialized, so it is null after
+		/// deserialization and RaisePropertyChanged checks it before invoking.
 		/// </summary>
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged = delegate { };
 	}
 
@@ -120,9 +123,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP.LoadWizard
 
 		private void RaisePropertyChanged(string propertyName)
 		{
-			PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			PropertyChangedEventHandler handler = PropertyChanged;
+			if (handler != null)
+				handler(this, new PropertyChangedEventArgs(propertyName));
 		}
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged = delegate { };
 
 	}
