@@ -266,9 +266,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
         #region Events
 
         /// <summary>
-        /// This event is not marked NonSerialized, unlike the events in other Serializable lookups
-        /// in this folder, so binary serialization also tries to serialize subscribers.
+        /// This event is marked NonSerialized, like the events in other Serializable lookups
+        /// in this folder, so binary serialization does not serialize subscribers.
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propertyName)
