@@ -202,9 +202,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
         #region Events
 
         /// <summary>
-        /// Not marked NonSerialized, so binary serialization reaches listeners attached to this
+        /// Marked NonSerialized, so binary serialization skips listeners attached to this
         /// event.
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propertyName)
