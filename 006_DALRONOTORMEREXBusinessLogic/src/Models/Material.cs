@@ -78,10 +78,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
         }
 
         /// <summary>
-        /// Strength bounds are tagged as a Length quantity for unit conversion, so they are
-        /// converted as lengths and not as pressures.
+        /// Strength bounds are tagged as a Pressure quantity for unit conversion, so they are
+        /// converted as pressures.
         /// </summary>
-        [Quantity(UnitsNet.QuantityType.Length)]
+        [Quantity(UnitsNet.QuantityType.Pressure)]
         public double StrengthMinimun
         {
             get { return _strengthMinimun; }
@@ -96,7 +96,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
             }
         }
 
-        [Quantity(UnitsNet.QuantityType.Length)]
+        [Quantity(UnitsNet.QuantityType.Pressure)]
         public double StrengthMaximum
         {
             get { return _strengthMaximum; }
