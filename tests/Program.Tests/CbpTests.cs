@@ -305,6 +305,28 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Narrow member (ACI 318-14 17.5.2.4): two 1/2" wedges at (-3, ±9) 10 in from the x- edge, a third at (3, 0),
+        /// the y edges 5 in beyond the outer anchors, slab 8 in, on a 10 x 22 in plate; Vux 2000 lb toward x-.
+        /// The y- and y+ edges and the thickness all lie within 1.5·ca1 = 15, so ca1 = max(5/1.5, 8/1.5, s/3), where s is the
+        /// spacing of the two anchors nearest the edge, 18: ca1 = 6. Vb = 7·(4.25/0.5)^0.2·√0.5·√4000·6^1.5 = 7058.68;
+        /// Avc = (5 + 18 + 5)·min(9, 8) = 224, Avco = 4.5·36 = 162, ψed = 0.7 + 0.3·5/9, ψh = √(9/8): Vcbg = 8971.91.
+        /// </summary>
+        [Fact]
+        public void NarrowMemberTakesTheSpacingOfTheAnchorsNearestTheEdge()
+        {
+            RectangularSlabBusinessObject design = Slab(8, "10", true, new AnchorPoint(-3, -9), new AnchorPoint(-3, 9), new AnchorPoint(3, 0));
+            design.PlateAndAnchorData.plateData.SetPlateCoordinates(new List<Point3D> { new Point3D(-5, -11, 0), new Point3D(5, -11, 0), new Point3D(5, 11, 0), new Point3D(-5, 11, 0) });
+            design.EdgeCyMinus = design.EdgeCyPlus = "5";
+            design.IsEdgeCyMinus = design.IsEdgeCyPlus = true;
+            Mechanical(design, "1/2\"", 2.75);
+
+            AnchorForce force = Calculate(design, 0, -2000);
+
+            Assert.Equal(6, force.DCR_V_Breakout_F.Caone_Min_Prime, 6);
+            Assert.Equal(8971.91, force.DCR_V_Breakout_F.Vcbg, 2);
+        }
+
+        /// <summary>
         /// The calculation the program runs once PopulateData has filled the panels from the default design the
         /// start screen opened (ShellTests.DefaultDesignOpensFilledAndCalculates), and its result: four 1/2" headed
         /// bolts, hnom 3, on a 12 in plate in an 8 in slab under Nuz 9500 lb and Nuy 3500 lb (in metric units as
