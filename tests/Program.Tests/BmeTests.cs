@@ -189,6 +189,34 @@ namespace Program.Tests
             Assert.Equal(1, tension.Count(line => line == "Controlling"));
         }
 
+        /// <summary>
+        /// Wind on the box on a 20 ft roof of a 5 x 20 ft building, 50 ft downwind of the crest of a 2-D escarpment
+        /// (H = 30 ft, Lh = 100 ft; exposure C). ASCE 7 Kzt: K1 = 0.85·0.3 = 0.255, K2 = 1 - 50/(4·100) = 0.875 (μ = 4
+        /// downwind of an escarpment, 1.5 upwind), K3 = e^(-2.5·20/100) = 0.606531: Kzt = (1 + 0.135332)² = 1.288979.
+        /// GCr (areas in ft²): roof 48·36/144 = 12 ft² against 0.1·5·20 = 10 ft² gives GCrN = 1.5 - 0.5·2/90 = 1.488889;
+        /// face 60·36/144 = 15 ft² (0°, 180°) or 60·48/144 = 20 ft² (90°, 270°) against 0.1·5·20 gives 1.9 - 0.9·(A - 10)/90.
+        /// </summary>
+        [Fact]
+        public void RooftopWindDownwindOfAnEscarpmentTakesKztAndGCrOfTheAreasInSquareFeet()
+        {
+            BaseMountedBusinessObject design = Design(true, false, false);
+            BMELoadWizard wizard = design.BMELoadWizard;
+            wizard.Active_Topo = true;
+            wizard.T_Type = GetTType.LoadTTypes().First(t => t.Value == 2);
+            wizard.T_Height = 30;
+            wizard.T_Lh = 100;
+            wizard.T_Distance = -50;
+            design.BuildingWidth = 5;
+            design.BuildingLength = 20;
+            design.MeanRoofHeight = 20;
+            design.Is_EQ_Location_Rooftop = true;
+
+            double face = results.Last().CalculationResult.CriticalAngle % 180 == 0 ? 15 : 20;
+            Assert.Equal(1.288979, wizard.Topo_Factor, 6);
+            Assert.Equal(1.488889, wizard.GCr_N, 6);
+            Assert.Equal(1.9 - 0.9 * (face - 10) / 90, wizard.GCr_V, 6);
+        }
+
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
         internal static string ReportText(XtraReport report, object design)
         {
