@@ -273,6 +273,24 @@ namespace Program.Tests
             Assert.Equal(0.423969, force.DCR_N_Breakout, 6);
         }
 
+        /// <summary>
+        /// One wedge anchor on the plate at x = 1.5 in, under a profile placed at the same x, takes a shear along y:
+        /// the anchor sits at the profile eccentricity, so the load is designed (not refused with the eccentricity error).
+        /// </summary>
+        [Fact]
+        public void SingleAnchorAtAFractionalProfileEccentricityTakesShearAcrossIt()
+        {
+            RectangularSlabBusinessObject design = Slab(8, "5", true, new AnchorPoint(1.5, 0));
+            Mechanical(design, "1/2\"", 2.75);
+            design.LocationX = 1.5;
+            design.ForceYAxis = 1000;
+
+            AnchorForce force = Calculate(design, 0, 0);
+
+            Assert.True(force.CanContinueCalculations);
+            Assert.True(force.DCR_V_Max > 0);
+        }
+
         /// <summary>Two 3/8" wedges 2 in apart, where the catalogue's smin is 3 in: the pair is flagged and the design marked invalid.</summary>
         [Fact]
         public void AnchorsCloserThanTheCataloguesMinimumSpacingAreFlagged()
