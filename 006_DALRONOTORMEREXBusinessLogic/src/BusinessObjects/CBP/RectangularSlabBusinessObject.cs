@@ -822,9 +822,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
                 {
                     _combinationSet = value;
                 }
-                // Assigning "User Defined Loads" also resets the backing field of CLOmega
-                // directly, bypassing the CLOmega setter.
-                if (value == "User Defined Loads")
+                // Assigning a user defined load combination set also resets the backing field of
+                // CLOmega directly, bypassing the CLOmega setter.
+                if (value == "User Defined Loads" || value == "User Defined Load" || value == "User Defined")
                 {
                     _cLOmega = "User Defined";
                 }
@@ -984,10 +984,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
             {
                 if (value != _cLOmega)
                 {
-                    // The compared strings are "User Defined Load" and "User Defined", not "User
-                    // Defined Loads" as in CombinationSet. While either of them is set, CLOmega
-                    // stays "User Defined" whatever value is assigned.
-                    if (CombinationSet == "User Defined Load" || CombinationSet == "User Defined")
+                    // While a user defined load combination set is set, CLOmega stays "User
+                    // Defined" whatever value is assigned.
+                    if (CombinationSet == "User Defined Loads" || CombinationSet == "User Defined Load" || CombinationSet == "User Defined")
                     {
                         _cLOmega = "User Defined";
                     }
@@ -1735,11 +1734,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
             {
                 if (SelectedAnchor != null)
                 {
-                    // Dereferences CalculationResult without a null check whenever an anchor is
-                    // selected. The branch is taken for active anchors or any group other than 1.
+                    // A missing CalculationResult counts as not active. The branch is taken for
+                    // active anchors or any group other than 1.
                     // Group 1 is post-installed, 2 cast-in-place, and anything else adhesive, as
                     // the inline comments say.
-                    if (CalculationResult.IsActiveAnchor || SelectedAnchor.AnchorGroupId != 1)   // for CR anchors
+                    if (CalculationResult?.IsActiveAnchor == true || SelectedAnchor.AnchorGroupId != 1)   // for CR anchors
                     {
                         if (SelectedAnchor.AnchorGroupId == 1)    // postinstalled anchors
                         {
