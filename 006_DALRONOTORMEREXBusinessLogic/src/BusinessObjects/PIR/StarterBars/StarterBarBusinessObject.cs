@@ -317,13 +317,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.StarterBars
         {
             get { return _selectedInsertMaterial; }
             // Recalculates indirectly through PI_Yield, which always recalculates. A null value
-            // throws after the field is already assigned.
+            // keeps the current yield.
             set
             {
                 if (_selectedInsertMaterial != value)
                 {
                     _selectedInsertMaterial = value;
-                    this.PI_Yield = value.MaterialYield;
+                    if (value != null)
+                        this.PI_Yield = value.MaterialYield;
+                    else
+                        TriggerCalculation("SelectedInsertMaterial", SelectedInsertMaterial);
                 }
             }
         }
