@@ -359,14 +359,17 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.LapSplice
         public InsertMaterial SelectedPIRInsertMaterial
         {
             get { return _selectedPIRInsertMaterial; }
-            // Triggers no calculation of its own: the yield of the post-installed bar is copied into
-            // PI_Yield, and that setter recalculates.
+            // The yield of the post-installed bar is copied into PI_Yield, and that setter
+            // recalculates. A null value keeps the current yield.
             set
             {
                 if (_selectedPIRInsertMaterial != value)
                 {
                     _selectedPIRInsertMaterial = value;
-                    this.PI_Yield = value.MaterialYield;
+                    if (value != null)
+                        this.PI_Yield = value.MaterialYield;
+                    else
+                        TriggerCalculation("SelectedPIRInsertMaterial", SelectedPIRInsertMaterial);
                 }
             }
         }
