@@ -216,15 +216,17 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.PIR.SpecialMomentFrames
         public InsertMaterial SelectedInsertMaterial
         {
             get { return _selectedInsertMaterial; }
-            // Triggers no calculation of its own. Yield is copied into PI_Yield, and that setter
-            // recalculates. Assigning null throws a NullReferenceException after the field is
-            // already stored.
+            // Yield is copied into PI_Yield, and that setter recalculates. A null value keeps the
+            // current yield.
             set
             {
                 if (_selectedInsertMaterial != value)
                 {
                     _selectedInsertMaterial = value;
-                    this.PI_Yield = value.MaterialYield;
+                    if (value != null)
+                        this.PI_Yield = value.MaterialYield;
+                    else
+                        TriggerCalculation("SelectedInsertMaterial", SelectedInsertMaterial);
                 }
             }
         }
