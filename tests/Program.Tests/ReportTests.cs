@@ -232,5 +232,26 @@ namespace Program.Tests
             Assert.Contains("Interaction of Tension and Shear Loads", text);
             Assert.Contains("Results\n" + design.CalculationResult.DCR_Interaction.ToString("0.000") + "\n", text);
         }
+
+        /// <summary>
+        /// A new base-mounted design keeps the wizard's defaults, wind and seismic off: the anchor is chosen but no
+        /// result is made. Its report still prints.
+        /// </summary>
+        [Fact]
+        public void BaseMountedReportOfADesignWithoutAResultPrints()
+        {
+            BaseMountedBusinessObject design;
+            using (new BmeTests())
+            {
+                design = BmeTests.Design(false, false, false);
+                design.EquipmentWeight = 2000;
+            }
+            design.DesignName = "Pump skid P-4";
+            Assert.Null(design.CalculationResult);
+
+            string text = PdfText(new BaseMountedXtraReport(), design);
+
+            Assert.Contains("Pump skid P-4", text);
+        }
     }
 }
