@@ -28,16 +28,16 @@ namespace Program.Tests
             Assert.Equal(101.6, opened.Smin);
         }
 
-        /// <summary>A design whose XML cannot be written (a slab with an anchor but no calculation yet) leaves the file saved before it.</summary>
+        /// <summary>A design whose XML cannot be written (an object the XmlSerializer refuses: it has no parameterless constructor) leaves the file saved before it.</summary>
         [Fact]
         public void DesignThatCannotBeWrittenLeavesTheSavedFile()
         {
             Globals.Default.AppSettingsFolderPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var repository = new Repository();
             repository.Save(new HefHminCminSmin { Hef = 76.2 }, "design.tormerex", DesignPresets.RectangularSlab, "Slab", "Cbp");
-            var slab = new DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP.RectangularSlabBusinessObject { SelectedAnchor = new DALRONO.TORMEREX.BusinessLogic.Models.CBP.AnchorFamily { AnchorFamilyName = "BX Wedge" } };
+            var unwritable = Tuple.Create(101.6);
 
-            Assert.ThrowsAny<InvalidOperationException>(() => repository.Save(slab, "design.tormerex", DesignPresets.RectangularSlab, "Slab", "Cbp"));
+            Assert.ThrowsAny<InvalidOperationException>(() => repository.Save(unwritable, "design.tormerex", DesignPresets.RectangularSlab, "Slab", "Cbp"));
             SerializedContent content = repository.Load(Path.Combine(Globals.Default.AppSettingsFolderPath, "design.tormerex"));
             Assert.Equal(76.2, repository.Load<HefHminCminSmin>(content.XML).Hef);
         }
