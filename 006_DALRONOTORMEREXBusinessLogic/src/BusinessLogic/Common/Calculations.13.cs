@@ -429,7 +429,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     return anchorForce;
                 }
             }
-            else if (!anchorForce.SelectedAnchor.IsBending)
+            if (!anchorForce.SelectedAnchor.IsBending)
             {
                 return anchorForce;
             }
