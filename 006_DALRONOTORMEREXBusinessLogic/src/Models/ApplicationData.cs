@@ -342,7 +342,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
 
         private void RaisePropertyChanged(string propertyName)
         {
-            PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 
@@ -376,7 +376,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
 
         private void RaisePropertyChanged(string propertyName)
         {
-            PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 
@@ -410,7 +410,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
 
         private void RaisePropertyChanged(string propertyName)
         {
-            PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 
