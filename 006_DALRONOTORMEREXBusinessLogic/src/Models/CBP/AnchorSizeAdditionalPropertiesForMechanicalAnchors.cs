@@ -2456,6 +2456,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models.CBP
         /// <summary>
         /// raises events when property values are changes
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
