@@ -48,7 +48,7 @@ namespace ApiServer
         public string Address { get; }
         public string DataFolder { get; }
 
-        /// <summary>The version the update feed offers: by default the program's own (001's build file), so no update.</summary>
+        /// <summary>The version the update feed offers: by default the program's own (UIPresentation's build file), so no update.</summary>
         public string LatestVersion { get; set; } = "1.0.0.0";
 
         public Server(int port = DefaultPort, string dataFolder = null)

@@ -21,7 +21,7 @@ using BaseMountedDesign = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMount
 namespace Program.Tests
 {
     /// <summary>
-    /// Base-mounted equipment as the program joins it: the business object filled through the 006 models the
+    /// Base-mounted equipment as the program joins it: the business object filled through the BusinessLogic models the
     /// BME view models and load wizard load, the calculation started by a triggering setter once CanCalculate and
     /// IsDataPopulationComplete are on, and the result taken under the result strip's key and token.
     /// The design: ACI 318-14 in inches and pounds, a 3/8" wedge anchor (hef 2, le 2.75) in 12 in of cracked

@@ -16,8 +16,8 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Calculate-all and the custom-anchor editor (001 AnchorCalculateAll and CustomAnchor). Their view
-    /// models live in the WPF program, so these tests drive the 005/006 calls those view models make.
+    /// Calculate-all and the custom-anchor editor (UIPresentation AnchorCalculateAll and CustomAnchor). Their view
+    /// models live in the WPF program, so these tests drive the DataAccess/BusinessLogic calls those view models make.
     /// </summary>
     public class CalculateAllTests
     {

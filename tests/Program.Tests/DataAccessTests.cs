@@ -11,7 +11,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Lookups through 005 on the shipped database (SDF/Lookups.sdf beside the test binaries).
+    /// Lookups through DataAccess on the shipped database (SDF/Lookups.sdf beside the test binaries).
     /// </summary>
     public class DataAccessTests
     {

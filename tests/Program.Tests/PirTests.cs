@@ -29,7 +29,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// The five post-installed-rebar designs as the program joins them: the catalogue loaded through the
-    /// 006 models the PIR selectors and installation view models load, the business object filled as
+    /// BusinessLogic models the PIR selectors and installation view models load, the business object filled as
     /// their setters fill it, the calculation started by a setter once CanCalculate is on, and the result
     /// taken from the messenger under the result panel's key.
     /// All hand calculations: ACI 318-14 in inches, A615 Grade 60 bars (fy = 60000 psi), f'c = 2500 psi

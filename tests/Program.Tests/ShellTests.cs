@@ -82,11 +82,11 @@ namespace Program.Tests
         private static string Bundled(string name)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "001_DALRONOTORMEREXUIPresentation")))
+            while (!Directory.Exists(Path.Combine(dir, "DALRONO.TORMEREX.UIPresentation")))
             {
                 dir = Path.GetDirectoryName(dir);
             }
-            return Path.Combine(dir, "001_DALRONOTORMEREXUIPresentation", "TestData", name + ".tormerex");
+            return Path.Combine(dir, "DALRONO.TORMEREX.UIPresentation", "TestData", name + ".tormerex");
         }
 
         [Theory]
