@@ -51,7 +51,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 switch (designMethod)
                 {
                     // Both CpD design methods share the display-size query below.
-                    case (int)DesignMethod.DesignMethodCpD:
+                    case DesignMethod.DesignMethodCpD:
                     // In this branch the WHERE clause compares A.AnchorDisplaySize to the quoted
                     // text of nominalDiameter. The match is a string equality, so the formatted
                     // double must equal the stored text exactly. For example, 0.5 formats as '0.5'
@@ -59,7 +59,7 @@ namespace DALRONO.TORMEREX.DataAccess
                     // head-nut and washer joins here are INNER after the LEFT join on
                     // InsertNutWasherLink. As a result, an insert with no nut or washer link
                     // yields no row in this branch.
-                    case (int)DesignMethod.DesignMethodCpDCDV:
+                    case DesignMethod.DesignMethodCpDCDV:
                         // adm calcs run off the display nominal diameter (not nominal diameter), so we use the anchorDisplaySize instead of the nominalDiameter here.
                         queryString = String.Format(@"SELECT DISTINCT
 	                            ACIC.ID AS ACIChemicalID 

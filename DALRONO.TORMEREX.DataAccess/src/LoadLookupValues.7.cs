@@ -47,7 +47,7 @@ namespace DALRONO.TORMEREX.DataAccess
             {
                 // The two EN 1992-4 editions key the size on the anchor's display size. Every
                 // other design method keys it on the numeric insert geometry diameter.
-                if (designMethod != (int)DesignMethod.EN_1992_4_2011 && designMethod != (int)DesignMethod.EN_1992_4_2018)
+                if (designMethod != DesignMethod.EN_1992_4_2011 && designMethod != DesignMethod.EN_1992_4_2018)
                 {
                     // This value is written back with the invariant culture when the query is
                     // formatted. For example, 12.5 is emitted as "12.5" and never as "12,5", which

@@ -124,8 +124,8 @@ namespace DALRONO.TORMEREX.Shared
             }
             else
             {
-                if (Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.DM_DEFAULT_CCD ||
-                    Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.AMERICAN_CCD_7_11)
+                if (Globals.Default.CurrentDesignMethodValue == DesignMethod.DM_DEFAULT_CCD ||
+                    Globals.Default.CurrentDesignMethodValue == DesignMethod.AMERICAN_CCD_7_11)
                 {
                     return 30.0;
                 }

@@ -2118,7 +2118,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         {
             get
             {
-                if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN) //LRFD
+                if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN) //LRFD
                 {
                     return "( N~{f} / N~{r} )^{5/3} + ( V~{f} / V~{r} )^{5/3} <= 1.0";
                 }
@@ -2137,7 +2137,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         {
             get
             {
-                if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN) //LRFD
+                if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN) //LRFD
                 {
                     return "( ( N~{f} / N~{r} ) + ( V~{f} / V~{r} ) ) / 1.2 <= 1.0";
                 }
@@ -2156,7 +2156,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         {
             get
             {
-                if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN)  //LRFD
+                if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN)  //LRFD
                 {
                     return "N~{f} / N~{r}";
                 }
@@ -2174,7 +2174,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         {
             get
             {
-                if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN)  //LRFD
+                if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.LOAD_RESISTANCE_FACTOR_DESIGN)  //LRFD
                 {
                     return "V~{f} / V~{r}";
                 }

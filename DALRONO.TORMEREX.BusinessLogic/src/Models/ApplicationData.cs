@@ -212,7 +212,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
                 var i = 0;
                 // If the design unit is neither USCustomary nor SI, neither branch runs and an
                 // empty collection is returned.
-                if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.USCustomary)
+                if (Globals.Default.CurrentDesignUnit == DesignUnit.USCustomary)
                 {
                     // The list always runs in whole Fahrenheit degrees up to 249; with the default
                     // -40 that is 289 entries, Index 0 to 288. A start at or above 250 yields an
@@ -223,7 +223,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.Models
                         i += 1;
                     }
                 }
-                else if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.SI)
+                else if (Globals.Default.CurrentDesignUnit == DesignUnit.SI)
                 {
                     for (int index = temperatureCounter; index < 250; index++)
                     {

@@ -52,7 +52,7 @@ namespace DALRONO.TORMEREX.Shared.Utility
 
         public void Unregister(string recipient, string token)
         {
-            Unregister((object)recipient, (object)token);
+            Unregister(recipient, (object)token);
         }
 
         public void Send<T>(T message, object token = null)

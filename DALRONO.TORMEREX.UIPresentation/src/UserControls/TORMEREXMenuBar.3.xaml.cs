@@ -64,7 +64,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         DALRONO.TORMEREX.Logging.Log.WriteLog("Design Analytic data sent Failed", LogType.ERROR);
                     }
                 }
-                else if ((int)response.StatusCode == 0)
+                else if (response.StatusCode == 0)
                 {
                     isSuccess = false;
                     DALRONO.TORMEREX.Logging.Log.WriteLog("Design Analytic data sent Failed due to No InternetConnection", LogType.ERROR);
@@ -112,7 +112,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         DALRONO.TORMEREX.Logging.Log.WriteLog("Design Analytic data sent Failed", LogType.ERROR);
                     }
                 }
-                else if ((int)response.StatusCode == 0)
+                else if (response.StatusCode == 0)
                 {
                     isSuccess = false;
                     DALRONO.TORMEREX.Logging.Log.WriteLog("Design Analytic data sent Failed due to No InternetConnection", LogType.ERROR);

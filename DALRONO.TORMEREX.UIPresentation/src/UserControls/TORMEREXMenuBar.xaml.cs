@@ -422,7 +422,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (!_IsFileLoaded)
                     return false;
 
-                DALRONO.TORMEREX.Shared.Globals.Default.SaveTriggerType = (int)saveType;
+                DALRONO.TORMEREX.Shared.Globals.Default.SaveTriggerType = saveType;
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.RestoreDirectory = true;
                 dlg.Title = "Save Project As";
@@ -515,7 +515,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
         {
             try
             {
-                DALRONO.TORMEREX.Shared.Globals.Default.SaveTriggerType = (int)saveType;
+                DALRONO.TORMEREX.Shared.Globals.Default.SaveTriggerType = saveType;
                 Filepath = (Filepath);
                 if (!_IsFileLoaded)
                     return false;

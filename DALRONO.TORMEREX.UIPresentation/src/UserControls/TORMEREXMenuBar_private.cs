@@ -154,7 +154,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     // RestSharp reports status 0 when no HTTP response arrived at all, such as
                     // when there is no connection or the request failed in transport. That case is
                     // logged separately from server errors.
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("CBP Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -199,7 +199,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("SODM Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -243,7 +243,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("BME Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -287,7 +287,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("PIRSSW Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -331,7 +331,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("PIRSMF Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -375,7 +375,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("PIRStarterBars Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -419,7 +419,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("PIRShearDowels Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -464,7 +464,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 else
                 {
                     status = false;
-                    if ((int)response.StatusCode == 0)
+                    if (response.StatusCode == 0)
                     {
                         Log.WriteLog("PIRLapSplice Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                     }
@@ -507,7 +507,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         Log.WriteLog("Design Analytic data sent Failed", LogType.INFORM);
                     }
                 }
-                else if ((int)response.StatusCode == 0)
+                else if (response.StatusCode == 0)
                 {
                     Log.WriteLog("Design Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                 }
@@ -545,7 +545,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         Log.WriteLog("Design Analytic data sent Failed", LogType.INFORM);
                     }
                 }
-                else if ((int)response.StatusCode == 0)
+                else if (response.StatusCode == 0)
                 {
                     Log.WriteLog("Design Analytic data sent Failed due to No InternetConnection", LogType.INFORM);
                 }
@@ -583,7 +583,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         Log.WriteLog("DesignFileID info not received due to bad request", LogType.INFORM);
                     }
                 }
-                else if ((int)response.StatusCode == 0)
+                else if (response.StatusCode == 0)
                 {
                     Log.WriteLog("Receiving Failed due to No InternetConnection", LogType.INFORM);
                 }

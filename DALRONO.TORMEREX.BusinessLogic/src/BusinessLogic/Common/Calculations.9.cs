@@ -937,11 +937,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         private double Calc_PHI_Steel(Boolean Ductility, String Direction, AnchorForce anchorForce)
         {
             // B.5.3, B.5.4, B.5.5
-            if (anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ACI2008 ||
-                anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ACI2011 ||
-                anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ACIPSLGAJan2015 ||
-                anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ACI2014 || //TFS 34094
-                anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ACI2012)
+            if (anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2008 ||
+                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2011 ||
+                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACIPSLGAJan2015 ||
+                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2014 || //TFS 34094
+                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2012)
             {
                 // Load combination 2 selects the Category C factors. Any other value, including
                 // null, uses the standard set.
@@ -968,8 +968,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
                 }
             }
-            else if (anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.CSAN2932010 ||
-                      anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.CSAN2932016)
+            else if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CSAN2932010 ||
+                      anchorForce.SelectedDesignMethod.Value == DesignMethod.CSAN2932016)
             {
                 //#########################CSA_Impliment
                 // Draft S408 r2, B.7.3.1.  phi = 0.85 × 0.75 = 0.64 for N_s

@@ -999,7 +999,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		/// They do not follow later changes of design method or unit, unlike the getters below,
 		/// which read the globals on every call.
 		/// </summary>
-		public bool IsCSADesignMethod { get; set; } = Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 || Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19;
+		public bool IsCSADesignMethod { get; set; } = Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 || Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19;
 		public bool ShowMetricEquationOnReport { get; set; } = Globals.Default.CurrentDesignUnit == (int)Enumerations.Metrication.Metric;
 		/// <summary>
 		/// Any method other than the listed CSA and ACI editions falls through to the ACI 318-11
@@ -1009,19 +1009,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.6.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.6.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "ACI 318-14 17.4.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.6.1";
 				}
@@ -1035,19 +1035,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.6.2";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.6.2";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "ACI 318-14 17.4.2";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.6.2";
 				}
@@ -1061,19 +1061,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.6.3";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.6.3";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "ACI 318-14 17.4.3";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.6.3";
 				}
@@ -1087,8 +1087,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return NsarLabel;
 				}
@@ -1102,8 +1102,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return NfaLabel;
 				}
@@ -1117,8 +1117,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return ΦsLabel;
 				}
@@ -1132,12 +1132,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Table D.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Table 17.5.2";
 				}
@@ -1155,15 +1155,15 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.6.2";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.6.2";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.6.2";
 				}
@@ -1181,15 +1181,15 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_04)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_04)
 				{
 					return "Eqn. D-13";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "Eqn. 17.4.3.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.6.3.1";
 				}
@@ -1203,12 +1203,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Eqn. D.3";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.6.2.1a";
 				}
@@ -1222,12 +1222,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Eqn. D.4";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.6.2.1b";
 				}
@@ -1241,12 +1241,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Eqn. D.6";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.6.2.2.1";
 				}
@@ -1260,12 +1260,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Eqn. D.7";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.6.2.2.1b";
 				}
@@ -1285,8 +1285,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Tension_ConcreteBreakout_Eq1.png");
 				}
@@ -1301,8 +1301,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Tension_ConcreteBreakout_Eq2.png");
 				}
@@ -1317,8 +1317,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Tension_ConcreteBreakout_Eq3.png");
 				}
@@ -1333,8 +1333,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Tension_ConcreteBreakout_Eq4.png");
 				}
@@ -1355,8 +1355,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					if (Globals.Default.CurrentDesignUnit == (int)Enumerations.Metrication.Imperial)
 					{
@@ -1395,7 +1395,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 || Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 || Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return NbrLabel;
 				}
@@ -1409,8 +1409,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14
-					|| Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14
+                    || Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return ΦcLabel;
 				}
@@ -1424,8 +1424,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return RseisLabel;
 				}
@@ -1439,8 +1439,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "R";
 				}
@@ -1458,8 +1458,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					if (CalculationResult.A_GROUPING)
 					{
@@ -1491,8 +1491,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return 0.65;
 				}
@@ -1506,8 +1506,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return NprLabel;
 				}
@@ -1521,19 +1521,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.7.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.7.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "ACI 318-14 17.5.1";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.7.1";
 				}
@@ -1552,8 +1552,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					if (CalculationResult.L_State.Value == (int)LoadStates.Cracked ||
 						CalculationResult.L_State.Value == (int)LoadStates.CrackedAndSeismic ||
@@ -1587,8 +1587,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14
-					|| Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14
+                    || Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return vfaLabel;
 				}
@@ -1602,19 +1602,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14)
 				{
 					return "CSA A23.3-14 D.8";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "CSA A23.3-19 D.8";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "ACI 318-14 17.6";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "ACI 318-19 17.8";
 				}
@@ -1628,16 +1628,16 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "Eqn. D.46";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_14)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_14)
 				{
 					return "Eqn. 17.6.3";
 				}
-				else if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.ACI_318_19)
+				else if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.ACI_318_19)
 				{
 					return "Eqn. 17.8.3";
 				}
@@ -1652,8 +1652,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq1.png");
 				}
@@ -1667,8 +1667,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					// Report strings use "~{...}" for subscript text and "^{...}" for superscript
 					// text. For example, N~{ua} is N with subscript "ua".
@@ -1684,8 +1684,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					// The bilinear form divides the summed ratios by 1.2. For example, ratios of
 					// 0.7 and 0.5 give 1.2 / 1.2 = 1.0, which just meets the limit.
@@ -1701,8 +1701,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					(Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19))
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					(Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19))
 				{
 					return "N~{f} / N~{r}";
 				}
@@ -1716,8 +1716,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return "V~{f} / V~{r}";
 				}
@@ -1732,8 +1732,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq2.png");
 				}
@@ -1748,8 +1748,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq3.png");
 				}
@@ -1764,8 +1764,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq4.png");
 				}
@@ -1780,8 +1780,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq5.png");
 				}
@@ -1796,8 +1796,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.AnchorageIntoDeckMember
 		{
 			get
 			{
-				if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_14 ||
-					Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CSA_A23_3_19)
+				if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_14 ||
+					Globals.Default.SelectedDesignMethod.Value == DesignMethod.CSA_A23_3_19)
 				{
 					return Image.FromFile(path + "/Images/PrintImages/CBP/CSA/CSA_Interaction_Eq6.png");
 				}

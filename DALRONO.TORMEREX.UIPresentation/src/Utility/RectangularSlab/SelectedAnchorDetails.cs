@@ -72,7 +72,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     // when nothing matches.
                     if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2878)
                     {
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter).FirstOrDefault();
@@ -82,7 +82,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // Coupler variant of R1417. It needs an embedment and the insert's steel
                         // and grade, so SelectedHnom and SelectedInsertMaterialType must both be
                         // set here.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.Embedement == obj.SelectedHnom.Value && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.Embedement == obj.SelectedHnom.Value && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
@@ -91,7 +91,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // Non-coupler R1417 matches on embedment, connection style and display
                         // size only. Material is not part of this match.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
@@ -100,7 +100,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // General case for any other group with a chosen size. Both unit paths
                         // apply the same criteria.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                         {
                             // With an insert material, grade and steel id narrow the match
                             // further. Without one, only the anchor material id constrains
@@ -128,14 +128,14 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                             }
                         }
                     }
-                    else if ((int)obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2277)
+                    else if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2277)
                     {
                         // Only the four EzIP families are matched in R2277. Any other family
                         // leaves selectedItem unchanged. The insert family id is part of the key
                         // here, and embedment is not.
                         if (obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP11 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP21 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP31 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP41)
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                            if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                                 selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
                             else
                                 selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
@@ -175,7 +175,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     // against the insert's MaterialSteelID.
                     if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2878)
                     {
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
@@ -188,7 +188,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // word is then replaced, giving "1/2 ", which is trimmed to "1/2". IndexOf
                         // here is a culture-sensitive, case-sensitive search, so "Coupler" with a
                         // capital C is left as it is.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.Embedement == obj.SelectedHnom.Value && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.AnchorDisplaySize == (obj.SelectedAnchorSize.AnchorDisplaySize.IndexOf("coupler") != -1 ? obj.SelectedAnchorSize.AnchorDisplaySize.Split('(')[0].Replace("coupler", String.Empty).Trim() : obj.SelectedAnchorSize.AnchorDisplaySize)).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value).FirstOrDefault();
@@ -198,7 +198,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     else if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R1417 && obj.SelectedAnchorSize.ConnectionStyleID != (int)PowersAnchorConnectionStyle.Coupler)
                     {
                         // The anchor material's grade is part of this key on both unit paths.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize && x.MaterialGrade == obj.SelectedAnchorMaterial.MaterialGrade).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize && x.MaterialGrade == obj.SelectedAnchorMaterial.MaterialGrade).FirstOrDefault();
@@ -209,7 +209,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // The imperial path chooses criteria by whether an insert material is set.
                         // The metric path always reads SelectedInsertMaterialType, so a null
                         // insert material throws there and the catch returns null.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                         {
                             if (obj.SelectedInsertMaterialType != null)
                             {
@@ -233,7 +233,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // part of the key.
                         if (obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP11 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP21 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP31 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP41)
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                            if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                                 selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
                             else
                                 selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
@@ -271,7 +271,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     ObservableCollection<AnchorSize> dt = CreateDataTable(AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId)).ToObservableCollection<AnchorSize>();
                     if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2878)
                     {
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
@@ -281,7 +281,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // In the CEN imperial coupler search, the display size is compared as
                         // given, without removing the "coupler" label.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.Embedement == obj.SelectedHnom.Value && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value).FirstOrDefault();
@@ -292,7 +292,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // Grade is matched only on the imperial path. The metric path matches
                         // embedment, style and display size alone.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize && x.MaterialGrade == obj.SelectedAnchorMaterial.MaterialGrade).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
@@ -302,7 +302,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // The imperial path switches on the insert material. The metric path
                         // ignores it and matches on the anchor material id.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                         {
                             if (obj.SelectedInsertMaterialType != null)
                             {
@@ -325,7 +325,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // Only EzIP families are matched in R2277.
                         if (obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP11 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP21 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP31 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP41)
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                            if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                                 selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
                             else
                                 selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
@@ -396,7 +396,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     // the imperial search does not check.
                     if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R2878)
                     {
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.MaterialID == obj.SelectedInsertMaterialType.MaterialSteelID).FirstOrDefault();
@@ -406,7 +406,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // Strips the coupler label from the display size in the same way as the
                         // slab lookup. For example, "1/2 coupler (x)" becomes "1/2".
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.Embedement == obj.SelectedHnom.Value && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.AnchorDisplaySize == (obj.SelectedAnchorSize.AnchorDisplaySize.IndexOf("coupler") != -1 ? obj.SelectedAnchorSize.AnchorDisplaySize.Split('(')[0].Replace("coupler", String.Empty).Trim() : obj.SelectedAnchorSize.AnchorDisplaySize)).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value).FirstOrDefault();
@@ -416,7 +416,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     else if (obj.SelectedAnchor.AnchorGroupId == (int)PowersAnchorGroup.R1417 && obj.SelectedAnchorSize.ConnectionStyleID != (int)PowersAnchorConnectionStyle.Coupler)
                     {
                         // Grade is matched only on the imperial path.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                             selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize && x.MaterialGrade == obj.SelectedAnchorMaterial.MaterialGrade).FirstOrDefault();
                         else
                             selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Embedement == obj.SelectedHnom.Value && x.ConnectionStyleId == obj.SelectedAnchorSize.ConnectionStyleID && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
@@ -426,7 +426,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     {
                         // The metric path matches on the anchor material id whether or not an
                         // insert material is set.
-                        if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                        if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                         {
                             if (obj.SelectedInsertMaterialType != null)
                             {
@@ -450,7 +450,7 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         // both part of the key.
                         if (obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP11 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP21 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP31 || obj.SelectedAnchor.AnchorFamilyID == (int)PowersAnchorFamily.EzIP41)
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)DesignUnit.Imperial)
+                            if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                                 selectedItem = AnchorGroups.SelectMany(x => x.AnchorType).SelectMany(x => x.AnchorConnectionstyles).SelectMany(x => x.AnchorMaterials).SelectMany(x => x.AnchorSizes).Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();
                             else
                                 selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.Material == obj.SelectedInsertMaterialType.ProductMaterial && x.AnchorDisplaySize == obj.SelectedInsertSize.DisplayNominalDiameter && x.Embedement == obj.SelectedHnom.Value && x.InsertFamilyId == obj.SelectedInsertFamilyType.InsertFamilyId).FirstOrDefault();

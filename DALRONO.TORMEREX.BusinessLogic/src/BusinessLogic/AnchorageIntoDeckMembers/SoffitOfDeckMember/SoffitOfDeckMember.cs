@@ -276,8 +276,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             anchorForce.AnchorEccentricityX = Globals.Default.PlateAndAnchorData.holeData.dEccentricInX; // ecc in x
             anchorForce.AnchorEccentricityY = Globals.Default.PlateAndAnchorData.holeData.dEccentricInY; // ecc in y
 
-            anchorForce.NumberOfAnchors = anchorForce.AnchorLocations == null ? 0 : (int)anchorForce.AnchorLocations.Count;
-            anchorForce.NumberOfBasePlatePoints = anchorForce.BasePlatePoints == null ? 0 : (int)anchorForce.BasePlatePoints.Count;
+            anchorForce.NumberOfAnchors = anchorForce.AnchorLocations == null ? 0 : anchorForce.AnchorLocations.Count;
+            anchorForce.NumberOfBasePlatePoints = anchorForce.BasePlatePoints == null ? 0 : anchorForce.BasePlatePoints.Count;
             // The centroid is taken from the raw coordinates, before the shift below, so this call
             // must come first.
             anchorForce.BP_Centroids = Instance.CalculationEngine.Calc_Area_Centroids(anchorForce);

@@ -117,8 +117,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
 
                 // CEN and ASTM use their own set of pre-checks. Every other design method uses the
                 // common set.
-                if (Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.CEN
-                    && Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.ASTM)
+                if (Globals.Default.CurrentDesignMethodValue != DesignMethod.CEN
+                    && Globals.Default.CurrentDesignMethodValue != DesignMethod.ASTM)
                 {
                     CommonValidations.DoPreCalculationChecks(anchorForce);
                 }
@@ -155,8 +155,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                         anchorForce = anchorForceCopy = Instance.CalculationEngine.StartReversalCalculations(anchorForceCopy, anchorForce);
 
 
-                        if (anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.CEN ||
-                            anchorForce.SelectedDesignMethod.Value == (int)DesignMethod.ASTM)
+                        if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN ||
+                            anchorForce.SelectedDesignMethod.Value == DesignMethod.ASTM)
                         {
                             anchorForce = Instance.CalculationEngine.CEN_Calc_Steel_Seismic(anchorForce);
                         }
@@ -387,8 +387,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
 
             // The supplemental flag comes from a different input for CEN and ASTM than for the
             // other methods.
-            if (Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.CEN ||
-                Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.ASTM)
+            if (Globals.Default.CurrentDesignMethodValue == DesignMethod.CEN ||
+                Globals.Default.CurrentDesignMethodValue == DesignMethod.ASTM)
             {
                 anchorForce.R_Supplemental = Instance._rectangularSlabBusinessObject.IsCENSupplemental;
             }
@@ -474,8 +474,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
             anchorForce.IsAnchorShear = Instance._rectangularSlabBusinessObject.IsAnchorShear;
 
 
-            if (Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.CEN ||
-                Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.ASTM)
+            if (Globals.Default.CurrentDesignMethodValue == DesignMethod.CEN ||
+                Globals.Default.CurrentDesignMethodValue == DesignMethod.ASTM)
             {
                 // The displacement and sustained load inputs are used only for CEN and ASTM. Under
                 // other methods Alpha_Sus keeps its default, and that value is what flows into
@@ -548,10 +548,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                         .IsAnchorCrackApproved;
                 }
 
-                if (Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.CEN &&
-                    Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.ASTM)
+                if (Globals.Default.CurrentDesignMethodValue != DesignMethod.CEN &&
+                    Globals.Default.CurrentDesignMethodValue != DesignMethod.ASTM)
                 {
-                    if (Globals.Default.CurrentDesignUnit == (int)Unit.US)
+                    if (Globals.Default.CurrentDesignUnit == Unit.US)
                     {
                         anchorForce.A_Test_Strength = 2500; //FROM ICC REPORT
                     }
@@ -567,10 +567,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                     // For CEN or ASTM, only metric units get a value here. The check inside
                     // repeats the outer condition and is always true at this point. US units keep
                     // whatever A_Test_Strength already held.
-                    if (Globals.Default.CurrentDesignUnit == (int)Unit.Metric)
+                    if (Globals.Default.CurrentDesignUnit == Unit.Metric)
                     {
-                        if (Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.CEN ||
-                            Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.ASTM)
+                        if (Globals.Default.CurrentDesignMethodValue == DesignMethod.CEN ||
+                            Globals.Default.CurrentDesignMethodValue == DesignMethod.ASTM)
                         {
                             anchorForce.A_Test_Strength = 20; //Already converted in metric units
                         }
@@ -639,10 +639,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                         anchorForce.IsAnchorCrackApproved =
                             anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt
                                 .IsAnchorCrackApproved;
-                        if (Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.CEN &&
-                            Globals.Default.CurrentDesignMethodValue != (int)DesignMethod.ASTM)
+                        if (Globals.Default.CurrentDesignMethodValue != DesignMethod.CEN &&
+                            Globals.Default.CurrentDesignMethodValue != DesignMethod.ASTM)
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)Unit.US)
+                            if (Globals.Default.CurrentDesignUnit == Unit.US)
                             {
                                 anchorForce.A_Test_Strength = 2500; //FROM ICC REPORT
                             }
@@ -653,10 +653,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab
                         }
                         else
                         {
-                            if (Globals.Default.CurrentDesignUnit == (int)Unit.Metric)
+                            if (Globals.Default.CurrentDesignUnit == Unit.Metric)
                             {
-                                if (Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.CEN ||
-                                    Globals.Default.CurrentDesignMethodValue == (int)DesignMethod.ASTM)
+                                if (Globals.Default.CurrentDesignMethodValue == DesignMethod.CEN ||
+                                    Globals.Default.CurrentDesignMethodValue == DesignMethod.ASTM)
                                 {
                                     anchorForce.A_Test_Strength = 20; //Already converted in metric units
                                 }

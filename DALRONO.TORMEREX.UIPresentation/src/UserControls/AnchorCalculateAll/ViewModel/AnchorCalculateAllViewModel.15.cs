@@ -261,7 +261,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         Log.WriteLog("Design Analytic data sent Failed", LogType.INFORMATION);
                     }
                 }
-                else if ((int)objResponse.StatusCode == 0)
+                else if (objResponse.StatusCode == 0)
                 {
                     //Internet connection not available
                     Log.WriteLog("Design Analytic data sent Failed due to No InternetConnection", LogType.INFORMATION);
@@ -317,7 +317,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Any status other than OK or BadRequest counts as a failure; only status 0
                     // gets its own log entry.
                     isSucces = false;
-                    if ((int)objResponse.StatusCode == 0)
+                    if (objResponse.StatusCode == 0)
                     {
                         //Internet connection not available
                         Log.WriteLog("CBP Analytic data sent Failed due to No InternetConnection", LogType.INFORMATION);
@@ -374,7 +374,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Any status other than OK or BadRequest is a failure; a status of 0 is
                     // additionally logged as no internet connection.
                     isSucces = false;
-                    if ((int)objResponse.StatusCode == 0)
+                    if (objResponse.StatusCode == 0)
                     {
                         //Internet connection not available
                         Log.WriteLog("BME Analytic data sent Failed due to No InternetConnection", LogType.INFORMATION);
@@ -429,7 +429,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     // Every other status, including no connection, returns false.
                     isSucces = false;
-                    if ((int)objResponse.StatusCode == 0)
+                    if (objResponse.StatusCode == 0)
                     {
                         //Internet connection not available
                         Log.WriteLog("SODM Analytic data sent Failed due to No InternetConnection", LogType.INFORMATION);
@@ -485,7 +485,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // Any status other than OK or BadRequest counts as a failure; status 0 is
                     // additionally logged as no internet connection.
                     isSucces = false;
-                    if ((int)objResponse.StatusCode == 0)
+                    if (objResponse.StatusCode == 0)
                     {
                         //Internet connection not available
                         Log.WriteLog("Compare AnchorDetails data sent Failed due to No InternetConnection", LogType.INFORMATION);

@@ -411,7 +411,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 chart.SeriesSerializable = lstSeries.ToArray();
 
                 title.Dock = ChartTitleDockStyle.Bottom;
-                title.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                title.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 title.Text = "Factored Tension Loads";
                 chart.Titles.AddRange(new ChartTitle[] { title });
                 chart.EndInit();
@@ -457,7 +457,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 chart.SeriesSerializable = lstSeries.ToArray();
 
                 title.Dock = ChartTitleDockStyle.Bottom;
-                title.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                title.Font = new Font("Times New Roman", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
                 title.Text = "Factored Shear Loads";
 
                 chart.Titles.AddRange(new ChartTitle[] { title });
@@ -485,7 +485,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 PaddingInfo padding = new PaddingInfo(5, 5, 0, 0);
                 XRTable table = new XRTable();
                 table.Borders = BorderSide.None;
-                table.Font = new Font("Times New Roman", 8.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                table.Font = new Font("Times New Roman", 8.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
                 // The 20-unit offset places the capacity table slightly below the top of its
                 // containing cell.
                 table.LocationF = new PointF(0, 20);

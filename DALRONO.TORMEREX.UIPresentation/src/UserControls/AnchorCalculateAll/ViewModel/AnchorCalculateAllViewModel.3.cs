@@ -214,8 +214,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                     // The CommentaryStatic and EN1992_4 design methods read the saved selection
                     // through the CEN lookup; all other methods use the general lookup.
-                    if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.CommentaryStatic ||
-                            Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.EN1992_4)
+                    if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CommentaryStatic ||
+                            Globals.Default.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         selectedItem = anchorDetail.GetSelectedItemDetailsForCEN(obj);
                     else
                         selectedItem = anchorDetail.GetSelectedItemDetails(obj);

@@ -1326,7 +1326,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 // On failure, an empty list is returned after the warning. The material setter
                 // then clears the selection.
-                DataSet dataset = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP((int)selectedAnchor.AnchorFamilyID,(int)selectedAnchor.AnchorGroupId, (int)selectedAnchor.AnchorTypeID, designType, specificationId);
+                DataSet dataset = LoadLookupValues.GetAnchorMaterialsForSelectedAnchorCBP(selectedAnchor.AnchorFamilyID, selectedAnchor.AnchorGroupId, selectedAnchor.AnchorTypeID, designType, specificationId);
                 if (dataset != null)
                 {
                     anchorMaterials = dataset.Tables[0].ToObservableCollection<AnchorMaterial>();

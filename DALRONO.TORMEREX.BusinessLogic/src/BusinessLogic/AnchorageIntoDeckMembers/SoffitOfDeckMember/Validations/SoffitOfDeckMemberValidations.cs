@@ -51,7 +51,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
                 // completion token.
                 if (Globals.Default.SelectedDesignPreset == DesignPresets.SoffitOfDeckMember)
                 {
-                    Messenger.Default.Send<AnchorForce>((AnchorForce)(object)Globals.Default.AnchorForceObj, "SODM_ValidationForUiComplete");
+                    Messenger.Default.Send<AnchorForce>((AnchorForce)Globals.Default.AnchorForceObj, "SODM_ValidationForUiComplete");
                 }
 
                 return baseMaterialThicknessErrorMessage;

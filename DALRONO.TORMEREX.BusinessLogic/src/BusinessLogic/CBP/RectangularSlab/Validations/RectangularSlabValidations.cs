@@ -169,8 +169,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                      // For the two metric design methods the stored value
                                                      // is used as is. Every other method multiplies it by
                                                      // ratio.
-                                                     nutHeight = designMethod == (int)DesignMethod.MetricMethod||
-                                                                 designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                     nutHeight = designMethod == DesignMethod.MetricMethod ||
+                                                                 designMethod == DesignMethod.MetricMethodACI318_19
                                                                      ? RectangularSlab.Instance
                                                                                       ._rectangularSlabBusinessObject
                                                                                       .SelectedAnchorSize.NutHeight
@@ -178,9 +178,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                  ._rectangularSlabBusinessObject
                                                                                  .SelectedAnchorSize.NutHeight;
 
-                                                     washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                     washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                        designMethod ==
-                                                                       (int)DesignMethod.MetricMethodACI318_19
+                                                                       DesignMethod.MetricMethodACI318_19
                                                                            ? RectangularSlab.Instance
                                                                                 ._rectangularSlabBusinessObject
                                                                                 .SelectedAnchorSize.WasherThickness
@@ -201,8 +201,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                          .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors.Count>0
                                                          && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].NutHeight>0)
                                                  {
-                                                     nutHeight = designMethod == (int)DesignMethod.MetricMethod||
-                                                                 designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                     nutHeight = designMethod == DesignMethod.MetricMethod ||
+                                                                 designMethod == DesignMethod.MetricMethodACI318_19
                                                                      ? RectangularSlab.Instance
                                                                             ._rectangularSlabBusinessObject
                                                                             .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].NutHeight
@@ -210,9 +210,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                                ._rectangularSlabBusinessObject
                                                                                                .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].NutHeight;
 
-                                                     washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                     washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                        designMethod ==
-                                                                       (int)DesignMethod.MetricMethodACI318_19
+                                                                       DesignMethod.MetricMethodACI318_19
                                                                            ? RectangularSlab.Instance
                                                                                 ._rectangularSlabBusinessObject
                                                                                 .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].WasherThickness
@@ -241,8 +241,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                      // This differs from the anchor-size layers above,
                                                      // which always multiply by ratio outside the metric
                                                      // methods.
-                                                     nutHeight =designMethod == (int)DesignMethod.MetricMethod||
-                                                                designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                     nutHeight =designMethod == DesignMethod.MetricMethod ||
+                                                                designMethod == DesignMethod.MetricMethodACI318_19
                                                                     ? RectangularSlab.Instance
                                                                         ._rectangularSlabBusinessObject
                                                                         .SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors[0].NutHeight
@@ -253,9 +253,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                                               ._rectangularSlabBusinessObject
                                                                                                               .SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors[0].NutHeight;
 
-                                                     washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                     washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                        designMethod ==
-                                                                       (int)DesignMethod.MetricMethodACI318_19
+                                                                       DesignMethod.MetricMethodACI318_19
                                                                            ? RectangularSlab.Instance
                                                                                             ._rectangularSlabBusinessObject
                                                                                             .SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors[0].WasherThickness
@@ -276,8 +276,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                  {
                                                      if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null)
                                                      {
-                                                         nutHeight = designMethod == (int)DesignMethod.MetricMethod||
-                                                                     designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                         nutHeight = designMethod == DesignMethod.MetricMethod ||
+                                                                     designMethod == DesignMethod.MetricMethodACI318_19
                                                                          ? RectangularSlab.Instance
                                                                                           ._rectangularSlabBusinessObject
                                                                                           .SelectedInsertSize
@@ -287,9 +287,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                      .SelectedInsertSize
                                                                                      .NutHeight;
 
-                                                         washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                         washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                            designMethod ==
-                                                                           (int)DesignMethod.MetricMethodACI318_19
+                                                                           DesignMethod.MetricMethodACI318_19
                                                                                ? RectangularSlab.Instance
                                                                                                 ._rectangularSlabBusinessObject
                                                                                                 .SelectedInsertSize
@@ -307,8 +307,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                     .SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts.Count>0
                                                                    && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts[0].NutHeight>0)
                                                      {
-                                                         nutHeight =designMethod == (int)DesignMethod.MetricMethod||
-                                                                    designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                         nutHeight =designMethod == DesignMethod.MetricMethod ||
+                                                                    designMethod == DesignMethod.MetricMethodACI318_19
                                                                         ? RectangularSlab.Instance
                                                                                          ._rectangularSlabBusinessObject
                                                                                          .SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts[0].NutHeight
@@ -319,9 +319,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                                                   ._rectangularSlabBusinessObject
                                                                                                                   .SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts[0].NutHeight;
 
-                                                         washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                         washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                            designMethod ==
-                                                                           (int)DesignMethod.MetricMethodACI318_19
+                                                                           DesignMethod.MetricMethodACI318_19
                                                                                ? RectangularSlab.Instance
                                                                                                 ._rectangularSlabBusinessObject
                                                                                                 .SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts[0].WasherThickness
@@ -340,8 +340,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                     .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Count>0
                                                                    && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors[0].NutHeight>0)
                                                      {
-                                                         nutHeight =designMethod == (int)DesignMethod.MetricMethod||
-                                                                    designMethod == (int)DesignMethod.MetricMethodACI318_19
+                                                         nutHeight =designMethod == DesignMethod.MetricMethod ||
+                                                                    designMethod == DesignMethod.MetricMethodACI318_19
                                                                         ? RectangularSlab.Instance
                                                                                          ._rectangularSlabBusinessObject
                                                                                          .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors[0].NutHeight
@@ -352,9 +352,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
                                                                                                                   ._rectangularSlabBusinessObject
                                                                                                                   .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors[0].NutHeight;
 
-                                                         washerThickness = designMethod == (int)DesignMethod.MetricMethod||
+                                                         washerThickness = designMethod == DesignMethod.MetricMethod ||
                                                                            designMethod ==
-                                                                           (int)DesignMethod.MetricMethodACI318_19
+                                                                           DesignMethod.MetricMethodACI318_19
                                                                                ? RectangularSlab.Instance
                                                                                                 ._rectangularSlabBusinessObject
                                                                                                 .SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors[0].WasherThickness
@@ -577,7 +577,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.Valid
 
                 var min = 0;
 
-                if (Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.MetricMethod ||  Globals.Default.SelectedDesignMethod.Value == (int)DesignMethod.MetricMethodACI318_19)
+                if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.MetricMethod ||  Globals.Default.SelectedDesignMethod.Value == DesignMethod.MetricMethodACI318_19)
                 {
                     var max = 1;
                     if (value < min || value > max)

@@ -1398,7 +1398,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
         {
             Entities.Clear();
             ShowRefAxis();
-            ShowBackgroundGrid((bool)(m_bShowGrid));
+            ShowBackgroundGrid(m_bShowGrid);
 
         }
 
@@ -1462,7 +1462,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 ShowConcreteBlock(false);
                 ShowBeamProfile();
 
-                ShowBackgroundGrid((bool)(m_bShowGrid));
+                ShowBackgroundGrid(m_bShowGrid);
                 m_AppMainWnd.ClearNodeGrid();
 
                 Invalidate();
@@ -2677,7 +2677,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
             {
                 int rows = 100;
                 int cols = 100;
-                int scale = (int)nGridpointsDist;
+                int scale = nGridpointsDist;
                 float ptSize = 0.01f;
                 float distance = 5f;
 

@@ -190,7 +190,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             viewporttooltip = new System.Windows.Controls.ToolTip();
             // With neither unit selected, the field defaults stay in effect and no "DashDot" line
             // type is registered.
-            if (Globals.Default.CurrentDesignUnit == ((int)DesignUnit.UnitEnglish))
+            if (Globals.Default.CurrentDesignUnit == DesignUnit.UnitEnglish)
             {
                 ScaleFactor = 1;
                 float cuDashSize = (float)(0.6 * ScaleFactor);
@@ -216,7 +216,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 nHoleBordersize = 3;                                                       // Anchor hole line size
                 nNodeTextSize = 0.3 * ScaleFactor;                              // Size of node text
             }
-            else if (Globals.Default.CurrentDesignUnit == ((int)DesignUnit.UnitMetric))
+            else if (Globals.Default.CurrentDesignUnit == DesignUnit.UnitMetric)
             {
                 // Metric sizes are the inch defaults multiplied by 25.4, so the geometry keeps the
                 // same proportions in millimetres.

@@ -89,7 +89,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
         /// selected load condition must already exist there. A null Value becomes 0 through
         /// GetValueOrDefault.
         /// </summary>
-        int selectedLoadconditionValue = ((LookupsBase<LoadCondition>)BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value.GetValueOrDefault();
+        int selectedLoadconditionValue = BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition.Value.GetValueOrDefault();
 
         public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged = delegate { };
 
@@ -147,7 +147,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
         private void OnCalcnDesignMessageReceived(DesignClass1 calcDesignClass)
         {
-            if (((LookupsBase<DesignClass1>)calcDesignClass).Name == Shared.Constants.Const_PIRLoadDesignClass1)
+            if (calcDesignClass.Name == Shared.Constants.Const_PIRLoadDesignClass1)
             {
                 // Under this design class the transverse calculation is both disabled and switched
                 // off. Switching it off zeroes Atr, Str and Ntr through the setter.
@@ -175,7 +175,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
         private void OnExcessnDesignMessageReceived(DesignClass1 excessDesignClass)
         {
-            if (((LookupsBase<DesignClass1>)excessDesignClass).Name == Shared.Constants.Const_PIRExcessDesignClass1)
+            if (excessDesignClass.Name == Shared.Constants.Const_PIRExcessDesignClass1)
             {
                 EnableExcess = false;
             }
@@ -189,12 +189,12 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
             // preset the cached value and the strength error stay as they were.
             if (Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.LapSplice)
             {
-                ((LookupsBase<LoadCondition>)DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value = ((LookupsBase<LoadCondition>)obj.SelectedLoadCondition).Value.GetValueOrDefault();
+                BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition.Value = obj.SelectedLoadCondition.Value.GetValueOrDefault();
                 // The value is copied from the incoming message into the shared business object.
                 // It is then read back so the cached field matches what ValidateStrength will use.
                 // The strength is revalidated against the new load condition without the Strength
                 // setter being called again.
-                selectedLoadconditionValue = ((LookupsBase<LoadCondition>)BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value.GetValueOrDefault();
+                selectedLoadconditionValue = BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition.Value.GetValueOrDefault();
                 ValidateStrength(BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Strength);
             }
         }
@@ -204,7 +204,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
         {
             // Changing the anchor changes the anchor family that ValidateStrength reads. So the
             // stored strength is revalidated without being re-entered.
-            selectedLoadconditionValue = ((LookupsBase<LoadCondition>)BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value.GetValueOrDefault();
+            selectedLoadconditionValue = BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition.Value.GetValueOrDefault();
             this.ValidateStrength(BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.Strength);
         }
 
@@ -319,7 +319,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
 
                 // The load condition is refreshed before validating, because other screens can
                 // change it on the business object without this view model being told.
-                selectedLoadconditionValue = ((LookupsBase<LoadCondition>)BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition).Value.GetValueOrDefault();
+                selectedLoadconditionValue = BusinessLogic.BusinessLogic.PIR.LapSplice.LapSplice.Instance._lapspliceBusinessObject.SelectedLoadCondition.Value.GetValueOrDefault();
 
                 this.ValidateStrength(value);
 

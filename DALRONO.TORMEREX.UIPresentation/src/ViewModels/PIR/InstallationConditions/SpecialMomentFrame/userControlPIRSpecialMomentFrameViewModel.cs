@@ -213,7 +213,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
         /// </summary>
         private void ValidateStrength(double value)
         {
-            int selectedLoadType = ((LookupsBase<LoadCondition>)SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedLoadCondition).Value ?? 0;
+            int selectedLoadType = SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedLoadCondition.Value ?? 0;
             int selectedAnchorFamilyId = SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedAnchor.AnchorFamilyID;
 
             _PropertyErrors["Strength"] = PIRValidations.ValidateStrength(value, selectedLoadType, selectedAnchorFamilyId);

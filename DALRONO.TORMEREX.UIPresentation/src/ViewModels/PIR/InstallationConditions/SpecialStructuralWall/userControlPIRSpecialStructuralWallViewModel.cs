@@ -195,7 +195,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.PIR.InstallationConditions.
         /// </summary>
         private void ValidateStrength(double value)
         {
-            int selectedLoadType = ((LookupsBase<LoadCondition>)SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedLoadCondition).Value ?? 0;
+            int selectedLoadType = SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedLoadCondition.Value ?? 0;
             int selectedAnchorFamilyId = SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedAnchor.AnchorFamilyID;
             // This validator returns the list directly, while the other validators are awaited
             // through .Result on the UI thread.

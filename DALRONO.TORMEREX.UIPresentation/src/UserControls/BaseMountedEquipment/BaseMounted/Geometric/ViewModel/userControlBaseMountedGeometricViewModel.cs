@@ -929,7 +929,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // The equality check only skips the field assignment. PropertyChanged is raised
                 // even when the same list is assigned again. This pattern is repeated in the
                 // setters below.
-                if ((object)value != _patternTypes)
+                if (value != _patternTypes)
                 {
                     _patternTypes = value;
                 }               
@@ -948,7 +948,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _selectedPatternType; }
             set
             {
-                if ((object)value != _selectedPatternType)
+                if (value != _selectedPatternType)
                 {
                     _selectedPatternType = value;
                 }             
@@ -1000,7 +1000,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _standoffTypes; }
             set
             {
-                if ((object)value != _standoffTypes)
+                if (value != _standoffTypes)
                 {
                     _standoffTypes = value;
                 }
@@ -1020,7 +1020,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _selectedStandoffType; }
             set
             {
-                if ((object)value != _selectedStandoffType)
+                if (value != _selectedStandoffType)
                 {
                     _selectedStandoffType = value;
                 }
@@ -1044,7 +1044,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _plateShapes; }
             set
             {
-                if ((object)value != _plateShapes)
+                if (value != _plateShapes)
                 {
                     _plateShapes = value;
                 }
@@ -1067,7 +1067,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // CanCalculate stays off for the whole setter, so the Strength and
                 // BasePlateThickness changes below do not each start a recalculation.
                 BaseMounted.Instance._baseMountedBusinessObject.CanCalculate = false;
-                if ((object)value != _selectedPlateShape)
+                if (value != _selectedPlateShape)
                 {
                     _selectedPlateShape = value;
                 }
@@ -1143,7 +1143,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _types; }
             set
             {
-                if ((object)value != _types)
+                if (value != _types)
                 {
                     _types = value;
                 }
@@ -1163,7 +1163,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _selectedType; }
             set
             {
-                if ((object)value != _selectedType)
+                if (value != _selectedType)
                 {
                     _selectedType = value;
                 }
@@ -1886,7 +1886,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _equipmentShapes; }
             set
             {
-                if ((object)value != _equipmentShapes)
+                if (value != _equipmentShapes)
                 {
                     _equipmentShapes = value;
                 }
@@ -1905,7 +1905,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _selectedEquipmentShape; }
             set
             {
-                if ((object)value != _selectedEquipmentShape)
+                if (value != _selectedEquipmentShape)
                 {
                     _selectedEquipmentShape = value;
                     // The shape is matched by name here, but by Value further down. A shape named

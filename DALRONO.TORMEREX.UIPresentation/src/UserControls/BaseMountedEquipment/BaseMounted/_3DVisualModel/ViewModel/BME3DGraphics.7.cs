@@ -52,7 +52,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // ends. A closed curve therefore repeats its start point at the end.
                 for (int i = 0; i <= 100; i++)
                 {
-                    PlatePoints.Add(Curve.PointAt(Curve.Domain.ParameterAt((double)i / 100.0)));
+                    PlatePoints.Add(Curve.PointAt(Curve.Domain.ParameterAt(i / 100.0)));
                 }
             }
             catch (Exception ex)
@@ -385,7 +385,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                         XMinus_Anchor2Anchor_Dim.LineWeightMethod = colorMethodType.byLayer;
                         XMinus_Anchor2Anchor_Dim.LineWeight = DimensionlineThickness;
-                        XMinus_Anchor2Anchor_Dim.ArrowheadSize = (double)arrowHeadSize;
+                        XMinus_Anchor2Anchor_Dim.ArrowheadSize = arrowHeadSize;
                         // Custom layouts allow these dimensions to be selected only when they are
                         // custom standard layouts. Non-custom layouts always allow it.
                         if (IsCustomAnchorLayout)

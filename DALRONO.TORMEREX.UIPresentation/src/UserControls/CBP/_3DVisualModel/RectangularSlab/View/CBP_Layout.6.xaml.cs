@@ -88,7 +88,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             // rather than merged, so it always mirrors the latest temporary
                             // layout.
                             CustomAnchorPointsList.Clear();
-                            CustomAnchorPointsList.AddRange((IEnumerable<AnchorPoint>)TempAnchorPointsList);
+                            CustomAnchorPointsList.AddRange(TempAnchorPointsList);
 
                             if (IsCustomStandardAnchorLayout)
                             {

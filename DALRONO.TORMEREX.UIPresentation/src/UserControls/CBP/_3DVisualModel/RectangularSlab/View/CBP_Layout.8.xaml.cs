@@ -119,7 +119,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                         XMinus_Anchor2Anchor_Dim.LineWeightMethod = colorMethodType.byEntity;
                         XMinus_Anchor2Anchor_Dim.LineWeight = DimensionlineThickness;
-                        XMinus_Anchor2Anchor_Dim.ArrowheadSize = (double)arrowHeadSize;
+                        XMinus_Anchor2Anchor_Dim.ArrowheadSize = arrowHeadSize;
 
                         // A dimension is not selectable only in a custom layout that is not a
                         // custom standard layout; in every other case it is selectable.
@@ -221,7 +221,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                         YPlus_Anchor2Anchor_Dim.LineWeightMethod = colorMethodType.byEntity;
                         YPlus_Anchor2Anchor_Dim.LineWeight = DimensionlineThickness;
-                        YPlus_Anchor2Anchor_Dim.ArrowheadSize = (double)arrowHeadSize;
+                        YPlus_Anchor2Anchor_Dim.ArrowheadSize = arrowHeadSize;
 
                         if (IsCustomAnchorLayout)
                         {
