@@ -261,8 +261,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                 MaterialYield = selectedAnchorData.CastInPlaceBoltAdditionalProperties.MaterialYield,
                                 NominalDiameter = selectedAnchorData.CastInPlaceBoltAdditionalProperties.NominalDiameter
                             };
-                            // This object gets only the listed fields, and line 293 replaces it
-                            // before the method returns.
+                            // This object gets only the listed fields, and the last assignment of this
+                            // branch replaces it before the method returns.
                             baseMountedBusinessObject.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt = 
                                 new InsertSizeAdditionalPropertiesForCastInPlaceBolt()
                                 {

@@ -19,7 +19,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
     public partial class AnchorCalculateAllViewModel : INotifyPropertyChanged
     {
-        // These repeat members built in AnchorCalculateAllViewModel.cs and .10.cs (the fuller copies).
+        // These repeat members built in AnchorCalculateAllViewModel.cs and AnchorCalculateAllViewModel.Bindings.cs (the fuller copies).
 //        #region Public Properties
 
 //        public ObservableCollection<AnchorData> AnchorSize { get; set; }
