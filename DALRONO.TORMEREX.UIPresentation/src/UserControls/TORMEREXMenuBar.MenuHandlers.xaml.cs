@@ -66,33 +66,33 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (LapSplice.Instance._lapspliceBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (LapSplice.Instance._lapspliceBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
+                            compressedStream = new MemoryStream();
                             // Compress reads the raw image bytes from myDataStream and writes
-                            // LZMA-compressed data into firstStream.
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            // LZMA-compressed data into compressedStream.
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
                             // ToArray copies the whole buffer regardless of stream position, so no
                             // rewind is needed before reading the compressed bytes.
-                            LapSplice.Instance._lapspliceBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            LapSplice.Instance._lapspliceBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
                         // The insert image is handled separately from the anchor image. Either one
                         // can be null without skipping the other.
                         if (LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertMaterial.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream(LapSplice.Instance._lapspliceBusinessObject.SelectedPIRInsertMaterial.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            LapSplice.Instance._lapspliceBusinessObject.SelectedInsertImage = ((MemoryStream)firstStream).ToArray();
+                            LapSplice.Instance._lapspliceBusinessObject.SelectedInsertImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         break;
@@ -102,29 +102,29 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (ShearDowels.Instance._shearDowelsBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (ShearDowels.Instance._shearDowelsBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            ShearDowels.Instance._shearDowelsBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            ShearDowels.Instance._shearDowelsBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         if (ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertMaterial.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertMaterial.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertImage = ((MemoryStream)firstStream).ToArray();
+                            ShearDowels.Instance._shearDowelsBusinessObject.SelectedInsertImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         break;
@@ -134,28 +134,28 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream(SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         if (SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertMaterial.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertMaterial.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertImage = ((MemoryStream)firstStream).ToArray();
+                            SpecialMomentFrame.Instance._specialMomentFrameBusinessObject.SelectedInsertImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         break;
@@ -165,29 +165,29 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         if (SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertMaterial.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertMaterial.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertImage = ((MemoryStream)firstStream).ToArray();
+                            SpecialStructuralWall.Instance._specialStructuralWallBusinessObject.SelectedInsertImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
 
@@ -198,29 +198,29 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (StarterBar.Instance._starterBarBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (StarterBar.Instance._starterBarBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            StarterBar.Instance._starterBarBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            StarterBar.Instance._starterBarBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         if (StarterBar.Instance._starterBarBusinessObject.SelectedInsertMaterial.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (StarterBar.Instance._starterBarBusinessObject.SelectedInsertMaterial.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            StarterBar.Instance._starterBarBusinessObject.SelectedInsertImage = ((MemoryStream)firstStream).ToArray();
+                            StarterBar.Instance._starterBarBusinessObject.SelectedInsertImage = ((MemoryStream)compressedStream).ToArray();
                         }
 
                         break;
@@ -231,15 +231,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
                         break;
 
@@ -249,15 +249,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
                         break;
 
@@ -267,15 +267,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
                         break;
 
@@ -285,15 +285,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.Image != null)
                         {
                             MemoryStream myDataStream;
-                            Stream firstStream;
+                            Stream compressedStream;
 
                             //create a stream and wrap the byte[] in a MemoryStream
                             myDataStream = new MemoryStream
                                 (DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.Image);
-                            firstStream = new MemoryStream();
-                            SevenZip.Helper.Compress(myDataStream, firstStream);
+                            compressedStream = new MemoryStream();
+                            SevenZip.Helper.Compress(myDataStream, compressedStream);
 
-                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorImage = ((MemoryStream)firstStream).ToArray();
+                            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorImage = ((MemoryStream)compressedStream).ToArray();
                         }
                         break;
                 }

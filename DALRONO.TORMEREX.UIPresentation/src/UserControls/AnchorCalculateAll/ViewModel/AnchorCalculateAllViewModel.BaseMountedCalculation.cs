@@ -80,17 +80,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // finishes. The inner call itself returns a task, so `.Result.Result` unwraps
                     // both. A failure arrives as an AggregateException and goes to the catch
                     // below, leaving this row's outputs as they were.
-                    var xyz = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
-                    anchorForce = xyz.Result.Result;
+                    var task = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
+                    anchorForce = task.Result.Result;
                     // The loading image is set after the calculation has already returned, and the
                     // valid or invalid image below replaces it straight away.
                     additionalPropertyForAdhesive.Image = _loadingImage;
-                    var result1 = Math.Round(anchorForce.DCR_N_Max * 100, 2);
-                    var result2 = Math.Round(anchorForce.DCR_V_Max * 100, 2);
-                    var result3 = Math.Round(anchorForce.DCR_Interaction * 100, 2);
-                    additionalPropertyForAdhesive.OutputValue1 = result1.ToString() + " %";
-                    additionalPropertyForAdhesive.OutputValue2 = result2.ToString() + " %";
-                    additionalPropertyForAdhesive.OutputValue3 = result3.ToString() + " %";
+                    var tensionMax = Math.Round(anchorForce.DCR_N_Max * 100, 2);
+                    var shearMax = Math.Round(anchorForce.DCR_V_Max * 100, 2);
+                    var combineMax = Math.Round(anchorForce.DCR_Interaction * 100, 2);
+                    additionalPropertyForAdhesive.OutputValue1 = tensionMax.ToString() + " %";
+                    additionalPropertyForAdhesive.OutputValue2 = shearMax.ToString() + " %";
+                    additionalPropertyForAdhesive.OutputValue3 = combineMax.ToString() + " %";
                     // 200 / 2 is the same as 100: these are the unrounded percentages used for the
                     // limit test, while the strings above are rounded to two decimals. For
                     // example, a ratio of 1.00004 shows as "100 %" but tests as 100.004 and is
@@ -244,15 +244,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // gives 7.25. This must come before the calculation runs, since it replaces
                     // whatever A_Heff the clone carried.
                     anchorForce.A_Heff = Math.Round(embedment - (coveragevalue != null ? coveragevalue.Value : 0), 3);
-                    var xyz = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
-                    anchorForce = xyz.Result.Result;
+                    var task = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
+                    anchorForce = task.Result.Result;
                     additionalPropertyForCastInPlace.Image = _loadingImage;
-                    var result1 = Math.Round(anchorForce.DCR_N_Max * 100, 2);
-                    var result2 = Math.Round(anchorForce.DCR_V_Max * 100, 2);
-                    var result3 = Math.Round(anchorForce.DCR_Interaction * 100, 2);
-                    additionalPropertyForCastInPlace.OutputValue1 = result1.ToString() + " %";
-                    additionalPropertyForCastInPlace.OutputValue2 = result2.ToString() + " %";
-                    additionalPropertyForCastInPlace.OutputValue3 = result3.ToString() + " %";
+                    var tensionMax = Math.Round(anchorForce.DCR_N_Max * 100, 2);
+                    var shearMax = Math.Round(anchorForce.DCR_V_Max * 100, 2);
+                    var combineMax = Math.Round(anchorForce.DCR_Interaction * 100, 2);
+                    additionalPropertyForCastInPlace.OutputValue1 = tensionMax.ToString() + " %";
+                    additionalPropertyForCastInPlace.OutputValue2 = shearMax.ToString() + " %";
+                    additionalPropertyForCastInPlace.OutputValue3 = combineMax.ToString() + " %";
                     double DCR_N_todiplay = anchorForce.DCR_N_Max * 200 / 2;
                     double DCR_V_todiplay = anchorForce.DCR_V_Max * 200 / 2;
                     double Cal_todiplay = anchorForce.DCR_Interaction * 200 / 2;
@@ -328,14 +328,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // clamping flags keep the values carried on the clone.
                     anchorForce.IsAnchorCrackApproved = additionalPropertyForCastInPlace.CIPAdditionalProperties.IsAnchorCrackApproved;
 
-                    var xyz = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
-                    anchorForce = xyz.Result.Result;
-                    var result1 = Math.Round(anchorForce.DCR_N_Max * 100, 2);
-                    var result2 = Math.Round(anchorForce.DCR_V_Max * 100, 2);
-                    var result3 = Math.Round(anchorForce.DCR_Interaction * 100, 2);
-                    additionalPropertyForCastInPlace.OutputValue1 = result1.ToString() + " %";
-                    additionalPropertyForCastInPlace.OutputValue2 = result2.ToString() + " %";
-                    additionalPropertyForCastInPlace.OutputValue3 = result3.ToString() + " %";
+                    var task = Task.Factory.StartNew(() => BaseMounted.Instance.CalculateBaseMountedFinalResult(anchorForce));
+                    anchorForce = task.Result.Result;
+                    var tensionMax = Math.Round(anchorForce.DCR_N_Max * 100, 2);
+                    var shearMax = Math.Round(anchorForce.DCR_V_Max * 100, 2);
+                    var combineMax = Math.Round(anchorForce.DCR_Interaction * 100, 2);
+                    additionalPropertyForCastInPlace.OutputValue1 = tensionMax.ToString() + " %";
+                    additionalPropertyForCastInPlace.OutputValue2 = shearMax.ToString() + " %";
+                    additionalPropertyForCastInPlace.OutputValue3 = combineMax.ToString() + " %";
                     double DCR_N_todiplay = anchorForce.DCR_N_Max * 200 / 2;
                     double DCR_V_todiplay = anchorForce.DCR_V_Max * 200 / 2;
                     double Cal_todiplay = anchorForce.DCR_Interaction * 200 / 2;

@@ -55,10 +55,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // Uses the row whose nominal embedment exactly matches the candidate's
                         // embedment. Otherwise it falls back to the first row's nominal embedment.
                         // Matching is exact double equality, so 3.25 and 3.2500001 do not match.
-                        var targeted1 = additionalPropertiesForMechanicalAnchors.Where(t => t.EmbedmentNominal == Embedement).FirstOrDefault();
-                        if (targeted1 != null)
+                        var exactMatch = additionalPropertiesForMechanicalAnchors.Where(t => t.EmbedmentNominal == Embedement).FirstOrDefault();
+                        if (exactMatch != null)
                         {
-                            SelectedHnom = targeted1.EmbedmentNominal;
+                            SelectedHnom = exactMatch.EmbedmentNominal;
                         }
                         else
                         {
@@ -161,19 +161,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         {
                             foreach (HoleCondition _holeCondition in HoleConditions)
                             {
-                                var queryA = new ObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>();
-                                InsertSizeAdditionalPropertiesForAdhesiveAnchors add1 = new InsertSizeAdditionalPropertiesForAdhesiveAnchors();
-                                queryA = ExtensionMethods.ToObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>(additionalPropertiesForAdhesiveAnchors.Where(x => x.HoleConditionID == Convert.ToInt32(_holeCondition.Value)));
-                                if (queryA.Count > 0)
+                                var holeConditionRows = new ObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>();
+                                InsertSizeAdditionalPropertiesForAdhesiveAnchors methodRow = new InsertSizeAdditionalPropertiesForAdhesiveAnchors();
+                                holeConditionRows = ExtensionMethods.ToObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>(additionalPropertiesForAdhesiveAnchors.Where(x => x.HoleConditionID == Convert.ToInt32(_holeCondition.Value)));
+                                if (holeConditionRows.Count > 0)
                                 {
                                     foreach (Method _method in Methods)
                                     {
                                         // Only the first row for each hole condition and drilling
                                         // method pair is taken.
-                                        add1 = queryA.Where(a => a.DrillingMethodID == Convert.ToInt32(_method.Value)).FirstOrDefault();
-                                        if (add1 != null)
+                                        methodRow = holeConditionRows.Where(a => a.DrillingMethodID == Convert.ToInt32(_method.Value)).FirstOrDefault();
+                                        if (methodRow != null)
                                         {
-                                            additionalPropertyForAdhesive = add1;
+                                            additionalPropertyForAdhesive = methodRow;
                                             dr.AdhesiveAdditionalPropertiesList.Add(additionalPropertyForAdhesive);
                                             dr.SelectedHnom = additionalPropertyForAdhesive.HefMin;
                                             dr.Hef = additionalPropertyForAdhesive.HefMin;
@@ -235,15 +235,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                             dr.CastInPlaceBoltAdditionalProperties = additionalPropertyForCastInPlaceBolt;
                             dr.Hef = additionalPropertyForCastInPlaceBolt.HefMin;
 
-                            double HefWeldMat = 0;
-                            HefWeldMat = double.Parse(dr.Embedment);
+                            double FinalEmbedment = 0;
+                            FinalEmbedment = double.Parse(dr.Embedment);
 
                             // A_Hmin is set only when the slab Hef is non-zero; otherwise the
                             // candidate keeps its earlier A_Hmin. For example, an embedment of 8
                             // with a cover of 2 gives 10.
                             if (RectangularSlab.Instance._rectangularSlabBusinessObject.Hef != 0)
                             {
-                                dr.A_Hmin = HefWeldMat + RectangularSlab.Instance._rectangularSlabBusinessObject.CoverBase;
+                                dr.A_Hmin = FinalEmbedment + RectangularSlab.Instance._rectangularSlabBusinessObject.CoverBase;
                             }
 
                             dr.BearingArea = additionalPropertyForCastInPlaceBolt.BearingArea;

@@ -89,13 +89,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
 
                     #region CIP Bolt
 
-                    var cableBoltData = additionalPropertyForCastInPlace.CastInPlaceBoltAdditionalProperties;
+                    var castInPlaceBoltData = additionalPropertyForCastInPlace.CastInPlaceBoltAdditionalProperties;
 
                     // A culture-dependent parse. A non-numeric Embedment throws here, the catch
                     // logs it, and the row keeps whatever outputs and image it had before.
                     var hnom = double.Parse(additionalPropertyForCastInPlace.Embedment);
 
-                    double? distanceH = cableBoltData.DistanceH;
+                    double? distanceH = castInPlaceBoltData.DistanceH;
 
                     _anchorForce.SelectedAhefforReport = Math.Round((hnom - (distanceH ?? 0)),3);
                     _anchorForce.SelectedHnomforReport = double.Parse(additionalPropertyForCastInPlace.Embedment);
@@ -104,17 +104,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // spacing. For example, a 0.5 diameter gives A_Cmin and A_Smin of 3.0.
                     if (RectangularSlab.Instance._rectangularSlabBusinessObject.IsTorquedAnchor)
                     {
-                        _anchorForce.A_Cmin = 6 * (cableBoltData.NominalDiameter);
+                        _anchorForce.A_Cmin = 6 * (castInPlaceBoltData.NominalDiameter);
                        
-                        _anchorForce.A_Smin = 6 * (cableBoltData.NominalDiameter);
+                        _anchorForce.A_Smin = 6 * (castInPlaceBoltData.NominalDiameter);
                     }
                     else {
                         // Untorqued edge distance is the slab edge cover plus half of DistanceC.
                         // For example, cover 1.5 and DistanceC 1.0 give 2.0. Spacing is four
                         // diameters, so 0.5 gives 2.0.
-                        _anchorForce.A_Cmin = RectangularSlab.Instance._rectangularSlabBusinessObject.CoverEdge + 0.5 * (cableBoltData.DistanceC);
+                        _anchorForce.A_Cmin = RectangularSlab.Instance._rectangularSlabBusinessObject.CoverEdge + 0.5 * (castInPlaceBoltData.DistanceC);
                        
-                        _anchorForce.A_Smin = 4 * (cableBoltData.NominalDiameter);
+                        _anchorForce.A_Smin = 4 * (castInPlaceBoltData.NominalDiameter);
                         
                     }
 
@@ -176,11 +176,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     };
 
                     _anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt =
-                        cableBoltData;
-                    _anchorForce.HefMax = cableBoltData.HefMax;
-                    _anchorForce.HefMin = cableBoltData.HefMin;
-                    _anchorForce.BearingArea = cableBoltData.BearingArea;
-                    _anchorForce.DistanceC = cableBoltData.DistanceC;
+                        castInPlaceBoltData;
+                    _anchorForce.HefMax = castInPlaceBoltData.HefMax;
+                    _anchorForce.HefMin = castInPlaceBoltData.HefMin;
+                    _anchorForce.BearingArea = castInPlaceBoltData.BearingArea;
+                    _anchorForce.DistanceC = castInPlaceBoltData.DistanceC;
                     _anchorForce.SelectedHnom = Double.Parse(additionalPropertyForCastInPlace.Embedment);
                     // The diameter is taken from the force after this candidate's size objects
                     // have been assigned.

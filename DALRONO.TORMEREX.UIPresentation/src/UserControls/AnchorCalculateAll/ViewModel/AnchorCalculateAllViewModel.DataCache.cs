@@ -25,14 +25,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // The three groups are disjoint slices of AnchorSize, so the tasks work on
                 // different anchor objects. Any fields shared by all three, such as
                 // additionalValues, are still written concurrently.
-                var task1 = Task.Factory.StartNew(() => GetAdditionalValuesForMechanicalBME(MechanicalResults, unit));
-                var task2 = Task.Factory.StartNew(() => GetAdditionalValuesForAdhesiveBME(AdhesiveResults, unit, method));
-                var task3 = Task.Factory.StartNew(() => GetAdditionalValuesForCIPBME(CIPResults, unit));
+                var taskMechanical = Task.Factory.StartNew(() => GetAdditionalValuesForMechanicalBME(MechanicalResults, unit));
+                var taskAdhesive = Task.Factory.StartNew(() => GetAdditionalValuesForAdhesiveBME(AdhesiveResults, unit, method));
+                var taskCIP = Task.Factory.StartNew(() => GetAdditionalValuesForCIPBME(CIPResults, unit));
 
                 // All three lookups must finish before anything is serialized. Each task changes
                 // the anchor objects held in AnchorSize, so saving earlier would write incomplete
                 // properties.
-                await Task.WhenAll(task1, task2, task3);
+                await Task.WhenAll(taskMechanical, taskAdhesive, taskCIP);
 
                 #region Serialize
                 DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML.Repository serializeObject = new DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML.Repository();
