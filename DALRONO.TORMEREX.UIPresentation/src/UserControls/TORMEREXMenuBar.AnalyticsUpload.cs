@@ -611,8 +611,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             string minute = datetime.ToString("mm");
             string second = datetime.ToString("ss");
             string milisecond = datetime.ToString("zzz");
-            string finalDateTime = string.Format("{0}/{1}/{2} {3}:{4}:{5} {6}", month, day, year, hour, minute, second, milisecond);
-            return finalDateTime;
+            return string.Format("{0}/{1}/{2} {3}:{4}:{5} {6}", month, day, year, hour, minute, second, milisecond);
         }
 
         public void CallCalculations(RectangularSlabBusinessObject rectangularSlabBusinessObject)
@@ -744,8 +743,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 Stream compressed = new MemoryStream();
                 SevenZip.Helper.Compress(imagefinal1, compressed);
-                byte[] imageCompressedFinalByte = ((MemoryStream)compressed).ToArray();
-                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.VisualImage = imageCompressedFinalByte;
+                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.VisualImage = ((MemoryStream)compressed).ToArray();
             }
 
         }
@@ -775,8 +773,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 Stream compressed = new MemoryStream();
                 SevenZip.Helper.Compress(imagefinal1, compressed);
-                byte[] imageCompressedFinalByte = ((MemoryStream)compressed).ToArray();
-                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.VisualImage = imageCompressedFinalByte;
+                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.VisualImage = ((MemoryStream)compressed).ToArray();
             }
 
         }
@@ -803,8 +800,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 Stream compressed = new MemoryStream();
                 SevenZip.Helper.Compress(imagefinal1, compressed);
-                byte[] imageCompressedFinalByte = ((MemoryStream)compressed).ToArray();
-                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.VisualImage = imageCompressedFinalByte;
+                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.BaseMountedEquipment.BaseMounted.BaseMounted.Instance._baseMountedBusinessObject.VisualImage = ((MemoryStream)compressed).ToArray();
             }
 
         }

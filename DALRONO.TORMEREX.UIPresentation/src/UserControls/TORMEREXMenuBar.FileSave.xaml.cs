@@ -118,8 +118,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             designAnalyticsRequest.DesignFileId = lapSpliceBusinessObject.FileUniqueID;
                             // Encoding.Default is the system ANSI code page on .NET Framework. The
                             // bytes sent therefore depend on the machine's locale settings.
-                            byte[] data = Encoding.Default.GetBytes(serializedLapSplice);
-                            designAnalyticsRequest.DesignFile = data;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedLapSplice);
                             designAnalyticsRequest.CreatedOn = ConvertData(lapSpliceBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(lapSpliceBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = lapSpliceBusinessObject.DesignName;
@@ -164,8 +163,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedShearDowels = serializer.Save(shearDowelsBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string ShearAndTensionDowelsUserEmail = shearDowelsBusinessObject.Email;
                             designAnalyticsRequest.DesignFileId = shearDowelsBusinessObject.FileUniqueID;
-                            byte[] dataFile = Encoding.Default.GetBytes(serializedShearDowels);
-                            designAnalyticsRequest.DesignFile = dataFile;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedShearDowels);
                             designAnalyticsRequest.CreatedOn = ConvertData(shearDowelsBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(shearDowelsBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = shearDowelsBusinessObject.DesignName;
@@ -200,8 +198,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedPIRSpecialStructuralWalls = serializer.Save(specialStructuralWallsBO, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string PIRSpecialStructuralWallUserEmail = specialStructuralWallsBO.Email;
                             designAnalyticsRequest.DesignFileId = specialStructuralWallsBO.FileUniqueID;
-                            byte[] dataSSW = Encoding.Default.GetBytes(serializedPIRSpecialStructuralWalls);
-                            designAnalyticsRequest.DesignFile = dataSSW;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedPIRSpecialStructuralWalls);
                             designAnalyticsRequest.CreatedOn = ConvertData(specialStructuralWallsBO.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(specialStructuralWallsBO.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = specialStructuralWallsBO.DesignName;
@@ -236,8 +233,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedSpecialMomentFrame = serializer.Save(specialMomentFrameBO, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string SpecialMomentFrameUserEmail = specialMomentFrameBO.Email;
                             designAnalyticsRequest.DesignFileId = specialMomentFrameBO.FileUniqueID;
-                            byte[] dataSMF = Encoding.Default.GetBytes(serializedSpecialMomentFrame);
-                            designAnalyticsRequest.DesignFile = dataSMF;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedSpecialMomentFrame);
                             designAnalyticsRequest.CreatedOn = ConvertData(specialMomentFrameBO.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(specialMomentFrameBO.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = specialMomentFrameBO.DesignName;
@@ -272,8 +268,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedStarterBarPIR = serializer.Save(starterBarsBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string PIRStarterBarUserEmail = starterBarsBusinessObject.Email;
                             designAnalyticsRequest.DesignFileId = starterBarsBusinessObject.FileUniqueID;
-                            byte[] dataPIRSB = Encoding.Default.GetBytes(serializedStarterBarPIR);
-                            designAnalyticsRequest.DesignFile = dataPIRSB;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedStarterBarPIR);
                             designAnalyticsRequest.CreatedOn = ConvertData(starterBarsBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(starterBarsBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = starterBarsBusinessObject.DesignName;
@@ -311,8 +306,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedCBP = serializer.Save(rectangularSlabBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string CBPUserEmail = rectangularSlabBusinessObject.Email;
                             designAnalyticsRequest.DesignFileId = rectangularSlabBusinessObject.FileUniqueID;
-                            byte[] dataCBP = Encoding.Default.GetBytes(serializedCBP);
-                            designAnalyticsRequest.DesignFile = dataCBP;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedCBP);
                             designAnalyticsRequest.CreatedOn = ConvertData(rectangularSlabBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(rectangularSlabBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = rectangularSlabBusinessObject.DesignName;
@@ -347,8 +341,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedSODM = serializer.Save(soffitOfDeckMemberBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string SODMUserEmail = soffitOfDeckMemberBusinessObject.Email;
                             designAnalyticsRequest.DesignFileId = soffitOfDeckMemberBusinessObject.FileUniqueID;
-                            byte[] dataSODM = Encoding.Default.GetBytes(serializedSODM);
-                            designAnalyticsRequest.DesignFile = dataSODM;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedSODM);
                             designAnalyticsRequest.CreatedOn = ConvertData(soffitOfDeckMemberBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(soffitOfDeckMemberBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = soffitOfDeckMemberBusinessObject.DesignName;
@@ -383,8 +376,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             var serializedBME = serializer.Save(baseMountedBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             string BMEUserEmail = baseMountedBusinessObject.Email;
                             designAnalyticsRequest.DesignFileId = baseMountedBusinessObject.FileUniqueID;
-                            byte[] dataBME = Encoding.Default.GetBytes(serializedBME);
-                            designAnalyticsRequest.DesignFile = dataBME;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedBME);
                             designAnalyticsRequest.CreatedOn = ConvertData(baseMountedBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(baseMountedBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = baseMountedBusinessObject.DesignName;
@@ -451,8 +443,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             }
                             var serializedLapSplice = serializer.Save(lapSpliceBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = lapSpliceBusinessObject.FileUniqueID;
-                            byte[] data = Encoding.Default.GetBytes(serializedLapSplice);
-                            designAnalyticsRequest.DesignFile = data;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedLapSplice);
                             designAnalyticsRequest.CreatedOn = ConvertData(lapSpliceBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(lapSpliceBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = lapSpliceBusinessObject.DesignName;
@@ -482,8 +473,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedShearDowels = serializer.Save(shearDowelsBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = shearDowelsBusinessObject.FileUniqueID;
-                            byte[] dataFile = Encoding.Default.GetBytes(serializedShearDowels);
-                            designAnalyticsRequest.DesignFile = dataFile;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedShearDowels);
                             designAnalyticsRequest.CreatedOn = ConvertData(shearDowelsBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(shearDowelsBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = shearDowelsBusinessObject.DesignName;
@@ -513,8 +503,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedPIRSpecialStructuralWalls = serializer.Save(specialStructuralWallsBO, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = specialStructuralWallsBO.FileUniqueID;
-                            byte[] dataSSW = Encoding.Default.GetBytes(serializedPIRSpecialStructuralWalls);
-                            designAnalyticsRequest.DesignFile = dataSSW;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedPIRSpecialStructuralWalls);
                             designAnalyticsRequest.CreatedOn = ConvertData(specialStructuralWallsBO.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(specialStructuralWallsBO.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = specialStructuralWallsBO.DesignName;
@@ -544,8 +533,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedSpecialMomentFrame = serializer.Save(specialMomentFrameBO, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = specialMomentFrameBO.FileUniqueID;
-                            byte[] dataSMF = Encoding.Default.GetBytes(serializedSpecialMomentFrame);
-                            designAnalyticsRequest.DesignFile = dataSMF;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedSpecialMomentFrame);
                             designAnalyticsRequest.CreatedOn = ConvertData(specialMomentFrameBO.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(specialMomentFrameBO.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = specialMomentFrameBO.DesignName;
@@ -575,8 +563,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedStarterBarPIR = serializer.Save(starterBarsBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = starterBarsBusinessObject.FileUniqueID;
-                            byte[] dataPIRSB = Encoding.Default.GetBytes(serializedStarterBarPIR);
-                            designAnalyticsRequest.DesignFile = dataPIRSB;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedStarterBarPIR);
                             designAnalyticsRequest.CreatedOn = ConvertData(starterBarsBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(starterBarsBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = starterBarsBusinessObject.DesignName;
@@ -607,8 +594,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedCBP = serializer.Save(rectangularSlabBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = rectangularSlabBusinessObject.FileUniqueID;
-                            byte[] dataCBP = Encoding.Default.GetBytes(serializedCBP);
-                            designAnalyticsRequest.DesignFile = dataCBP;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedCBP);
                             designAnalyticsRequest.CreatedOn = ConvertData(rectangularSlabBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(rectangularSlabBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = rectangularSlabBusinessObject.DesignName;
@@ -638,8 +624,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedSODM = serializer.Save(soffitOfDeckMemberBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = soffitOfDeckMemberBusinessObject.FileUniqueID;
-                            byte[] dataSODM = Encoding.Default.GetBytes(serializedSODM);
-                            designAnalyticsRequest.DesignFile = dataSODM;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedSODM);
                             designAnalyticsRequest.CreatedOn = ConvertData(soffitOfDeckMemberBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(soffitOfDeckMemberBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = soffitOfDeckMemberBusinessObject.DesignName;
@@ -670,8 +655,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                             var serializedBME = serializer.Save(baseMountedBusinessObject, (Path.Combine(Path.Combine(DesignFileFolder, newGuid + ".pda"))), Globals.Default.SelectedDesignPreset, Globals.Default.DesignName, ProgramConstants.PDAFileTypes.Project);
                             designAnalyticsRequest.DesignFileId = baseMountedBusinessObject.FileUniqueID;
-                            byte[] dataBME = Encoding.Default.GetBytes(serializedBME);
-                            designAnalyticsRequest.DesignFile = dataBME;
+                            designAnalyticsRequest.DesignFile = Encoding.Default.GetBytes(serializedBME);
                             designAnalyticsRequest.CreatedOn = ConvertData(baseMountedBusinessObject.FileCreatedDate);
                             designAnalyticsRequest.UpdatedOn = ConvertData(baseMountedBusinessObject.FileUpdatedDate);
                             designAnalyticsRequest.DesignFileName = baseMountedBusinessObject.DesignName;

@@ -466,9 +466,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // copied out.
                 MemoryStream ms = new MemoryStream();
                 bitmap.Save(ms, ImageFormat.Bmp);
-                Byte[] bitmapData = ms.ToArray();
-
-                rectangularBusinessObject.VisualImage = bitmapData;
+                rectangularBusinessObject.VisualImage = ms.ToArray();
             }
         }
         /// <summary>
@@ -491,9 +489,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 MemoryStream ms = new MemoryStream();
                 bitmap.Save(ms, ImageFormat.Bmp);
-                Byte[] bitmapData = ms.ToArray();
-
-                soffitOfDeckMemberBusinessObject.VisualImage = bitmapData;
+                soffitOfDeckMemberBusinessObject.VisualImage = ms.ToArray();
             }
 
         }
@@ -525,9 +521,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     MemoryStream ms = new MemoryStream();
                     bitmap.Save(ms, ImageFormat.Bmp);
-                    Byte[] bitmapData = ms.ToArray();
-
-                    baseMountedBusinessObject.VisualImage = bitmapData;
+                    baseMountedBusinessObject.VisualImage = ms.ToArray();
                 }
             }
             catch (Exception ex)

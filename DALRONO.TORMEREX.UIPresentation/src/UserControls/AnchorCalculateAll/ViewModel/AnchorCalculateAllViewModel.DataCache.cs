@@ -68,10 +68,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML.Repository serializeObject = new DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML.Repository();
             string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Pelratec Black and Mileno");
 
-            var solutionPath = System.IO.Path.Combine(path, DALRONO.TORMEREX.Shared.Globals.Default.AppSettingsFolder, desiredFileName);
-
-
-            return solutionPath;
+            return System.IO.Path.Combine(path, DALRONO.TORMEREX.Shared.Globals.Default.AppSettingsFolder, desiredFileName);
 
         }
         /// <summary>

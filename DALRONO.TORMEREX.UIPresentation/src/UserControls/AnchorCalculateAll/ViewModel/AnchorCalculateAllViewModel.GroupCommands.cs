@@ -132,8 +132,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // The stream is not disposed here because Image.FromStream needs the stream to
                 // stay open for the lifetime of the returned image.
                 MemoryStream ms = new MemoryStream(byteArrayIn);
-                Image returnImage = Image.FromStream(ms);
-                return returnImage;
+                return Image.FromStream(ms);
             }
             catch (Exception ex)
             {

@@ -494,8 +494,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         _analyticsData.DesignFileId = _soffitOfDeckBO.FileUniqueID;
                         // The serialised design text is turned into bytes with the system default
                         // ANSI code page. Any reader must decode with the same encoding.
-                        byte[] fileBytes = Encoding.Default.GetBytes(designfile);
-                        _analyticsData.DesignFile = fileBytes;
+                        _analyticsData.DesignFile = Encoding.Default.GetBytes(designfile);
                         _analyticsData.CreatedOn = ConvertData(_soffitOfDeckBO.FileCreatedDate);
                         _analyticsData.UpdatedOn = ConvertData(_soffitOfDeckBO.FileUpdatedDate);
                         _analyticsData.DesignFileName = _soffitOfDeckBO.DesignName;
