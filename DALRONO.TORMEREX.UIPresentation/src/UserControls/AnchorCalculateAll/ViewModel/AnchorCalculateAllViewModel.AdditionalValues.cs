@@ -266,7 +266,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     
                     switch (AnchorFamilyID)
                     {
-                        case 20: case 36: case 37: case 38:
+                        case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed: case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded: case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed: case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed:
                             if (AnchorGroupID == 3)
                             {
                                 additionalValues = LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceBoltAnchorsCalculateAll(AnchorFamilyID
@@ -318,7 +318,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         default:
                             // Together with the case labels above, this sends these families to
                             // the bolt path and all other group 3 families here.
-                            if (AnchorFamilyID != 20 && AnchorFamilyID != 36 && AnchorFamilyID != 37 && AnchorFamilyID != 38 && AnchorGroupID == 3)
+                            if (AnchorFamilyID != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed && AnchorFamilyID != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded && AnchorFamilyID != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed && AnchorFamilyID != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed && AnchorGroupID == 3)
                             {
                                 additionalValues = LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceBoltAnchorsCalculateAll(AnchorFamilyID
                                                                     , AnchorGroupID

@@ -222,8 +222,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     {
                         // These family ids take the cast-in bolt properties. Every other group 3
                         // family reads CIPAdditionalProperties, and a null there throws.
-                        if (selectedAnchorData.AnchorFamilyId == 20 || selectedAnchorData.AnchorFamilyId == 36 ||
-                            selectedAnchorData.AnchorFamilyId == 37 || selectedAnchorData.AnchorFamilyId == 38)
+                        if (selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded ||
+                            selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             // Not null-checked; a missing cast-in bolt properties object throws
                             // and the method returns null.

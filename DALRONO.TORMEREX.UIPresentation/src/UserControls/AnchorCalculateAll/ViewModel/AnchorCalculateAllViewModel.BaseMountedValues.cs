@@ -220,7 +220,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     double Embedement = Convert.ToDouble(dr.Embedment);
                     double BaseMaterialThickness = RectangularSlab.Instance._rectangularSlabBusinessObject.BaseMaterialThickness;
 
-                    if ((AnchorFamilyId == 20 || AnchorFamilyId == 36 || AnchorFamilyId == 37 || AnchorFamilyId == 38) && AnchorGroupId == 3 )
+                    if ((AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed) && AnchorGroupId == 3 )
                     {
                         additionalValues = DALRONO.TORMEREX.DataAccess.LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceBoltAnchorsCalculateAll
                        (AnchorFamilyId, AnchorGroupId, AnchorTypeId, MaterialID,
@@ -254,7 +254,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     }
                     else
                     {
-                        if (AnchorFamilyId != 20 && AnchorFamilyId != 36 && AnchorFamilyId != 37 && AnchorFamilyId != 38 && AnchorGroupId == 3)
+                        if (AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed && AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded && AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed && AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed && AnchorGroupId == 3)
                         {
                             additionalValues = DALRONO.TORMEREX.DataAccess.LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceBoltAnchorsCalculateAll
                        (AnchorFamilyId, AnchorGroupId, AnchorTypeId, MaterialID,
@@ -363,8 +363,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlaceBolt =>
                     {
-                        if (additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 20 || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 36
-                          || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 37 || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 38)
+                        if (additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded
+                          || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             CalculateCIPBoltsData(additionalPropertyForCastInPlaceBolt, anchorForceOriginal);
                         }
@@ -374,8 +374,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlaceBolt =>
                     {
-                        if (additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 20 || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 36
-                          || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 37 || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == 38)
+                        if (additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded
+                          || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || additionalPropertyForCastInPlaceBolt.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             CalculateBMECIPBoltsData(additionalPropertyForCastInPlaceBolt, anchorForceOriginal);
                         }

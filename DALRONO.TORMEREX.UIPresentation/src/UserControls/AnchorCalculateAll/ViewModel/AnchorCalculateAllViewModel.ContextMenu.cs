@@ -334,7 +334,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     _anchorForce.AnchorLengthEffective = 0;
                     // Families 20, 36, 37 and 38 use the bolt calculation, and all other CIP
                     // families use the general one.
-                    if (_anchorData.AnchorFamilyId == 20 || _anchorData.AnchorFamilyId == 36 || _anchorData.AnchorFamilyId == 37 || _anchorData.AnchorFamilyId == 38)
+                    if (_anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                     {
                         CalculateCIPBoltsData(_anchorData, _anchorForce.Clone());
                     }
@@ -346,13 +346,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 else
                 {
                     _anchorForce.AnchorLengthEffective = 0;
-                    if (_anchorData.AnchorFamilyId == 20 || _anchorData.AnchorFamilyId == 36 || _anchorData.AnchorFamilyId == 37 || _anchorData.AnchorFamilyId == 38)
+                    if (_anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || _anchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                     {
                         CalculateBMECIPBoltsData(_anchorData, _anchorForce.Clone());
                     }
                     // This is the exact complement of the test above, so exactly one of the two
                     // calculators runs.
-                    if (_anchorData.AnchorFamilyId != 20 && _anchorData.AnchorFamilyId != 36 && _anchorData.AnchorFamilyId != 37 && _anchorData.AnchorFamilyId != 38)
+                    if (_anchorData.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed && _anchorData.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded && _anchorData.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed && _anchorData.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                     {
                         
                             CalculateBMECIPData(_anchorData, _anchorForce.Clone());

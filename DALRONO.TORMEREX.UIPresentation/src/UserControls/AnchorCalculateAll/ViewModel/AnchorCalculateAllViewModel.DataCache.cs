@@ -405,12 +405,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     // outside group 3, are also left unchanged.
                     switch (af_id)
                     {
-                        case 20:
-                        case 36:
+                        case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed:
+                        case (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded:
                             break;
 
                         default:
-                            if (af_id != 37 && af_id != 38 && g_id == 3)
+                            if (af_id != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed && af_id != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed && g_id == 3)
                             {
                                 additionalValues = DataAccess.LoadLookupValues.LoadAdditionalPropertiesForCastInPlaceAnchorsSODMCalAll(af_id, g_id, at_id, m_id, AdSize, CurrentDesignUnit, 0);
                                 if (additionalValues != null)

@@ -24,10 +24,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlace =>
                     {
                         // Families 20, 36, 37 and 38 are excluded from cast-in-place calculation.
-                        if (additionalPropertyForCastInPlace.AnchorFamilyId != 20
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 36
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 37
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 38)
+                        if (additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             CalculateCIPData(additionalPropertyForCastInPlace, anchorForceOriginal);
                         }
@@ -37,10 +37,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 {
                     Parallel.ForEach(CIPResults, additionalPropertyForCastInPlace =>
                     {
-                        if (additionalPropertyForCastInPlace.AnchorFamilyId != 20
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 36
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 37
-                            && additionalPropertyForCastInPlace.AnchorFamilyId != 38)
+                        if (additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed
+                            && additionalPropertyForCastInPlace.AnchorFamilyId != (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             CalculateBMECIPData(additionalPropertyForCastInPlace, anchorForceOriginal);
                         }

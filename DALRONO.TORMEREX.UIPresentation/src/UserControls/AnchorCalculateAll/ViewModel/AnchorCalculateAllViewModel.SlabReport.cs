@@ -307,8 +307,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     {
                         // These four family ids use CastInPlaceBoltAdditionalProperties. Every
                         // other cast-in family uses CIPAdditionalProperties.
-                        if (selectedAnchorData.AnchorFamilyId == 20 || selectedAnchorData.AnchorFamilyId == 36 ||
-                            selectedAnchorData.AnchorFamilyId == 37 || selectedAnchorData.AnchorFamilyId == 38)
+                        if (selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded ||
+                            selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             var SelectedInsertSizeProperties = selectedAnchorData.CastInPlaceBoltAdditionalProperties;
                             // Hef is the embedment minus DistanceH, rounded to 3 decimals. For

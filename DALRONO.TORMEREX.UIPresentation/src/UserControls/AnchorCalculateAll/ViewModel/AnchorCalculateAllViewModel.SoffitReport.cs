@@ -228,7 +228,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // Only these four family ids take the cast-in bolt path, which reads
                         // CastInPlaceBoltAdditionalProperties. Every other group 3 family reads
                         // CIPAdditionalProperties instead.
-                        if (selectedAnchorData.AnchorFamilyId == 20 || selectedAnchorData.AnchorFamilyId == 36 || selectedAnchorData.AnchorFamilyId == 37 || selectedAnchorData.AnchorFamilyId == 38)
+                        if (selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || selectedAnchorData.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                         {
                             InsertSizeAdditionalPropertiesForCastInPlaceBolt selectedAnchor = selectedAnchorData.CastInPlaceBoltAdditionalProperties;
                             // For cast-in bolts, Hef is not copied from the result. It is derived

@@ -32,7 +32,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // Adhesive anchors (group 2), the listed family ids and connection style 2 take
                 // their size and adhesive system from the branches below. All other anchors use
                 // AnchorDisplaySize and leave the adhesive system empty.
-                if (SelectedAnchor.AnchorFamilyId == 20 || SelectedAnchor.AnchorFamilyId == 36 || SelectedAnchor.AnchorFamilyId == 37 || SelectedAnchor.AnchorFamilyId == 38 || SelectedAnchor.AnchorGroupId == 2 ||
+                if (SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed || SelectedAnchor.AnchorGroupId == 2 ||
                     SelectedAnchor.ConnectionStyleId == 2)
                 {
                     if (SelectedAnchor.AnchorGroupId == 2)
@@ -58,7 +58,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                         // slot in the note.
                         adhesiveSystem = SelectedAnchor.InsertFamilyName;
                     }
-                    else if (SelectedAnchor.AnchorFamilyId == 20 || SelectedAnchor.AnchorFamilyId == 36 || SelectedAnchor.AnchorFamilyId == 37 || SelectedAnchor.AnchorFamilyId == 38)
+                    else if (SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Headed || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Threaded || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Deformed || SelectedAnchor.AnchorFamilyId == (int)BusinessLogic.CatalogueIds.ACIFamilyID.Undeformed)
                     {
                         if (SelectedAnchor.AnchorGroupId == 1)
                         {
