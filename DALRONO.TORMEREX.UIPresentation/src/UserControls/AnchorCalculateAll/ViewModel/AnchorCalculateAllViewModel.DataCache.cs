@@ -42,7 +42,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // Any unit value other than 1 is saved to the metric file. This matches
                 // GetDataFromFile, which treats CurrentDesignUnit == 1 as the non-metric file and
                 // everything else as metric.
-                if (unit != 1)
+                if (unit != (int)Shared.Constants.DesignUnits.Imperial)
                 {
                     path = setFilePath("BMECalculationsDataForMetric.xml");
                 }
@@ -137,7 +137,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     string customPath = "";
                     string appPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Pelratec Black and Mileno");
 
-                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == 1)
+                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial)
                     {
                         // The design method chooses the file family: 3 and 38 each have their own
                         // file, and every other method shares the default file. The metric branch
@@ -211,7 +211,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     string customPath = "";
                     string appPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Pelratec Black and Mileno");
 
-                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == 1)
+                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial)
                     {
                         path = System.IO.Path.Combine(DALRONO.TORMEREX.Shared.Utilities.GetApplicationFolder(), "TestData", "SoffitAnchorCalculationsData.xml");
                         customPath = System.IO.Path.Combine(appPath, DALRONO.TORMEREX.Shared.Globals.Default.AppSettingsFolder, "SoffitAnchorCalculationsData.xml");
@@ -248,7 +248,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     string customPath = "";
                     string appPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Pelratec Black and Mileno");
 
-                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == 1)
+                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial)
                     {
                         path = System.IO.Path.Combine(DALRONO.TORMEREX.Shared.Utilities.GetApplicationFolder(), "TestData", "TODMAnchorCalculationsData.xml");
                         customPath = System.IO.Path.Combine(appPath, DALRONO.TORMEREX.Shared.Globals.Default.AppSettingsFolder, "TODMAnchorCalculationsData.xml");
@@ -286,7 +286,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     string customPath = "";
                     string appPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Pelratec Black and Mileno");
 
-                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == 1)
+                    if (DALRONO.TORMEREX.Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Imperial)
                     {
                         path = System.IO.Path.Combine(DALRONO.TORMEREX.Shared.Utilities.GetApplicationFolder(), "TestData", "BMECalculationsData.xml");
                         customPath = System.IO.Path.Combine(appPath, DALRONO.TORMEREX.Shared.Globals.Default.AppSettingsFolder, "BMECalculationsData.xml");

@@ -194,7 +194,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 // In design unit 2, hole location is checked only in the second filter. In other
                 // units it is checked in both, once after Convert.ToInt32. Both branches then pick
                 // the same kind of row.
-                if (Globals.Default.CurrentDesignUnit == 2)
+                if (Globals.Default.CurrentDesignUnit == (int)Shared.Constants.DesignUnits.Metric)
                 {
                     if (additionalPropertyForCIPSoffit.CIPAdditionalPropertiesList != null)
                     {

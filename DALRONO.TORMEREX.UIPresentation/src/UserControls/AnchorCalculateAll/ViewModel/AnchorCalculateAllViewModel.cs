@@ -304,7 +304,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 await Task.WhenAll(taskMechanical, taskCIP);
 
                 string filepath = string.Empty;
-                if (unit == 1)
+                if (unit == (int)Shared.Constants.DesignUnits.Imperial)
                 {
                     filepath = setFilePath("SoffitAnchorCalculationsData.xml");
                 }
@@ -358,7 +358,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 await Task.WhenAll(taskMechanical, taskAdhesive, taskCIP);
 
                 string filepath = string.Empty;
-                if (unit == 1)
+                if (unit == (int)Shared.Constants.DesignUnits.Imperial)
                 {
                     if (method == 3)
                     {
@@ -423,7 +423,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 await Task.WhenAll(taskMechanical, taskAdhesive, taskCIP);
 
                 string filepath = string.Empty;
-                if (unit == 1)
+                if (unit == (int)Shared.Constants.DesignUnits.Imperial)
                 {
                     filepath = setFilePath("TODMAnchorCalculationsData.xml");
 
