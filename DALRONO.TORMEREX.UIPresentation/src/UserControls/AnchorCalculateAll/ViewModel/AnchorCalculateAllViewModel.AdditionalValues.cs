@@ -255,12 +255,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 foreach (AnchorData dr in CIPResults)
                 {
-                    int AnchorFamilyID = Convert.ToInt32(dr.AnchorFamilyId);
-                    int AnchorGroupID = Convert.ToInt32(dr.AnchorGroupId);
-                    int AnchorTypeID = Convert.ToInt32(dr.AnchorTypeId);
-                    int MaterialID = Convert.ToInt32(dr.MaterialID);
-                    string AnchorDisplaySize = Convert.ToString(dr.AnchorDisplaySize);
-                    int AnchorBrandID = Convert.ToInt32(dr.AnchorBrandId);
+                    int AnchorFamilyID = dr.AnchorFamilyId;
+                    int AnchorGroupID = dr.AnchorGroupId;
+                    int AnchorTypeID = dr.AnchorTypeId;
+                    int MaterialID = dr.MaterialID;
+                    string AnchorDisplaySize = dr.AnchorDisplaySize;
+                    int AnchorBrandID = dr.AnchorBrandId;
                     double Embedement = Convert.ToDouble(dr.Embedment);
                     double baseMaterialThickness = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.BaseMaterialThickness;
                     

@@ -32,12 +32,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {                
                 foreach (BusinessObjects.BusinessObjects.AnchorData dr in MechanicalResults )
                 {
-                    var AnchorFamilyId = Convert.ToInt32(dr.AnchorFamilyId);
-                    var AnchorGroupId = Convert.ToInt32(dr.AnchorGroupId);
-                    var AnchorTypeId = Convert.ToInt32(dr.AnchorTypeId);
-                    var MaterialID = Convert.ToInt32(dr.MaterialID);
-                    var AnchorDisplaySize = Convert.ToString(dr.AnchorDisplaySize);
-                    var AnchorBrandId = Convert.ToInt32(dr.AnchorBrandId);
+                    var AnchorFamilyId = dr.AnchorFamilyId;
+                    var AnchorGroupId = dr.AnchorGroupId;
+                    var AnchorTypeId = dr.AnchorTypeId;
+                    var MaterialID = dr.MaterialID;
+                    var AnchorDisplaySize = dr.AnchorDisplaySize;
+                    var AnchorBrandId = dr.AnchorBrandId;
                     // double.Parse throws on a null or non-numeric embedment, which ends the whole
                     // loop through the outer catch.
                     double Embedement = double.Parse(dr.Embedment);
@@ -131,12 +131,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {                                
                 foreach (BusinessObjects.BusinessObjects.AnchorData dr in AdhesiveResults)
                 {                    
-                    var AnchorFamilyId = Convert.ToInt32(dr.AnchorFamilyId);
-                    var AnchorGroupId = Convert.ToInt32(dr.AnchorGroupId);
-                    var AnchorTypeId = Convert.ToInt32(dr.AnchorTypeId);
-                    var MaterialID = Convert.ToInt32(dr.MaterialID);
-                    var AnchorDisplaySize = Convert.ToString(dr.AnchorDisplaySize);
-                    var AnchorBrandId = Convert.ToInt32(dr.AnchorBrandId);
+                    var AnchorFamilyId = dr.AnchorFamilyId;
+                    var AnchorGroupId = dr.AnchorGroupId;
+                    var AnchorTypeId = dr.AnchorTypeId;
+                    var MaterialID = dr.MaterialID;
+                    var AnchorDisplaySize = dr.AnchorDisplaySize;
+                    var AnchorBrandId = dr.AnchorBrandId;
                     double Embedement = double.Parse(dr.Embedment);
 
                     // The method parameters CurrentDesignUnit and SelectedDesignMethodValue are
@@ -211,12 +211,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 
                 foreach (BusinessObjects.BusinessObjects.AnchorData dr in CIPResults)
                 {
-                    var AnchorFamilyId = Convert.ToInt32(dr.AnchorFamilyId);
-                    var AnchorGroupId = Convert.ToInt32(dr.AnchorGroupId);
-                    var AnchorTypeId = Convert.ToInt32(dr.AnchorTypeId);
-                    var MaterialID = Convert.ToInt32(dr.MaterialID);
-                    var AnchorDisplaySize = Convert.ToString(dr.AnchorDisplaySize);
-                    var AnchorBrandId = Convert.ToInt32(dr.AnchorBrandId);
+                    var AnchorFamilyId = dr.AnchorFamilyId;
+                    var AnchorGroupId = dr.AnchorGroupId;
+                    var AnchorTypeId = dr.AnchorTypeId;
+                    var MaterialID = dr.MaterialID;
+                    var AnchorDisplaySize = dr.AnchorDisplaySize;
+                    var AnchorBrandId = dr.AnchorBrandId;
                     double Embedement = Convert.ToDouble(dr.Embedment);
                     double BaseMaterialThickness = RectangularSlab.Instance._rectangularSlabBusinessObject.BaseMaterialThickness;
 

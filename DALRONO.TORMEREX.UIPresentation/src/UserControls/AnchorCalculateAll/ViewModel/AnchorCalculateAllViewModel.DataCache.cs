@@ -391,12 +391,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 foreach (BusinessObjects.BusinessObjects.AnchorData model in CIPResults)
                 {
-                    int af_id = Convert.ToInt32(model.AnchorFamilyId);
-                    int g_id = Convert.ToInt32(model.AnchorGroupId);
-                    int at_id = Convert.ToInt32(model.AnchorTypeId);
-                    int m_id = Convert.ToInt32(model.MaterialID);
-                    string AdSize = Convert.ToString(model.AnchorDisplaySize);
-                    int ab_id = Convert.ToInt32(model.AnchorBrandId);
+                    int af_id = model.AnchorFamilyId;
+                    int g_id = model.AnchorGroupId;
+                    int at_id = model.AnchorTypeId;
+                    int m_id = model.MaterialID;
+                    string AdSize = model.AnchorDisplaySize;
+                    int ab_id = model.AnchorBrandId;
                     double Emb = Convert.ToDouble(model.Embedment);
                     var BaseThickness = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.BaseMaterialThickness;
 
