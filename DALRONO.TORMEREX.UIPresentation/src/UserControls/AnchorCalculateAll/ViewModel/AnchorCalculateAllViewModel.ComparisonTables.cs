@@ -332,23 +332,23 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 XRTableCell cell = new XRTableCell();
                 cell.CanGrow = true;
                 cell.Padding = padding;
-                XRChart chart = new XRChart();
+                XRChart tensionChart = new XRChart();
 
                 // This replaces the chart created above. If chart creation fails and returns null,
                 // that null is what gets added to the cell.
-                chart = CreateTensionChart(lstCompetitorObject);
+                tensionChart = CreateTensionChart(lstCompetitorObject);
 
-                cell.Controls.Add(chart);
+                cell.Controls.Add(tensionChart);
                 row.Cells.Add(cell);
 
                 XRTableCell cell1 = new XRTableCell();
                 cell1.CanGrow = true;
                 cell1.Padding = padding;
-                XRChart chart1 = new XRChart();
+                XRChart shearChart = new XRChart();
 
-                chart1 = CreateShearChart(lstCompetitorObject);
+                shearChart = CreateShearChart(lstCompetitorObject);
 
-                cell1.Controls.Add(chart1);
+                cell1.Controls.Add(shearChart);
                 row.Cells.Add(cell1);
                 table.Rows.Add(row);
 
@@ -356,8 +356,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 XRTableCell cell2 = new XRTableCell();
                 cell2.CanGrow = true;
                 cell2.Padding = padding;
-                XRTable table1 = BuildCapacityIndicator(lstCompetitorObject);
-                cell2.Controls.Add(table1);
+                XRTable capacityTable = BuildCapacityIndicator(lstCompetitorObject);
+                cell2.Controls.Add(capacityTable);
                 row1.Cells.Add(cell2);
                 table.Rows.Add(row1);
 

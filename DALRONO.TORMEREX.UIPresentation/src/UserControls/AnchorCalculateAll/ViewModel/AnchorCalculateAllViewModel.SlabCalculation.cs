@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Anchor = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab;
+using RectangularSlab = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using SP = DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using BusinessObjects.BusinessObjects;
@@ -290,7 +290,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     additionalPropertyForMechanical.MechanicalAdditionalProperties;
                     // A_Diameter is derived from the selected size, so the size must be assigned
                     // before this call.
-                    anchorForce.A_Diameter = Anchor.Instance.CalculationEngine.GetAnchorDiameter(anchorForce);
+                    anchorForce.A_Diameter = RectangularSlab.Instance.CalculationEngine.GetAnchorDiameter(anchorForce);
                     anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Kcr = additionalPropertyForMechanical.MechanicalAdditionalProperties.Kcr;
                     anchorForce.A_Hmin = additionalPropertyForMechanical.Hmin;
                     anchorForce.IsStandoffPermitted = additionalPropertyForMechanical.MechanicalAdditionalProperties.IsStandoffPermitted;
@@ -299,7 +299,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     anchorForce.AnchorLengthEffective = additionalPropertyForMechanical.MechanicalAdditionalProperties.AnchorLengthEffective;
                     // Calculate returns the updated force object. Results must be read from this
                     // return value, not from the earlier copy.
-                    anchorForce = Anchor.Instance.CalculationEngine.Calculate(anchorForce);
+                    anchorForce = RectangularSlab.Instance.CalculationEngine.Calculate(anchorForce);
                     additionalPropertyForMechanical.Image = _loadingImage;
 
                     var nRatio = Math.Round(anchorForce.DCR_N_Max * 100, 2);
@@ -447,7 +447,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     anchorForce.HefMin = additionalPropertyForAdhesive.HefMin;
                     anchorForce.HefMax = additionalPropertyForAdhesive.HefMax;
                     anchorForce.SelectedHnom = double.Parse(additionalPropertyForAdhesive.Embedment);
-                    anchorForce.A_Diameter = Anchor.Instance.CalculationEngine.GetAnchorDiameter(anchorForce);
+                    anchorForce.A_Diameter = RectangularSlab.Instance.CalculationEngine.GetAnchorDiameter(anchorForce);
 
                     // Hmin is computed from the drill bit, the embedment and the insert's nominal
                     // diameter. It is stored back on the row so the grid shows it, and then copied
@@ -460,7 +460,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     additionalPropertyForAdhesive.Image = _loadingImage;
                     // The loading image is set before the engine runs. It is replaced by the valid
                     // or invalid image afterwards, unless an exception is logged first.
-                    anchorForce = Anchor.Instance.CalculationEngine.Calculate(anchorForce);
+                    anchorForce = RectangularSlab.Instance.CalculationEngine.Calculate(anchorForce);
 
                     var nRatio = Math.Round(anchorForce.DCR_N_Max * 100, 2);
                     var vRatio = Math.Round(anchorForce.DCR_V_Max * 100, 2);
