@@ -360,7 +360,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         dataContextInstallationRectangleSlab.SelectedSpacingShear = dataContextInstallationRectangleSlab.SpacingShears.Where(t => t.Value == RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.SelectedSpacingShear.Value).FirstOrDefault();
                         dataContextInstallationRectangleSlab.IsAnchorTension = RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.IsAnchorTension;
                         dataContextInstallationRectangleSlab.IsAnchorShear = RectangularSlab.Instance._rectangularSlabBusinessObjectCopy.IsAnchorShear;
-                        //2019-Dec-04
                         //1)prevent the need to actively select the “1.1.10 IS REDUCED TORQUE OF ANCHOR” checkbox after clicking the “New Design” button
                         //2)select the associated checkbox by default
                         if (Globals.Default.IsApplicationStart == false && Globals.Default.CurrentDesignMethodValue != 3 && Globals.Default.CurrentDesignMethodValue != 38)
