@@ -19,7 +19,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// when no listener has subscribed.
         /// </summary>
         public static event PropertyChangedEventHandler GlobalPropertyChanged = (d, e) => { };
-        // Built once in LocalizedTexts.2.cs; this repeat is left out:
+        // Built once in LocalizedTexts.Menus.cs; this repeat is left out:
         // /// <summary>
         // /// A single lock object shared by every instance of the class, because it is static.
         // /// </summary>

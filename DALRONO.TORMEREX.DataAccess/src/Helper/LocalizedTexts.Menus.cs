@@ -23,7 +23,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         /// </summary>
         private static readonly object CreationLock = new object();
 
-        // Built once: PropertyChanged in LocalizedTexts.11.cs, the public GlobalPropertyChanged in LocalizedTexts.12.cs; these repeats are left out:
+        // Built once: PropertyChanged in LocalizedTexts.Equipment.cs, the public GlobalPropertyChanged in LocalizedTexts.Help.cs; these repeats are left out:
         // /// <summary>
         // /// Instance change event for a single text; each property setter raises it by name, so
         // /// bindings on one label refresh without touching the others.

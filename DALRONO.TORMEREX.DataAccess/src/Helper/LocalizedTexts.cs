@@ -10,7 +10,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
     public partial class LocalizedTexts : INotifyPropertyChanged
     {
         #region Private Fields
-        // Built once in LocalizedTexts.2.cs (with its English start value); this repeat is left out:
+        // Built once in LocalizedTexts.Menus.cs (with its English start value); this repeat is left out:
         // /// <summary>
         // /// Static, so one instance is shared by the whole process, and every screen that reads it
         // /// sees the same set of texts. It stays alive for as long as the process runs, not just
