@@ -30,8 +30,7 @@ namespace DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML
         /// </summary>
         public T Load<T>()
         {
-            var data = Serialize.DeserializeObject<T>(File.ReadAllText(Path.Combine(Globals.Default.AppSettingsFolderPath, Globals.Default.UserSettingsFileName)));
-            return data;
+            return Serialize.DeserializeObject<T>(File.ReadAllText(Path.Combine(Globals.Default.AppSettingsFolderPath, Globals.Default.UserSettingsFileName)));
         }
 
         public void Save<T>(T obj, string fileName)
@@ -65,8 +64,7 @@ namespace DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML
         /// </summary>
         public SerializedContent Load(string fileName)
         {
-            var serializedContent = Serialize.DeserializeObject<SerializedContent>(File.ReadAllText(fileName));
-            return serializedContent;
+            return Serialize.DeserializeObject<SerializedContent>(File.ReadAllText(fileName));
         }
 
         /// <summary>
@@ -77,8 +75,7 @@ namespace DALRONO.TORMEREX.Shared.Helpers.SerializeObjectToXML
         {
             try
             {
-                var instance = Serialize.DeserializeObject<T>(xmlContent);
-                return instance;
+                return Serialize.DeserializeObject<T>(xmlContent);
             }
             catch (Exception e)
             {
