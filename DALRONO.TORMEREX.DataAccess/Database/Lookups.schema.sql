@@ -1,4 +1,4 @@
--- Schema of the lookups database (Lookups.sdf), as the SQL text of 005 reads it.
+-- Schema of the lookups database (Lookups.sdf), as the SQL text of DataAccess reads it.
 -- Column types give the .NET types callers read: INT Int32, BIT Boolean (0/1), FLOAT Double,
 -- NVARCHAR String (compared ignoring case, as SQL CE does), DATETIME DateTime, IMAGE byte[].
 

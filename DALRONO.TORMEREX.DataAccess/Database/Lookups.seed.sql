@@ -1,7 +1,7 @@
 -- Seed rows of the lookups database (Lookups.sdf), run after Lookups.schema.sql when the build writes the file.
--- Sections group related tables, one INSERT per table; to add rows for a job, add an INSERT for the table in its
+-- Sections group related tables, one INSERT per table; to add rows, add an INSERT for the table in its
 -- section (or a section of your own at the end for tables not seeded yet). Rows need no order (no foreign keys are
--- declared). IDs the code names as numbers (see ../shared/map/data.md, section 2) are kept.
+-- declared). IDs the code names as numbers are kept.
 -- Units are those of the imperial columns (in, lb, psi); *Metric / *CENAS / *Cel columns hold the SI values.
 
 -- ====================================================================================================

@@ -252,7 +252,7 @@ namespace DALRONO.TORMEREX.DataAccess
                                             Inner join Organization OMs ON OMs.ID = MSS.OrganizationID
                                             Inner Join DrillBit DB ON DB.ID = ACIM.DrillBitID
                                             INNER JOIN ACIMechanicalEmbedment ACIME ON ACIME.ACIMechanicalID = ACIM.ID
-                                              /*Alex- Made Left Join from Inner for #1144 BangIt ++ [M10 (M10 - M12 Multi),M12 (M10 - M12 Multi)] SODM*/
+                                              /*Alex- Made Left Join from Inner for BangIt ++ [M10 (M10 - M12 Multi),M12 (M10 - M12 Multi)] SODM*/
                                             LEFT JOIN [ACIMechanicalDeck] ACIMM ON ACIMM.ID = ACIME.ACIMechanicalID
 		                                    Where	AG.ID = 3
 				                                    AND AFBSL.IsActive =1
