@@ -275,7 +275,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // The WHERE clause also hard-codes AG.ID = 1, so this guard and the query have to
             // change together.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // Most insert, steel, nut and washer tables use LEFT JOINs, so those columns can
                 // be DBNull for anchors without an insert link. The ACIMechanical, embedment,

@@ -21,7 +21,7 @@ namespace DALRONO.TORMEREX.DataAccess
             string SQLSelect = string.Empty;
             DataSet lstDs = null;
 
-            if (anchorGroupId == 1)        //1	Mechanical - Wedge
+            if (anchorGroupId == (int)AnchorGroup.Anchor)        //1	Mechanical - Wedge
             {
                 // DISTINCT is needed because the embedment, embedment material and insert joins
                 // repeat each anchor's material many times. The CASE keeps the name from turning
@@ -165,7 +165,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 lstDs = ExecuteQueryForDataSet(SQLSelect);
                 return lstDs;
             }
-            else if (anchorGroupId == 2)  //2	Chemical - Bonded
+            else if (anchorGroupId == (int)AnchorGroup.SleeveType)  //2	Chemical - Bonded
             {
                 // The chemical query returns a different shape from the other groups.
                 // AnchorTypeName comes from AnchorType, and there is no MaterialID or built
@@ -235,7 +235,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 lstDs = ExecuteQueryForDataSet(SQLSelect);
                 return lstDs;
             }
-            else if (anchorGroupId == 3) //3	Cast-In-Place
+            else if (anchorGroupId == (int)AnchorGroup.Accessory) //3	Cast-In-Place
             {
                 // For these cast-in-place families, the material comes from the insert steel
                 // rather than from the anchor's own record. AnchorTypeID is filled with the
@@ -307,7 +307,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // from ACIMechanical rather than from inserts, and they are not filtered by design
             // type. The INNER join to ACIMechanicalEmbedment keeps only anchors that have at least
             // one embedment row.
-            if (anchorGroupId == 3)
+            if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // The grade join is LEFT so that anchors without steel still appear, with a null
                 // MaterialGrade. The name combines only class and type, so it stays non-null when

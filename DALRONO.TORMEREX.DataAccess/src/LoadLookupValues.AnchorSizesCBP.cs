@@ -24,7 +24,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Group 1 takes nut and washer data through MechanicalNutWasherLink with LEFT JOINs.
             // Sizes without a nut or washer still appear, with null geometry columns.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // The SQL has DISTINCT, but the many joined tables still produce duplicate rows
                 // over the selected columns. The ToTable step below removes them.
@@ -130,7 +130,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 return dsdata;
             }
 
-            else if (anchorGroupId == 2)
+            else if (anchorGroupId == (int)AnchorGroup.SleeveType)
             {
                 // Group 2 uses its own anchorTypeID filter and no material or base-material
                 // filter. It is the only branch whose result keeps the SQL's DisplayOrder sort.
@@ -190,7 +190,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 return dsdata;
             }
 
-            else if (anchorGroupId == 3)
+            else if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // Group 3 joins the insert path with LEFT JOINs but joins HeadNut, Washer and
                 // their geometry with INNER JOINs. An anchor with no insert, nut or washer link

@@ -26,7 +26,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Group 1 is matched by literal value and its query hard-codes AG.ID = 1, while group
             // 3 takes the id as a parameter.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
 
                 // For group 1, nut and washer geometry is reached through MechanicalNutWasherLink
@@ -158,7 +158,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
                 return dataSetAnchor;
             }
-            else if (anchorGroupId == 3)
+            else if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // For group 3, nut and washer geometry comes through InsertNutWasherLink on the
                 // insert, not through the mechanical record. When an anchor has no insert, every

@@ -40,7 +40,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // These four family IDs are the cast-in-place families of group 3. Keep this list in
             // step with the exclusion list in the mechanical branch, or a family would match both
             // branches or neither.
-            if (anchorGroupId == 3 && (anchorFamilyID == 20 || anchorFamilyID == 36 || anchorFamilyID == 37 || anchorFamilyID == 38))
+            if (anchorGroupId == (int)AnchorGroup.Accessory && (anchorFamilyID == 20 || anchorFamilyID == 36 || anchorFamilyID == 37 || anchorFamilyID == 38))
             {
                 // DISTINCT removes identical rows that the nut and washer LEFT JOINs can produce
                 // when an insert has several link rows. Rows still differ per approval, insert and
@@ -158,7 +158,7 @@ namespace DALRONO.TORMEREX.DataAccess
             {
                 // Same family list as above, negated. Mechanical anchors come from ACIMechanical
                 // and its embedment and base-material tables.
-                if (anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38 && anchorGroupId == 3)
+                if (anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38 && anchorGroupId == (int)AnchorGroup.Accessory)
                 {
                      // The unit-specific columns are spliced in at {0}. They are aliased to Kuncr
                      // and Kcr, so callers read the same column names in both unit systems. KCP

@@ -39,7 +39,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // Only anchor group 3 is served. Within it, families 20, 36, 37 and 38 are rejected
             // the same way as any other group. Keep this guard identical to the one in the SODM
             // method so both entry points accept the same selections.
-            if (anchorGroupId == 3 && anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38)
+            if (anchorGroupId == (int)AnchorGroup.Accessory && anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38)
             {
                 // Placeholder {0} injects the unit-dependent Kuncr/Kcr columns, and {1} to {5} are
                 // the filters. The integers go in as plain digits. The display size is wrapped in
@@ -231,7 +231,7 @@ namespace DALRONO.TORMEREX.DataAccess
             }
             // This guard matches the one in LoadAdditionalPropertiesForCastInPlaceAnchors: group 3
             // only, with families 20, 36, 37 and 38 rejected.
-            if (anchorGroupId == 3 && anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38)
+            if (anchorGroupId == (int)AnchorGroup.Accessory && anchorFamilyID != 20 && anchorFamilyID != 36 && anchorFamilyID != 37 && anchorFamilyID != 38)
             {
                 // Several columns here are fixed values rather than table reads. FyaV and FutaV
                 // are 0, TestStrength is 3000, and Smin, CminS and Cac are NULL. Callers reading

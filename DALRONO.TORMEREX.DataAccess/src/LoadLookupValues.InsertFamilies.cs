@@ -21,7 +21,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Only groups 1 and 3 get a query. Any other group falls through and the method
             // returns null, not an empty DataSet, so callers must check for null.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // Every join here is INNER. A mechanical anchor is listed only if it has a drill
                 // bit, an embedment row, a deck row, and an insert with coating and steel
@@ -58,7 +58,7 @@ namespace DALRONO.TORMEREX.DataAccess
 									", anchorFamilyID, (anchorDisplaySize ?? string.Empty).Replace("'", "''")));
                 return ds;
             }
-            else if (anchorGroupId == 3)
+            else if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // This is the screw-anchor variant. DrillBit is a LEFT join here, so screw anchors
                 // without a drill bit still yield their insert families. There are no embedment or
@@ -110,7 +110,7 @@ namespace DALRONO.TORMEREX.DataAccess
             DataSet ds = null;
 
             // Groups 1, 2 and 3 each have their own query. Any other group returns null.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // The anchor must have an approval, a design type with a specification, a brand
                 // link, a connection style, an embedment with a base material, and a material with
@@ -169,7 +169,7 @@ namespace DALRONO.TORMEREX.DataAccess
 									", anchorFamilyID, (anchorDisplaySize ?? string.Empty).Replace("'", "''")));
                 return ds;
             }
-            else if (anchorGroupId == 2)
+            else if (anchorGroupId == (int)AnchorGroup.SleeveType)
             {
                 // The adhesive query filters by family and group only, not by display size. The
                 // result therefore covers inserts for every size in the family, and
@@ -228,7 +228,7 @@ namespace DALRONO.TORMEREX.DataAccess
 									", anchorFamilyID));
                 return ds;
             }
-            else if (anchorGroupId == 3)
+            else if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // This query is the same as the group 3 query in LoadInsertFamilyTypesForSODM, so
                 // both screens list the same insert families for screw anchors.
@@ -279,7 +279,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Unlike the other lookups, this method never returns null. A call with any group
             // other than 3, or with a family not in the listed cases, ends at the throw below.
-            if (anchorGroupId == 3)
+            if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 switch (anchorFamilyID)
                 {
@@ -355,7 +355,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // the exception.
             ChangeDecimalSeperatorToPeriod();
 
-            if (anchorGroupId == 3)
+            if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 switch (anchorFamilyID)
                 {

@@ -189,7 +189,7 @@ namespace DALRONO.TORMEREX.DataAccess
 			// Only anchor group 3 with families 20, 36, 37 or 38 are supported here; any other
 			// combination throws rather than returning an empty result, so callers must check the
 			// family before calling.
-			if (anchorGroupId == 3 &&
+			if (anchorGroupId == (int)AnchorGroup.Accessory &&
 				(anchorFamilyId == 20 ||
 				anchorFamilyId == 36 ||
 				anchorFamilyId == 37 ||
@@ -310,7 +310,7 @@ namespace DALRONO.TORMEREX.DataAccess
             DataSet newDataSet = null;
 			// Group 1 hard-codes AnchorGroupId = 1 in SQL, while the group 3 queries pass the
 			// value in; both are equivalent because the branch already fixed the value.
-			if (anchorGroupId == 1) // SOCON
+			if (anchorGroupId == (int)AnchorGroup.Anchor) // SOCON
 			{
                 #region *** For SOCON ***
 
@@ -356,7 +356,7 @@ namespace DALRONO.TORMEREX.DataAccess
 				#endregion
 			}
 
-			if (anchorGroupId == 3) // SODM 
+			if (anchorGroupId == (int)AnchorGroup.Accessory) // SODM 
 			{
 				if (anchorFamilyId == 14)
 				{

@@ -33,7 +33,7 @@ namespace DALRONO.TORMEREX.DataAccess
             DataSet ds = null;
             // Only group ids 1, 2 and 3 build a query; any other value skips every branch and the
             // method returns null, so callers must handle a null data set.
-            if (anchorGroupId == 1)     // For Mechanicals Group
+            if (anchorGroupId == (int)AnchorGroup.Anchor)     // For Mechanicals Group
             {
                 // Mechanical anchors are filtered by family and display size only; insertFamilyId,
                 // anchorTypeID, DrillingMethod and SelectedDesignMethod do not narrow this result.
@@ -97,7 +97,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 ds = ExecuteQueryForDataSet(strQuery);
                 return ds;
             }
-            else if (anchorGroupId == 2) // For Chemical Anchors
+            else if (anchorGroupId == (int)AnchorGroup.SleeveType) // For Chemical Anchors
             {
 
                 //SSUP-1923-Starts 
@@ -218,7 +218,7 @@ namespace DALRONO.TORMEREX.DataAccess
             }
 
 
-            else if (anchorGroupId == 3)    // For Cast In Place
+            else if (anchorGroupId == (int)AnchorGroup.Accessory)    // For Cast In Place
             {
                 // Anchor families 20, 36, 37 and 38 take the cast-in-place query without display
                 // size, drill bit or active-brand filters; every other cast-in-place family goes

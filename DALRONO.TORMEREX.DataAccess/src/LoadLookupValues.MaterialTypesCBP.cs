@@ -34,7 +34,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 DMProFilter = " AND S.ID=" + DMProSpecID.ToString();
 			}
 
-			if (anchorGroupId == 1) //for Concrete pick NominalDiameter 
+			if (anchorGroupId == (int)AnchorGroup.Anchor) //for Concrete pick NominalDiameter 
 			{
 				// DISTINCT is needed because the approval, design type, brand and embedment joins
 				// repeat each insert row once per matching link, and only the insert columns are
@@ -114,7 +114,7 @@ namespace DALRONO.TORMEREX.DataAccess
 			}
 			// When an insert has no coating, the material class name is added to the display and
 			// filter names, so uncoated and coated steel of the same grade get different labels.
-			if (anchorGroupId == 2) //for Chemical
+			if (anchorGroupId == (int)AnchorGroup.SleeveType) //for Chemical
 			{
 				// Adhesive anchors link drill bits and inserts with INNER JOIN. An insert with no
 				// drill bit, steel, specification or organization row is left out, not returned
@@ -203,7 +203,7 @@ namespace DALRONO.TORMEREX.DataAccess
 				// and DMProSpecID are not applied in this group.
 				return ds;
 			}
-			if (anchorGroupId == 3) //for cast-in-place
+			if (anchorGroupId == (int)AnchorGroup.Accessory) //for cast-in-place
 			{
 				// The listed families use the cast-in-place tables. Any other family ID in this
 				// group falls through to the mechanical-table query below.
@@ -367,7 +367,7 @@ namespace DALRONO.TORMEREX.DataAccess
 			// As in the method above, the culture must be switched first so insertSize is written
 			// into the SQL with a period.
 			ChangeDecimalSeperatorToPeriod();
-			if (anchorGroupId == 3)     //for cast-in-place
+			if (anchorGroupId == (int)AnchorGroup.Accessory)     //for cast-in-place
 			{
 				switch (anchorFamilyID)
 				{

@@ -23,7 +23,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Only anchor group 3 is served here. Every other group falls through to the exception
             // below.
-            if (anchorGroupId == 3)
+            if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                 // Only these four anchor families have cast-in-place insert rows this query
                 // expects. Any other family in group 3 also ends in the exception.
@@ -73,7 +73,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Group 1 reads the mechanical tables and filters by display size, nominal diameter
             // and insert family.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // The INNER joins to ACIMechanicalEmbedment and ACIMechanicalDeck keep only
                 // anchors that have embedment and deck rows, so group 1 can return fewer materials
@@ -89,7 +89,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Group 2 reads the chemical (adhesive) tables. Unlike groups 1 and 3, it does not
             // filter on anchorDisplaySize, so that argument is ignored here.
-            if (anchorGroupId == 2)
+            if (anchorGroupId == (int)AnchorGroup.SleeveType)
             {
 
                 // This returns InsertFamilyName and AnchorFamilyName, which the other branches do
@@ -103,7 +103,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Group 3 uses the same mechanical link tables as group 1, not the cast-in-place
             // tables used by LoadAllInsertInsertSizesForCIPB.
-            if (anchorGroupId == 3)
+            if (anchorGroupId == (int)AnchorGroup.Accessory)
             {
                     // The embedment and deck joins are commented out in the SQL, so anchors
                     // without embedment rows still appear here. anchorGroupId is formatted in, but

@@ -36,7 +36,7 @@ namespace DALRONO.TORMEREX.DataAccess
             DataTable distinctTableMechanicalAnchorInformation = null;
             // The SQL also filters on AG.ID = 1, so the group must be 1 both here and in the
             // query. Any other group throws at the end of the method.
-            if (anchorGroupId == 1)
+            if (anchorGroupId == (int)AnchorGroup.Anchor)
             {
                 // Single quotes are doubled so that a size containing an apostrophe stays inside
                 // the '{3}' literal. For example, 1/2' becomes 1/2''. A null size formats as an
