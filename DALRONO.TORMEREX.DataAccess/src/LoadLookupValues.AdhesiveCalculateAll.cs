@@ -20,7 +20,7 @@ namespace DALRONO.TORMEREX.DataAccess
 			string kcUncrackedAndCracked = string.Empty;
             // A unit value of 2 selects the metric columns; any other value, including 0, falls
             // back to the non-metric columns.
-            if (unit == 2)
+            if (unit == (int)Globals.Unit.Metric)
 			{
 				kcUncrackedAndCracked = ",ACIC.KcUncrackedMetric AS KcUncracked ,ACIC.KcCrackedMetric AS KcCracked ";
 			}
@@ -244,7 +244,7 @@ namespace DALRONO.TORMEREX.DataAccess
 			// The K factors get the same alias in both unit systems, so callers read Kuncr and Kcr
 			// either way. A unit value of 2 selects the metric columns.
 			string kuncr_AndKcr = string.Empty;
-            if (unit == 2)
+            if (unit == (int)Globals.Unit.Metric)
             {
                 kuncr_AndKcr = ",ACIME.KuncrMetric AS Kuncr ,ACIME.KcrMetric AS Kcr ";
             }

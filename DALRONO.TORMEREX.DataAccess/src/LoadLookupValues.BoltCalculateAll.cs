@@ -18,7 +18,7 @@ namespace DALRONO.TORMEREX.DataAccess
             string strKductmetric = string.Empty;
             // Only unit 2 selects the metric columns. Any other value, including 0, falls through
             // to the imperial ones.
-            if (unit == 2)
+            if (unit == (int)Shared.Globals.Unit.Metric)
             {
                 //metric values          
                 strKductmetric = @",ACIME.KuncrMetric AS Kuncr " + ",ACIME.KcrMetric AS Kcr ";

@@ -23,7 +23,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // or an unknown code, selects the unsuffixed Kuncr and Kcr columns. Both branches
             // alias the result to Kuncr and Kcr, so callers read the same column names in either
             // unit.
-            if (unit == 2)
+            if (unit == (int)Shared.Globals.Unit.Metric)
             {
                 aciMechanicalEmbedmentPropertyQuery = ",ACIME.KuncrMetric AS Kuncr " + ",ACIME.KcrMetric AS Kcr ";
             }
@@ -208,7 +208,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // The unit switch is the same as in the cast-in-place method. unit 2 selects the
             // metric bond columns, and any other value selects the unsuffixed ones, always aliased
             // to Kuncr and Kcr.
-            if (unit == 2)
+            if (unit == (int)Shared.Globals.Unit.Metric)
             {
                 aciMechanicalEmbedmentPropertyQuery = ",ACIME.KuncrMetric AS Kuncr " + ",ACIME.KcrMetric AS Kcr ";
             }

@@ -21,7 +21,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // falls back to the imperial columns. Both branches alias to KcUncracked and KcCracked
             // so callers read the same column names regardless of unit system.
             string kcProperty = string.Empty;
-            if (unit == 2)
+            if (unit == (int)Shared.Globals.Unit.Metric)
             {
                 kcProperty = ",ACICL.KcUncrackedMetric AS KcUncracked "
                             + ",ACICL.KcCrackedMetric AS KcCracked ";

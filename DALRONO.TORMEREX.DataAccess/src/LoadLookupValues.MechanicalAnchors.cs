@@ -19,7 +19,7 @@ namespace DALRONO.TORMEREX.DataAccess
             // Unit 2 reads the metric Kuncr/Kcr columns. Any other value, including 0 or an
             // unknown code, reads the base columns. Both fragments alias to Kuncr and Kcr, so the
             // column names are the same whichever unit is chosen.
-            if (unit == 2)
+            if (unit == (int)Globals.Unit.Metric)
             {
                 squery = ",ACIME.KuncrMetric AS Kuncr ,ACIME.KcrMetric AS Kcr ";
             }
@@ -254,7 +254,7 @@ namespace DALRONO.TORMEREX.DataAccess
 
             // Same unit rule as above: 2 selects the metric K columns and anything else selects
             // the base columns.
-            if (unit == 2)
+            if (unit == (int)Globals.Unit.Metric)
             {
                 squery = ",ACIME.KuncrMetric AS Kuncr ,ACIME.KcrMetric AS Kcr ";
             }

@@ -248,13 +248,13 @@ namespace DALRONO.TORMEREX.DataAccess
             // Design unit 2 selects the Celsius columns and design unit 1 the Fahrenheit columns,
             // both aliased to the same ShortTerm and LongTerm names so callers need not know which
             // unit was loaded.
-            if (Globals.Default.CurrentDesignUnit == 2)
+            if (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Metric)
             {
                 sql = @"SELECT ID, Range as Name,ShortTermCelDisplay as ShortTermName,ShortTermCelValue as ShortTermValue,LongTermCelDisplay as LongTermName
 					,LongTermCelValue as LongTermValue FROM  TemperatureRange WHERE IsEnabled = 1";
 
             }
-            else if (Globals.Default.CurrentDesignUnit == 1)
+            else if (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Imperial)
             {
                 sql = @"SELECT ID, Range as Name,ShortTermFDisplay as ShortTermName,ShortTermFValue as ShortTermValue,LongTermFDisplay as LongTermName, 
 									LongTermFValue as LongTermValue FROM  TemperatureRange WHERE IsEnabled = 1";

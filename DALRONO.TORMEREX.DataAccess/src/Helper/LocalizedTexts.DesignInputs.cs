@@ -512,7 +512,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                 // on every read. Only the value 1 gives the imperial text. Every other value,
                 // including 0 or an unexpected code, gives the metric text. For example, with unit
                 // 1 this returns "lbs", and with unit 2 it returns "kN".
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"lbs";
                 }
@@ -535,7 +535,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                 // This is the same unit switch as Unitlbs, but the metric side is a mass ("kg")
                 // instead of a force. So with unit 1 the two labels read the same, and in metric
                 // they differ.
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"lbs";
                 }
@@ -554,7 +554,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             {
                 // With unit 1 this gives the singular "lb", where Unitlbs gives "lbs". The metric
                 // text is "kN" for both.
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"lb";
                 }
@@ -573,7 +573,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             {
                 // In metric this returns an empty string rather than a unit. A label bound to it
                 // shows nothing unless the unit code is 1.
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"lb";
                 }
@@ -593,7 +593,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
                 // Imperial gives "in-lbs", inch-pounds, even though the property name mentions
                 // feet. Metric gives "kNm". The property name does not decide the text; the code
                 // does.
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"in-lbs";
                 }
@@ -612,7 +612,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             {
                 // With unit 1 this gives "lbf". Any other unit code gives "kN", the same metric
                 // text as Unitlbs and Unitlb.
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"lbf";
                 }
@@ -945,7 +945,7 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         {
             get
             {
-                if (Shared.Globals.Default.CurrentDesignUnit == 1)
+                if (Shared.Globals.Default.CurrentDesignUnit == (int)Shared.Globals.Unit.Imperial)
                 {
                     return @"inch";
                 }

@@ -1033,13 +1033,13 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             {
                 // This is computed on every read, so a binding shows the other unit only after a
                 // change event for this property.
-                return (Globals.Default.CurrentDesignUnit == 1) ? ShortInchMeasurementImp : ShortInchMeasurementMetric;
+                return (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Imperial) ? ShortInchMeasurementImp : ShortInchMeasurementMetric;
             }
             set
             {
                 // Both branches do the same thing, and the getter never reads the field they
                 // write.
-                if (Globals.Default.CurrentDesignUnit == 1)
+                if (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Imperial)
                 {
                     _shortInchMeasurement = value;
                     RaisePropertyChanged("ShortInchMeasurement");
@@ -1084,11 +1084,11 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
         {
             get
             {
-                return (Globals.Default.CurrentDesignUnit == 1) ? ShortFeetMeasurementImp : ShortFeetMeasurementMetric;
+                return (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Imperial) ? ShortFeetMeasurementImp : ShortFeetMeasurementMetric;
             }
             set
             {
-                if (Globals.Default.CurrentDesignUnit == 1)
+                if (Globals.Default.CurrentDesignUnit == (int)Globals.Unit.Imperial)
                 {
                     _shortInchMeasurement = value;
                     RaisePropertyChanged("ShortFeetMeasurement");
