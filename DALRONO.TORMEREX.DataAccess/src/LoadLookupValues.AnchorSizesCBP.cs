@@ -350,12 +350,12 @@ namespace DALRONO.TORMEREX.DataAccess
 										ACIChemicalIDOther = {0}
 										AND InsertID = {1}", aciChemicalId, insertId);
                 }
-                DataSet dsInsertAnkTenForce = ExecuteQueryForDataSet(query);
-                if (DALRONO.TORMEREX.Shared.Utilities.IsDataSetUsable(dsInsertAnkTenForce))
+                DataSet dsACIChemicalId = ExecuteQueryForDataSet(query);
+                if (DALRONO.TORMEREX.Shared.Utilities.IsDataSetUsable(dsACIChemicalId))
                 {
                     // Takes the first matching row's value. 0 stays the result when nothing
                     // matches.
-                    CompetitorACIChemicalId = Convert.ToInt32(dsInsertAnkTenForce.Tables[0].Rows[0][0]);
+                    CompetitorACIChemicalId = Convert.ToInt32(dsACIChemicalId.Tables[0].Rows[0][0]);
                 }
             }
             catch (Exception ex)
@@ -385,7 +385,7 @@ namespace DALRONO.TORMEREX.DataAccess
                 // whose DisplayNominalDiameter is empty.
                 string safeDisplayNominalDiameter = (displayNominalDiameter ?? string.Empty).Replace("'", "''");
 
-                DataSet dsInsertAnkTenForce = ExecuteQueryForDataSet(string.Format(
+                DataSet dsInsertId = ExecuteQueryForDataSet(string.Format(
                                       @"SELECT DISTINCT         
 										I.ID AS InsertId	 
 									FROM 
@@ -415,9 +415,9 @@ namespace DALRONO.TORMEREX.DataAccess
 
                 // DISTINCT can still leave several insert IDs. Only the first one returned is
                 // used.
-                if (DALRONO.TORMEREX.Shared.Utilities.IsDataSetUsable(dsInsertAnkTenForce))
+                if (DALRONO.TORMEREX.Shared.Utilities.IsDataSetUsable(dsInsertId))
                 {
-                    insertId = Convert.ToInt32(dsInsertAnkTenForce.Tables[0].Rows[0][0]);
+                    insertId = Convert.ToInt32(dsInsertId.Tables[0].Rows[0][0]);
                 }
             }
             catch (Exception ex)

@@ -16,19 +16,19 @@ namespace DALRONO.TORMEREX.DataAccess
 		/// </summary>
 		public static DataSet GetStates(Cultures currentCulture)
 		{
-			string ce = "TM.English";
-            string ced = Globals.Default.CurrentCulture.ToString();
+			string englishColumnName = "TM.English";
+            string localColumnName = Globals.Default.CurrentCulture.ToString();
 
             // The culture name is spliced into the SQL as a column name, so every Cultures value
             // must match a column of TranslationMenu, or the query fails when it runs.
-            ced = "TM." + ced;
+            localColumnName = "TM." + localColumnName;
 			// Every method here makes this call before running its query, keeping the decimal
 			// separator a period while the query runs and its results are read.
 			ChangeDecimalSeperatorToPeriod();
 
 			// Value is cast to NVARCHAR so the list binds on string keys, like the other lists
 			// here.
-			return ExecuteQueryForDataSet("SELECT CAST(BMS.ID AS NVARCHAR) AS Value, CASE WHEN " + ced + " IS NULL THEN " + ce + " ELSE " + ced + " END  AS Name,BMS.ImageID FROM BaseMaterialState BMS INNER JOIN TranslationMenu TM ON TM.TranslationMenuID = BMS.TranslationMenuID Order by DisplayOrder");
+			return ExecuteQueryForDataSet("SELECT CAST(BMS.ID AS NVARCHAR) AS Value, CASE WHEN " + localColumnName + " IS NULL THEN " + englishColumnName + " ELSE " + localColumnName + " END  AS Name,BMS.ImageID FROM BaseMaterialState BMS INNER JOIN TranslationMenu TM ON TM.TranslationMenuID = BMS.TranslationMenuID Order by DisplayOrder");
 		}
 
         /// <summary>

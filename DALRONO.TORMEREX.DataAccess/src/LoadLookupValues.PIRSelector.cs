@@ -204,14 +204,14 @@ namespace DALRONO.TORMEREX.DataAccess
             ChangeDecimalSeperatorToPeriod();
 
             //Gets the image location and placeholder image
-            Image x = Image.FromFile(Utilities.GetApplicationFolder() + "\\Images\\Placeholder.png");
+            Image placeholder = Image.FromFile(Utilities.GetApplicationFolder() + "\\Images\\Placeholder.png");
 
             //Convert image into byte(required for the report)
             using (MemoryStream ms = new MemoryStream())
             {
                 // The PNG placeholder is re-encoded as JPEG, so callers always receive JPEG bytes
                 // from this method whatever the file format on disk.
-                x.Save(ms, ImageFormat.Jpeg);
+                placeholder.Save(ms, ImageFormat.Jpeg);
                 // ToArray copies the stream contents, so the returned array stays valid after the
                 // stream is disposed.
                 return ms.ToArray();
@@ -242,13 +242,13 @@ namespace DALRONO.TORMEREX.DataAccess
             }
 
             //Gets the image location and placeholder image
-            Image x = Image.FromFile(Utilities.GetApplicationFolder() + "\\\\Images\\\\Placeholder.png");
+            Image placeholder = Image.FromFile(Utilities.GetApplicationFolder() + "\\\\Images\\\\Placeholder.png");
 
             //Convert image into byte(required for the report)
             using (MemoryStream ms = new MemoryStream())
             {
                 // The placeholder is encoded as JPEG here, matching LoadPlaceholderImage.
-                x.Save(ms, ImageFormat.Jpeg);
+                placeholder.Save(ms, ImageFormat.Jpeg);
                 imgBytes = ms.ToArray();
             }
             return imgBytes;

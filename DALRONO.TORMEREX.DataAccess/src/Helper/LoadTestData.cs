@@ -64,12 +64,12 @@ namespace DALRONO.TORMEREX.DataAccess.Helper
             //
             //import from excel .xlsx
             //
-            string get_colcount_conString = @"Provider=Microsoft.ACE.OLEDB.12.0; data source='" + filename + "'" + ";Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\" ";
-            OleDbConnection get_colcount_connection = new OleDbConnection(get_colcount_conString);
+            string excelConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0; data source='" + filename + "'" + ";Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\" ";
+            OleDbConnection excelConn = new OleDbConnection(excelConnectionString);
             DataTable datatable = new DataTable();
             // The adapter opens and closes the connection itself for the fill, since it is not
             // open beforehand.
-            OleDbDataAdapter oleda = new OleDbDataAdapter("select * from [" + sheetName + "]", get_colcount_connection);
+            OleDbDataAdapter oleda = new OleDbDataAdapter("select * from [" + sheetName + "]", excelConn);
             oleda.Fill(datatable);
 
             return datatable;
