@@ -23,11 +23,10 @@ namespace DALRONO.TORMEREX.DataAccess
                                                        Int32 SelectedDesignMethod)
         {
 
-            //SSUP - 2109 - Succes/Failure are usting Commas for Separting thousands and decimal number
+            //Succes/Failure are usting Commas for Separting thousands and decimal number
             ChangeDecimalSeperatorToPeriod();
 
-            //SSUP - 1923
-            //Description -  Query changed based on concrete group
+            //Query changed based on concrete group
             string strQuery = string.Empty;
 
             DataSet ds = null;
@@ -100,8 +99,7 @@ namespace DALRONO.TORMEREX.DataAccess
             else if (anchorGroupId == (int)AnchorGroup.SleeveType) // For Chemical Anchors
             {
 
-                //SSUP-1923-Starts 
-                //Description -Added Q1,a1 and Handling extra section for Chemical Q1,A1
+                //Added Q1,a1 and Handling extra section for Chemical Q1,A1
                 if (SelectedDesignMethod == 3 || SelectedDesignMethod == 38)
                 {
                     // Design methods 3 and 38 use this variant, which reads the display size from
@@ -212,7 +210,6 @@ namespace DALRONO.TORMEREX.DataAccess
                                     AND DB.DrillingMethodID ={3}
                                     ORDER BY A.ID ASC", anchorFamilyId, anchorGroupId, insertFamilyId, DrillingMethod);
                 }
-                ////SSUP-1923-Ends
                 ds = ExecuteQueryForDataSet(strQuery);
                 return ds;
             }
