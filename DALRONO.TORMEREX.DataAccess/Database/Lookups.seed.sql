@@ -2208,7 +2208,7 @@ INSERT INTO ACICastInPlaceInsertLink (ACICastInPlaceID, InsertID) VALUES
     (6, 33);
 
 -- ====================================================================================================
--- Base plate and slab conditions of the concrete base-plate designs (IDs as CatalogueIds in 006 names them)
+-- Base plate and slab conditions of the concrete base-plate designs (IDs as CatalogueIds in BusinessLogic names them)
 -- ====================================================================================================
 -- slab forms the concrete base-plate designs offer (the deck profiles are the soffit designs' rows)
 INSERT INTO BaseMaterialForm (ID, DisplayOrder, FluteDepth, FluteSpan, FluteWidthLower, FluteWidthUpper, Image, IsCBP, ISEnabled, IsSODM, Type) VALUES
