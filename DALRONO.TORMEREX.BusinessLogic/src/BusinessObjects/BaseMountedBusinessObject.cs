@@ -2061,7 +2061,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
             {
                 string EquipmentDimension = string.Empty;
 
-                if (SelectedEquipmentShape.Value == 1) // rectangular, as in Calculations.9
+                if (SelectedEquipmentShape.Value == 1) // rectangular, as in Calculations.EquipmentLoads
                 {
                     EquipmentDimension = "Length" + "     " + (EquipmentLength) + "     " + ShortInch +
                     "      " + "Width" + "     " + (EquipmentWidth) + "     " + ShortInch +

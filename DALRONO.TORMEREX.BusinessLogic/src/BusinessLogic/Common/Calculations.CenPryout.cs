@@ -359,7 +359,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         #region Private Structs
 
-        // Repeat of the nested class point in Calculations.8.cs (the fuller copy, kept there).
+        // Repeat of the nested class point in Calculations.Geometry.cs (the fuller copy, kept there).
         //private struct point
         //{
         //    public double pointX;
