@@ -940,7 +940,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             if (anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2008 ||
                 anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2011 ||
                 anchorForce.SelectedDesignMethod.Value == DesignMethod.ACIPSLGAJan2015 ||
-                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2014 || //TFS 34094
+                anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2014 ||
                 anchorForce.SelectedDesignMethod.Value == DesignMethod.ACI2012)
             {
                 // Load combination 2 selects the Category C factors. Any other value, including

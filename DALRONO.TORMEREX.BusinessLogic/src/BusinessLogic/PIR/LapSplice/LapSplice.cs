@@ -256,7 +256,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.LapSplice
 
                 // Rounds up to the next whole length, e.g. 23.2 becomes 24, so every later
                 // conversion and report string works from an integer value.
-                developmentLength = Math.Ceiling(developmentLength); //TC-4186
+                developmentLength = Math.Ceiling(developmentLength);
 
                 List<string> warningAndErrorMessages = new List<string>();
                 WarningsAndErrorsMessage warningsAndErrors = new WarningsAndErrorsMessage();
