@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using MoreLinq;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Logging;
@@ -322,13 +323,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             {
                 // For AnchorGroupId values other than 1, 2 or 3, lp2 stays 0 and Spalling_Factor
                 // is left unchanged.
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 /* 'Calculate for all cast in anchors*/
                 {
                     anchorForce.Spalling_Factor = l_Spalling * anchorForce.SelectedAnchorSize.AnchorDiameter;
                     lp2 = anchorForce.StandoffDistance + anchorForce.BasePlateThickness / 2 + anchorForce.Spalling_Factor;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 2 || anchorForce.SelectedAnchor.AnchorGroupId == 3)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive || anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
                     anchorForce.Spalling_Factor = l_Spalling * anchorForce.SelectedInsertSize.NominalDiameter;
                     lp2 = anchorForce.StandoffDistance + anchorForce.BasePlateThickness / 2 + anchorForce.Spalling_Factor;

@@ -617,13 +617,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             { 
                 // The group ids are matched as used elsewhere here: 2 is adhesive, 3 is cast-in,
                 // and 1 is mechanical. Families 20 and 36 to 38 read the cast-in bolt diameter.
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 2 && anchorForce.SelectedInsertSize != null && anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors != null)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive && anchorForce.SelectedInsertSize != null && anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors != null)
                 {
 
                     nominalDiameterValue = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.NominalDiameter;
 
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
                     if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
                     {
@@ -640,7 +640,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
 
                 }
-                else if (anchorForce.SelectedAnchorSize != null && anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                else if (anchorForce.SelectedAnchorSize != null && anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     if (anchorForce.SelectedAnchorSize.ConnectionStyleID == 2)
                     {
@@ -808,7 +808,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // reduce cac.
             ose_ratio = anchorForce.BaseMaterialThickness / anchorForce.A_Heff;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 if (Shared.Globals.Default.CurrentDesignUnit == Unit.English)
                 {
@@ -828,11 +828,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // DCR_Tension_Bond reads it from there, so this must run first.
                 anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.Cac = cac;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 cac = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Cac;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
             {
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
                 {

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.Logging;
@@ -18,11 +19,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             double d_K2 = 0.0;
             if (B_State == "Uncracked")
             {
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     d_K1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Kuncr;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     d_K1 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.KcUncracked;
                 }
@@ -30,11 +31,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             }
             else
             {
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     d_K2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Kcr;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     d_K2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.KcCracked;
                     d_K2 = 7.7;
@@ -434,7 +435,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     d_EQ_NP_F_Factor = 0.85;
                 d_N0_RK_SP = CEN_Select_N0_RK_SP(anchorForce);
 
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     l_Hmax = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.EmbedmentEffective;
                     d_C_CR_SP = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.CcrSP;
@@ -443,7 +444,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     l_Gamma_Inst_2T = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstMspCr;
 
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     l_Hmax = anchorForce.SelectedHnom;
                     d_C_CR_SP = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.CcrSP;
@@ -517,13 +518,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         public double CEN_Select_N0_RK_SP(AnchorForce anchorForce)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 // For adhesive anchors, the splitting base value is the smaller of bond and
                 // breakout. Both must already be computed before splitting runs.
                 return Math.Min(anchorForce.N_RK_0_Bond, anchorForce.N_RK_0_Breakout);
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 // A pull-out resistance of 0 is treated as not given, and concrete cone breakout
                 // alone governs.
@@ -570,9 +571,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             Double l_Ccr_1 = 0.0; //CCRsp
             Double dblCompoundValue = 0;
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)      //For Mechanical Anchors
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)      //For Mechanical Anchors
                 l_Ccr_1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.CcrSP;
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2) // For Adhesive Anchors
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive) // For Adhesive Anchors
             {
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 53)
                     l_Ccr_1 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.CcrSP;

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,12 +64,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                 double Gamma_Installation_Vtype = 0;
                 double Diameter = 0;
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     Gamma_Installation_Vtype = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.GammaInstVconc;
                     Diameter = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.NominalDiameter;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     Gamma_Installation_Vtype = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstVconc;
                     Diameter = anchorForce.SelectedAnchorSize.AnchorDiameter;
@@ -344,13 +345,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         private double CEN_Calc_EQ741(double K9, BusinessObjects.CBP.AnchorForce anchorForce, double Alpha, double Beta, double Cone)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 // Mechanical anchors use the stored effective length; adhesive anchors, in the
                 // next branch, use Calc_Length_Effective. Any other group id gives 0.
                 return K9 * Math.Pow(anchorForce.Diameter_V_Breakout, Alpha) * Math.Pow(anchorForce.AnchorLengthEffective, Beta) * Math.Sqrt(anchorForce.B_Strength) * Math.Pow(Cone, 1.5);
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 return K9 * Math.Pow(anchorForce.Diameter_V_Breakout, Alpha) * Math.Pow(Calc_Length_Effective(anchorForce), Beta) * Math.Sqrt(anchorForce.B_Strength) * Math.Pow(Cone, 1.5);
             }
@@ -358,12 +359,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         }
         private double CEN_Calc_EQ742(BusinessObjects.CBP.AnchorForce anchorForce, double Cone)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 // Example: effective length 100 with c1 = 100 gives 0.1.
                 return 0.1 * Math.Pow((anchorForce.AnchorLengthEffective / Cone), 0.5);
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 return 0.1 * Math.Pow((Calc_Length_Effective(anchorForce) / Cone), 0.5);
             }
@@ -635,12 +636,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             if (anchorForce.L_State.Value == 10 && (anchorForce.L_SeismicN.Value == 18 || anchorForce.L_SeismicN.Value == 21))
             {
                 N_RK = anchorForce.N_RK_F_Steel;
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     Gamma_Installation_Nuncrack = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstMcUncr;
                     Gamma_Installation_Ncrack = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstMcCr;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     Gamma_Installation_Nuncrack = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.GammaInstNuncr;
                     Gamma_Installation_Ncrack = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.GammaInstNcr;

@@ -1,5 +1,6 @@
 #region Namespaces
 
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using System.Linq;
@@ -50,7 +51,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // Group 1 takes its pry-out basis from concrete breakout only. Group 2 uses whichever
             // of breakout and bond gives the lower N_RK. Any other group id leaves gammaInst at 0,
             // which makes V_RD and the inverse gammas infinite.
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 anchorForce.H_Eff_Prime_Pryout = anchorForce.H_Eff_Prime_Pryout_BR;
                 anchorForce.K1_Pryout = anchorForce.K1_Pryout_BR;
@@ -69,7 +70,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // insert size for group 2, so each branch reads a different size object.
                 gammaInst = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstVconc;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 gammaInst = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.GammaInstVconc;
 
@@ -205,13 +206,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             // Mechanical anchors take heff, ccr,N and scr,N from their size data. Group 2 derives
             // them from A_Heff, for example heff 100 gives ccr,N 150 and scr,N 300.
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 Heff = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.EmbedmentEffective;
                 C_CR_N = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.CcrN;
                 S_CR_NP = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.ScrN;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 Heff = anchorForce.A_Heff;
                 C_CR_N = 1.5 * Heff;

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.DataAccess.Helper;
 using DALRONO.TORMEREX.Logging;
@@ -611,7 +612,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     // Group 2 anchors are checked for bond; every other group is checked for
                     // pullout.
-                    if (anchorForce.SelectedAnchor.AnchorGroupId != 2)
+                    if (anchorForce.SelectedAnchor.AnchorGroupId != (int)AnchorGroups.Adhesive)
                     {
                         //MethodId, Code Equations
                         if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
@@ -728,7 +729,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     {
                         // For group 2 the bond capacity has to be computed before pryout, because
                         // DCR_Shear_Pryout is run after it.
-                        if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                        if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                         {
                             anchorForce = this.DCR_Tension_Bond_ToCalculate_Pryout(anchorForce, false);
                         }
@@ -748,7 +749,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 {
                     anchorForce = this.DCR_Tension_Steel(anchorForce);
 
-                    if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+                    if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                     {
                         //MethodId, Code equations
                         anchorForce = this.DCR_Tension_Breakout(anchorForce);

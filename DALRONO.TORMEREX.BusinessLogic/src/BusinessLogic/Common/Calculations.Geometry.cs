@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -57,7 +58,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
       if (anchorForce.R_SpacingN.Value == 2) // if reinforced for cone case
       {
         // Group 3 overrides the category lookup.
-        if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+        if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
           return 1.15;
 
         if (categoryNo == 1)
@@ -69,7 +70,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
       }
       else if (anchorForce.R_SpacingN.Value == 1) // if not reinforced for cone case
       {
-        if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+        if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
           return 1.0;
 
         if (categoryNo == 1)
@@ -537,7 +538,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         anchorForce.A_Cmin_Disp = anchorForce.A_Cmin_Active;
         anchorForce.A_Smin_Disp = anchorForce.A_Smin_Active;
       }
-      else if (anchorForce.SelectedAnchor.AnchorGroupId == 1 || familyId == 13 || familyId == 63 || familyId == 14)
+      else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical || familyId == 13 || familyId == 63 || familyId == 14)
       {
         if (cminS != 0 || smin != 0)
         {
@@ -591,7 +592,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
           anchorForce.A_Smin_Active = sminC;
         }
       }
-      else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+      else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
       {
         var adhesiveProperties = anchorForce.SelectedInsertSize?.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors;
 

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using static DALRONO.TORMEREX.DataAccess.Helper.LocalizedTexts;
 using DALRONO.TORMEREX.Logging;
@@ -22,7 +23,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             double _tension_Breakout = DCR_Tension_Breakout_ToCalculate_Pryout(anchorForce, torsional).Breakout_NP;
             double Calc_Nominal = 0;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 // Bond capacity for group 2 (adhesive) anchors. The call's side effect sets
                 // anchorForce.NagP, which the next line reads. nag_p itself is not used.
@@ -409,13 +410,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             // Mechanical anchors (group 1) take tabulated Nsa and γMs,N for the seismic path.
             // Adhesive anchors (group 2) have no tabulated seismic steel values.
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 Chk_Seismic = true;
                 N_RK_Steel_Seismic = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Nsa;
                 Gamma_N_Steel_Seismic = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaMsN;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 Chk_Seismic = false;
                 N_RK_Steel_Seismic = 0;
@@ -447,7 +448,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 DCR_N_Steel_List_Material.Add(0);
             }
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 // For mechanical anchors, the material-based resistance is computed only when
                 // ConnectionStyleID is 2. Otherwise only the tabulated values are used.
@@ -465,7 +466,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     Gamma_N_Steel_Material = CEN_Calc_Gamma_Ms_N(Capacity_Material_Ultimate, Capacity_Material_Yield);
                 }
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 Chk_Material = true;
 
@@ -577,11 +578,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         private double CEN_Calc_Disp_Ratio_N(AnchorForce anchorForce)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 anchorForce.Disp_DLS_N_Anchor = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.DispDlsN;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 49)
                 {
@@ -605,14 +606,14 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         private double CEN_Calc_Disp_Ratio_V(AnchorForce anchorForce)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 anchorForce.Disp_DLS_V_Anchor = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.DispDlsV;
             }
 
             // This is an independent check, not "else if". Group values 1 and 2 are exclusive, so
             // the result is the same.
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 49)
                 {
@@ -648,7 +649,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             Alpha_EQ_N_Steel = 1;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 N_RK_Steel = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Nsa;
                 Gamma_N_Steel = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaMsN;
@@ -663,7 +664,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     Gamma_N_Steel = CEN_Calc_Gamma_Ms_N(Capacity_Material_Ultimate, Capacity_Material_Yield);
                 }
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 double Steel_Effective = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.EffectiveSteelArea;
                 double Steel_Ultimate = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.MaterialUltimate / 1000;
@@ -730,7 +731,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 Alpha_EQ_N_Pullout = 0.85;
             }
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 double Tension_Strength_Concrete_Rebar = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.TestStrength;
                 nExp_Pullout = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.nExp;
@@ -795,14 +796,14 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // cracked factor. Non-mechanical anchors get 0.
             if (B_State == "Uncracked")
             {
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     Factor = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstMpUncr;
                 }
             }
             else
             {
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     Factor = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.GammaInstMpCr;
                 }
@@ -837,7 +838,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             double N0_RK_Pullout_SEISMIC_C2 = 0;
             double N0_RK_Pullout_SEISMIC_C1 = 0;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 //Tension Influence of Concrete - Pullout failure N_p,uncr
                 N0_RK_Pullout_NON_SEISMIC_UNCRACKED = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.NpUncr;

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +27,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             int Test_Strength = anchorForce.A_Test_Strength;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)    // Mechanical Expansion
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)    // Mechanical Expansion
             {
                 // A_Np keeps the tabulated strength before the concrete strength adjustment; the
                 // returned value is adjusted and not divided by Pull_Factor. Example: Np 2000,
@@ -36,7 +37,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 anchorForce.nExp = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.nExp;
                 return (Pull_Strength * Pull_Effectiveness);
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 3)   // Cast-in-Place
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)   // Cast-in-Place
             {
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
                 {
@@ -62,7 +63,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         /// </summary>
         private double Calc_PSI_CP(AnchorForce anchorForce)
         {
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)    // Mechanical Expansion
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)    // Mechanical Expansion
             {
                 return anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.PsiCP;
             }
@@ -161,7 +162,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             anchorForce.R_CSA_N_Pullout = anchorForce.R_CSA;
 
             // Bearing area is recorded only for cast-in-place anchors that have an insert size.
-            if (anchorForce.SelectedInsertSize != null && anchorForce.SelectedAnchor.AnchorGroupId == 3)
+            if (anchorForce.SelectedInsertSize != null && anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 anchorForce.I_Abrg = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.BearingArea;
 
             return anchorForce;
@@ -190,7 +191,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             bool b_Is_Strength_Needed = false;
             double NonThreadReductionFactor = 0.6;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)  //Anchor Group Id 1
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)  //Anchor Group Id 1
             {
                 b_Is_Strength_Needed = true;
                 // L_State values 2, 4, 6 and 8 select the seismic table value VsaEq; every other
@@ -204,7 +205,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 m_Futa_V1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.FutaV;
                 m_ad_V1 = anchorForce.SelectedAnchorSize.AnchorDiameter;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2) //Anchor Group Id 2
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive) //Anchor Group Id 2
             {
                 // Adhesive anchors have no path 1 strength; their steel shear comes only from the
                 // threaded rod path.
@@ -215,7 +216,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 m_ad_V1 = anchorForce.SelectedInsertSize.NominalDiameter;
                 b_Is_Strength_Needed = false;
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 3) //Anchor Group Id 3
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace) //Anchor Group Id 3
             {
                 //Cast-in-Place bolt family
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
@@ -260,7 +261,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             bool b_Is_Threaded_Anchor = false;
             double alphaSeismic = 1d;
 
-            if (anchorForce.SelectedAnchor.AnchorGroupId == 1)  //Anchor Group Id 1
+            if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)  //Anchor Group Id 1
             {
                 // Mechanical anchors with any other connection style have no path 2, so path 1
                 // alone sets the result.
@@ -277,7 +278,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     alphaSeismic = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.AlphaSeismicV;
                 }
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 2) //Anchor Group Id 2
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive) //Anchor Group Id 2
             {
                 //Threaded Rod
                 b_Is_Threaded_Anchor = true;
@@ -291,7 +292,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 alphaSeismic = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.AlphaSeismicV;
 
             }
-            else if (anchorForce.SelectedAnchor.AnchorGroupId == 3) //Anchor Group Id 3
+            else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace) //Anchor Group Id 3
             {
                 //Cast-in-Place bolt family
                 if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
@@ -484,11 +485,11 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 double m_Value_Check = 0d;
                 // m_Value_Check is the anchor or insert diameter for the group, used as da below.
                 // It stays 0 for any other group id.
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     m_Value_Check = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.NominalDiameter;
                 }
-                else if (anchorForce.SelectedAnchor.AnchorGroupId == 3)
+                else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
                     if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
                     {
@@ -499,7 +500,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         m_Value_Check = anchorForce.SelectedAnchorSize.AnchorDiameter;
                     }
                 }
-                else if(anchorForce.SelectedAnchor.AnchorGroupId == 1)
+                else if(anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
                 {
                     m_Value_Check = anchorForce.SelectedAnchorSize.AnchorDiameter;
                 }

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -98,7 +99,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 anchorForce = Calc_Force_Maximums(anchorForce);
 
                 ///Special cases
-                if (anchorForce.SelectedAnchor.AnchorGroupId == 2)
+                if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     anchorForce = Calc_Tau_Final(anchorForce);
                 }
@@ -132,7 +133,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 }
             }
 
-            if (anchorForce.SelectedAnchor != null && anchorForce.SelectedAnchorSize != null && anchorForce.SelectedAnchor.AnchorGroupId == 1)
+            if (anchorForce.SelectedAnchor != null && anchorForce.SelectedAnchorSize != null && anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Mechanical)
             {
                 if (anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors != null)
                 {
@@ -167,7 +168,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         );
                 }
             }
-            else if (anchorForce.SelectedAnchor != null && anchorForce.SelectedAnchor.AnchorGroupId == 2)
+            else if (anchorForce.SelectedAnchor != null && anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
                 if (anchorForce.IsTorquedAnchor || anchorForce.IsReducedTorque)
                 {
