@@ -625,7 +625,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 }
                 else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
-                    if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                    if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                     {
                         if (anchorForce.SelectedInsertSize != null && anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt != null)
                         {
@@ -780,7 +780,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             {
                 ksiTau = anchorForce.Tau_Uncr;
             }
-            else if (anchorForce.L_State.Value == 2 || anchorForce.L_State.Value == 4 || anchorForce.L_State.Value == 6 || anchorForce.L_State.Value == 8)
+            else if (anchorForce.L_State.Value == (int)Loads.S2 || anchorForce.L_State.Value == (int)Loads.S4 || anchorForce.L_State.Value == (int)Loads.S6 || anchorForce.L_State.Value == (int)Loads.S8)
             {
                 ksiTau = insertSizeAdditionalProperties.AlphaSeismic * anchorForce.Tau_Cr;
             }
@@ -834,7 +834,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             }
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
             {
-                if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                 {
                     // Cast-in anchors use cac = 1.5·heff, stored on both the size properties and
                     // the anchorForce.

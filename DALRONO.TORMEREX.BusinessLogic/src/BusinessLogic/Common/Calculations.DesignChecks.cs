@@ -597,7 +597,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     // Anchor families 20, 36, 37 and 38 skip concrete breakout, unless the anchor
                     // carries no tension.
-                    if (anchorForce.SelectedAnchor.AnchorFamilyID != 20 && anchorForce.SelectedAnchor.AnchorFamilyID != 36 && anchorForce.SelectedAnchor.AnchorFamilyID != 37 && anchorForce.SelectedAnchor.AnchorFamilyID != 38 || anchorForce.IsAnchorTension == false)
+                    if (anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Studs && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolt_and_J_Bar || anchorForce.IsAnchorTension == false)
                     {
                         //MethodId, Code equations
                         if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
@@ -640,7 +640,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     // Side-face blowout is checked only for families 20 and 36, and only when at
                     // least one edge is active. A ratio of 0 means no edge governed, so the flag
                     // is cleared again.
-                    if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36)
+                    if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs)
                     {
                         if (anchorForce.Active_Edges[0] || anchorForce.Active_Edges[1] || anchorForce.Active_Edges[2] || anchorForce.Active_Edges[3])
                         {
@@ -706,7 +706,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                     if (anchorForce.Active_Edges[0] || anchorForce.Active_Edges[1] || anchorForce.Active_Edges[2] || anchorForce.Active_Edges[3])
                     {
-                        if (anchorForce.SelectedAnchor.AnchorFamilyID != 20 && anchorForce.SelectedAnchor.AnchorFamilyID != 36 && anchorForce.SelectedAnchor.AnchorFamilyID != 37 && anchorForce.SelectedAnchor.AnchorFamilyID != 38 || anchorForce.IsAnchorShear == false)
+                        if (anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Studs && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolt_and_J_Bar || anchorForce.IsAnchorShear == false)
                         {
                             //MethodId, Code Equations
                             if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)

@@ -522,7 +522,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
       var familyId = anchorForce.SelectedAnchor.AnchorFamilyID;
 
-      if (familyId == 20 || familyId == 36 || familyId == 37 || familyId == 38)
+      if (familyId == (int)AnchorFamilies.Headed_Bolts || familyId == (int)AnchorFamilies.Headed_Studs || familyId == (int)AnchorFamilies.J_Bolts || familyId == (int)AnchorFamilies.J_Bolt_and_J_Bar)
       {
         if (anchorForce.IsTorquedAnchor)
         {

@@ -39,7 +39,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             }
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)   // Cast-in-Place
             {
-                if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                 {
                     if (anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.InsertFamilyID == 7)
                     {
@@ -196,7 +196,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 b_Is_Strength_Needed = true;
                 // L_State values 2, 4, 6 and 8 select the seismic table value VsaEq; every other
                 // value uses Vsa. The same set switches on alphaSeismic for path 2.
-                if (anchorForce.L_State.Value == 2 || anchorForce.L_State.Value == 4 || anchorForce.L_State.Value == 6 || anchorForce.L_State.Value == 8)
+                if (anchorForce.L_State.Value == (int)Loads.S2 || anchorForce.L_State.Value == (int)Loads.S4 || anchorForce.L_State.Value == (int)Loads.S6 || anchorForce.L_State.Value == (int)Loads.S8)
                     m_Vsa_V1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.VsaEq;
                 else
                     m_Vsa_V1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Vsa;
@@ -219,7 +219,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace) //Anchor Group Id 3
             {
                 //Cast-in-Place bolt family
-                if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                 {
                     m_Vsa_V1 = 0;
                     m_Ase_V1 = 0;
@@ -231,7 +231,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 else //Cast-In-Place anchor
                 {
                     b_Is_Strength_Needed = true;
-                    if (anchorForce.L_State.Value == 2 || anchorForce.L_State.Value == 4 || anchorForce.L_State.Value == 6 || anchorForce.L_State.Value == 8)
+                    if (anchorForce.L_State.Value == (int)Loads.S2 || anchorForce.L_State.Value == (int)Loads.S4 || anchorForce.L_State.Value == (int)Loads.S6 || anchorForce.L_State.Value == (int)Loads.S8)
                         m_Vsa_V1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.VsaEq;
                     else
                         m_Vsa_V1 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Vsa;
@@ -295,7 +295,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace) //Anchor Group Id 3
             {
                 //Cast-in-Place bolt family
-                if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                 {
                     // The cast-in-place bolt family never sets alphaSeismic, so it stays 1 in
                     // seismic states.
@@ -332,7 +332,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // 10000 becomes 6000, and in a seismic state with alphaSeismic 0.7 it becomes
                 // 4200.
                 Vsteel_Nominal_2 = Calc_Nominal_Steel(m_Vsa_V2, m_Ase_V2, m_Fya_V2, m_Futa_V2, m_ad_V2, m_buMRKN) * SP_IgnoreASTM_F1554_90_With_E;
-                if (anchorForce.L_State.Value == 2 || anchorForce.L_State.Value == 4 || anchorForce.L_State.Value == 6 || anchorForce.L_State.Value == 8)
+                if (anchorForce.L_State.Value == (int)Loads.S2 || anchorForce.L_State.Value == (int)Loads.S4 || anchorForce.L_State.Value == (int)Loads.S6 || anchorForce.L_State.Value == (int)Loads.S8)
                     Vsteel_Nominal_2 *= alphaSeismic;
                 // Path 2 passes IS_BOLT (not brittle) as the ductility flag, while path 1 uses
                 // SelectedAnchor.IsDuctile.
@@ -491,7 +491,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 }
                 else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CastInPlace)
                 {
-                    if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36 || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+                    if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
                     {
                         m_Value_Check = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.NominalDiameter;
                     }

@@ -197,8 +197,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 anchorForce.A_Smin_Active = anchorForce.A_Smin ?? 0;
 
             }
-            if (anchorForce.SelectedAnchor.AnchorFamilyID == 20 || anchorForce.SelectedAnchor.AnchorFamilyID == 36
-                || anchorForce.SelectedAnchor.AnchorFamilyID == 37 || anchorForce.SelectedAnchor.AnchorFamilyID == 38)
+            if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.Headed_Studs
+                || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolts || anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilies.J_Bolt_and_J_Bar)
 
             {
                 // For these families the size-based limits are replaced. A torqued anchor uses 6
