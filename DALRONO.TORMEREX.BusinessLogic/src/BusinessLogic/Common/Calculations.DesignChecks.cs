@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.DataAccess.Helper;
@@ -574,7 +575,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 if (anchorForce.Demand_Steel_N > 0)
                 {
                     //MethodId, Code Equations
-                    if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                    if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                     {
                         //Calculate new ratio with Displacement
                         anchorForce.Disp_Ratio_N = this.CEN_Calc_Disp_Ratio_N(anchorForce);
@@ -600,7 +601,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     if (anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Studs && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolt_and_J_Bar || anchorForce.IsAnchorTension == false)
                     {
                         //MethodId, Code equations
-                        if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                        if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         {
                             anchorForce = this.CEN_Calc_N_Breakout(anchorForce);
                         }
@@ -615,7 +616,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     if (anchorForce.SelectedAnchor.AnchorGroupId != (int)AnchorGroups.Adhesive)
                     {
                         //MethodId, Code Equations
-                        if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                        if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         {
                             anchorForce = this.CEN_Calc_N_Pullout(anchorForce);
                         }
@@ -626,7 +627,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
                     else
                     {
-                        if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                        if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         {
                             anchorForce = this.CEN_Calc_N_Bond(anchorForce);
                         }
@@ -658,7 +659,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
 
                     //MethodId, Code Equations
-                    if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                    if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                     {
                         anchorForce = this.CEN_Calc_N_Split(anchorForce);
                         // Splitting may stop the calculation, for example when the input is not
@@ -672,7 +673,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 if (anchorForce.Demand_Steel_V > 0)
                 {
                     //MethodId, Code Equations
-                    if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                    if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                     {
                         //Calculate new ratio with Displacement
                         anchorForce.Disp_Ratio_V = this.CEN_Calc_Disp_Ratio_V(anchorForce);
@@ -693,7 +694,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     if (anchorForce.SelectedStandoffType != null && anchorForce.SelectedStandoffType.Value != 1)
                     {
                         //MethodId , AcceptCriteria
-                        if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                        if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         {
                             anchorForce = this.CEN_Calc_V_Lever(anchorForce);
                         }
@@ -709,7 +710,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         if (anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.Headed_Studs && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolts && anchorForce.SelectedAnchor.AnchorFamilyID != (int)AnchorFamilies.J_Bolt_and_J_Bar || anchorForce.IsAnchorShear == false)
                         {
                             //MethodId, Code Equations
-                            if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                            if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                             {
                                 anchorForce = this.CEN_Calc_V_Breakout(anchorForce);
                             }
@@ -721,7 +722,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
 
                     //MethodId, Code Equations
-                    if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                    if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                     {
                         anchorForce = this.CEN_Calc_V_Pryout(anchorForce);
                     }
@@ -774,7 +775,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             anchorForce.DCR_N_Max = Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(Math.Max(anchorForce.DCR_Tension_Steel, anchorForce.DCR_N_Breakout), anchorForce.DCR_N_Pullout), anchorForce.Final_DCR_N_Blowout), anchorForce.DCR_N_Bond), anchorForce.DCR_Split), anchorForce.DCR_N_Bond_Sustained);
 
 
-            if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+            if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
             {
                 // The European method reads breakout case 1; the American method reads the final
                 // breakout result. Either may be null when breakout was skipped, and null counts
@@ -787,7 +788,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             }
 
             //MethodId , Design Presets, Acceptance Criteria and Stand off Types, code equations
-            if (Globals.Default.SelectedDesignMethod.Value == 3 || Globals.Default.SelectedDesignMethod.Value == 38)
+            if (Globals.Default.SelectedDesignMethod.Value == DesignMethod.CEN || Globals.Default.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
             {
                 anchorForce = this.CEN_DCR_Interaction_Check(anchorForce);
             }

@@ -1,3 +1,4 @@
+using DALRONO.TORMEREX.BusinessObject;
 using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
 using System;
 using System.Collections.Generic;
@@ -31,7 +32,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 BusinessObjects.CBP.AnchorForce basic_result = ObjectCopier.Clone<BusinessObjects.CBP.AnchorForce>(anchorForce);
 
                 //Pre-Checks  
-                if (Globals.Default.CurrentDesignMethodValue != 3 && Globals.Default.CurrentDesignMethodValue != 38)
+                if (Globals.Default.CurrentDesignMethodValue != DesignMethod.CEN && Globals.Default.CurrentDesignMethodValue != DesignMethod.EN1992_4)
                     //Pre-Checks
                     BusinessLogic.GeneralValidations.CommonValidations.DoPreCalculationChecks(anchorForce);
                 else
@@ -54,7 +55,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     // object.
                     anchorForce = basic_result = StartReversalCalculations(basic_result, anchorForce);
 
-                    if (anchorForce.SelectedDesignMethod.Value == 3 || anchorForce.SelectedDesignMethod.Value == 38)
+                    if (anchorForce.SelectedDesignMethod.Value == DesignMethod.CEN || anchorForce.SelectedDesignMethod.Value == DesignMethod.EN1992_4)
                         anchorForce = CEN_Calc_Steel_Seismic(anchorForce);
                     else
                         anchorForce = DCR_Tension_Seismic(anchorForce);
