@@ -20,8 +20,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     /// <summary>AnchorFamily IDs; the cast-in-place bolt families are those of ACIFamilyID.</summary>
     public enum AnchorFamilies { Headed_Bolts = 20, Headed_Studs = 36, J_Bolts = 37, J_Bolt_and_J_Bar = 38, Power_Actuated_Fastener = 63, Power_Driven_Pin = 71 }
 
-    /// <summary>AnchorFamily IDs of the mechanical anchors offered for the soffit of deck.</summary>
-    public enum AnchorFamilyIDs { HILTIK_MAXCBmainTemplate = 13, WedgeBolt = 14, ShallowEmbedmentWedgeBolt = 15, Kb3ConcreteScrew = 19 }
+    /// <summary>AnchorFamily IDs of the soffit-of-deck families that take their properties from the insert size.</summary>
+    public enum AnchorFamilyIDs { Conbolt = 13, WedgeBolt = 14, ShallowEmbedmentWedgeBolt = 15, Kb3ConcreteScrew = 19 }
 
     /// <summary>
     /// ConnectionStyle IDs. 2 is the internally threaded anchor that takes a rod: its rod properties
@@ -45,7 +45,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
 
     /// <summary>The seismic load-state IDs.</summary>
     public enum Loads { S2 = 2, S4 = 4, S6 = 6, S8 = 8 }
-    public enum Loadstates { Seismic = 2, Stain = 4 }
+    public enum Loadstates { Seismic = 2, UncrackedAndSeismic = 4 }
 
     /// <summary>LoadCondition IDs: the odd ones are non-seismic, the even ones seismic.</summary>
     public enum LoadStates { Cracked = 1, CrackedAndSeismic = 2, Uncracked = 3, UncrackedAndSeismic = 4, SeismicFullExtendShortTerm = 2, SeismicFullExtendLongTerm = 4, SeismicFactoredExtendShortTerm = 6, SeismicFactoredExtendLongTerm = 8 }
@@ -64,7 +64,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
 
     /// <summary>StandOffs IDs (1 is no standoff).</summary>
     public enum StandOffType { ShortGrout = 2, MinimumValue = 3, AllThreadInsideSlab = 4, ClampingValue = 5, Oversized = 6, WithHoleWasher = 7, GroutPad = 2, Pedestal = 8, BetaPlate = 9 }
-    public enum StandoffTypes { CrouwtowerA = 2 }
+    public enum StandoffTypes { GroutPad = 2 }
 
     /// <summary>Design units as stored in Globals.Default.CurrentDesignUnit: 1 imperial, 2 SI.</summary>
     public static class DesignUnit

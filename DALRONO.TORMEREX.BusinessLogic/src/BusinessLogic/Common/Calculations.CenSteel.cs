@@ -421,7 +421,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 // grout at least as strong as both the required minimum and the base concrete.
                 // This case is exempt from the lever-arm check, so the method returns without
                 // setting any lever fields.
-                if (anchorForce.SelectedStandoffType.Value == (int)StandoffTypes.CrouwtowerA
+                if (anchorForce.SelectedStandoffType.Value == (int)StandoffTypes.GroutPad
                 && anchorForce.StandoffDistance <= (0.5 * anchorForce.SelectedAnchorSize.AnchorDiameter)
                 && anchorForce.GroutStrength >= Constants.GroutStrengthValue()
                 && anchorForce.GroutStrength >= anchorForce.B_Strength)
@@ -434,9 +434,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 return anchorForce;
             }
 
-            // Stand-off with bending is refused for seismic and strain load states. The error is
+            // Stand-off with bending is refused for the two seismic load states. The error is
             // recorded and CanContinueCalculations is cleared, so later steps can stop.
-            if (anchorForce.L_State.Value == (int)Loadstates.Seismic || anchorForce.L_State.Value == (int)Loadstates.Stain)
+            if (anchorForce.L_State.Value == (int)Loadstates.Seismic || anchorForce.L_State.Value == (int)Loadstates.UncrackedAndSeismic)
             {
                 anchorForce.CanContinueCalculations = false;
                 anchorForce.Errors.Add(LocalizedText.SeismicNotPermittedStandoffErrorMessage);
