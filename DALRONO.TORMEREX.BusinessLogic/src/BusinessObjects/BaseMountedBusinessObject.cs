@@ -2098,8 +2098,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects
         {
             get
             {
-                string EquipmentNormalizedComponent = EquipmentElevation + "/" + MeanRoofHeight;
-                return EquipmentNormalizedComponent;
+                return EquipmentElevation + "/" + MeanRoofHeight;
             }
         }
         public string Report_Shear_LeverArm_RefText

@@ -232,8 +232,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             // The group factor is √n − (√n − 1)·(τ/τ_c)^1.5, and it never drops below 1. For n 4
             // and τ/τ_c 0.5: 2 − 1·0.354 ≈ 1.65. For a single anchor, √1 − 0 gives exactly 1.
             double dMaxVal = Math.Sqrt(A_Count) - (Math.Sqrt(A_Count) - 1.0) * Math.Pow(Tau_RK / Tau_RK_C, 1.5);
-            double dNewVal = Math.Max(dMinVal, dMaxVal);
-            return dNewVal;
+            return Math.Max(dMinVal, dMaxVal);
 
         }
 

@@ -547,14 +547,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
         public double CEN_Calc_738(double M0_RK_S, double DCR_N_Steel)
         {
-            double Var_M_RK_S = M0_RK_S * (1 - (DCR_N_Steel));
-            return Var_M_RK_S;
+            return M0_RK_S * (1 - (DCR_N_Steel));
         }
 
         public double CEN_Calc_737(double AlphaM, double M_RK, double La)
         {
-            double N_RK_S = (AlphaM * M_RK) / La;
-            return N_RK_S;
+            return (AlphaM * M_RK) / La;
         }
 
         /// <summary>

@@ -1413,8 +1413,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP
                     {
                         if (SelectedAnchor.OrganizationAbbreviation != null)
                         {
-                            string addTab = SelectedAnchor.OrganizationAbbreviation.Replace("\t", string.Empty) + " " + SelectedAnchor.ApprovalReportNumber;
-                            return addTab;
+                            return SelectedAnchor.OrganizationAbbreviation.Replace("\t", string.Empty) + " " + SelectedAnchor.ApprovalReportNumber;
                         }
                         else
                         {

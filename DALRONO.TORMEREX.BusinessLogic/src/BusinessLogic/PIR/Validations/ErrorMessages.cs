@@ -12,8 +12,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.PIR.Validations
         /// </summary>
         public static string GetLocalizedErrorMessages(LocalizedErrorMessage localizedErrorMessage)
         {
-            string outputMessages = string.Empty;
-            return outputMessages;
+            return string.Empty;
         }
     }
 }
