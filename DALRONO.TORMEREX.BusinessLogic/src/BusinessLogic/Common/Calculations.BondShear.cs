@@ -307,7 +307,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 s_case2.Add(0);
             }
 
-            bool lub_check                      = false;
+            bool anyAnchorLoaded                = false;
             int First_Left_True_N              = 0;
             int First_Left_True_V              = 0;
             int First_Left_True_Other          = 0;
@@ -407,7 +407,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     continue;
                 }
                 s_case2[i]                          = double.MaxValue;
-                lub_check                         = false;
+                anyAnchorLoaded                   = false;
                 // Sign is +1 for i = 0 and i = 1, and −1 for i = 2 and i = 3. It sets which shear
                 // direction loads the edge.
                 var Sign                          = System.Math.Pow(-1, System.Math.Floor((i + 1) / 3.0) + 1.0);
@@ -448,12 +448,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         // s_case2 keeps the smallest distance of the loaded anchors. Only anchors
                         // at that distance are then selected below.
                         s_case2[i]                        = System.Math.Min(s_case2[i], Distances_Left_and_Top[a, i]);
-                        lub_check                         = true;
+                        anyAnchorLoaded                   = true;
                     }
                 }
 
                 // When no anchor loads this edge, the edge is skipped without setting a ratio.
-                if (!lub_check)
+                if (!anyAnchorLoaded)
                 {
                     DegOfRestraintValue++;
                     continue;
@@ -801,12 +801,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         private void Calc_Cac(AnchorForce anchorForce)
         {
             var modification_factor_power = 0.0;
-            var ose_ratio = 0.0;
+            var h_Heff_Ratio = 0.0;
             var cac = 0.0;
 
             // The h/heff ratio enters cac through min(h/heff, 2.4). Ratios above 2.4 no longer
             // reduce cac.
-            ose_ratio = anchorForce.BaseMaterialThickness / anchorForce.A_Heff;
+            h_Heff_Ratio = anchorForce.BaseMaterialThickness / anchorForce.A_Heff;
 
             if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
             {
@@ -815,13 +815,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     // cac = heff·(τ/1160)^0.4·(3.1 − 0.7·min(h/heff, 2.4)) in psi. For example, τ
                     // = 1160 and h/heff = 2 give 1.7·heff.
                     modification_factor_power = System.Math.Min(anchorForce.Tau_Uncr, anchorForce.Tau_Limit) / 1160;
-                    cac = anchorForce.A_Heff * (System.Math.Pow(modification_factor_power, 0.4) * (3.1 - (0.7 * (System.Math.Min(ose_ratio, 2.4)))));
+                    cac = anchorForce.A_Heff * (System.Math.Pow(modification_factor_power, 0.4) * (3.1 - (0.7 * (System.Math.Min(h_Heff_Ratio, 2.4)))));
                 }
                 else
                 {
                     // The metric form uses 8 N/mm² as the reference stress in place of 1160 psi.
                     modification_factor_power = System.Math.Min(anchorForce.Tau_Uncr, anchorForce.Tau_Limit) / 8;
-                    cac = anchorForce.A_Heff * (System.Math.Pow(modification_factor_power, 0.4) * (3.1 - (0.7 * (System.Math.Min(ose_ratio, 2.4)))));
+                    cac = anchorForce.A_Heff * (System.Math.Pow(modification_factor_power, 0.4) * (3.1 - (0.7 * (System.Math.Min(h_Heff_Ratio, 2.4)))));
                 }
 
                 // The adhesive cac is written back into the insert-size properties.

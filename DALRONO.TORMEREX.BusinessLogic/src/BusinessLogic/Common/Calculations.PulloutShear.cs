@@ -244,7 +244,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
             if (b_Is_Strength_Needed)
             {
-                m_Ase_V1 = Calc_Effective_Area(m_Ase_V1, m_ad_V1, 0); //pass 0 as m_buMRKN because the bolt is smooth
+                m_Ase_V1 = Calc_Effective_Area(m_Ase_V1, m_ad_V1, 0); //pass 0 threads per inch because the bolt is smooth
                 m_Futa_V1 = Calc_Ultimate_Strength(m_Futa_V1, m_Fya_V1);
                 Vsteel_Nominal_1 = Calc_Nominal_Steel(m_Vsa_V1, m_Ase_V1, m_Fya_V1, m_Futa_V1, m_ad_V1, 0);
                 PHI_SteelV_1 = Calc_PHI_Steel(d_Ductile, "V", anchorForce);
@@ -256,7 +256,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             double m_Fya_V2 = 0f;
             double m_Futa_V2 = 0f;
             double m_ad_V2 = 0f;
-            int m_buMRKN = 0;
+            int m_Threads_V2 = 0;
             bool IS_BOLT = false;
             bool b_Is_Threaded_Anchor = false;
             double alphaSeismic = 1d;
@@ -273,7 +273,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     m_Ase_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.EffectiveSteelArea;
                     m_Fya_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialYield;
                     m_Futa_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.MaterialUltimate;
-                    m_buMRKN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.ThreadsPerInch;
+                    m_Threads_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.ThreadsPerInch;
                     m_ad_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.NominalDiameter;
                     alphaSeismic = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.AlphaSeismicV;
                 }
@@ -287,7 +287,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 m_Ase_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.EffectiveSteelArea;
                 m_Fya_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.MaterialYield;
                 m_Futa_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.MaterialUltimate;
-                m_buMRKN = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.ThreadsPerInch;
+                m_Threads_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.ThreadsPerInch;
                 m_ad_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.NominalDiameter;
                 alphaSeismic = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.AlphaSeismicV;
 
@@ -305,7 +305,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     m_Ase_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.EffectiveSteelArea;
                     m_Fya_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.MaterialYield;
                     m_Futa_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.MaterialUltimate;
-                    m_buMRKN = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.ThreadsPerInch;
+                    m_Threads_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.ThreadsPerInch;
                     m_ad_V2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.NominalDiameter;
                 }
                 //Cast-in-place anchor Headed anchor
@@ -317,7 +317,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     m_Ase_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.EffectiveSteelArea;
                     m_Fya_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.MaterialYield;
                     m_Futa_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.MaterialUltimate;
-                    m_buMRKN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.ThreadsPerInch;
+                    m_Threads_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.ThreadsPerInch;
                     m_ad_V2 = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.NominalDiameter;
                     alphaSeismic = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.AlphaSeismicV;
                 }
@@ -326,12 +326,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             if (b_Is_Threaded_Anchor)
             {
                 double SP_IgnoreASTM_F1554_90_With_E = NonThreadReductionFactor;
-                m_Ase_V2 = Calc_Effective_Area(m_Ase_V2, m_ad_V2, m_buMRKN);
+                m_Ase_V2 = Calc_Effective_Area(m_Ase_V2, m_ad_V2, m_Threads_V2);
                 m_Futa_V2 = Calc_Ultimate_Strength(m_Futa_V2, m_Fya_V2);
                 // Path 2 is always multiplied by NonThreadReductionFactor 0.6. Example: a nominal
                 // 10000 becomes 6000, and in a seismic state with alphaSeismic 0.7 it becomes
                 // 4200.
-                Vsteel_Nominal_2 = Calc_Nominal_Steel(m_Vsa_V2, m_Ase_V2, m_Fya_V2, m_Futa_V2, m_ad_V2, m_buMRKN) * SP_IgnoreASTM_F1554_90_With_E;
+                Vsteel_Nominal_2 = Calc_Nominal_Steel(m_Vsa_V2, m_Ase_V2, m_Fya_V2, m_Futa_V2, m_ad_V2, m_Threads_V2) * SP_IgnoreASTM_F1554_90_With_E;
                 if (anchorForce.L_State.Value == (int)Loads.S2 || anchorForce.L_State.Value == (int)Loads.S4 || anchorForce.L_State.Value == (int)Loads.S6 || anchorForce.L_State.Value == (int)Loads.S8)
                     Vsteel_Nominal_2 *= alphaSeismic;
                 // Path 2 passes IS_BOLT (not brittle) as the ductility flag, while path 1 uses
@@ -419,7 +419,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 int j = 0;
                 bool Is_Active_Edge = false;
 
-                double Dummy1 = 0d;
+                double Sign_V = 0d;
 
                 int A_ID = 0;
                 int C_ID = 0;
@@ -527,7 +527,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     // = 0, so (-1)^1 = -1; for E_ID 3, floor(4/3) = 1, so (-1)^2 = +1. A load
                     // component acts toward an edge only when its product with this sign is
                     // positive.
-                    Dummy1 = Math.Pow(-1, Math.Floor((E_ID + 1) / 3d) + 1);        //'Sign factor for load
+                    Sign_V = Math.Pow(-1, Math.Floor((E_ID + 1) / 3d) + 1);        //'Sign factor for load
                     A_ID = 1 + Active_Edge_Counter % 2;      //'A flips between 1 (V-X) and 2 (V-Y)
                     C_ID = 2 - Active_Edge_Counter % 2;      //'C flips between 2 (Y-Axis) (V-X) and 1 (X-Axis) (V-Y)
                     Z_ID = 3 + Active_Edge_Counter % 2;      //'Z flips between 3 (V-X) and 4 (V-Y)
@@ -559,7 +559,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         }
                         // An anchor takes part for this edge when its C-axis load points toward
                         // the edge, or when it carries any A-axis load in either direction.
-                        if ((Dummy1 * value_check > 0) || (B_ID != 0))
+                        if ((Sign_V * value_check > 0) || (B_ID != 0))
                         {
                             Is_Active_Edge = true;
                             Diff_Value[i, E_ID] = Math.Abs(anchorForce.Con_Edge_Array[E_ID] - point_check);
@@ -634,8 +634,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     }
 
 
-                    Caone_Min_Prime[E_ID] = Calc_Caone_Prime_Min(Dummy1, A_ID, C_ID, Diff_Value, Active_Edge_Dist[E_ID], E_ID, m_Count, anchorForce);
-                    Avc[E_ID] = Calc_Avc(Dummy1, A_ID, C_ID, Z_ID, Caone_Min_Prime[E_ID], m_Count, E_ID, anchorForce);
+                    Caone_Min_Prime[E_ID] = Calc_Caone_Prime_Min(Sign_V, A_ID, C_ID, Diff_Value, Active_Edge_Dist[E_ID], E_ID, m_Count, anchorForce);
+                    Avc[E_ID] = Calc_Avc(Sign_V, A_ID, C_ID, Z_ID, Caone_Min_Prime[E_ID], m_Count, E_ID, anchorForce);
 
                     // An edge whose projected area is 0 is skipped with all-zero list entries, so
                     // it can never become the governing edge.
@@ -660,17 +660,17 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     {
                         if (E_ID == 1 || E_ID == 3)
                         {
-                            if (Dummy1 * anchorForce.AnchorLocations[i].Vy > 0)
+                            if (Sign_V * anchorForce.AnchorLocations[i].Vy > 0)
                             {
-                                Caone[0] += anchorForce.AnchorLocations[i].Vy * Dummy1;
+                                Caone[0] += anchorForce.AnchorLocations[i].Vy * Sign_V;
                             }
                             Caone[1] += Math.Abs(anchorForce.AnchorLocations[i].Vx);
                         }
                         else
                         {
-                            if (Dummy1 * anchorForce.AnchorLocations[i].Vx > 0)
+                            if (Sign_V * anchorForce.AnchorLocations[i].Vx > 0)
                             {
-                                Caone[0] += anchorForce.AnchorLocations[i].Vx * Dummy1;
+                                Caone[0] += anchorForce.AnchorLocations[i].Vx * Sign_V;
                             }
                             Caone[1] += Math.Abs(anchorForce.AnchorLocations[i].Vy);
                         }
@@ -739,8 +739,8 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         Vb_Strength_2[E_ID] = Basic_Strength;
                     }
 
-                    PSI_EC_V_List[E_ID] = Calc_PSI_EC_V(E_ID, Dummy1, C_ID, Caone_Min_Prime[E_ID], anchorForce);
-                    PSI_ED_V_List[E_ID] = Calc_PSI_ED_V(E_ID, Dummy1, A_ID, C_ID, Caone_Min_Prime[E_ID], anchorForce);
+                    PSI_EC_V_List[E_ID] = Calc_PSI_EC_V(E_ID, Sign_V, C_ID, Caone_Min_Prime[E_ID], anchorForce);
+                    PSI_ED_V_List[E_ID] = Calc_PSI_ED_V(E_ID, Sign_V, A_ID, C_ID, Caone_Min_Prime[E_ID], anchorForce);
                     PSI_C_V_List[E_ID] = Calc_PSI_C_V(anchorForce);
                     PSI_H_V_List[E_ID] = Calc_PSI_H_V(Caone_Min_Prime[E_ID], anchorForce);
 

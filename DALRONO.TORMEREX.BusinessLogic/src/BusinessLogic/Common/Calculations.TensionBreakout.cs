@@ -30,10 +30,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 double materialUltimate = 0;
                 double nominalDiameter = 0;
                 double Nsa = 0;
-                double Ferc = 0;
+                double f_AseN = 0;
                 double Fya = 0;
-                double Frqd = 0;
-                double Fstp = 0;
+                double f_FutaN = 0;
+                double f_Diameter = 0;
 
                 bool isDuctile = anchorForce.SelectedAnchor.IsDuctile;
 
@@ -49,19 +49,19 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 {
                     //user options selected
                     Nsa = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.Nsa;
-                    Ferc = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.AseN;
-                    Frqd = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.FutaN;
-                    Fstp = anchorForce.SelectedAnchorSize.AnchorDiameter;
+                    f_AseN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.AseN;
+                    f_FutaN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForMechanicalAnchors.FutaN;
+                    f_Diameter = anchorForce.SelectedAnchorSize.AnchorDiameter;
                     anchorBaseMaterial = true;
                 }
                 else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     //user options selected
                     Nsa = 0;
-                    Ferc = 0;
+                    f_AseN = 0;
                     Fya = 0;
-                    Frqd = 0;
-                    Fstp = anchorForce.SelectedInsertSize.NominalDiameter;
+                    f_FutaN = 0;
+                    f_Diameter = anchorForce.SelectedInsertSize.NominalDiameter;
                     anchorBaseMaterial = false;
 
                 }
@@ -73,10 +73,10 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
 
                         //user options selected
                         Nsa = 0;
-                        Ferc = 0;
+                        f_AseN = 0;
                         Fya = 0;
-                        Frqd = 0;
-                        Fstp = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.NominalDiameter;
+                        f_FutaN = 0;
+                        f_Diameter = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForCastInPlaceBolt.NominalDiameter;
                         anchorBaseMaterial = false;
 
                     }
@@ -84,9 +84,9 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     {
                         //user options selected
                         Nsa = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.Nsa;
-                        Ferc = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.AseN;
-                        Frqd = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.FutaN;
-                        Fstp = anchorForce.SelectedAnchorSize.AnchorDiameter;
+                        f_AseN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.AseN;
+                        f_FutaN = anchorForce.SelectedAnchorSize.SelectedAnchorSizeAdditionalPropertiesForCastInPlaceAnchors.FutaN;
+                        f_Diameter = anchorForce.SelectedAnchorSize.AnchorDiameter;
                         anchorBaseMaterial = true;
 
                     }
@@ -99,12 +99,12 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 {
 
                     //f_Nominal = f_AseN
-                    Ferc = Calc_Effective_Area(Ferc, Fstp, 0);
+                    f_AseN = Calc_Effective_Area(f_AseN, f_Diameter, 0);
 
                     //f_Nominal_PHI = f_FutaN
-                    Frqd = Calc_Ultimate_Strength(Frqd, Fya);
+                    f_FutaN = Calc_Ultimate_Strength(f_FutaN, Fya);
 
-                    Nominal_Mech_Steel = Calc_Nominal_Steel(Nsa, Ferc, Fya, Frqd, Fstp, 0);
+                    Nominal_Mech_Steel = Calc_Nominal_Steel(Nsa, f_AseN, Fya, f_FutaN, f_Diameter, 0);
 
                     PHI_Mech_Steel = Calc_PHI_Steel(isDuctile, "N", anchorForce);
 
@@ -250,7 +250,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                         N_Nominal = Nominal_Mech_Steel;
                         N_PHI = PHI_Mech_Steel;
                         N_Capacity = Capacity_Mech_Steel;
-                        AseN = Ferc;
+                        AseN = f_AseN;
                         FutaN = Fya;
                     }
                 }
@@ -259,7 +259,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                     N_Nominal = Nominal_Mech_Steel;
                     N_PHI = PHI_Mech_Steel;
                     N_Capacity = Capacity_Mech_Steel;
-                    AseN = Ferc;
+                    AseN = f_AseN;
                     FutaN = Fya;
                 }
                 else if (isStandard)
