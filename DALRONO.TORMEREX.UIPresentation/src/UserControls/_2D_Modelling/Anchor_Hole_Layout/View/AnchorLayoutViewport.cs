@@ -742,7 +742,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 }
                 else
                 {
-                    // Bug 7386 -> Cant hover anchors as well. So add the same condition below as well for hover.
+                    // Otherwise, hovering highlights the anchor under the cursor.
                     int nEntIndex = this.GetEntityUnderMouseCursor(RenderContextUtility.ConvertPoint(this.GetMousePosition(e)), true);
                     // The hover highlight resets all holes first, so only one hole is highlighted
                     // at a time.
@@ -2642,7 +2642,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             }
         }
 
-        // Added as a part of fix for BUG 7687
         private void ShowMatrixData()
         {
             try
@@ -2707,7 +2706,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 // Show dimension - WRT Anchor Plate.
                 ShowPlateDimensions();
 
-                // Added as a part of fix for BUG 7686
+                // Matrix lines and dimensions
                 ShowMatrixData();
 
                 // Dimension to anchors
@@ -3825,7 +3824,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         }
 
         /// <summary>
-        /// Added as a part of fix for BUG 7687
+        /// Store the anchor points for matrix validation
         /// </summary>
         public void StoreAnchorsForMatrixValidation()
         {
