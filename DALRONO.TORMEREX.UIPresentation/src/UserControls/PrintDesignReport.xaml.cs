@@ -570,7 +570,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                     // Validate returns a list of option errors, for example a malformed page
                     // range. When it is not empty, nothing is exported or opened, but the window
-                    // still closes at line 562 without a message to the user.
+                    // still closes after the using block without a message to the user.
                     IList<string> resultOptions = pdfOptions.Validate();
 
                     if (resultOptions.Count > 0)
@@ -1018,7 +1018,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             {
                                 CompetitorResult = RectangularSlab.Instance.DoCalculationForCompetitorAnchor(CompetitorACIMechanicalEmbedmentID);
                             }
-                            // This replaces the CompetitorObject created at line 932. When the
+                            // This replaces the CompetitorObject created above. When the
                             // assignment fails it becomes null, and the property writes that
                             // follow would throw into the surrounding catch.
                             CompetitorObject = AssignValuestoCompetitorObject(CompetitorResult);
@@ -1158,7 +1158,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 }
 
                 // Warnings for the main design are produced after the competitor block. The
-                // competitor call at line 1049 fills the same report helper with the competitor's
+                // competitor call above fills the same report helper with the competitor's
                 // warnings first; this call then sets them for the main object before its report
                 // is bound.
                 WarningsandRemarksforReport.WarningsandRemarksforCBP(RectangularSlab.Instance._rectangularSlabBusinessObject);
@@ -1186,7 +1186,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // pdfFileCompetitor is built from the same timestamp pattern as pdfFile, just one
                 // statement later. Two names made within the same millisecond would be identical,
                 // because "FFF" drops trailing zeros but does not add any uniqueness. pdfFile is
-                // reassigned at line 1192, which gives it a new timestamp before it is written.
+                // reassigned before the main report is exported, which gives it a new timestamp before it is written.
                 var pdfFileCompetitor = Path.Combine(ReportPath, Globals.Default.DesignName + "_" + DateTime.Now.ToString("yyyyMMddhhmmssFFF") + ".pdf");
 
                 List<string> reportsToMerge = new List<string>();
@@ -1214,7 +1214,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     rectangularSlabXtraReportCompetitor.DataSource = objectDataSource1;
 
                     // These values are written to shared Globals rather than kept locally. The
-                    // fallback branch at line 1231 reads them back, so they must be set before the
+                    // fallback branch after the first merge reads them back, so they must be set before the
                     // attachment lookup. They also stay set after this dialog closes.
                     Globals.Default.ApprovalReportNumber = CompetitorResult.RectangularSlabBusinessObject.SelectedAnchor.ApprovalReportNumber;
                     Globals.Default.AnchorBrandName = CompetitorResult.RectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName;
@@ -1274,7 +1274,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         }
                     }
                     // The competitor report always uses CBPRectangularSlabXtraReport. The CEN
-                    // variant that the main report may use (line 1062) is never chosen here.
+                    // variant that the main report may use is never chosen here.
                     using (rectangularSlabXtraReportCompetitor)
                     {
                         PdfExportOptions pdfOptions = rectangularSlabXtraReportCompetitor.ExportOptions.Pdf;
@@ -1297,7 +1297,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         else
                         {
                             // The exported competitor file is not added to reportsToMerge here. It
-                            // is added later at line 1216, so it ends up after the main report in
+                            // is added later, after the main report's file, so it ends up after the main report in
                             // the merged file.
                             rectangularSlabXtraReportCompetitor.ExportToPdf(pdfFileCompetitor, pdfOptions);
                         }
@@ -1358,7 +1358,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         if (IncludeCompetitorReport)
                         {
                             // The competitor path is added whenever the checkbox flag is set, even
-                            // if the competitor export at line 1165 never ran. That happens when
+                            // if the competitor export above never ran. That happens when
                             // CompetitorResult was null or the export options failed to validate.
                             // Because of this, MergePDFs can receive a path that may not exist on
                             // disk.
@@ -1368,7 +1368,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         // This is the first merge, and it always runs for the rectangular slab.
                         // The list order sets the page order: the comparison report (if exported),
                         // then the main report, then the competitor report. Attachments are
-                        // appended afterwards and merged a second time at line 1238, so the
+                        // appended afterwards and merged a second time below, so the
                         // returned file is overwritten by a new merged name.
                         pdfFile = Utilities.MergePDFs(reportsToMerge, Globals.Default.DesignName + "_" + DateTime.Now.ToString("yyyyMMddhhmmssFFF") + ".pdf");
                         var ApprovalReportNumber = string.Empty;
@@ -1376,7 +1376,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                         int AnchorFamilyId = 0;
                         // Approval and literature documents are looked up for the selected anchor
                         // only when its brand name is one of these two strings. Otherwise the
-                        // competitor anchor's values, stored in Globals at lines 1099-1101, are
+                        // competitor anchor's values, stored in Globals in the competitor block, are
                         // used instead, but only when a competitor report was built in this run.
                         // With no competitor report, no brand-specific documents are looked up.
                         if ((RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName == "BRATERIO" || RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorBrandName == "Powers"))

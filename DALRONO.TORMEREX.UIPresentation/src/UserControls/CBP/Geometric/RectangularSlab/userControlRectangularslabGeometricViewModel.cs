@@ -192,7 +192,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
             }
             if (_objInputValues._cBP_LayoutInputName == Constants.Const_CustomPlate) {
                 // This clears CanCalculate around the plate shape assignment. The setter also
-                // toggles the flag itself and leaves it true, so line 181 restates the same final
+                // toggles the flag itself and leaves it true, so the assignment after it restates the same final
                 // state.
                 RectangularSlab.Instance._rectangularSlabBusinessObject.CanCalculate = false;
                 this.SelectedPlateShape= PlateShapes.Where(t => t.Name == Constants.Const_Custom).FirstOrDefault();
@@ -487,7 +487,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Geometric.Rectangular
                 try {
                     // CanCalculate stays false while the setters below cascade (strength,
                     // thickness, standoff, profile), so the slab is not recalculated once per
-                    // dependent field. It is set back to true at line 474, before the profile type
+                    // dependent field. It is set back to true further down, before the profile type
                     // and default thickness are assigned, so those later setters run with
                     // calculation allowed again.
                     RectangularSlab.Instance._rectangularSlabBusinessObject.CanCalculate = false;
