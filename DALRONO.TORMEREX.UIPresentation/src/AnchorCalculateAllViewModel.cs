@@ -390,12 +390,11 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                                     {
                                         CompareReport = new CBPRectangularSlabXtraReport();
                                     }
-                                    ObjectDataSource SelectedAnchorsObjectDataSource = new ObjectDataSource
+                                    CompareReport.DataSource = new ObjectDataSource
                                     {
                                         Constructor = new ObjectConstructorInfo(),
                                         DataSource = listRectangularSlab[0]
                                     };
-                                    CompareReport.DataSource = SelectedAnchorsObjectDataSource;
                                     using (CompareReport)
                                     {
                                         PdfExportOptions pdfExportOptions = CompareReport.ExportOptions.Pdf;
@@ -431,12 +430,11 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                                     {
                                         CompareReport = new CBPRectangularSlabXtraReport();
                                     }
-                                    ObjectDataSource SelectedAnchorsObjectDataSource = new ObjectDataSource
+                                    CompareReport.DataSource = new ObjectDataSource
                                     {
                                         Constructor = new ObjectConstructorInfo(),
                                         DataSource = listRectangularSlab[1]
                                     };
-                                    CompareReport.DataSource = SelectedAnchorsObjectDataSource;
                                     using (CompareReport)
                                     {
                                         PdfExportOptions pdfExportOptions = CompareReport.ExportOptions.Pdf;
@@ -469,12 +467,11 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                                         {
                                             CompareReport = new CBPRectangularSlabXtraReport();
                                         }
-                                        ObjectDataSource SelectedAnchorsObjectDataSource = new ObjectDataSource
+                                        CompareReport.DataSource = new ObjectDataSource
                                         {
                                             Constructor = new ObjectConstructorInfo(),
                                             DataSource = listRectangularSlab[2]
                                         };
-                                        CompareReport.DataSource = SelectedAnchorsObjectDataSource;
                                         using (CompareReport)
                                         {
                                             PdfExportOptions pdfExportOptions = CompareReport.ExportOptions.Pdf;
@@ -516,12 +513,11 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                         // trim.
                         if (SelectedAnchors.AnchorCompareResultObj.Count > 1) SelectedAnchors.AnchorCompareResultObj.RemoveRange(1, SelectedAnchors.AnchorCompareResultObj.Count - 1);
                         XtraReport CompareReport = new CBPMultipleAnchorsCompareXtraReport(_mydt, t, FooterNotes);
-                        ObjectDataSource SelectedAnchorsObjectDataSource = new ObjectDataSource
+                        CompareReport.DataSource = new ObjectDataSource
                         {
                             Constructor = new ObjectConstructorInfo(),
                             DataSource = SelectedAnchors.AnchorCompareResultObj
                         };
-                        CompareReport.DataSource = SelectedAnchorsObjectDataSource;
                         string downloadPath = Path.Combine(ReportPath, Guid.NewGuid().ToString() + ".pdf");
                         Log.WriteLog($"Compare anchor PDF file path: {downloadPath}", LogType.Information);
                         using (CompareReport)
@@ -615,8 +611,7 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                         designAnalyticsRequest.DesignFileId = callRectangularSlab.FileUniqueID;
                         // Encoding.Default is the system ANSI code page, so the bytes depend on
                         // the machine's regional settings.
-                        byte[] bytesSerializedFile = System.Text.Encoding.Default.GetBytes(serializedFileRectangularSlab);
-                        designAnalyticsRequest.DesignFile = bytesSerializedFile;
+                        designAnalyticsRequest.DesignFile = System.Text.Encoding.Default.GetBytes(serializedFileRectangularSlab);
                         designAnalyticsRequest.CreatedOn = ConvertData(callRectangularSlab.FileCreatedDate);
                         designAnalyticsRequest.UpdatedOn = ConvertData(callRectangularSlab.FileUpdatedDate);
                         designAnalyticsRequest.DesignFileName = callRectangularSlab.DesignName;

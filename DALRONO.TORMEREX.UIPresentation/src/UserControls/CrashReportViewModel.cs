@@ -211,8 +211,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
 
                 // If the upload throws, this line is skipped and Result stays null. The completed
                 // handler still runs and closes the window.
-                string filePath = (string) e.Argument;
-                e.Result = filePath;
+                e.Result = (string) e.Argument;
             }
             catch (Exception ex)
             {

@@ -441,8 +441,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // The 3D presets store BMP bytes, while the PIR capture stores PNG. Consumers of
                 // VisualImage must accept both.
                 viewportBitmap.Save(memoryStream, ImageFormat.Bmp);
-                byte[] bytes = memoryStream.ToArray();
-                RectangularSlab.Instance._rectangularSlabBusinessObject.VisualImage = bytes;
+                RectangularSlab.Instance._rectangularSlabBusinessObject.VisualImage = memoryStream.ToArray();
             }
         }
 
@@ -467,8 +466,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             {
                 var memoryStream = new MemoryStream();
                 viewportBitmap.Save(memoryStream, ImageFormat.Bmp);
-                byte[] bytes = memoryStream.ToArray();
-                SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.VisualImage = bytes;
+                SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.VisualImage = memoryStream.ToArray();
             }
         }
         private void GetBMEModel()
@@ -492,8 +490,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             {
                 var memoryStream = new MemoryStream();
                 viewportBitmap.Save(memoryStream, ImageFormat.Bmp);
-                byte[] bytes = memoryStream.ToArray();
-                BaseMounted.Instance._baseMountedBusinessObject.VisualImage = bytes;
+                BaseMounted.Instance._baseMountedBusinessObject.VisualImage = memoryStream.ToArray();
             }
         }
         #endregion

@@ -209,8 +209,7 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels.SelectedAnchor
                     // The incoming anchor is swapped for the instance in Anchors with the same
                     // AnchorFamilyID, so every calculation receives the object from the full list.
                     // If no match exists, value becomes null and null is passed on.
-                    var anchor = Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
-                    value = anchor;
+                    value = Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
                 }
 
                 _selectedAnchor = value;

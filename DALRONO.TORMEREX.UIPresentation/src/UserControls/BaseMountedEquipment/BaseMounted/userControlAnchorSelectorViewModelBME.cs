@@ -550,8 +550,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // Anchors. This keeps the selection the same object as the one the lists hold,
                     // even after a reload. If no family in Anchors has that ID, the selection
                     // becomes null.
-                    AnchorFamily anchorFamily = this.Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
-                    value = anchorFamily;
+                    value = this.Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
                 }
 
                 this._selectedAnchor = value;
@@ -1020,11 +1019,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // Mechanical Anchors.
                     try
                     {
-                        var info = this.LoadAdditionalPropertiesForMechanicalAnchors(
+                        this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors = this.LoadAdditionalPropertiesForMechanicalAnchors(
                             this.SelectedAnchor,
                             this.SelectedAnchorMaterial,
                             this.SelectedAnchorSize);
-                        this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors = info;
 
                         // Each row carries the tree state, so the receiver can preselect the
                         // matching row, for example the SelectedHnom.
@@ -1058,8 +1056,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // loader is shown to the user instead of leaving the property setter.
                     try
                     {
-                        var info = this.LoadAdditionalPropertiesForCastInPlaceAnchorsAnchors(this.SelectedAnchor,this.SelectedAnchorMaterial,this.SelectedAnchorSize);
-                        this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors = info;
+                        this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors = this.LoadAdditionalPropertiesForCastInPlaceAnchorsAnchors(this.SelectedAnchor,this.SelectedAnchorMaterial,this.SelectedAnchorSize);
                         Messenger.Default.Send(this.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors);
                     }
                     catch (Exception ex)

@@ -305,13 +305,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                     Hnoms = hnomList.Select(r =>
                             {
-                                var item = new Hnom
+                                return new Hnom
 
                                 {
                                     Name = r.ToString(),
                                     Value = r
                                 };
-                                return item;
                             })?
                         .ToObservableCollection();
                     // Setting SelectedHnom already runs the group 2 calculation. The explicit
@@ -1027,8 +1026,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         private double Calc_Hmins_CIP()
         {
             // Hnom plus concrete cover below the bolt. SelectedHnom must be non-null.
-            double hmin = SelectedHnom.Value + BaseMounted.Instance._baseMountedBusinessObject.CoverBase;
-            return hmin;
+            return SelectedHnom.Value + BaseMounted.Instance._baseMountedBusinessObject.CoverBase;
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor
                     System.Windows.Controls.Frame frame = new System.Windows.Controls.Frame();
                     frame.BorderBrush = Brushes.Black;
                     frame.BorderThickness = new Thickness(2.0);
-                    AnchorCalculate userCtrl = new AnchorCalculate();
-                    frame.Content = userCtrl;
+                    frame.Content = new AnchorCalculate();
                     tabitem.Content = frame;
                     ((LayoutGroup)childWindow.DocumentConatainer).Add(tabitem);
                 }

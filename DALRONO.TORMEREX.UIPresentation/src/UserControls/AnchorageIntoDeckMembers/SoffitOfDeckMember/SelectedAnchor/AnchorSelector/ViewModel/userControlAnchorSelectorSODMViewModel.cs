@@ -323,8 +323,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     // The incoming family is swapped for the instance with the same AnchorFamilyID
                     // in Anchors, so the selection always refers to an item of the bound list. If
                     // no item has that ID, value becomes null here.
-                    var temp = Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
-                    value = temp;
+                    value = Anchors.FirstOrDefault(t => t.AnchorFamilyID == value.AnchorFamilyID);
                 }
                 _selectedAnchor = value;
                 RaisePropertyChanged(nameof(SelectedAnchor));
