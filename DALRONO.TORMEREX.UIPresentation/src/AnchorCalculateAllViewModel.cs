@@ -500,10 +500,10 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                 #endregion
                 // The comparison table and graph are built from the full result list. This must
                 // happen before the RemoveRange below, which trims that list.
-                XRTable _mydt = CreateCompareDataTable(SelectedAnchors.AnchorCompareResultObj);
-                XRTable t = BuildGraphData(SelectedAnchors.AnchorCompareResultObj);
+                XRTable compareTable = CreateCompareDataTable(SelectedAnchors.AnchorCompareResultObj);
+                XRTable graphTable = BuildGraphData(SelectedAnchors.AnchorCompareResultObj);
                 XRTable FooterNotes = GetFooterNotes();
-                if (_mydt != null && SelectedAnchors != null)
+                if (compareTable != null && SelectedAnchors != null)
                 {
                     if (SelectedAnchors.AnchorCompareResultObj.Count > 0)
                     {
@@ -512,7 +512,7 @@ DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewModel
                         // than once per anchor. Any later use of the list must account for the
                         // trim.
                         if (SelectedAnchors.AnchorCompareResultObj.Count > 1) SelectedAnchors.AnchorCompareResultObj.RemoveRange(1, SelectedAnchors.AnchorCompareResultObj.Count - 1);
-                        XtraReport CompareReport = new CBPMultipleAnchorsCompareXtraReport(_mydt, t, FooterNotes);
+                        XtraReport CompareReport = new CBPMultipleAnchorsCompareXtraReport(compareTable, graphTable, FooterNotes);
                         CompareReport.DataSource = new ObjectDataSource
                         {
                             Constructor = new ObjectConstructorInfo(),

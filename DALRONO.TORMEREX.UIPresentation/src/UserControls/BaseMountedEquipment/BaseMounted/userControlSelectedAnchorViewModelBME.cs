@@ -71,19 +71,19 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 else
                 {
-                    DocumentPanel directoryStatisticsPanel = new DocumentPanel();
-                    directoryStatisticsPanel.Caption = "Anchors";
-                    directoryStatisticsPanel.Name = "Anchors";
-                    directoryStatisticsPanel.IsActive = true;
-                    directoryStatisticsPanel.ShowCloseButton = true;
+                    DocumentPanel anchorsPanel = new DocumentPanel();
+                    anchorsPanel.Caption = "Anchors";
+                    anchorsPanel.Name = "Anchors";
+                    anchorsPanel.IsActive = true;
+                    anchorsPanel.ShowCloseButton = true;
                     // Floating is turned off both by drag and by double-click, so the tab stays
                     // docked in the document container.
-                    directoryStatisticsPanel.AllowFloat = false;
-                    directoryStatisticsPanel.FloatOnDoubleClick = false;
+                    anchorsPanel.AllowFloat = false;
+                    anchorsPanel.FloatOnDoubleClick = false;
 
                     // Tab colours: black when inactive, blue (28, 63, 148) when active.
-                    directoryStatisticsPanel.Appearance.Normal.TabBackgroundColor = System.Windows.Media.Color.FromRgb(0, 0, 0);
-                    directoryStatisticsPanel.Appearance.Active.TabBackgroundColor = System.Windows.Media.Color.FromRgb(28, 63, 148);
+                    anchorsPanel.Appearance.Normal.TabBackgroundColor = System.Windows.Media.Color.FromRgb(0, 0, 0);
+                    anchorsPanel.Appearance.Active.TabBackgroundColor = System.Windows.Media.Color.FromRgb(28, 63, 148);
 
                     Frame frame1 = new Frame();
                     frame1.BorderBrush = Brushes.Black;
@@ -92,8 +92,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // border on every side.
                     frame1.Content = new AnchorCalculate();
 
-                    directoryStatisticsPanel.Content = frame1;
-                    main.DocumentConatainer.Add(directoryStatisticsPanel);
+                    anchorsPanel.Content = frame1;
+                    main.DocumentConatainer.Add(anchorsPanel);
                 }
             }
             catch (Exception ex)

@@ -413,14 +413,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 }
                 // This assumes the first window in the application's window list is MainWindow.
                 // The as cast gives null for any other window type.
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
                 // An existing report tab for this design type is found by the panel's Name, not by
                 // its caption.
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "LapSpliceReport").ToList().Count > 0)
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "LapSpliceReport").ToList().Count > 0)
                 {
                     // This closes the existing lap splice report tab, found by the same Name as
                     // the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "LapSpliceReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "LapSpliceReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name =  "LapSpliceReport";
@@ -455,7 +455,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     documentPanel.Content = frame;
                     // Both branches build the panel the same way. The only difference is that the
                     // branch above first closes the existing lap splice report tab.
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -485,7 +485,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -539,12 +539,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "ShearDowelsReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "ShearDowelsReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the ShearDowelsReport name the check
                     // above used.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "ShearDowelsReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "ShearDowelsReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "ShearDowelsReport";
@@ -572,7 +572,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -602,7 +602,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -651,11 +651,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialStructuralWallReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialStructuralWallReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialStructuralWallReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialStructuralWallReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SpecialStructuralWallReport";
@@ -682,7 +682,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -712,7 +712,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -760,11 +760,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialMomentFrameReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SpecialMomentFrameReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialMomentFrameReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SpecialMomentFrameReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SpecialMomentFrameReport";
@@ -791,7 +791,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -821,7 +821,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -869,11 +869,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "StarterBarsReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "StarterBarsReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "StarterBarsReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "StarterBarsReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "StarterBarsReport";
@@ -902,7 +902,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     }
                     documentPanel.Content = frame;
 
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -933,7 +933,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                     }
                     documentPanel.Content = frame;
 
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -999,11 +999,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "RectangularSlabReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "RectangularSlabReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "RectangularSlabReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "RectangularSlabReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "RectangularSlabReport";
@@ -1042,7 +1042,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -1081,7 +1081,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -1133,11 +1133,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SoffitOfDeckMemberReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "SoffitOfDeckMemberReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SoffitOfDeckMemberReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "SoffitOfDeckMemberReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "SoffitOfDeckMemberReport";
@@ -1174,7 +1174,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -1213,7 +1213,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -1267,11 +1267,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "TopOfDeckMemberReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "TopOfDeckMemberReport").ToList().Count > 0)
                 {
                     // The tab closed here is matched by the same name as the check above.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "TopOfDeckMemberReport").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => ((FrameworkElement)p).Name == "TopOfDeckMemberReport").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Report";
                     ((FrameworkElement)documentPanel).Name = "TopOfDeckMemberReport";
@@ -1308,7 +1308,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -1348,7 +1348,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)
@@ -1396,12 +1396,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         report.ExportToPdf(pathReport, opts);
                     }
                 }
-                var asad = System.Windows.Application.Current.Windows[0] as MainWindow;
-                if (asad.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "BaseMountedReport").ToList().Count > 0)
+                var mainWindow = System.Windows.Application.Current.Windows[0] as MainWindow;
+                if (mainWindow.DocumentConatainer.Items.Where(x => ((FrameworkElement)x).Name == "BaseMountedReport").ToList().Count > 0)
                 {
                     // Base mounted tabs are captioned "Base Mounted Report", so this looks up and
                     // closes only that caption, not the "Report" tabs of the other types.
-                    asad.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Base Mounted Report").Closed = true;
+                    mainWindow.DocumentConatainer.Items.FirstOrDefault(p => p.TabCaption.ToString() == "Base Mounted Report").Closed = true;
                     DocumentPanel documentPanel = new DocumentPanel();
                     documentPanel.Caption = "Base Mounted Report";
                     ((FrameworkElement)documentPanel).Name = "BaseMountedReport";
@@ -1440,7 +1440,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
                 else
                 {
@@ -1480,7 +1480,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                         frame.Content = webBrowser;
                     }
                     documentPanel.Content = frame;
-                    asad.DocumentConatainer.Add(documentPanel);
+                    mainWindow.DocumentConatainer.Add(documentPanel);
                 }
             }
             catch (Exception ex)

@@ -745,8 +745,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
         {
             try
             {
-                int entityz = ViewportLayoutSODM.GetEntityUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
-                int labelz = ViewportLayoutSODM.GetLabelUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
+                int entityIndex = ViewportLayoutSODM.GetEntityUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
+                int labelIndex = ViewportLayoutSODM.GetLabelUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
 
                 // Hover highlighting and picking are switched off while panning, so that dragging
                 // does not select anything.
@@ -770,9 +770,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                         SelectedEntity.Color = System.Drawing.Color.Black;
                     }
                 }
-                if (entityz != -1 && !IsPanActive)
+                if (entityIndex != -1 && !IsPanActive)
                 {
-                    SelectedEntity = ViewportLayoutSODM.Entities[entityz];
+                    SelectedEntity = ViewportLayoutSODM.Entities[entityIndex];
                     if (SelectedEntity is LinearDim)
                     {
                         SelectedEntity.ColorMethod = colorMethodType.byLayer;
@@ -830,9 +830,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     }
                 }
 
-                if (labelz != -1 && !IsPanActive)
+                if (labelIndex != -1 && !IsPanActive)
                 {
-                    entLabel = (LeaderAndText)ViewportLayoutSODM.Labels[labelz];
+                    entLabel = (LeaderAndText)ViewportLayoutSODM.Labels[labelIndex];
                     if (entLabel != null)
                     {
                         if (entLabel != null)
@@ -1162,16 +1162,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
         {
             try
             {
-                int entityz = ViewportLayoutSODM.GetEntityUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
-                int labelz = ViewportLayoutSODM.GetLabelUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
+                int entityIndex = ViewportLayoutSODM.GetEntityUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
+                int labelIndex = ViewportLayoutSODM.GetLabelUnderMouseCursor(RenderContextUtility.ConvertPoint(ViewportLayoutSODM.GetMousePosition(e)), true);
                 SODM3DGraphics ObjSODM3DGraphics = new SODM3DGraphics();
                 // Any click in the viewport resets the Show/Hide icon to its inactive image, but
                 // IsActiveHide keeps its state.
                 ViewportLayoutSODM.GetToolBar().Buttons[3].Image = new BitmapImage(ObjSODM3DGraphics.GetUriFromResource("ToolBar_ArrowIcons/show.png"));
                 ViewportLayoutSODM.GetToolBar().Buttons[3].HoverImage = new BitmapImage(ObjSODM3DGraphics.GetUriFromResource("ToolBar_ArrowIcons/active_show.png"));
-                if (entityz != -1)
+                if (entityIndex != -1)
                 {
-                    Entity ent = ViewportLayoutSODM.Entities[entityz];
+                    Entity ent = ViewportLayoutSODM.Entities[entityIndex];
                     if (ent is LinearDim)
                     {
                         LinearDim LD = (LinearDim)ent;
@@ -1244,9 +1244,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                     }
                 }
 
-                if (labelz != -1)
+                if (labelIndex != -1)
                 {
-                    LeaderAndText entLabel = (LeaderAndText)ViewportLayoutSODM.Labels[labelz];
+                    LeaderAndText entLabel = (LeaderAndText)ViewportLayoutSODM.Labels[labelIndex];
                     if (entLabel != null)
                     {
                         LeaderAndText entLabel1 = entLabel;
