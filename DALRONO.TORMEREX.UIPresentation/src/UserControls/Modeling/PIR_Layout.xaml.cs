@@ -157,7 +157,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
         private LeaderAndText ssd_PIReinforcement_Diameter;
 
-        private ArrayList arr;
+        private ArrayList editedDimensions;
 
         #endregion Fields
 
@@ -1339,9 +1339,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
 
         private void viewportLayout_PIR_SelectionChanged(object sender, ViewportLayout.SelectionChangedEventArgs e)
         {
-            // A non-empty arr marks an edit that is still open. Any new selection first closes
-            // that popup and deselects its dimension before looking for the new one.
-            if (arr != null && arr.Count > 0)
+            // A non-empty editedDimensions marks an edit that is still open. Any new selection
+            // first closes that popup and deselects its dimension before looking for the new one.
+            if (editedDimensions != null && editedDimensions.Count > 0)
             {
                 DimPopup.IsOpen = false;
                 if (ld_Selected != null)
@@ -1350,7 +1350,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 }
                 viewportLayout_PIR.Invalidate();
                 DimValue.EditValue = string.Empty;
-                arr = null;
+                editedDimensions = null;
             }
 
             // Every entity is scanned because the event does not say which dimension was picked.
@@ -1384,8 +1384,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                             DimValue.EditValue = dim.TextString;
                             ld_Selected = dim;
                             DimValue.Visibility = Visibility.Visible;
-                            arr = new ArrayList();
-                            arr.Add(dim);
+                            editedDimensions = new ArrayList();
+                            editedDimensions.Add(dim);
                             // Mask carries the line-type name of the chosen dimension. On apply it
                             // becomes geometricName, which tells the receiver which input the new
                             // value belongs to.
@@ -1495,7 +1495,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
                 }
                 viewportLayout_PIR.Invalidate();
                 DimValue.EditValue = string.Empty;
-                arr = null;
+                editedDimensions = null;
                 return;
             }
         }
@@ -1542,8 +1542,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
         #region btnCancel_Click
 
         /// <summary>
-        /// Closes the editor, leaves the dimension text unchanged and clears arr, so the next
-        /// selection starts fresh.
+        /// Closes the editor, leaves the dimension text unchanged and clears editedDimensions, so
+        /// the next selection starts fresh.
         /// </summary>
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
@@ -1554,7 +1554,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.Modeling
             }
             viewportLayout_PIR.Invalidate();
             DimValue.EditValue = string.Empty;
-            arr = null;
+            editedDimensions = null;
         }
 
         #endregion btnCancel_Click

@@ -1014,8 +1014,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                         if (Globals.Default.AppSettingsFolder == "PDA") data = DALRONO.TORMEREX.DataAccess.Helper.Utility.ProductsWithoutHilti(data);
                         result = data.Tables[0].ToObservableCollection<AnchorFamily>();
 
-                        Repository po = new Repository();
-                        po.Save<ObservableCollection<AnchorFamily>>(result, filepathcomplete);
+                        Repository repository = new Repository();
+                        repository.Save<ObservableCollection<AnchorFamily>>(result, filepathcomplete);
                     }
                 }
                 else
