@@ -140,7 +140,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
             // Technical literature is hidden for design method 3, but its checkbox value is still
             // read in AddDocumentsToMerge. If it had been ticked before hiding, it would still add
             // documents.
-            if (Globals.Default.SelectedDesignMethod.Value == 3)
+            if (Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN)
             {
                 ChkTechnicalLiterature.Visibility = Visibility.Collapsed;
                 TextBlockTechnicalLiterature.Visibility = Visibility.Collapsed;
@@ -1164,7 +1164,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 XtraReport rectangularSlabXtraReport = new XtraReport();
                 // Design methods 3 and 38 select the CEN report layout. The same pair also selects
                 // the CEN-AS approval documents in AddDocumentsToMerge.
-                if (Globals.Default.SelectedDesignMethod.Value == 3 || Globals.Default.SelectedDesignMethod.Value == 38)
+                if (Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
                 {
                     rectangularSlabXtraReport = new CBPRectangularSlabforCENXtraReport();
                 }
@@ -2234,7 +2234,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             // Design methods 3 and 38 select the CEN-AS folder, and every other
                             // method uses the ESR list. An unlisted number falls back to a general
                             // approval document rather than adding nothing.
-                            if (Globals.Default.SelectedDesignMethod.Value == 3 || Globals.Default.SelectedDesignMethod.Value == 38)
+                            if (Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
                             {
                                 switch (approvalNumber)
                                 {
@@ -2387,7 +2387,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                             approvalPath = string.Empty;
                             // Only method 38 selects the AS literature folder. Method 3 falls to
                             // the ESR list, although its box is hidden by the constructor.
-                            if (Globals.Default.SelectedDesignMethod.Value == 38)
+                            if (Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
                             {
                                 switch (approvalNumber)
                                 {

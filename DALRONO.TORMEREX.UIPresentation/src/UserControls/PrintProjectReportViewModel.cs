@@ -840,7 +840,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                                 // Design methods 3 and 38 use the CEN layout of the rectangular
                                 // slab report. Every other value uses the default layout. The
                                 // Value access throws if no design method is stored.
-                                if (result.SelectedDesignMethod.Value == 3 || result.SelectedDesignMethod.Value == 38)
+                                if (result.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || result.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
                                 {
                                     report = new DALRONO.TORMEREX.UIPresentation.Reports.CBP.CBPRectangularSlabforCENXtraReport();
                                 }

@@ -958,7 +958,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.ReportSummary.View
                 // Design method values 3 and 38 use the CEN variant of the slab report, and every
                 // other value uses the standard one. SelectedDesignMethod.Value throws if the
                 // nullable has no value.
-                if(Globals.Default.SelectedDesignMethod.Value == 3 || Globals.Default.SelectedDesignMethod.Value == 38)
+                if(Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
                 {
                     report = new CBPRectangularSlabforCENXtraReport();
                 }

@@ -44,7 +44,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
             // Design methods 3 and 38 use the displacement layout. The force, seismic, torque and
             // cover inputs are collapsed there, and the displacement, filled-hole and alpha inputs
             // are shown. Every other method shows the reverse set.
-            if (Globals.Default.SelectedDesignMethod.Value == 3 || Globals.Default.SelectedDesignMethod.Value == 38)
+            if (Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || Globals.Default.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)
             {
                 #region For Displacement based Method
 

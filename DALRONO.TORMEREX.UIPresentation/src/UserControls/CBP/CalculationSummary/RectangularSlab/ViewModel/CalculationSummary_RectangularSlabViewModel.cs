@@ -3004,7 +3004,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.Re
 
                 // Both method values select the European summary layout. Every other value falls
                 // to the American branch below.
-                if (obj.SelectedDesignMethod.Value == 3 || obj.SelectedDesignMethod.Value == 38)  //for CEN/TS
+                if (obj.SelectedDesignMethod.Value == BusinessObject.DesignMethod.CEN || obj.SelectedDesignMethod.Value == BusinessObject.DesignMethod.EN1992_4)  //for CEN/TS
                 {
                     // The views bind to these strings as visibility values, so the text must be
                     // exactly "Visible" or "Collapsed".
