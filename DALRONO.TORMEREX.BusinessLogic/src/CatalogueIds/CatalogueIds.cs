@@ -21,7 +21,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.CatalogueIds
     public enum AnchorFamilies { Headed_Bolts = 20, Headed_Studs = 36, J_Bolts = 37, J_Bolt_and_J_Bar = 38, Power_Actuated_Fastener = 63, Power_Driven_Pin = 71 }
 
     /// <summary>AnchorFamily IDs of the soffit-of-deck families that take their properties from the insert size.</summary>
-    public enum AnchorFamilyIDs { Conbolt = 13, WedgeBolt = 14, ShallowEmbedmentWedgeBolt = 15, Kb3ConcreteScrew = 19 }
+    public enum AnchorFamilyIDs { HILTIK_MAXCBmainTemplate = 13, WedgeBolt = 14, ShallowEmbedmentWedgeBolt = 15, Kb3ConcreteScrew = 19 }
 
     /// <summary>
     /// ConnectionStyle IDs. 2 is the internally threaded anchor that takes a rod: its rod properties

@@ -405,7 +405,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CPIAnchors)
             {
                 //Anchor FamilyNames CONBOLT (Standard ,Short) and  Wedge Bolt,Shallow Embedment Wedge Bolt and  KB3 Concrete Screw doesn't have any family size properties!
-                if ((anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Conbolt ||
+                if ((anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.HILTIK_MAXCBmainTemplate ||
                 anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.WedgeBolt ||
                 anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.ShallowEmbedmentWedgeBolt ||
                 anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Kb3ConcreteScrew))
@@ -470,7 +470,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
             else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.CPIAnchors) // if CPIAnchors => FamilyID : CONBOLT_2A, WedgeBolt, ShallowEmbedmentWedgeBolt, Kb3ConcreteScrew
             {
                 //Anchor FamilyNames CONBOLT (Standard ,Short) and  Wedge Bolt,Shallow Embedment Wedge Bolt and  KB3 Concrete Screw doesn't have any family size properties!
-                if ((anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Conbolt ||
+                if ((anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.HILTIK_MAXCBmainTemplate ||
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.WedgeBolt ||
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.ShallowEmbedmentWedgeBolt ||
                     anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Kb3ConcreteScrew))
@@ -610,7 +610,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
                 // These families, adhesive anchors and the vary-by-selection connection style take
                 // grade, family name and diameter from the insert selection rather than only from
                 // the anchor size.
-                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Conbolt ||
+                if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.HILTIK_MAXCBmainTemplate ||
                                               anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.WedgeBolt ||
                                                anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.ShallowEmbedmentWedgeBolt ||
                                                 anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Kb3ConcreteScrew ||
@@ -625,7 +625,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.
                         strFamilyName = anchorForce.SelectedInsertFamilyType.InsertFamilyName;
                         strNominalDiameterName = anchorForce.SelectedInsertSize.DisplayNominalDiameter;
                     }
-                    else if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Conbolt ||
+                    else if (anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.HILTIK_MAXCBmainTemplate ||
                                               anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.WedgeBolt ||
                                                anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.ShallowEmbedmentWedgeBolt ||
                                                 anchorForce.SelectedAnchor.AnchorFamilyID == (int)AnchorFamilyIDs.Kb3ConcreteScrew)
