@@ -78,7 +78,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         }
 
 
-        // BasePlateShape is declared once, in BME3DGraphics.17.cs (the fuller copy).
+        // BasePlateShape is declared once, in BME3DGraphics.CentroidDimensions.cs (the fuller copy).
         // public enum BasePlateShape { None, Triangle, Rectangle, Pentagon, Hexagon, Octagon, Circle, Custom }
         public Mesh DrawBasicShapes(int NumberOfSides, double LengthOfOneSide, double WidthOfOneSide, Point3D CenterOfShape, double ShapeThinkness)
         {

@@ -18,7 +18,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     {
         #region Private Members
 
-        // The fields below are built once, with their start values, in CBP_Layout.xaml.cs, CBP_Layout.2.xaml.cs and CBP_Layout.xaml (the viewport); this repeat is left out:
+        // The fields below are built once, with their start values, in CBP_Layout.xaml.cs, CBP_Layout.Constructor.xaml.cs and CBP_Layout.xaml (the viewport); this repeat is left out:
         // LinearDim CyMinusEdgeDim, CyPlusEdgeDim, CxMinusEdgeDim, CxPlusEdgeDim;
         // Point3D BMMinXPoint, BMMaxYPoint;
         // DALRONO.TORMEREX.BusinessLogic.Models.ProfileType PT;

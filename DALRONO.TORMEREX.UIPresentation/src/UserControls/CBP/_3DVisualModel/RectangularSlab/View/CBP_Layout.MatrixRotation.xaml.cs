@@ -25,7 +25,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     public partial class CBP_Layout : UserControl
     {
         #region Local member variables
-        // These fields are built once in CBP_Layout.xaml.cs and CBP_Layout.2.xaml.cs; this repeat is left out:
+        // These fields are built once in CBP_Layout.xaml.cs and CBP_Layout.Constructor.xaml.cs; this repeat is left out:
         // private bool IsEccentricityShiftNeeded;
         // private bool IsCustomBP;
         // private bool IsCustomAnchorLayout;
