@@ -112,7 +112,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         private double ScaleFactor = 1.0;
         private bool IsActiveHide = true;
         private List<Point3D> anchorPointsBME = new List<Point3D>();
-        private int CustomNumberofSides = 0;                 // Bug 8910 : 3D BME: 0 sides remains ‘0 sides’ after switch to Custom Base Plate Size
+        private int CustomNumberofSides = 0;                 // So that 0 sides does not remain after a switch to Custom Base Plate Size
 
         public userControl3DBME()
         {
@@ -328,9 +328,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // diameter (radius × 2).
                     ObjBMEGraphics.BasePlateLength = Instance._bMEValuesTo3D.SelectedPlateShape.Radius;
                     ObjBMEGraphics.BasePlateRadius = Instance._bMEValuesTo3D.SelectedPlateShape.Radius;
-                    ObjBMEGraphics.CircularBPSize = Instance._bMEValuesTo3D.SelectedPlateShape.Radius * 2; // BUG No:8299 Base Plate Diameter FROM BPRadius
+                    ObjBMEGraphics.CircularBPSize = Instance._bMEValuesTo3D.SelectedPlateShape.Radius * 2; // Base Plate Diameter from BPRadius
                 }
-                else // BUG Id: 8305  Changing Base Plate Radius 3D  LAYOUT is not Updated in view port
+                else // So that changing the Base Plate Radius updates the 3D layout in the view port
                 {
                     // For a custom plate the side count comes from the business copy. When that
                     // count is 0, the count remembered from the last in-scene plate edit is used,
@@ -340,7 +340,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     {
                         ObjBMEGraphics.NumberOfSides = BaseMounted.Instance._baseMountedBusinessObjectCopy.SelectedBPNumberOfSides;
                     }
-                    else // Bug 8910 : 3D BME: 0 sides remains ‘0 sides’ after switch to Custom Base Plate Size
+                    else // So that 0 sides does not remain after a switch to Custom Base Plate Size
                     {
                         ObjBMEGraphics.NumberOfSides = CustomNumberofSides;
                     }
@@ -350,7 +350,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // so a custom plate needs a shape object to be present.
                         ObjBMEGraphics.BasePlateLength = Instance._bMEValuesTo3D.SelectedPlateShape.Radius;
                         ObjBMEGraphics.BasePlateRadius = Instance._bMEValuesTo3D.SelectedPlateShape.Radius;
-                        ObjBMEGraphics.CircularBPSize = Instance._bMEValuesTo3D.SelectedPlateShape.Radius * 2; // BUG No:8299 Base Plate Diameter FROM BPRadius
+                        ObjBMEGraphics.CircularBPSize = Instance._bMEValuesTo3D.SelectedPlateShape.Radius * 2; // Base Plate Diameter from BPRadius
                         ObjBMEGraphics.CustomCircularBPSize = Instance._bMEValuesTo3D.SelectedPlateShape.Radius * 2;
                     }
                     else if (ObjBMEGraphics.NumberOfSides == 4)
@@ -726,7 +726,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             {
                                 ObjBMEGraphics.BaseMaterialThickness = updatedValue;
                             }
-                            // Added this for the bug # 8480: Base material thickness on 3D View doesn't update.
+                            // So that the base material thickness on the 3D view updates.
 
                             ObjBMEGraphics.BMThicknessDisplayValue = updatedValue;
                             ObjBMEGraphics.InitializeBMEGeometry();
@@ -780,7 +780,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             // typing 20 sets a radius of 10.
                             Trigger3DGeometricLayoutHasChanged("BasePlateRadius", updatedValue / 2);
                             Trigger3DGeometricLayoutHasChanged("BasePlateLength", updatedValue);
-                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // Bug 8910 : 3D BME: 0 sides remains ‘0 sides’ after switch to Custom Base Plate Size
+                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // So that 0 sides does not remain after a switch to Custom Base Plate Size
                             Trigger3DGeometricLayoutHasChanged("BPNumberOfSides", CustomNumberofSides);
                             ObjBMEGraphics.BasePlateLength = updatedValue / 2;
                             ObjBMEGraphics.BasePlateRadius = updatedValue / 2;
@@ -793,7 +793,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             // The other side is sent again unchanged, so the form holds both sides
                             // of the custom rectangle.
                             Trigger3DGeometricLayoutHasChanged("BasePlateLength", ObjBMEGraphics.BasePlateLength);
-                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // Bug 8910 : 3D BME: 0 sides remains ‘0 sides’ after switch to Custom Base Plate Size
+                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // So that 0 sides does not remain after a switch to Custom Base Plate Size
                             Trigger3DGeometricLayoutHasChanged("BPNumberOfSides", CustomNumberofSides);
                             ObjBMEGraphics.BasePlateWidth = updatedValue;
                             ObjBMEGraphics.BasePlateLength = ObjBMEGraphics.BasePlateLength;
@@ -804,7 +804,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             Trigger3DGeometricLayoutHasChanged("SelectedPlateShape", "Custom");
                             Trigger3DGeometricLayoutHasChanged("BasePlateLength", updatedValue);
                             Trigger3DGeometricLayoutHasChanged("BasePlateWidth", ObjBMEGraphics.BasePlateWidth);
-                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // Bug 8910 : 3D BME: 0 sides remains ‘0 sides’ after switch to Custom Base Plate Size
+                            CustomNumberofSides = ObjBMEGraphics.NumberOfSides; // So that 0 sides does not remain after a switch to Custom Base Plate Size
                             Trigger3DGeometricLayoutHasChanged("BPNumberOfSides", CustomNumberofSides);
                             ObjBMEGraphics.BasePlateLength = updatedValue;
                             ObjBMEGraphics.BasePlateWidth = ObjBMEGraphics.BasePlateWidth;
@@ -869,7 +869,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             ObjBMEGraphics.IsAnchorSpacingChanged = true;
                             ObjBMEGraphics.RealignAnchorPoints(updatedValue, SelectedEntity as LinearDim);
                             string _nameOfAnchorPatternType = BaseMounted.Instance._baseMountedBusinessObject.SelectedPatternType.Name;
-                            Trigger3DGeometricLayoutHasChanged(Constants.Const_CustomAnchor, false);  //Bug 8509 Checking the user updated Anchor spacing value
+                            Trigger3DGeometricLayoutHasChanged(Constants.Const_CustomAnchor, false);  // Checking the user updated Anchor spacing value
                             string originalPatternType = BaseMounted.Instance._baseMountedBusinessObject.SelectedPatternType.OriginalPatternType;
                             BaseMounted.Instance._baseMountedBusinessObject.SelectedPatternType.OriginalPatternType = _nameOfAnchorPatternType.ToLower() == "custom" ? originalPatternType : _nameOfAnchorPatternType;
                             ObjBMEGraphics.SelectedAnchorPatternType = Constants.Const_Custom;
@@ -1054,7 +1054,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     SelectedEntity = null;
                     DimPopup.IsOpen = false;
                     ViewportLayoutBME.Invalidate();
-                    DimValue.EditValue = string.Empty; //bug:9487
+                    DimValue.EditValue = string.Empty;
                 }
                 else if (!IsForceAxisValuesHasChanged())
                 {
@@ -1111,7 +1111,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // closed by the line before.
                 SelectedEntity.Selected = false;
                 ViewportLayoutBME.Invalidate();
-                DimValue.EditValue = string.Empty; //bug:9487
+                DimValue.EditValue = string.Empty;
                 SelectedEntity = null;
             }
             catch (Exception ex)

@@ -53,7 +53,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                     // multiplies them by ScaleFactor, with a further unit check in the
                     // additional-properties blocks.
                     int selectedDesignMethodTitleIndex = Globals.Default.SelectedDesignMethod.Value;
-                    // #1887 Braterio imperial
+                    // Braterio imperial
                     if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.MechanicalAnchors)
                     {
                         if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize != null)
@@ -101,11 +101,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // the previous AnchorDiameter in place.
                         if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize != null && BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize.AnchorDiameter > 0)
                         {
-                            //#1887 Braterio imperial
+                            // Braterio imperial
                             AnchorDiameter = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchorSize.AnchorDiameter;
                         }
                     }
-                    // #1887 Braterio imperial
+                    // Braterio imperial
                     else if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.AdhesiveAnchors)
                     {
                         // Adhesive anchors take their base nut and washer dimensions from the
@@ -148,11 +148,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // value of zero or less keeps the previous AnchorDiameter.
                         if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null && BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.NominalDiameter > 0)
                         {
-                            //#1887 Braterio imperial
+                            // Braterio imperial
                             AnchorDiameter = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.NominalDiameter;
                         }
                     }
-                    // #1887 Braterio imperial
+                    // Braterio imperial
                     else if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace)
                     {
 
@@ -232,7 +232,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // NominalDiameter is not above zero, the previous AnchorDiameter remains.
                         if (BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null && BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.NominalDiameter > 0)
                         {
-                            //#1887 Braterio imperial
+                            // Braterio imperial
                             AnchorDiameter = BusinessLogic.BusinessLogic.CBP.RectangularSlab.RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.NominalDiameter;
                         }
                     }

@@ -305,7 +305,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 /*********************************************/
                 /*                                           */
-                /*  Step 5 : Subscribe for 3DModel Datachange*/
+                /*  Subscribe for 3DModel Datachange         */
                 /*                                           */
                 /*********************************************/
 

@@ -24,7 +24,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 #pragma warning disable SA1623 // Property summary documentation should match accessors
 #pragma warning disable SA1625 // Element documentation should not be copied and pasted
 #pragma warning disable SA1627 // Documentation text should not be empty
-// SA1200 : Using directives should be placed correctly - Menu Work Item Application Restrictions.
+// SA1200 : Using directives should be placed correctly
 #pragma warning disable SA1200
     /// <summary>
     /// Interaction logic for CBP_Layout.xaml.
@@ -57,7 +57,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         TempBPPointsList = new List<Point3D>();                              //Need to Create fresh base plate points for new changes.
                         // Thickness and stand-off are applied before the shape branches, so every
                         // shape branch renders with the current values.
-                        SetBPThickness(ObjOutputValues.CBP_BasePlateThickness);              //8.7.5_Div_By_Zero_Error : Turning Off Clearance issues for no bp.
+                        SetBPThickness(ObjOutputValues.CBP_BasePlateThickness);              // Turning Off Clearance issues for no bp.
                         SetStandOffDistance(ObjOutputValues.CBP_StandOffDistance);
 
                         //<<<<<<<<<<<<<<<<<<<<<<<<< ALL BASE PLATES RELATED CALCULATIONS START >>>>>>>>>>>>>>>>>>>>>>>>>
@@ -359,7 +359,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         else if ((ObjOutputValues.CBP_LayoutProfileType != null && ObjOutputValues.CBP_LayoutProfileMember == null) ||
                             (ObjOutputValues.CBP_LayoutProfileType == null && ObjOutputValues.CBP_LayoutProfileMember == null))
                         {
-                            // 8.7.5_Div_By_Zero_Error : Clearance issues for no profile.
+                            // Clearance issues for no profile.
                             CalculatedOrigin.X = 0;
                             CalculatedOrigin.Y = 0;
                             CalculatedOrigin.Z = 0;
@@ -416,7 +416,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             break;
 
                         case "BasePlateThickness":
-                            //8.7.5_Div_By_Zero_Error : Turning Off Clearance issues for no bp
+                            // Turning Off Clearance issues for no bp
 
                             SetBPThickness(ObjOutputValues.CBP_LayoutOutputValue);
                             GraphicalObjectRenderer(TempAnchorPointsList);

@@ -158,7 +158,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             // positive. This makes the clash test use the real bearing size. When
                             // the selected insert family id is 6 the plain diameter is kept.
                             double AnchorDia = AnchorDiameter;
-                            //Start// Requirement #429:296013 [The HexNutSizeForLargeAnchors was used to create the 3D model anchor, while the WasherOD should be used as it is the correct dimension]
+                            // WasherOD, not HexNutSizeForLargeAnchors, is the correct dimension for the 3D model anchor.
                             if (!(RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertFamilyType != null && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertFamilyType.InsertFamilyId == 6))
                             {
                                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 60 && WasherOD > 0d)
@@ -166,7 +166,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 else if (WidthAcrossCorners > 0d)
                                     AnchorDia = WidthAcrossCorners;
                             }
-                            //end// Requirement #429:296013 [The HexNutSizeForLargeAnchors was used to create the 3D model anchor, while the WasherOD should be used as it is the correct dimension]
                             if (TempAnchorPointsList[j].m_bIsSlottAlongX || TempAnchorPointsList[j].m_bIsSlottAlongY)
                             {
                                 AnchorRegion = CreateOvalAnchorRegion(TempAnchorPointsList[j], AnchorDia, TempAnchorPointsList[j].m_bIsSlottAlongX ? Plane.XY : Plane.YX);
@@ -548,7 +547,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 }
                 #endregion
 
-                #region CA #856  --- For Layout Editor changes - Start
+                #region For Layout Editor changes
                 #region EdgeCXMinus
                 if (Component == "EdgeCXMinus")
                 {
