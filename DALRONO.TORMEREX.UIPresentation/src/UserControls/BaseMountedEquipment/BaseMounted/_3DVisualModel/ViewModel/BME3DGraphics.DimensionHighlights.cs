@@ -98,9 +98,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 // The diameter is looked up under the same
                                 // "LDRectangularEquipmentHeight" key, so it is whichever entity
                                 // first matches that key.
-                                LinearDim equipmentDiameterLinearDim = (LinearDim)CurrentViewPort.Entities.Where(e => e.LineTypeName != null && e.LineTypeName.Contains("LDRectangularEquipmentHeight")).FirstOrDefault();
-
-                                EquipmentDiameterDim = equipmentDiameterLinearDim;
+                                EquipmentDiameterDim = (LinearDim)CurrentViewPort.Entities.Where(e => e.LineTypeName != null && e.LineTypeName.Contains("LDRectangularEquipmentHeight")).FirstOrDefault();
                             }
 
                             switch (item)

@@ -297,17 +297,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             StartPoint.Z = 0;
             EndPoint.Z = 0;
             // Z is zeroed first so this direction lies in the XY plane.
-            Vector3D VecPerpDim = new Vector3D(StartPoint, EndPoint);
+            Vector3D DimDirection = new Vector3D(StartPoint, EndPoint);
 
 
             // Crossing Z with the direction gives the in-plane perpendicular. The dimension plane
             // is therefore spanned by the segment and that perpendicular.
-            Vector3D nzpxp = Vector3D.Cross(Vector3D.AxisZ, VecPerpDim);
+            Vector3D InPlanePerpendicular = Vector3D.Cross(Vector3D.AxisZ, DimDirection);
             Segment2D segmentDim = new Segment2D(StartPoint, EndPoint);
             // The text is placed 1 unit off the midpoint in both X and Y, at height Thickness. A
             // segment from (0, 0) to (4, 2) has midpoint (2, 1), so the text goes to (3, 2).
-            Point3D revPt1 = new Point3D(segmentDim.MidPoint.X + 1, segmentDim.MidPoint.Y + 1, Thickness);
-            LinearDim Dim = new LinearDim(new Plane(StartPoint, VecPerpDim, nzpxp), StartPoint, EndPoint, revPt1, DimensionFontSize)
+            Point3D TextPosition = new Point3D(segmentDim.MidPoint.X + 1, segmentDim.MidPoint.Y + 1, Thickness);
+            LinearDim Dim = new LinearDim(new Plane(StartPoint, DimDirection, InPlanePerpendicular), StartPoint, EndPoint, TextPosition, DimensionFontSize)
             {
                 LineTypeName = DimLineTypeName,
                 TextGap = DimTextGap,

@@ -31,18 +31,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         {
             try
             {
-                List<Point3D> point = null;
+                List<Point3D> yPlusPoints = null;
                 // An empty list passes this test. A list whose anchors all share one X value skips
                 // it, so a single column of anchors gets no Y+ spacing dimension.
                 if (AnchorPointList != null && AnchorPointList.GroupBy(t => t.X).ToList().Count != 1)
                 {
-                    point = GetFilteredPointList(AnchorPointList, Constants.YPlus);
+                    yPlusPoints = GetFilteredPointList(AnchorPointList, Constants.YPlus);
                 }
                 else
                 {
-                    point = null;
+                    yPlusPoints = null;
                 }
-                if (point != null)
+                if (yPlusPoints != null)
                 {
                     double yValue = 0;
                     double yAddedValue = 0;
@@ -50,7 +50,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                     // The list is sorted by descending X, and each adjacent pair (j, j+1) gets one
                     // dimension. A single point gives no pairs, so nothing is drawn.
-                    FinalSortedList = (point).OrderByDescending(t => t.X).ToList();
+                    FinalSortedList = (yPlusPoints).OrderByDescending(t => t.X).ToList();
                     for (int j = 0; j < FinalSortedList.Count - 1; j++)
                     {
                         // yValue is the X midpoint of the pair. It sets where the dimension text
@@ -155,8 +155,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {               
                 ////initialize entitys               
                 CurrentViewPort.Entities.Clear();              
-                Mesh Base = null;
-                Mesh AnchorPlate = null;
+                Mesh BasePlateEntity = null;
+                Mesh ConcreteBaseEntity = null;
                 Mesh CGSphereEntity = null;
 
                 // Custom entities and mouse and key settings are registered only on the first
@@ -189,13 +189,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                 }
                 //add Anchor plate
-                Base = DrawBasePlate();
-                if (Base != null)
+                BasePlateEntity = DrawBasePlate();
+                if (BasePlateEntity != null)
                 {
-                    Base.Selectable = false;
-                    Base.ApplyMaterial("SteelPlateMaterial", textureMappingType.SphericalEnvironment);
-                    Base.Translate(0, 0, BaseMaterialThickness);
-                    CurrentViewPort.Entities.Add(Base, 0, System.Drawing.Color.Blue);
+                    BasePlateEntity.Selectable = false;
+                    BasePlateEntity.ApplyMaterial("SteelPlateMaterial", textureMappingType.SphericalEnvironment);
+                    BasePlateEntity.Translate(0, 0, BaseMaterialThickness);
+                    CurrentViewPort.Entities.Add(BasePlateEntity, 0, System.Drawing.Color.Blue);
                 }
                
                 // These three calls run before the concrete base and the equipment are drawn.
@@ -205,12 +205,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 SetSortedCordValues();
 
                 //add concrete base
-                AnchorPlate = DrawBaseConcreteMaterial();
-                if (AnchorPlate != null)
+                ConcreteBaseEntity = DrawBaseConcreteMaterial();
+                if (ConcreteBaseEntity != null)
                 {
-                    AnchorPlate.ApplyMaterial("ConcreteBaseMaterial", textureMappingType.SphericalEnvironment);
-                    AnchorPlate.Translate(0, 0, 0);
-                    CurrentViewPort.Entities.Add(AnchorPlate);
+                    ConcreteBaseEntity.ApplyMaterial("ConcreteBaseMaterial", textureMappingType.SphericalEnvironment);
+                    ConcreteBaseEntity.Translate(0, 0, 0);
+                    CurrentViewPort.Entities.Add(ConcreteBaseEntity);
                 }
                 #region Main Body and CGSphere Location
 

@@ -88,7 +88,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             double startAngle = GetRotation(NoOfPoints);
             try
             {
-                double theta = (double)((Math.PI / 180) * startAngle);
+                double theta = (Math.PI / 180) * startAngle;
                 // With NoOfPoints of zero or less the loop never runs, and an empty list is still
                 // written to the global anchor layout.
                 for (int i = 0; i < NoOfPoints; i++) 
@@ -238,7 +238,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             List<devDept.Geometry.Point3D> lstPoint3D = new List<devDept.Geometry.Point3D>();
             List<devDept.Geometry.Point3D> lstTemp = new List<devDept.Geometry.Point3D>();
             List<int> lstIndices = new List<int>();
-            devDept.Geometry.Point3D[] pt3dXX = null;
+            devDept.Geometry.Point3D[] groupPoints = null;
             try
             {
                 switch (Direction)
@@ -260,10 +260,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                     ).ToList();                                      
                         for (int l = 0; l < tempFilteredPointsXminus.Count; l++)
                         {
-                            pt3dXX = lstPoint3D.Select((b, i) => b.Y == tempFilteredPointsXminus.ElementAt(l).Key ? b : null).Where(i => i != null).ToArray();
+                            groupPoints = lstPoint3D.Select((b, i) => b.Y == tempFilteredPointsXminus.ElementAt(l).Key ? b : null).Where(i => i != null).ToArray();
                             // Ordering by X descending and taking Last gives the minimum X in the
                             // row, which is the outermost point on the -X side.
-                            lstTemp.Add((from t in pt3dXX.ToList()
+                            lstTemp.Add((from t in groupPoints.ToList()
                                          orderby t.X descending
                                          select t).ToList().Last());
                         }
@@ -282,10 +282,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                         for (int l = 0; l < TempFilteredPointsYplus.Count; l++)
                         {
-                            pt3dXX = lstPoint3D.Select((b, i) => b.X == TempFilteredPointsYplus.ElementAt(l).Key ? b : null).Where(i => i != null).ToArray();
+                            groupPoints = lstPoint3D.Select((b, i) => b.X == TempFilteredPointsYplus.ElementAt(l).Key ? b : null).Where(i => i != null).ToArray();
                             // Ordering by Y descending and taking First gives the maximum Y in the
                             // column, which is the outermost point on the +Y side.
-                            lstTemp.Add((from t in pt3dXX.ToList()
+                            lstTemp.Add((from t in groupPoints.ToList()
                                          orderby t.Y descending
                                          select t).ToList().First());
                         }

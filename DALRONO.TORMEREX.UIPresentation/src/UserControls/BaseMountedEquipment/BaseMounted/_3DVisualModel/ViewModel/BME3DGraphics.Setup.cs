@@ -190,26 +190,25 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         // the CG marker along X; if that point lies inside the equipment solid the
                         // whole marker is treated as inside for the X check. The three queries
                         // sort the same list, so they pick the same vertex.
-                        var minX1 = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
+                        var maxXVertexX = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
                             .FirstOrDefault().X;
-                        var co = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
+                        var maxXVertexY = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
                             .FirstOrDefault().Y;
-                        var ho = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
+                        var maxXVertexZ = MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList()
                             .FirstOrDefault().Z;
                         // A rectangle shape tests against the box mesh; any other shape, or a
                         // rectangle whose box mesh is null, falls through to the cylinder mesh
                         // when that exists.
-                        var CurrentShape = CurrentEquipmentShape == EquipmentShape.Rectangle;
-                        if (CurrentShape && MeshRectangularEquipment != null)
+                        if (CurrentEquipmentShape == EquipmentShape.Rectangle && MeshRectangularEquipment != null)
                         {
                             IsCGxInsideEquipment =
-                                MeshRectangularEquipment.IsPointInside(new Point3D(minX1, co, ho));
+                                MeshRectangularEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                         }
                         else
                         if (MeshCylinderEquipment != null)
                         {
                             IsCGxInsideEquipment =
-                                MeshCylinderEquipment.IsPointInside(new Point3D(minX1, co, ho));
+                                MeshCylinderEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                         }
 
                         // With neither equipment mesh present, the inside flag keeps its previous
@@ -230,23 +229,22 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                         }
                         // Same test as the horizontal case but along Y: the vertex with the
                         // largest Y is the point checked against the equipment solid.
-                        var minX3 = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
+                        var maxYVertexX = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
                             .FirstOrDefault().X;
-                        var co3 = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
+                        var maxYVertexY = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
                             .FirstOrDefault().Y;
-                        var ho3 = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
+                        var maxYVertexZ = MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList()
                             .FirstOrDefault().Z;
-                        var CurrentShape3 = CurrentEquipmentShape == EquipmentShape.Rectangle;
-                        if (CurrentShape3 && MeshRectangularEquipment != null)
+                        if (CurrentEquipmentShape == EquipmentShape.Rectangle && MeshRectangularEquipment != null)
                         {
                             IsCGyInsideEquipment =
-                                MeshRectangularEquipment.IsPointInside(new Point3D(minX3, co3, ho3));
+                                MeshRectangularEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                         }
                         else
                         if (MeshCylinderEquipment != null)
                         {
                             IsCGyInsideEquipment =
-                                MeshCylinderEquipment.IsPointInside(new Point3D(minX3, co3, ho3));
+                                MeshCylinderEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                         }
 
                         // No equipment mesh means the Y inside flag was not refreshed, so the
@@ -348,10 +346,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 // The bump bitmap becomes the concrete texture; the other two bitmaps are loaded
                 // but not used further here.
-                var progressBar = new Bitmap(Resource.Grey_Bump);
+                var concreteBump = new Bitmap(Resource.Grey_Bump);
                 var baseplate = new Bitmap(Resource.BasePlate);
                 var profile = new Bitmap(Resource.profile);
-                var concreteMaterial = new Material((Image)progressBar);
+                var concreteMaterial = new Material((Image)concreteBump);
                 // Plate and profile both take the library steel material; the shininess on the
                 // profile is set on that value, so whether the plate shares it depends on how the
                 // library hands it out.
