@@ -33,9 +33,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
             // The outline is offset by 0.0001 and only the first resulting curve is used. It is
             // then extruded upward from z = 0 by the capped height.
-            Mesh standOffPadMesh = (new Region(anchorPlateRegion.Offset(0.0001, 0.0001)[0])).ExtrudeAsMesh(standOffValueDrawing, 0.0, Mesh.natureType.Plain);
-
-            return standOffPadMesh;
+            return (new Region(anchorPlateRegion.Offset(0.0001, 0.0001)[0])).ExtrudeAsMesh(standOffValueDrawing, 0.0, Mesh.natureType.Plain);
         }
 
         /// <summary>

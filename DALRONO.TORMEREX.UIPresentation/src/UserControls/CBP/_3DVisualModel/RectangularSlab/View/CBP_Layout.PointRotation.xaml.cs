@@ -292,8 +292,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 double ca = Math.Cos(theta), sa = Math.Sin(theta);
                 // Rounding happens on each call, so repeated rotations can build up error of up to
                 // 0.005 per axis per call.
-                AnchorPoint Withrotation = new AnchorPoint(Math.Round(PT.X * ca - PT.Y * sa, 2), Math.Round(PT.X * sa + PT.Y * ca, 2), PT.Z, false, false);
-                return Withrotation;
+                return new AnchorPoint(Math.Round(PT.X * ca - PT.Y * sa, 2), Math.Round(PT.X * sa + PT.Y * ca, 2), PT.Z, false, false);
             }
             catch (Exception ex)
             {
@@ -314,8 +313,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             {
                 double theta = Angle * Math.PI / 180;
                 double ca = Math.Cos(theta), sa = Math.Sin(theta);
-                AnchorPoint Withrotation = new AnchorPoint(Math.Round(((PT.X - CenterPoint.X) * ca - (PT.Y - CenterPoint.Y) * sa) + CenterPoint.X, 2), Math.Round(((PT.X - CenterPoint.X) * sa + (PT.Y - CenterPoint.Y) * ca) + CenterPoint.Y, 2), PT.Z, false, false);
-                return Withrotation;
+                return new AnchorPoint(Math.Round(((PT.X - CenterPoint.X) * ca - (PT.Y - CenterPoint.Y) * sa) + CenterPoint.X, 2), Math.Round(((PT.X - CenterPoint.X) * sa + (PT.Y - CenterPoint.Y) * ca) + CenterPoint.Y, 2), PT.Z, false, false);
             }
             catch (Exception ex)
             {
