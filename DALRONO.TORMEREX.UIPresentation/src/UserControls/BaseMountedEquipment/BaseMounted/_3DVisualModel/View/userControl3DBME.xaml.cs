@@ -156,17 +156,17 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // these indexes.
             if (ViewportLayoutBME.GetToolBar().Buttons.Count == 2)
             {
-                List<ToolBarButton> tb = new List<ToolBarButton>();
+                List<ToolBarButton> toolBarButtons = new List<ToolBarButton>();
                 System.Windows.Media.Imaging.BitmapImage myIconHome = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("Toolbar_buttons/home.png"));
                 System.Windows.Media.Imaging.BitmapImage myIconHover1 = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("Toolbar_buttons/active_home.png"));
                 ToolBarButton HomeEvent = new ToolBarButton(myIconHome, "HomeButton", "Home", ToolBarButton.styleType.PushButton, true, true, myIconHover1, myIconHover1);
                 System.Windows.Media.Imaging.BitmapImage myIconShowOrHide = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("ToolBar_ArrowIcons/show.png"));
                 System.Windows.Media.Imaging.BitmapImage myIconShowOrHide1 = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("ToolBar_ArrowIcons/active_show.png"));
-                tb.Add(HomeEvent);
-                tb.Add(ViewportLayoutBME.GetToolBar().Buttons[0]);
-                tb.Add(ViewportLayoutBME.GetToolBar().Buttons[1]);
-                tb.Add(new ToolBarButton(myIconShowOrHide, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.PushButton, true, true, myIconShowOrHide1, myIconShowOrHide1));
-                ViewportLayoutBME.GetToolBar().Buttons = new ToolBarButtonList(ViewportLayoutBME.GetToolBar(), tb);
+                toolBarButtons.Add(HomeEvent);
+                toolBarButtons.Add(ViewportLayoutBME.GetToolBar().Buttons[0]);
+                toolBarButtons.Add(ViewportLayoutBME.GetToolBar().Buttons[1]);
+                toolBarButtons.Add(new ToolBarButton(myIconShowOrHide, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.PushButton, true, true, myIconShowOrHide1, myIconShowOrHide1));
+                ViewportLayoutBME.GetToolBar().Buttons = new ToolBarButtonList(ViewportLayoutBME.GetToolBar(), toolBarButtons);
                 ViewportLayoutBME.ButtonStyle.Size = 25;
                 // The handler is removed before it is added, so one click never toggles the popup
                 // twice.
@@ -891,27 +891,27 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 // equipment mesh to decide whether the centroid still lies inside
                                 // the equipment horizontally. The vertex furthest along +Y decides
                                 // it vertically.
-                                double MeshCGSphereTopPointX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().X;
-                                double MeshCGSphereTopPointY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Y;
-                                double MeshCGSphereTopPointZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Z;
+                                double maxXVertexX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().X;
+                                double maxXVertexY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Y;
+                                double maxXVertexZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Z;
                                 if (ObjBMEGraphics.CurrentEquipmentShape == BME3DGraphics.EquipmentShape.Rectangle && ObjBMEGraphics.MeshRectangularEquipment != null)
                                 {
-                                    isHorizontalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX, MeshCGSphereTopPointY, MeshCGSphereTopPointZ));
+                                    isHorizontalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                                 }
                                 else if (ObjBMEGraphics.MeshCylinderEquipment != null)
                                 {
-                                    isHorizontalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX, MeshCGSphereTopPointY, MeshCGSphereTopPointZ));
+                                    isHorizontalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                                 }
-                                double MeshCGSphereTopPointX1 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().X;
-                                double MeshCGSphereTopPointY1 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Y;
-                                double MeshCGSphereTopPointZ2 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Z;
+                                double maxYVertexX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().X;
+                                double maxYVertexY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Y;
+                                double maxYVertexZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Z;
                                 if (ObjBMEGraphics.CurrentEquipmentShape == BME3DGraphics.EquipmentShape.Rectangle && ObjBMEGraphics.MeshRectangularEquipment != null)
                                 {
-                                    isVerticalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX1, MeshCGSphereTopPointY1, MeshCGSphereTopPointZ2));
+                                    isVerticalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                                 }
                                 else if (ObjBMEGraphics.MeshCylinderEquipment != null)
                                 {
-                                    isVerticalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX1, MeshCGSphereTopPointY1, MeshCGSphereTopPointZ2));
+                                    isVerticalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                                 }
                             }
                             Trigger3DGeometricLayoutHasChanged("CentroidEccentricityHorizontal", updatedValue, isHorizontalPointInside, false);
@@ -928,27 +928,27 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                                 // This mirrors the horizontal branch. The Y-extreme vertex feeds
                                 // the vertical flag and the X-extreme vertex feeds the horizontal
                                 // flag.
-                                double MeshCGSphereTopPointX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().X;
-                                double MeshCGSphereTopPointY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Y;
-                                double MeshCGSphereTopPointZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Z;
+                                double maxYVertexX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().X;
+                                double maxYVertexY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Y;
+                                double maxYVertexZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.Y).ToList().FirstOrDefault().Z;
                                 if (ObjBMEGraphics.CurrentEquipmentShape == BME3DGraphics.EquipmentShape.Rectangle && ObjBMEGraphics.MeshRectangularEquipment != null)
                                 {
-                                    isVerticalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX, MeshCGSphereTopPointY, MeshCGSphereTopPointZ));
+                                    isVerticalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                                 }
                                 else if (ObjBMEGraphics.MeshCylinderEquipment != null)
                                 {
-                                    isVerticalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX, MeshCGSphereTopPointY, MeshCGSphereTopPointZ));
+                                    isVerticalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(maxYVertexX, maxYVertexY, maxYVertexZ));
                                 }
-                                double MeshCGSphereTopPointX1 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().X;
-                                double MeshCGSphereTopPointY1 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Y;
-                                double MeshCGSphereTopPointZ2 = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Z;
+                                double maxXVertexX = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().X;
+                                double maxXVertexY = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Y;
+                                double maxXVertexZ = ObjBMEGraphics.MeshCGSphere.Vertices.OrderByDescending(t => t.X).ToList().FirstOrDefault().Z;
                                 if (ObjBMEGraphics.CurrentEquipmentShape == BME3DGraphics.EquipmentShape.Rectangle && ObjBMEGraphics.MeshRectangularEquipment != null)
                                 {
-                                    isHorizontalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX1, MeshCGSphereTopPointY1, MeshCGSphereTopPointZ2));
+                                    isHorizontalPointInside = ObjBMEGraphics.MeshRectangularEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                                 }
                                 else if (ObjBMEGraphics.MeshCylinderEquipment != null)
                                 {
-                                    isHorizontalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(MeshCGSphereTopPointX1, MeshCGSphereTopPointY1, MeshCGSphereTopPointZ2));
+                                    isHorizontalPointInside = ObjBMEGraphics.MeshCylinderEquipment.IsPointInside(new Point3D(maxXVertexX, maxXVertexY, maxXVertexZ));
                                 }
                             }
                             Trigger3DGeometricLayoutHasChanged("CentroidEccentricityVertical", updatedValue, isVerticalPointInside, false);

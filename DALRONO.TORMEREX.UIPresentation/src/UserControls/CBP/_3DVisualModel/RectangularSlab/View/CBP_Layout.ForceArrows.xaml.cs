@@ -33,8 +33,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         {
             try
             {
-                Point3D bp0 = new Point3D(0, 0, 0);
-                devDept.Geometry.Vector3D va3 = axis;
+                Point3D arrowBasePoint = new Point3D(0, 0, 0);
+                devDept.Geometry.Vector3D arrowDirection = axis;
                 double arrowBaseDiameter;
                 double arrowBodyLength;
                 double arrowHeadLength;
@@ -59,7 +59,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 // The mesh is built at the origin pointing along the axis. Each branch below first
                 // flips it with Rotate and then moves it with Translate, in that order, so the
                 // flip happens about the origin and not about the final position.
-                devDept.Eyeshot.Entities.Mesh arrow = devDept.Eyeshot.Entities.Mesh.CreateArrow(bp0, va3, arrowBaseDiameter, arrowBodyLength, arrowHeadLength, arrowHeadDiameter, EdgeThick, devDept.Eyeshot.Entities.Mesh.natureType.Plain, devDept.Eyeshot.Entities.Mesh.edgeStyleType.Smooth);
+                devDept.Eyeshot.Entities.Mesh arrow = devDept.Eyeshot.Entities.Mesh.CreateArrow(arrowBasePoint, arrowDirection, arrowBaseDiameter, arrowBodyLength, arrowHeadLength, arrowHeadDiameter, EdgeThick, devDept.Eyeshot.Entities.Mesh.natureType.Plain, devDept.Eyeshot.Entities.Mesh.edgeStyleType.Smooth);
 
                 if (Vector3D.AxisX == axis)
                 {
@@ -230,14 +230,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 double arrowHeadLength;
                 double arrowHeadDiameter;
                 // This is the revolve tolerance passed to RevolveAsMesh, not a placement angle.
-                double Angle = 0.001;
+                double revolveTolerance = 0.001;
                 // A 270° sweep leaves a gap, so the head and the direction of turn are easy to
                 // see.
                 double RotationAngle = devDept.Geometry.Utility.DegToRad(270d);
                 // The cone is turned just past 270° (-272°) so the head meets the open end of the
                 // sweep. The Z branch uses +272°.
                 double coneRotateAngle = devDept.Geometry.Utility.DegToRad(-272d);
-                double Angle2 = devDept.Geometry.Utility.DegToRad(180d);
+                double halfTurnAngle = devDept.Geometry.Utility.DegToRad(180d);
                 Plane plane = null;
                 Vector3D axisSketch = null;
                 Vector3D rotationAxis = null;
@@ -337,12 +337,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 int IsZero = Text == 0 ? 0 : 1; // 0 = zero
                 bool enableSelection = IsZero == 0 ? false : true;
 
-                var Circle1 = new devDept.Eyeshot.Entities.Circle(plane, arrowBaseDiameter);
-                // CurveLoop is never used. The sweep uses Circle1 directly.
-                var CurveLoop = new devDept.Eyeshot.Entities.Region(new List<devDept.Eyeshot.Entities.ICurve> { Circle1 });
+                var sweepCircle = new devDept.Eyeshot.Entities.Circle(plane, arrowBaseDiameter);
+                // CurveLoop is never used. The sweep uses sweepCircle directly.
+                var CurveLoop = new devDept.Eyeshot.Entities.Region(new List<devDept.Eyeshot.Entities.ICurve> { sweepCircle });
 
 
-                var torus = Circle1.RevolveAsMesh(0d, RotationAngle, axisSketch, vectorPush, EdgeThick, Angle, devDept.Eyeshot.Entities.Mesh.natureType.Plain);
+                var torus = sweepCircle.RevolveAsMesh(0d, RotationAngle, axisSketch, vectorPush, EdgeThick, revolveTolerance, devDept.Eyeshot.Entities.Mesh.natureType.Plain);
 
                 var arrowHeadCone = devDept.Eyeshot.Entities.Mesh.CreateCone(arrowHeadLength, 0, arrowHeadDiameter, EdgeThick, devDept.Eyeshot.Entities.Mesh.natureType.Plain);
                 arrowHeadCone.EdgeStyle = devDept.Eyeshot.Entities.Mesh.edgeStyleType.Smooth;
@@ -359,7 +359,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 {
                     // The turn is about the world origin, so it has to come before Translate, or
                     // the arrow would swing away from its place.
-                    torus.Rotate(Angle2, rotationAxisCone, new Point3D(0, 0, 0));
+                    torus.Rotate(halfTurnAngle, rotationAxisCone, new Point3D(0, 0, 0));
                 }
                 // The fixed 0.2 lift does not scale with ScaleFactor, unlike every other offset
                 // here.

@@ -321,11 +321,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         var tempFilteredPointsXminus = tempFilteredPoints.GroupBy(t => t.Y).ToList();
                         for (int j = 0; j < tempFilteredPointsXminus.Count; j++)
                         {
-                            var xx = tempFilteredPoints.Select((b, i) => b.Y != tempFilteredPointsXminus.ElementAt(j).Key ? null : b).Where(i => i != null).ToArray();
+                            var groupPoints = tempFilteredPoints.Select((b, i) => b.Y != tempFilteredPointsXminus.ElementAt(j).Key ? null : b).Where(i => i != null).ToArray();
                             // Ordering descending and then taking Last() gives the point with the
                             // smallest X in the row. This is the leftmost point, where the leader
                             // starts.
-                            FilteredPoints.Add(xx.OrderByDescending(t => t.X).ToList().Last());
+                            FilteredPoints.Add(groupPoints.OrderByDescending(t => t.X).ToList().Last());
                         }
                         break;
 
@@ -341,10 +341,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         var tempFilteredPointsXPlus = tempFilteredPoints.GroupBy(t => t.Y).ToList();
                         for (int j = 0; j < tempFilteredPointsXPlus.Count; j++)
                         {
-                            var xx = tempFilteredPoints.Select((b, i) => b.Y != tempFilteredPointsXPlus.ElementAt(j).Key ? null : b).Where(i => i != null).ToArray();
+                            var groupPoints = tempFilteredPoints.Select((b, i) => b.Y != tempFilteredPointsXPlus.ElementAt(j).Key ? null : b).Where(i => i != null).ToArray();
                             // As in XMinus, this also takes the smallest X in each row, not the
                             // largest.
-                            FilteredPoints.Add(xx.OrderByDescending(t => t.X).ToList().Last());
+                            FilteredPoints.Add(groupPoints.OrderByDescending(t => t.X).ToList().Last());
                         }
                         break;
 
@@ -362,12 +362,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         var TempFilteredPointsYplus = tempFilteredPoints.GroupBy(t => t.X).ToList();
                         for (int j = 0; j < TempFilteredPointsYplus.Count; j++)
                         {
-                            var xx = tempFilteredPoints
+                            var groupPoints = tempFilteredPoints
                                         .Select((b, i) => b.X != TempFilteredPointsYplus.ElementAt(j).Key ? null : b)
                                         .Where(i => i != null).ToArray();
                             // Ordering descending and taking First() gives the point with the
                             // largest Y in each column, which is the topmost point.
-                            FilteredPoints.Add(xx.OrderByDescending(t => t.Y).ToList().First());
+                            FilteredPoints.Add(groupPoints.OrderByDescending(t => t.Y).ToList().First());
                         }
                         break;
                     case "YMinus":
@@ -382,11 +382,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         var TempFilteredPointsYMinus = tempFilteredPoints.GroupBy(t => t.X).ToList();
                         for (int j = 0; j < TempFilteredPointsYMinus.Count; j++)
                         {
-                            var xx = tempFilteredPoints
+                            var groupPoints = tempFilteredPoints
                                         .Select((b, i) => b.X != TempFilteredPointsYMinus.ElementAt(j).Key ? null : b)
                                         .Where(i => i != null).ToArray();
                             // As in YPlus, this also picks the largest Y in each column.
-                            FilteredPoints.Add(xx.OrderByDescending(t => t.Y).ToList().First());
+                            FilteredPoints.Add(groupPoints.OrderByDescending(t => t.Y).ToList().First());
                         }
                         break;
                 }

@@ -36,25 +36,25 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 switch (Component)
                 {
                     case "ANCHOR-2-PROFILE":
-                        var v2ProfileValidations = RectangularSlabValidations.ValidateAnchorToProfile3DComponents(Flag);
+                        var anchorToProfileErrorMsg = RectangularSlabValidations.ValidateAnchorToProfile3DComponents(Flag);
                         // The suffix added to the result key selects which field the warning is
                         // attached to. The "Profile", "Plate" and "StandoffDistance" suffixes must
                         // match what the receiver of these messages expects.
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v2ProfileValidations.Result.Key + "Profile"
-                        , v2ProfileValidations.Result.Value));
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(anchorToProfileErrorMsg.Result.Key + "Profile"
+                        , anchorToProfileErrorMsg.Result.Value));
                         // Only the anchor-to-profile check records its flag globally, as the steel
                         // profile warning state.
                         Globals.Default.IsSteelProfileWarning = Flag;
                         break;
                     case "PROFILE-2-PLATE":
-                        var v3ProfileValidations = RectangularSlabValidations.ValidateProfileToPlate3DComponents(Flag);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v3ProfileValidations.Result.Key + "Profile"
-                        , v3ProfileValidations.Result.Value));
+                        var profileToPlateErrorMsg = RectangularSlabValidations.ValidateProfileToPlate3DComponents(Flag);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(profileToPlateErrorMsg.Result.Key + "Profile"
+                        , profileToPlateErrorMsg.Result.Value));
                         break;
                     case "PLATE-2-BM":
-                        var v3MatToProfileValidations = RectangularSlabValidations.ValidatePlateToMaterial3DComponents(Flag);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v3MatToProfileValidations.Result.Key + "Plate"
-                        , v3MatToProfileValidations.Result.Value));
+                        var plateToMaterialErrorMsg = RectangularSlabValidations.ValidatePlateToMaterial3DComponents(Flag);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(plateToMaterialErrorMsg.Result.Key + "Plate"
+                        , plateToMaterialErrorMsg.Result.Value));
                         break;
                     // Both keys run the same standoff check. Component is passed through, so the
                     // validator can tell them apart.
@@ -105,15 +105,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // The validator receives whether the plate shape value equals 1.
                         // SelectedPlateShape must be non-null here, otherwise the exception is
                         // logged and no message is sent.
-                        var t11 = CommonValidations.CommonValidations.ValidateBasePlateThickness(this._basePlateThickness, SlabDesign.Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == 1);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t11.Result.Key, t11.Result.Value));
+                        var basePlateThicknessErrorMsg = CommonValidations.CommonValidations.ValidateBasePlateThickness(this._basePlateThickness, SlabDesign.Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == 1);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(basePlateThicknessErrorMsg.Result.Key, basePlateThicknessErrorMsg.Result.Value));
                         break;
                     case "BASEPLATESTRENGTH":
                         // Same shape test as the thickness check. It is passed to the strength
                         // validator.
-                        var t222 = RectangularSlabValidations.ValidateBasePlateStrength(this._strength, SlabDesign.Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == 1);
+                        var basePlateStrengthErrorMsg = RectangularSlabValidations.ValidateBasePlateStrength(this._strength, SlabDesign.Instance._rectangularSlabBusinessObject.SelectedPlateShape.Value == 1);
                         //Validation for Strength for Base Plate
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t222.Result.Key, t222.Result.Value));
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(basePlateStrengthErrorMsg.Result.Key, basePlateStrengthErrorMsg.Result.Value));
                         break;
                     case "EdgeCXMinus":
                         var edgeCxMinus = RectangularSlabValidations.ValidateEdgeCxMinusEmptyCheck(this._edgeCxMinus);
@@ -122,45 +122,45 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                     case "GROUTSTRENGTH":
                         // The grout check is always called with true as its second argument.
-                        var v222 = RectangularSlabValidations.ValidateGroutStrength(this._groutStrength, true);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v222.Result.Key, v222.Result.Value));
+                        var groutStrengthErrorMsg = RectangularSlabValidations.ValidateGroutStrength(this._groutStrength, true);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(groutStrengthErrorMsg.Result.Key, groutStrengthErrorMsg.Result.Value));
                         break;
 
                     case "ROTATION":
-                        var v233 = RectangularSlabValidations.ValidateBaseSteelProfileRotation(this._rotation);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v233.Result.Key, v233.Result.Value));
+                        var rotationErrorMsg = RectangularSlabValidations.ValidateBaseSteelProfileRotation(this._rotation);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(rotationErrorMsg.Result.Key, rotationErrorMsg.Result.Value));
                         break;
                     case "MomentZAxis":
-                        var v2334 = RectangularSlabValidations.ValidateMomentZ(this._momentZAxis);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v2334.Result.Key, v2334.Result.Value));
+                        var momentZErrorMsg = RectangularSlabValidations.ValidateMomentZ(this._momentZAxis);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(momentZErrorMsg.Result.Key, momentZErrorMsg.Result.Value));
                         break;
                     case "MomentYAxis":
-                        var v2334Zaxis = RectangularSlabValidations.ValidateMomentY(this._momentYAxis);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v2334Zaxis.Result.Key, v2334Zaxis.Result.Value));
+                        var momentYErrorMsg = RectangularSlabValidations.ValidateMomentY(this._momentYAxis);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(momentYErrorMsg.Result.Key, momentYErrorMsg.Result.Value));
                         break;
                     case "MomentXAxis":
-                        var v2334Zaxisdf = RectangularSlabValidations.ValidateMomentX(this._momentXAxis);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(v2334Zaxisdf.Result.Key, v2334Zaxisdf.Result.Value));
+                        var momentXErrorMsg = RectangularSlabValidations.ValidateMomentX(this._momentXAxis);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(momentXErrorMsg.Result.Key, momentXErrorMsg.Result.Value));
                         break;
                     case "LOADREVERSALX":
-                        var t3 = CommonValidations.CommonValidations.LoadReversalX(this._loadReversalX);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t3.Result.Key, t3.Result.Value));
+                        var loadReversalXErrorMsg = CommonValidations.CommonValidations.LoadReversalX(this._loadReversalX);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(loadReversalXErrorMsg.Result.Key, loadReversalXErrorMsg.Result.Value));
                         break;
                     case "LOADREVERSALY":
-                        var t4 = CommonValidations.CommonValidations.LoadReversalY(this._loadReversalY);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t4.Result.Key, t4.Result.Value));
+                        var loadReversalYErrorMsg = CommonValidations.CommonValidations.LoadReversalY(this._loadReversalY);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(loadReversalYErrorMsg.Result.Key, loadReversalYErrorMsg.Result.Value));
                         break;
                     case "SUSTAINEDLOADN":
-                        var t5 = RectangularSlabValidations.SustainedLoadN(this._sustainedLoadN);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t5.Result.Key, t5.Result.Value));
+                        var sustainedLoadNErrorMsg = RectangularSlabValidations.SustainedLoadN(this._sustainedLoadN);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(sustainedLoadNErrorMsg.Result.Key, sustainedLoadNErrorMsg.Result.Value));
                         break;
                     case "COVERBASE":
-                        var t6 = RectangularSlabValidations.ValidateCoverBase(this._coverBase);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t6.Result.Key, t6.Result.Value));
+                        var coverBaseErrorMsg = RectangularSlabValidations.ValidateCoverBase(this._coverBase);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(coverBaseErrorMsg.Result.Key, coverBaseErrorMsg.Result.Value));
                         break;
                     case "COVEREDGE":
-                        var t7 = RectangularSlabValidations.ValidateCoverEdge(this._coverEdge);
-                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t7.Result.Key, t7.Result.Value));
+                        var coverEdgeErrorMsg = RectangularSlabValidations.ValidateCoverEdge(this._coverEdge);
+                        Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(coverEdgeErrorMsg.Result.Key, coverEdgeErrorMsg.Result.Value));
                         break;
 
                 }
