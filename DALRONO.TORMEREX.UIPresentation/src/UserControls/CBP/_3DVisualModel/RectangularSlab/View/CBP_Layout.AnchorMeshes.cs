@@ -10,6 +10,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
     using DALRONO.TORMEREX.Shared;
     using System;
     using System.Windows.Controls;
+    using AnchorGroup = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups;
     #endregion
 
     /// <summary> CBP's 3D Visual Model </summary>
@@ -26,7 +27,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 return false;
             }
             // Only group 3 can be cast-in-place, and within it only the four listed family IDs.
-            if (selectedAnchorFamily.AnchorGroupId == 3)
+            if (selectedAnchorFamily.AnchorGroupId == (int)AnchorGroup.CastInPlace)
             {
                 if (selectedAnchorFamily.AnchorFamilyID == 20 || selectedAnchorFamily.AnchorFamilyID == 36 || selectedAnchorFamily.AnchorFamilyID == 37 || selectedAnchorFamily.AnchorFamilyID == 38)
                 {
@@ -155,7 +156,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             }
             // SelectedAnchor is read here without a null check, unlike the diameter step above, so
             // this method expects an anchor to be selected.
-            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 2 && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null
+            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.AdhesiveAnchors && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null
 
                 && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors != null &&
 
@@ -168,7 +169,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             }
             // For group 3 the anchor size data is checked last, so when both carry a nut family
             // the anchor size value wins over the insert value.
-            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 3)
+            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace)
             {
 
                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null)

@@ -30,6 +30,7 @@ using Point2D = devDept.Geometry.Point2D;
 using DALRONO.TORMEREX.AutoUpdate;
 using System.Deployment.Application;
 using System.ComponentModel.DataAnnotations;
+using AnchorGroup = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups;
 
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {
@@ -73,7 +74,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 // For group-2 anchors, the insert's adhesive-anchor nut family replaces whatever
                 // the anchor size gave. This happens only when that value is positive.
                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor != null &&
-                    RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 2 &&
+                    RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.AdhesiveAnchors &&
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null &&
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors != null &&
                         RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize.InsertSizeAdditionalPropertiesForAdhesiveAnchors.Count > 0
@@ -83,7 +84,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 }
                 // For group-3 anchors, the insert size sets the family first. A positive cast-in
                 // value on the anchor size has the final say.
-                if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor != null && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 3)
+                if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor != null && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.CastInPlace)
                 {
                     if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedInsertSize != null)
                     {
@@ -402,7 +403,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             // Only group-1 anchors under the SteelWelding or Ice2013Two presets
                             // lift the label above the nut and washer. All other anchors use
                             // BasePlateTop.
-                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1 && (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
+                            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.MechanicalAnchors && (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop + NutHeight + WasherThickness, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));
                             else
                                 anchorNoLabel = new LeaderAndText(AnchorPointList[i].X, AnchorPointList[i].Y, BasePlateTop, (i + 1).ToString(), font, System.Drawing.Color.Black, new Vector2D(0, 10));

@@ -8,6 +8,7 @@ using DALRONO.TORMEREX.Shared;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using AnchorGroup = DALRONO.TORMEREX.BusinessLogic.CatalogueIds.AnchorGroups;
 namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.RectangularSlab.View
 {
     using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
@@ -232,7 +233,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
             // For group 1 anchors in these two presets, the top is raised by the nut height plus
             // the washer thickness above BasePlateTop.
-            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == 1
+            if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId == (int)AnchorGroup.MechanicalAnchors
                 && (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab
                     || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember))
             {

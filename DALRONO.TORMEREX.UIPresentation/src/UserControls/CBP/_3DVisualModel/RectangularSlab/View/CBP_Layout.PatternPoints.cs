@@ -99,12 +99,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 // Design unit 1 allows 7 characters in a 130-wide popup, and unit
                                 // 2 allows 4 in a 100-wide one. Any other unit leaves the previous
                                 // size.
-                                if (Globals.Default.CurrentDesignUnit == 1)
+                                if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Imperial)
                                 {
                                     DimPopup.Width = 130;
                                     DimValue.MaxLength = 7;
                                 }
-                                else if (Globals.Default.CurrentDesignUnit == 2)
+                                else if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Metric)
                                 {
                                     DimPopup.Width = 100;
                                     DimValue.MaxLength = 4;
@@ -152,12 +152,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                 // Unit 1 allows 4 characters in a width of 100, and unit 2 allows
                                 // 5 in a width of 120. This is the reverse of the arrow-label
                                 // sizes above.
-                                if (Globals.Default.CurrentDesignUnit == 1)
+                                if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Imperial)
                                 {
                                     DimPopup.Width = 100;
                                     DimValue.MaxLength = 4;
                                 }
-                                else if (Globals.Default.CurrentDesignUnit == 2)
+                                else if (Globals.Default.CurrentDesignUnit == (int)Constants.DesignUnits.Metric)
                                 {
                                     DimPopup.Width = 120;
                                     DimValue.MaxLength = 5;
