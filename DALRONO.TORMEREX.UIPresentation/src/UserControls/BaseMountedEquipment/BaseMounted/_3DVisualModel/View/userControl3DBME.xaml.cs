@@ -573,7 +573,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 if (BaseMounted.Instance._baseMountedBusinessObject != null)
                 {
-                    if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 1)//Mechanical Anchors
+                    if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == Numbers.MechanicalAnchorId)//Mechanical Anchors
                     {
                         if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize != null && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize.AnchorDiameter > 0)
                         {
@@ -593,7 +593,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             ObjBMEGraphics.WasherThickness = BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize.AnchorSizeAdditionalPropertiesForMechanicalAnchors[0].WasherThickness;
                         }
                     }
-                    else if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 2) //Adhesive Anchors
+                    else if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == Numbers.AdhesiveAnchorId) //Adhesive Anchors
                     {
                         ObjBMEGraphics.NutHeight = BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize.NutHeight;
                         ObjBMEGraphics.WidthAcrossFlats = BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize.WidthAcrossFlats;
@@ -613,7 +613,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             ObjBMEGraphics.AnchorDiameter = BaseMounted.Instance._baseMountedBusinessObject.SelectedInsertSize.NominalDiameter;
                         }
                     }
-                    else if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 3)//Cast In Place Inserts
+                    else if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == Numbers.CastInPlaceAnchorId)//Cast In Place Inserts
                     {
                         if (IsCastInPlaceBolt(BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor))
                         {
@@ -670,9 +670,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         public bool IsCastInPlaceBolt(AnchorFamily selectedAnchorFamily)
         {
             if (selectedAnchorFamily == null) return false;
-            if (selectedAnchorFamily.AnchorGroupId == 3)
+            if (selectedAnchorFamily.AnchorGroupId == Numbers.CastInPlaceAnchorId)
             {
-                if (selectedAnchorFamily.AnchorFamilyID == 20 || selectedAnchorFamily.AnchorFamilyID == 36 || selectedAnchorFamily.AnchorFamilyID == 37 || selectedAnchorFamily.AnchorFamilyID == 38)
+                if (selectedAnchorFamily.AnchorFamilyID == Numbers.CastInPlaceBoltAnchorFamilyId || selectedAnchorFamily.AnchorFamilyID == Numbers.CastInPlaceBoltSkydriveAnchorFamilyId || selectedAnchorFamily.AnchorFamilyID == Numbers.CastInPlaceRebarConnectorAnchorFamilyId || selectedAnchorFamily.AnchorFamilyID == Numbers.CastInPlaceTieWireAnchorFamilyId)
                 {
                     return true;
                 }

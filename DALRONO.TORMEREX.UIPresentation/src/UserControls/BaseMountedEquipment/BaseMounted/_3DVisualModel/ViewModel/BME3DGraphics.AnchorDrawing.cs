@@ -34,7 +34,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // 9" branches below, which place the rod at nut height.
                 int NutFamilyId = 0;
                 List<int> indicesToRemoveAnchor = new List<int>();
-                if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 1)
+                if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == Numbers.MechanicalAnchorId)
                 {
                     if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchorSize != null)
                     {
