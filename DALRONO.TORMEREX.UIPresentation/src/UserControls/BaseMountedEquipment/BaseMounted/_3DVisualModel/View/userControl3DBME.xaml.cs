@@ -265,7 +265,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // Unit 1 is inch and unit 2 is mm. ScaleFactor 25.4 converts every inch-based
                 // limit. For example, plate thickness is limited to 9.525–76.2 mm and concrete
                 // thickness to 50.8–914.4 mm. Any other unit keeps whatever limits were last set.
-                if (Globals.Default.CurrentDesignUnit == 1) //Inch
+                if (Globals.Default.CurrentDesignUnit == (int)UnitType.INCH) //Inch
                 {
                     ScaleFactor = 1.0;
                     //Limits -- start
@@ -276,7 +276,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     EdgeLevy = ScaleFactor * 3.0;
                     //Limits - end
                 }
-                else if (Globals.Default.CurrentDesignUnit == 2) //mm
+                else if (Globals.Default.CurrentDesignUnit == (int)UnitType.MILLIMETRE) //mm
                 {
                     ScaleFactor = 25.4;
                     //Limits -- start
