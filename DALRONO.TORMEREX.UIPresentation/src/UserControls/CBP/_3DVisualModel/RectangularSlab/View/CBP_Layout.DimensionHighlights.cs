@@ -263,7 +263,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
         private Region CreateCircularAnchorRegion(Point3D Point, double Diameter, ProfileType selectedProfileType)
         {
-            Region Section_Rectangle = new Region();
+            Region anchorRegion = new Region();
             Circle circle = null;
 
             // For these profile names the circle is built at the origin with radius Diameter / 2
@@ -283,9 +283,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             }
             // Moves the circle to the anchor position in the XY plane only. Z stays at 0.
             circle.Translate(Point.X, Point.Y, 0);
-            Section_Rectangle = new Region(new List<ICurve>() { circle }, Plane.XY, false);
+            anchorRegion = new Region(new List<ICurve>() { circle }, Plane.XY, false);
 
-            return Section_Rectangle;
+            return anchorRegion;
         }
 
         private Region CreateOvalAnchorRegion(Point3D Point, double Diameter, Plane Plane)

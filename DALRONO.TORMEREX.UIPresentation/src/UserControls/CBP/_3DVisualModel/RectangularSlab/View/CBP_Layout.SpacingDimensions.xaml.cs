@@ -35,7 +35,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         private void A2ADimForXMinus(List<AnchorPoint> AnchorPointList)
         {
             List<AnchorPoint> tempxMinusAnchorList = null;
-            double ArBedTemplateVal = 0.0;
+            double pairMidpoint = 0.0;
 
             #region Calculation
 
@@ -62,38 +62,38 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             {
                 // The descending sort makes each consecutive pair neighbours from top to bottom.
                 // The loop makes Count-1 pairs, so fewer than two anchors give no dimension.
-                List<AnchorPoint> tempxMinusAnchorList1 = tempxMinusAnchorList.OrderByDescending(t => t.Y).ToList();
+                List<AnchorPoint> sortedXMinusAnchors = tempxMinusAnchorList.OrderByDescending(t => t.Y).ToList();
 
-                for (int i = 0; i < tempxMinusAnchorList1.Count - 1; i++)
+                for (int i = 0; i < sortedXMinusAnchors.Count - 1; i++)
                 {
-                    if (tempxMinusAnchorList1.ElementAt(i).Y > 0.0)
+                    if (sortedXMinusAnchors.ElementAt(i).Y > 0.0)
                     {
                         // Each branch gives the midpoint of the pair, where the dimension line
                         // sits. For example, Y 6 and 2 give 6 - (6-2)/2 = 4.
-                        ArBedTemplateVal = (tempxMinusAnchorList1.ElementAt(i).Y) - (tempxMinusAnchorList1.ElementAt(i).Y - tempxMinusAnchorList1.ElementAt(i + 1).Y) / 2;
+                        pairMidpoint = (sortedXMinusAnchors.ElementAt(i).Y) - (sortedXMinusAnchors.ElementAt(i).Y - sortedXMinusAnchors.ElementAt(i + 1).Y) / 2;
                     }
-                    else if (tempxMinusAnchorList1.ElementAt(i).Y < 0.0 && tempxMinusAnchorList1.ElementAt(i + 1).Y < 0.0)
+                    else if (sortedXMinusAnchors.ElementAt(i).Y < 0.0 && sortedXMinusAnchors.ElementAt(i + 1).Y < 0.0)
                     {
                         // Both Y are negative, for example -2 and -6: -2 + (2 + -6)/2 = -4, again
                         // the midpoint.
-                        ArBedTemplateVal = (tempxMinusAnchorList1.ElementAt(i).Y) + ((-(tempxMinusAnchorList1.ElementAt(i).Y)) + (tempxMinusAnchorList1.ElementAt(i + 1).Y)) / 2;
+                        pairMidpoint = (sortedXMinusAnchors.ElementAt(i).Y) + ((-(sortedXMinusAnchors.ElementAt(i).Y)) + (sortedXMinusAnchors.ElementAt(i + 1).Y)) / 2;
                     }
-                    else if (tempxMinusAnchorList1.ElementAt(i).Y == 0.0 && tempxMinusAnchorList1.ElementAt(i + 1).Y < 0.0)
+                    else if (sortedXMinusAnchors.ElementAt(i).Y == 0.0 && sortedXMinusAnchors.ElementAt(i + 1).Y < 0.0)
                     {
                         // For 0 and -4 this gives 0 + (0 + -4)/2 = -2.
-                        ArBedTemplateVal = (tempxMinusAnchorList1.ElementAt(i).Y) + ((-(tempxMinusAnchorList1.ElementAt(i).Y)) + (tempxMinusAnchorList1.ElementAt(i + 1).Y)) / 2;
+                        pairMidpoint = (sortedXMinusAnchors.ElementAt(i).Y) + ((-(sortedXMinusAnchors.ElementAt(i).Y)) + (sortedXMinusAnchors.ElementAt(i + 1).Y)) / 2;
                     }
                     else
                     {
                         // Because of the descending order, this is reached only when both Y are
                         // zero. The midpoint is then 0 as well.
-                        ArBedTemplateVal = (tempxMinusAnchorList1.ElementAt(i).Y);
+                        pairMidpoint = (sortedXMinusAnchors.ElementAt(i).Y);
                     }
 
                     // This writes Z onto the caller's AnchorPoint objects, so the change stays on
                     // the list passed in.
-                    tempxMinusAnchorList1.ElementAt(i).Z = 0.2;
-                    tempxMinusAnchorList1.ElementAt(i + 1).Z = 0.2;
+                    sortedXMinusAnchors.ElementAt(i).Z = 0.2;
+                    sortedXMinusAnchors.ElementAt(i + 1).Z = 0.2;
 
                     if (BMMinXPoint != null)
                     {
@@ -107,11 +107,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         // The field is overwritten on every pair, so after the loop it holds only
                         // the last dimension. Every dimension is still added to
                         // GraphicalEntityList.
-                        XMinus_Anchor2Anchor_Dim = new LinearDim(Plane.YX, tempxMinusAnchorList1.ElementAt(i), tempxMinusAnchorList1.ElementAt(i + 1), dimensionPoint, DimensionFontSize);
+                        XMinus_Anchor2Anchor_Dim = new LinearDim(Plane.YX, sortedXMinusAnchors.ElementAt(i), sortedXMinusAnchors.ElementAt(i + 1), dimensionPoint, DimensionFontSize);
                         // The pair index keeps each LineTypeName unique along this edge.
                         XMinus_Anchor2Anchor_Dim.LineTypeName = "EdgeXMinusAnchor2Anchor" + i;
                         XMinus_Anchor2Anchor_Dim.TextGap = -DefaultDimTextGap;
-                        XMinus_Anchor2Anchor_Dim.DimLinePosition = new Point3D(dimensionPoint.X, ArBedTemplateVal, 0.0);
+                        XMinus_Anchor2Anchor_Dim.DimLinePosition = new Point3D(dimensionPoint.X, pairMidpoint, 0.0);
                         XMinus_Anchor2Anchor_Dim.Billboard = true;
 
                         XMinus_Anchor2Anchor_Dim.LeftArrowhead = arrowheadType.Closed;
@@ -151,7 +151,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         private void A2ADimForYPlus(List<AnchorPoint> AnchorPointList)
         {
             List<AnchorPoint> tempYPlusAnchorList = null;
-            double ArBedTemplateVal = 0.0;
+            double pairMidpoint = 0.0;
 
             #region Calculation
 
@@ -175,29 +175,29 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
             {
                 // The descending X order pairs neighbours from right to left. The midpoint rules
                 // match those of the X-minus edge.
-                List<AnchorPoint> tempYPlusAnchorList1 = tempYPlusAnchorList.OrderByDescending(t => t.X).ToList();
-                for (int i = 0; i < tempYPlusAnchorList1.Count() - 1; i++)
+                List<AnchorPoint> sortedYPlusAnchors = tempYPlusAnchorList.OrderByDescending(t => t.X).ToList();
+                for (int i = 0; i < sortedYPlusAnchors.Count() - 1; i++)
                 {
-                    if (tempYPlusAnchorList1.ElementAt(i).X > 0.0)
+                    if (sortedYPlusAnchors.ElementAt(i).X > 0.0)
                     {
-                        ArBedTemplateVal = (tempYPlusAnchorList1.ElementAt(i).X) - (tempYPlusAnchorList1.ElementAt(i).X - tempYPlusAnchorList1.ElementAt(i + 1).X) / 2;
+                        pairMidpoint = (sortedYPlusAnchors.ElementAt(i).X) - (sortedYPlusAnchors.ElementAt(i).X - sortedYPlusAnchors.ElementAt(i + 1).X) / 2;
                     }
-                    else if (tempYPlusAnchorList1.ElementAt(i).X < 0.0 && tempYPlusAnchorList1.ElementAt(i + 1).X < 0.0)
+                    else if (sortedYPlusAnchors.ElementAt(i).X < 0.0 && sortedYPlusAnchors.ElementAt(i + 1).X < 0.0)
                     {
-                        ArBedTemplateVal = (tempYPlusAnchorList1.ElementAt(i).X) + ((-(tempYPlusAnchorList1.ElementAt(i).X)) + (tempYPlusAnchorList1.ElementAt(i + 1).X)) / 2;
+                        pairMidpoint = (sortedYPlusAnchors.ElementAt(i).X) + ((-(sortedYPlusAnchors.ElementAt(i).X)) + (sortedYPlusAnchors.ElementAt(i + 1).X)) / 2;
                     }
-                    else if (tempYPlusAnchorList1.ElementAt(i).X == 0.0 && tempYPlusAnchorList1.ElementAt(i + 1).X < 0.0)
+                    else if (sortedYPlusAnchors.ElementAt(i).X == 0.0 && sortedYPlusAnchors.ElementAt(i + 1).X < 0.0)
                     {
-                        ArBedTemplateVal = (tempYPlusAnchorList1.ElementAt(i).X) + ((-(tempYPlusAnchorList1.ElementAt(i).X)) + (tempYPlusAnchorList1.ElementAt(i + 1).X)) / 2;
+                        pairMidpoint = (sortedYPlusAnchors.ElementAt(i).X) + ((-(sortedYPlusAnchors.ElementAt(i).X)) + (sortedYPlusAnchors.ElementAt(i + 1).X)) / 2;
                     }
                     else
                     {
-                        ArBedTemplateVal = (tempYPlusAnchorList1.ElementAt(i).X);
+                        pairMidpoint = (sortedYPlusAnchors.ElementAt(i).X);
                     }
 
                     // As on the X-minus edge, this changes Z on the caller's anchors.
-                    tempYPlusAnchorList1.ElementAt(i).Z = 0.2;
-                    tempYPlusAnchorList1.ElementAt(i + 1).Z = 0.2;
+                    sortedYPlusAnchors.ElementAt(i).Z = 0.2;
+                    sortedYPlusAnchors.ElementAt(i + 1).Z = 0.2;
 
                     if (BMMinXPoint != null)
                     {
@@ -208,12 +208,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         {
                             dimensionPoint.Y += DimensionCorrectionFactor2;
                         }
-                        YPlus_Anchor2Anchor_Dim = new LinearDim(Plane.XY, tempYPlusAnchorList1.ElementAt(i), tempYPlusAnchorList1.ElementAt(i + 1), dimensionPoint, DimensionFontSize);
+                        YPlus_Anchor2Anchor_Dim = new LinearDim(Plane.XY, sortedYPlusAnchors.ElementAt(i), sortedYPlusAnchors.ElementAt(i + 1), dimensionPoint, DimensionFontSize);
                         YPlus_Anchor2Anchor_Dim.LineTypeName = "EdgeYPlusAnchor2Anchor" + i;
                         // The text gap here is positive and scaled, unlike the negative gap on the
                         // X-minus edge.
                         YPlus_Anchor2Anchor_Dim.TextGap = (DefaultDimTextGap - 0.5 * ScaleFactor);
-                        YPlus_Anchor2Anchor_Dim.DimLinePosition = new Point3D(ArBedTemplateVal, dimensionPoint.Y, 0.0);
+                        YPlus_Anchor2Anchor_Dim.DimLinePosition = new Point3D(pairMidpoint, dimensionPoint.Y, 0.0);
                         YPlus_Anchor2Anchor_Dim.Billboard = true;
 
                         YPlus_Anchor2Anchor_Dim.LeftArrowhead = arrowheadType.Closed;
