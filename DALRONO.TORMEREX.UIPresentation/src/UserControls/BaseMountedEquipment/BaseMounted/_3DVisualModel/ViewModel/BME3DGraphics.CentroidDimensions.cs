@@ -27,13 +27,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             // Offset sits 2.5 scale units above the base material plus plate, so the dimension
             // text stands clear of the plate surface.
             var OffsetPoint = new Point3D(0.0, 0.0, BaseMaterialThickness + BasePlateThickness + 2.5 * ScaleFactor);
-            var P2 = new Point3D();
-            var P3 = new Point3D();
-            P2.X = CentroidCenter.X;
-            P2.Y = CentroidCenter.Y;
+            var DimEndPoint = new Point3D();
+            var DimTextPosition = new Point3D();
+            DimEndPoint.X = CentroidCenter.X;
+            DimEndPoint.Y = CentroidCenter.Y;
             // The measured point is the CG projected onto the top of the plate, lifted 0.15 so it
             // is not hidden in the plate face.
-            P2.Z = BaseMaterialThickness + BasePlateThickness + 0.15;
+            DimEndPoint.Z = BaseMaterialThickness + BasePlateThickness + 0.15;
             try
             {
                 // A zero offset gets no dimension, and any dimension already drawn for that axis
@@ -46,22 +46,22 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     RemoveEntityFromViewport(CentroidEccentricityHorizontalDim);
                     // The dimension runs from the origin to the CG, so its placement point is
                     // halfway along X; CG.X = 10 gives 5.
-                    P3.X = P2.X / 2.0;
+                    DimTextPosition.X = DimEndPoint.X / 2.0;
                     // The dimension is pushed 1 scale unit further away from the origin side the
                     // sphere lies on, so it does not cross the sphere.
                     if (MeshSphere.BoxMin.Y >= 0.0)
                     {
-                        P3.Y = MeshSphere.BoxMin.Y + 1.0 * ScaleFactor;
+                        DimTextPosition.Y = MeshSphere.BoxMin.Y + 1.0 * ScaleFactor;
                     }
                     else
                     {
-                        P3.Y = MeshSphere.BoxMin.Y - 1.0 * ScaleFactor;
+                        DimTextPosition.Y = MeshSphere.BoxMin.Y - 1.0 * ScaleFactor;
                     }
-                    P3.Z = BaseMaterialThickness + BasePlateThickness + 1.0 * ScaleFactor;
-                    CentroidEccentricityHorizontalDim = DrawLinearDimension(Plane.XY, OffsetPoint, P2, P3, 2, "CentroidEccentricityHorizontal", 1, true);
+                    DimTextPosition.Z = BaseMaterialThickness + BasePlateThickness + 1.0 * ScaleFactor;
+                    CentroidEccentricityHorizontalDim = DrawLinearDimension(Plane.XY, OffsetPoint, DimEndPoint, DimTextPosition, 2, "CentroidEccentricityHorizontal", 1, true);
                     // The label shows the raw X offset rather than the length Eyeshot measures
                     // between the points.
-                    CentroidEccentricityHorizontalDim.TextOverride = P2.X.ToString();
+                    CentroidEccentricityHorizontalDim.TextOverride = DimEndPoint.X.ToString();
                     CurrentViewPort.Entities.Add(CentroidEccentricityHorizontalDim, 0, Color.Black);
                     if (MeshCGSphere != null) 
                     {
@@ -91,16 +91,16 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // sphere's max X on whichever side it sits.
                     if (MeshSphere.BoxMax.X >= 0.0)
                     {
-                        P3.X = MeshSphere.BoxMax.X + 1.0 * ScaleFactor;
+                        DimTextPosition.X = MeshSphere.BoxMax.X + 1.0 * ScaleFactor;
                     }
                     else
                     {
-                        P3.X = MeshSphere.BoxMax.X -1.0 * ScaleFactor;
+                        DimTextPosition.X = MeshSphere.BoxMax.X -1.0 * ScaleFactor;
                     }
-                    P3.Y = P2.Y / 2.0;
-                    P3.Z = BaseMaterialThickness + BasePlateThickness + 1.0 * ScaleFactor;
-                    CentroidEccentricityVerticalDim = DrawLinearDimension(Plane.YX, OffsetPoint, P2, P3, 2, "CentroidEccentricityVertical", 1, true);
-                    CentroidEccentricityVerticalDim.TextOverride = P2.Y.ToString();
+                    DimTextPosition.Y = DimEndPoint.Y / 2.0;
+                    DimTextPosition.Z = BaseMaterialThickness + BasePlateThickness + 1.0 * ScaleFactor;
+                    CentroidEccentricityVerticalDim = DrawLinearDimension(Plane.YX, OffsetPoint, DimEndPoint, DimTextPosition, 2, "CentroidEccentricityVertical", 1, true);
+                    CentroidEccentricityVerticalDim.TextOverride = DimEndPoint.Y.ToString();
                     // The label goes on the left so it does not overlap the horizontal dimension's
                     // text.
                     CentroidEccentricityVerticalDim.TextLocation = elementPositionType.Left;
@@ -130,12 +130,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     OffsetPoint = new Point3D(CentroidCenter.X, CentroidCenter.Y, BaseMaterialThickness + BasePlateThickness + 0.15 * ScaleFactor);
                     // Base material and plate thickness are added because CG.Z is measured from
                     // the plate top, not from the model origin.
-                    P2.Z = CentroidCenter.Z + BaseMaterialThickness + BasePlateThickness + 0.15;
-                    P3.X = MeshSphere.BoxMax.X;
+                    DimEndPoint.Z = CentroidCenter.Z + BaseMaterialThickness + BasePlateThickness + 0.15;
+                    DimTextPosition.X = MeshSphere.BoxMax.X;
                     // Halfway up, e.g. a top at 20 gives a placement Z of 10.
-                    P3.Z = P2.Z / 2;
-                    P3.Y = MeshSphere.BoxMax.Y;
-                    CentroidEccentricityZAxisVerticalDim = DrawLinearDimension(Plane.ZY, OffsetPoint, P2, P3, 2, "CentroidEccentricityZAxisVerticalDim", 1.5, true);
+                    DimTextPosition.Z = DimEndPoint.Z / 2;
+                    DimTextPosition.Y = MeshSphere.BoxMax.Y;
+                    CentroidEccentricityZAxisVerticalDim = DrawLinearDimension(Plane.ZY, OffsetPoint, DimEndPoint, DimTextPosition, 2, "CentroidEccentricityZAxisVerticalDim", 1.5, true);
                     // The label shows the CG height input itself, not the world Z of the top
                     // point.
                     CentroidEccentricityZAxisVerticalDim.TextOverride = CentroidCenter.Z.ToString();

@@ -367,9 +367,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // DrawNearestAnchorDimension already adds the base material height dimension, so
                 // this method adds it a second time.
                 this.DrawNearestAnchorDimension();
-                LinearDim xPlus = this.DrawConcreteMaterialHeight();
-                xPlus.TextOverride = BMThicknessDisplayValue.ToString();
-                CurrentViewPort.Entities.Add(xPlus, 0, BlackColor);
+                LinearDim concreteHeight = this.DrawConcreteMaterialHeight();
+                concreteHeight.TextOverride = BMThicknessDisplayValue.ToString();
+                CurrentViewPort.Entities.Add(concreteHeight, 0, BlackColor);
 
                 this.A2ADimForXMinus(this.AnchorPatternPointList);
                 this.A2ADimForYPlus(this.AnchorPatternPointList);
@@ -478,9 +478,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                 }
 
-                LinearDim xPlus = this.DrawConcreteMaterialHeight();
-                xPlus.TextOverride = BMThicknessDisplayValue.ToString();
-                CurrentViewPort.Entities.Add(xPlus, 0, BlackColor);
+                LinearDim concreteHeight = this.DrawConcreteMaterialHeight();
+                concreteHeight.TextOverride = BMThicknessDisplayValue.ToString();
+                CurrentViewPort.Entities.Add(concreteHeight, 0, BlackColor);
             }
             catch (Exception ex)
             {
