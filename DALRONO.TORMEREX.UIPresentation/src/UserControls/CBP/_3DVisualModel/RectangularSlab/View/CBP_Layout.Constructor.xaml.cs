@@ -259,35 +259,35 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                 };
 
                 //Adding Transparent View Button
-                var imageSrc = new BitmapImage(GetUriFromResource("transparent2.png"));
-                var imageSrcFull = new BitmapImage(GetUriFromResource("active_transparent2.png"));
+                var transparentImage = new BitmapImage(GetUriFromResource("transparent2.png"));
+                var activeTransparentImage = new BitmapImage(GetUriFromResource("active_transparent2.png"));
                 // Transparent view is index 4; the button is a toggle with a separate image for
                 // its pressed state.
-                tempButtons.Add(new ToolBarButton(imageSrc, "transparent", "Transparent View", devDept.Eyeshot.ToolBarButton.styleType.SplitDown, true, true, imageSrcFull, imageSrcFull));
+                tempButtons.Add(new ToolBarButton(transparentImage, "transparent", "Transparent View", devDept.Eyeshot.ToolBarButton.styleType.SplitDown, true, true, activeTransparentImage, activeTransparentImage));
                 //Adding Front View button
-                var imageSrc1 = new BitmapImage(GetUriFromResource("bottom_reverse.png"));
-                tempButtons.Add(new ToolBarButton(imageSrc1, "FrontViewButton", "Front View", ToolBarButton.styleType.SplitDown, true));
+                var frontViewImage = new BitmapImage(GetUriFromResource("bottom_reverse.png"));
+                tempButtons.Add(new ToolBarButton(frontViewImage, "FrontViewButton", "Front View", ToolBarButton.styleType.SplitDown, true));
 
                 //Adding Left View Button
-                var imageSrc2 = new BitmapImage(GetUriFromResource("left_reverse.png"));
-                tempButtons.Add(new ToolBarButton(imageSrc2, "LeftViewButton", "Left View", ToolBarButton.styleType.SplitDown, true));
+                var leftViewImage = new BitmapImage(GetUriFromResource("left_reverse.png"));
+                tempButtons.Add(new ToolBarButton(leftViewImage, "LeftViewButton", "Left View", ToolBarButton.styleType.SplitDown, true));
                 //Adding Right View button
-                var imageSrc3 = new BitmapImage(GetUriFromResource("right_reverse.png"));
-                tempButtons.Add(new ToolBarButton(imageSrc3, "RightViewButton", "Right View", ToolBarButton.styleType.SplitDown, true));
+                var rightViewImage = new BitmapImage(GetUriFromResource("right_reverse.png"));
+                tempButtons.Add(new ToolBarButton(rightViewImage, "RightViewButton", "Right View", ToolBarButton.styleType.SplitDown, true));
                 //Adding Back View Button
-                var imageSrc4 = new BitmapImage(GetUriFromResource("top_reverse.png"));
+                var backViewImage = new BitmapImage(GetUriFromResource("top_reverse.png"));
                 // Named TopViewButton but labelled Back View; click handling must match by the
                 // name shown here.
-                tempButtons.Add(new ToolBarButton(imageSrc4, "TopViewButton", "Back View", ToolBarButton.styleType.SplitDown, true));
+                tempButtons.Add(new ToolBarButton(backViewImage, "TopViewButton", "Back View", ToolBarButton.styleType.SplitDown, true));
 
-                var imageSrc5 = new BitmapImage(GetUriFromResource("show.png"));
-                var imageSrc5Full = new BitmapImage(GetUriFromResource("active_show.png"));
+                var showImage = new BitmapImage(GetUriFromResource("show.png"));
+                var activeShowImage = new BitmapImage(GetUriFromResource("active_show.png"));
                 // Show/Hide Dimensions is index 9, after the five view buttons, and also toggles
                 // with its own pressed image.
-                tempButtons.Add(new ToolBarButton(imageSrc5, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.SplitDown, true, true, imageSrc5Full, imageSrc5Full));
+                tempButtons.Add(new ToolBarButton(showImage, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.SplitDown, true, true, activeShowImage, activeShowImage));
                 //Adding Toggle button
-                var imageSrc6 = new BitmapImage(GetUriFromResource("toggle.png"));
-                tempButtons.Add(new ToolBarButton(imageSrc6, "ToggleButton", "Toggle", ToolBarButton.styleType.SplitDown, true));
+                var toggleImage = new BitmapImage(GetUriFromResource("toggle.png"));
+                tempButtons.Add(new ToolBarButton(toggleImage, "ToggleButton", "Toggle", ToolBarButton.styleType.SplitDown, true));
 
                 // The list replaces the toolbar's buttons wholesale, so the indices used below
                 // refer to this new order.

@@ -43,8 +43,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
         /// </summary>
         private void OnDimensionValueEdit()
         {
-            DateTime t1 = DateTime.Now;
-            Log.WriteLog("############ Performance - Entry to OnDimensionValueEdit: " + t1.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + " ############", LogType.EXIT);
+            Log.WriteLog("############ Performance - Entry to OnDimensionValueEdit: " + DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + " ############", LogType.EXIT);
 
             try
             {
