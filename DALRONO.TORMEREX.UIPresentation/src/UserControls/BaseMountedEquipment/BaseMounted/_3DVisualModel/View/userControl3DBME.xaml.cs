@@ -158,14 +158,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             {
                 List<ToolBarButton> toolBarButtons = new List<ToolBarButton>();
                 System.Windows.Media.Imaging.BitmapImage myIconHome = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("Toolbar_buttons/home.png"));
-                System.Windows.Media.Imaging.BitmapImage myIconHover1 = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("Toolbar_buttons/active_home.png"));
-                ToolBarButton HomeEvent = new ToolBarButton(myIconHome, "HomeButton", "Home", ToolBarButton.styleType.PushButton, true, true, myIconHover1, myIconHover1);
+                System.Windows.Media.Imaging.BitmapImage myIconHomeActive = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("Toolbar_buttons/active_home.png"));
+                ToolBarButton homeButton = new ToolBarButton(myIconHome, "HomeButton", "Home", ToolBarButton.styleType.PushButton, true, true, myIconHomeActive, myIconHomeActive);
                 System.Windows.Media.Imaging.BitmapImage myIconShowOrHide = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("ToolBar_ArrowIcons/show.png"));
-                System.Windows.Media.Imaging.BitmapImage myIconShowOrHide1 = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("ToolBar_ArrowIcons/active_show.png"));
-                toolBarButtons.Add(HomeEvent);
+                System.Windows.Media.Imaging.BitmapImage myIconShowOrHideActive = new System.Windows.Media.Imaging.BitmapImage(objBMEGraphics.GetUriFromResource("ToolBar_ArrowIcons/active_show.png"));
+                toolBarButtons.Add(homeButton);
                 toolBarButtons.Add(ViewportLayoutBME.GetToolBar().Buttons[0]);
                 toolBarButtons.Add(ViewportLayoutBME.GetToolBar().Buttons[1]);
-                toolBarButtons.Add(new ToolBarButton(myIconShowOrHide, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.PushButton, true, true, myIconShowOrHide1, myIconShowOrHide1));
+                toolBarButtons.Add(new ToolBarButton(myIconShowOrHide, "AutohideButton", "Show/Hide Dimensions", ToolBarButton.styleType.PushButton, true, true, myIconShowOrHideActive, myIconShowOrHideActive));
                 ViewportLayoutBME.GetToolBar().Buttons = new ToolBarButtonList(ViewportLayoutBME.GetToolBar(), toolBarButtons);
                 ViewportLayoutBME.ButtonStyle.Size = 25;
                 // The handler is removed before it is added, so one click never toggles the popup
@@ -1274,8 +1274,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         public void ShowOrHideAnchorSpacingDimensions()
         {
             var _isVisible = btn_AnchorSpacing.IsChecked.Value;
-            List<Point3D> _filteredApxPoints = null;
-            List<Point3D> _filteredCpxPoints = null;
+            List<Point3D> xMinusPoints = null;
+            List<Point3D> yPlusPoints = null;
             BME3DGraphics objBMEGraphics = new BME3DGraphics();
             // Spacing dimensions exist only when the anchors spread along at least one axis. If
             // every anchor shares one Y and one X, there is nothing to space, so both filtered
@@ -1283,18 +1283,18 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             if (anchorPointsBME != null && (anchorPointsBME.GroupBy(t => t.Y).ToList().Count != 1 || anchorPointsBME.GroupBy(t => t.X).ToList().Count != 1))
             {
                 //Anchor Spacing X-Axis Dimensions
-                _filteredApxPoints = objBMEGraphics.GetFilteredPointList(anchorPointsBME, Constants.XMinus);
+                xMinusPoints = objBMEGraphics.GetFilteredPointList(anchorPointsBME, Constants.XMinus);
                 //Anchor Spacing Y-Axis Dimensions
-                _filteredCpxPoints = objBMEGraphics.GetFilteredPointList(anchorPointsBME, Constants.YPlus);
+                yPlusPoints = objBMEGraphics.GetFilteredPointList(anchorPointsBME, Constants.YPlus);
             }
             else
             {
-                _filteredApxPoints = null;
-                _filteredCpxPoints = null;
+                xMinusPoints = null;
+                yPlusPoints = null;
             }
-            if (_filteredApxPoints != null)
+            if (xMinusPoints != null)
             {
-                List<Point3D> XpointsList = _filteredApxPoints.OrderByDescending(t => t.Y).ToList();
+                List<Point3D> XpointsList = xMinusPoints.OrderByDescending(t => t.Y).ToList();
                 // The loop runs to Count - 1 because there is one spacing dimension between each
                 // pair of neighbours. For example, four points on the X-minus side give dimensions
                 // "EdgeXMinusAnchor2Anchor0" to "...2". A single point gives none.
@@ -1310,9 +1310,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     }
                 }
             }
-            if (_filteredCpxPoints != null)
+            if (yPlusPoints != null)
             {
-                List<Point3D> YpointsList = _filteredCpxPoints.OrderByDescending(t => t.X).ToList();
+                List<Point3D> YpointsList = yPlusPoints.OrderByDescending(t => t.X).ToList();
                 for (int b = 0; b < YpointsList.Count - 1; b++)
                 {
                     if (_isVisible)
