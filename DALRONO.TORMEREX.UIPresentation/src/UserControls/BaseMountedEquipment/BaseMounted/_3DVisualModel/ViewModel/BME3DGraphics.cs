@@ -255,8 +255,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             }
                             if (!IsEdgeCxMinusInfinity)
                             {
-                                // On the minus side the comparison is reversed: the plate fails
-                                // when its minimum is lower than the base material's minimum.
+                                // BMXmin and BPXmin hold distances from the origin (Math.Abs),
+                                // so the minus side fails as the plus side does: when the plate
+                                // reaches further out than the base material.
                                 if (BMXmin < BPXmin)
                                 {
                                     if (Globals.Default.ErrorList3D != null && !Globals.Default.ErrorList3D.Contains("EdgeCxMinus-BasePlate"))
