@@ -873,8 +873,7 @@ namespace DALRONO.TORMEREX.UIPresentation
                 if (File.Exists(enumarateRootFolderPath))
                 {
                     // A locked profile is not read. A new profile is created only if none is
-                    // loaded yet, and it is written under the TORMEREX folder, not the PDA path
-                    // checked above.
+                    // loaded yet, and it is written to the same PDA path checked above.
                     if (!restcallercheck(enumarateRootFolderPath))
                     {
                         //file is not locked
