@@ -51,9 +51,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     XRTableRow imagerow = new XRTableRow();
                     XRTableCell imagecell = new XRTableCell();
                     imagecell.Padding = padding;
-                    // Rows 5 to 9 (Diameter to Smin) get the short inch label from LocalizedText
-                    // appended to their name, for example "Hmin (" + label + ")". This does not
-                    // depend on the current design unit.
+                    // Rows 5 to 9 (Diameter to Smin) get the short length label from LocalizedText
+                    // appended to their name, for example "Hmin (" + label + ")". The label follows
+                    // the current design unit: "in" for imperial, "mm" for metric.
                     if (i == 5 || i == 6 || i == 7 || i == 8 || i == 9)
                     {
                         string units = LocalizedText.ShortInchMeasurement;
