@@ -192,14 +192,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                     if (!GetDataFromFile())
                     {
                         dsAnchorTree = DataAccess.LoadLookupValues.GetSoffitAnchorData(Globals.Default.SelectedDesignMethod.Value);
-                        // The master list is copied before the PDA filter runs, so in the soffit
-                        // path the filtered dsAnchorTree is never read afterwards. Mechanical and
-                        // CIP results are built from this unfiltered copy.
-                        MasterAnchorSizeForSODM = dsAnchorTree.Tables[0].ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>();
                         if (Globals.Default.AppSettingsFolder == "PDA")
                         {
                             dsAnchorTree = DataAccess.Helper.Utility.ProductsWithoutHilti(dsAnchorTree);
                         }
+                        // The master list is copied after the PDA filter, so mechanical and CIP
+                        // results are built from the filtered products only.
+                        MasterAnchorSizeForSODM = dsAnchorTree.Tables[0].ToObservableCollection<BusinessObjects.BusinessObjects.AnchorData>();
                         ShowLoadingPanel = true;
                         CalculateButtonIsEnable = false;
                         await LoadSoffitDatasets(Globals.Default.CurrentDesignUnit);
