@@ -478,13 +478,13 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (value != _designName)
                     _designName = value;
                 // The validation task is read with .Result, which blocks the calling thread until
-                // it finishes. ErrorsChanged is raised before _PropertyErrors is updated, so a
-                // listener that reads GetErrors at once still gets the previous list.
+                // it finishes. ErrorsChanged is raised after _PropertyErrors is updated, so a
+                // listener that reads GetErrors at once gets the new list.
                 RaisePropertyChanged("DesignName");Task<RandomErrorMessage> t = CommonValidations.ValidateDesignName(value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("DesignName"));
                 // The stored list replaces any earlier errors for this field. An empty or null
                 // list makes the field count as valid in ErrorsPresent.
                 _PropertyErrors["DesignName"] = t.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("DesignName"));
                 // Invoke runs the title update synchronously on the UI thread, so this setter can
                 // be called from a worker thread. Example: name "slab a" gives the title
                 // "<application name>-SLAB A". A null name, an empty window list or a first window
@@ -771,8 +771,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // The project name is checked by the rectangular-slab validator whatever preset is
                 // active. The task result is read synchronously, as in DesignName.
                 Task<RandomErrorMessage> t = RectangularSlabValidations.ValidateProjectName(value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("ProjectName"));
                 _PropertyErrors["ProjectName"] = t.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("ProjectName"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t.Result.Key + "ProjectName", t.Result.Value));
 
                 // A null or empty name is stored in the module as String.Empty, never as null. The
@@ -868,8 +868,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 RaisePropertyChanged("ProjectAddress");
                 // The same pattern as ProjectName, using the rectangular-slab address validator.
                 Task<RandomErrorMessage> t = RectangularSlabValidations.ValidateProjectAddress(value);
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("ProjectAddress"));
                 _PropertyErrors["ProjectAddress"] = t.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("ProjectAddress"));
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(t.Result.Key + "ProjectAddress", t.Result.Value));
 
                 // A null or empty address reaches the module as String.Empty.

@@ -524,9 +524,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                 {
                     userControl3DSODM.Instance.OnVauesReceived(SODMProperties.LoadReversalX);
                 }
-                // Validation runs on a worker thread. ErrorsChanged is raised there, before the
-                // new errors are stored, so a handler that calls GetErrors straight away may still
-                // read the previous list.
+                // Validation runs on a worker thread. ErrorsChanged is raised there, after the
+                // new errors are stored, so a handler that calls GetErrors straight away reads the
+                // new list.
                 Task.Factory.StartNew(() =>
                 {
                     try
@@ -536,11 +536,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalX = value;
                         }
                         Task<RandomErrorMessage> errorTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations.CommonValidations.LoadReversalX(value);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
                         // errorTask.Result blocks this worker thread until validation finishes.
                         // Any exception is only logged, and the stored errors keep their old
                         // value.
                         _PropertyErrors["LoadReversalX"] = errorTask.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(errorTask.Result.Key, errorTask.Result.Value));
                     }
                     catch (Exception ex)
@@ -582,8 +582,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                             DALRONO.TORMEREX.BusinessLogic.BusinessLogic.AnchorageIntoDeckMembers.SoffitOfDeckMember.SoffitOfDeckMember.Instance._soffitOfDeckMemberBusinessObject.LoadReversalY = value;
                         }
                         Task<RandomErrorMessage> errorTask = DALRONO.TORMEREX.BusinessLogic.BusinessLogic.GeneralValidations.CommonValidations.LoadReversalY(value);
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
                         _PropertyErrors["LoadReversalY"] = errorTask.Result.ErrorMessages;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(errorTask.Result.Key, errorTask.Result.Value));
                     }
                     catch (Exception ex)

@@ -1049,11 +1049,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 // list and the warning message that is sent out.
                 var taskEccentricityLimits = CommonValidations.LoadReversalX(value);
 
-                // ErrorsChanged is raised before the new messages are stored, so a listener that
-                // calls GetErrors during the event sees the previous list.
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
+                // ErrorsChanged is raised after the new messages are stored, so a listener that
+                // calls GetErrors during the event sees the new list.
 
                     _PropertyErrors["LoadReversalX"] = taskEccentricityLimits.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
 
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(taskEccentricityLimits.Result.Key, taskEccentricityLimits.Result.Value));
             }
@@ -1079,9 +1079,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 
                 var taskEccentricityLimits = CommonValidations.LoadReversalY(value);
 
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
 
                     _PropertyErrors["LoadReversalY"] = taskEccentricityLimits.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
 
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(taskEccentricityLimits.Result.Key, taskEccentricityLimits.Result.Value));
             }
@@ -1225,9 +1225,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 var taskCoverBase = RectangularSlabValidations.ValidateCoverBase(value);
 
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverBase"));
 
                     _PropertyErrors["CoverBase"] = taskCoverBase.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverBase"));
 
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(taskCoverBase.Result.Key, taskCoverBase.Result.Value));
                 // A direct edit sends the recalculation notification. Inside the IsTorquedAnchor
@@ -1293,9 +1293,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                 }
                 var taskCoverEdge = RectangularSlabValidations.ValidateCoverEdge(value);
 
-                ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverEdge"));
 
                     _PropertyErrors["CoverEdge"] = taskCoverEdge.Result.ErrorMessages;
+                ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverEdge"));
 
                 Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(taskCoverEdge.Result.Key, taskCoverEdge.Result.Value));
 
