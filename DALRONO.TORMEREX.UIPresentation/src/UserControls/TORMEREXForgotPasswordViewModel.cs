@@ -738,12 +738,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 {
                     _username = value;
                 }
-                // Validation runs as a task. Its continuation first raises ErrorsChanged and then
-                // stores the new list, and it runs on a thread-pool thread.
+                // Validation runs as a task. Its continuation first stores the new list and then
+                // raises ErrorsChanged, and it runs on a thread-pool thread.
                 LoginValidations.ValidateStringValue(value, _validationFlag).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("UserName"));
                     _PropertyErrors["UserName"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("UserName"));
                 });
                 RaisePropertyChanged("UserName");
             }
@@ -780,8 +780,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 }
                 LoginValidations.ValidateStringValue(value, _validationFlag).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("SecurityAnswer"));
                     _PropertyErrors["SecurityAnswer"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("SecurityAnswer"));
                 });
                 RaisePropertyChanged("SecurityAnswer");
             }
@@ -821,8 +821,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // whichever box was edited.
                 LoginValidations.ValidatePassword(value, ConfirmPassword, _validationFlag).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("ConfirmPassword"));
                     _PropertyErrors["ConfirmPassword"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("ConfirmPassword"));
                 });
                 RaisePropertyChanged("NewPassword");
             }
@@ -846,8 +846,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // checks its own value against the other.
                 LoginValidations.ValidatePassword(value, NewPassword, _validationFlag).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("ConfirmPassword"));
                     _PropertyErrors["ConfirmPassword"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("ConfirmPassword"));
                 });
                 RaisePropertyChanged("ConfirmPassword");
             }

@@ -732,14 +732,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 if (_fname != null && value == "")
                 {
                     _fname = value;
-                    // Validation runs as a task. Its continuation raises ErrorsChanged and stores
-                    // the result on a pool thread.
+                    // Validation runs as a task. Its continuation stores the result and raises
+                    // ErrorsChanged on a pool thread.
                     LoginValidations.ValidateStringValue(value, LocalizedText.FirstNametooltip).ContinueWith(errors =>
                     {
-                        // ErrorsChanged is raised before the error list is stored in this
+                        // ErrorsChanged is raised after the error list is stored in this
                         // continuation. The same order is used in every validated setter.
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("FirstName"));
                         _PropertyErrors["FirstName"] = errors.Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("FirstName"));
                     });
                 }
                 else
@@ -782,8 +782,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     RaisePropertyChanged("LastName");
                     LoginValidations.ValidateStringValue(value, LocalizedText.LastNametooltip).ContinueWith(errors =>
                     {
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LastName"));
                         _PropertyErrors["LastName"] = errors.Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("LastName"));
                     });
                 }
                 else
@@ -856,8 +856,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     RaisePropertyChanged("State");
                     LoginValidations.ValidateState(value).ContinueWith(errors =>
                     {
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("State"));
                         _PropertyErrors["State"] = errors.Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("State"));
                     });
                 }
                 else
@@ -916,8 +916,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     RaisePropertyChanged("Zip");
                     LoginValidations.ValidateZip(value, true).ContinueWith(errors =>
                     {
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Zip"));
                         _PropertyErrors["Zip"] = errors.Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Zip"));
                     });
                 }
                 else
@@ -960,8 +960,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                     RaisePropertyChanged("Mobile");
                     LoginValidations.ValidatePhoneNumber(value).ContinueWith(errors =>
                     {
-                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Mobile"));
                         _PropertyErrors["Mobile"] = errors.Result;
+                        ErrorsChanged(this, new DataErrorsChangedEventArgs("Mobile"));
                     });
                 }
                 else
@@ -1000,8 +1000,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 // PrimaryEmail and Answer are checked with the user-name rule and message.
                 LoginValidations.ValidateStringValue(value, LocalizedText.ValidateUserName).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("PrimaryEmail"));
                     _PropertyErrors["PrimaryEmail"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("PrimaryEmail"));
                 });
             }
         }
@@ -1110,8 +1110,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 RaisePropertyChanged("Answer");
                 LoginValidations.ValidateStringValue(value, LocalizedText.ValidateUserName).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("Answer"));
                     _PropertyErrors["Answer"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("Answer"));
                 });
             }
         }
@@ -1157,8 +1157,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls
                 RaisePropertyChanged("Username");
                 LoginValidations.ValidateStringValue(value, LocalizedText.ValidateUserName).ContinueWith(errors =>
                 {
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("Username"));
                     _PropertyErrors["Username"] = errors.Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("Username"));
                 });
             }
         }

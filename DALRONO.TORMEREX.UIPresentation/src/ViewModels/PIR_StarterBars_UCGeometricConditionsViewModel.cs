@@ -151,11 +151,11 @@ namespace DALRONO.TORMEREX.UIPresentation.ViewModels
                     // Here the business object is updated before validation, unlike the wall view
                     // model, so validators reading it see the new value.
                     StarterBar.Instance._starterBarBusinessObject.EndCover = value;
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EndCover"));
                     // Both dictionaries receive the same list instance from one validation call.
                     _PropertyErrors1["EndCover"] = _PropertyErrors["EndCover"] = PIRValidations.ValidateEndCover(value,
                         StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin,
                             StarterBar.Instance._starterBarBusinessObject.SelectedInsertSize.CCMin).Result;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("EndCover"));
                    
                     RaisePropertyChanged("EndCover");
                 }

@@ -1172,8 +1172,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                     this._loadReversalX = value;
                 }
                 // The change is raised and the value stored downstream before validation.
-                // ErrorsChanged is raised before the error list is replaced, so a handler that
-                // reads errors at once may still see the previous list.
+                // ErrorsChanged is raised after the error list is replaced, so a handler that
+                // reads errors at once sees the new list.
                 RaisePropertyChanged("LoadReversalX");
 
                 try
@@ -1184,8 +1184,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.LoadReversalX = value;
                     }
                     Task<RandomErrorMessage> results = CommonValidations.LoadReversalX(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
                     this._PropertyErrors["LoadReversalX"] = results.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalX"));
                     Shared.Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
                 }
                 catch (Exception ex)
@@ -1219,8 +1219,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                         RectangularSlabBusinessObject.Instance._rectangularSlabBusinessObject.LoadReversalY = value;
                     }
                     Task<RandomErrorMessage> results = CommonValidations.LoadReversalY(value);
-                    ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
                     this._PropertyErrors["LoadReversalY"] = results.Result.ErrorMessages;
+                    ErrorsChanged(this, new DataErrorsChangedEventArgs("LoadReversalY"));
                     Shared.Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
                 }
                 catch (Exception ex)
@@ -1646,8 +1646,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                         }
 
                         Task<RandomErrorMessage> results = RectangularSlabValidations.ValidateCoverBase(value);
-                        this.ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverBase"));
                         this._PropertyErrors["CoverBase"] = results.Result.ErrorMessages;
+                        this.ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverBase"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
                     }
                     catch (Exception ex)
@@ -1726,8 +1726,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.Actions.RectangularSl
                         }
 
                         Task<RandomErrorMessage> results = RectangularSlabValidations.ValidateCoverEdge(value);
-                        this.ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverEdge"));
                         this._PropertyErrors["CoverEdge"] = results.Result.ErrorMessages;
+                        this.ErrorsChanged(this, new DataErrorsChangedEventArgs("CoverEdge"));
                         Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(results.Result.Key, results.Result.Value));
                     }
                     catch (Exception ex)

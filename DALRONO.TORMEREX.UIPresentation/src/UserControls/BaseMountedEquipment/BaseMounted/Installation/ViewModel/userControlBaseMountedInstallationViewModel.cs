@@ -1122,10 +1122,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 						}
 
 						Task<RandomErrorMessage> objRandomErrorMessage = BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateTemperature(value, "ShortTermTemperatureErrorMessage");
-						// ErrorsChanged is raised before the error list is stored, so a listener
-						// that reads GetErrors immediately may see the previous errors.
-						ErrorsChanged(this, new DataErrorsChangedEventArgs("ShortTerm"));
+						// ErrorsChanged is raised after the error list is stored, so a listener
+						// that reads GetErrors immediately sees the new errors.
 						_PropertyErrors["ShortTerm"] = objRandomErrorMessage.Result.ErrorMessages;
+						ErrorsChanged(this, new DataErrorsChangedEventArgs("ShortTerm"));
 						Shared.Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 					}
 					catch (Exception ex)
@@ -1194,8 +1194,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
 						}
 
 						Task<RandomErrorMessage> objRandomErrorMessage = BusinessLogic.BusinessLogic.CBP.RectangularSlab.Validations.RectangularSlabValidations.ValidateTemperature(value, "LongTermTemperatureErrorMessage");
-						ErrorsChanged(this, new DataErrorsChangedEventArgs("LongTerm"));
 						_PropertyErrors["LongTerm"] = objRandomErrorMessage.Result.ErrorMessages;
+						ErrorsChanged(this, new DataErrorsChangedEventArgs("LongTerm"));
 						Shared.Utilities.SendWarningsAndErrorMessages(new RandomErrorMessage(objRandomErrorMessage.Result.Key, objRandomErrorMessage.Result.Value));
 					}
 					catch (Exception ex)
