@@ -217,6 +217,41 @@ namespace Program.Tests
             Assert.Equal(1.9 - 0.9 * (face - 10) / 90, wizard.GCr_V, 6);
         }
 
+        /// <summary>
+        /// The embedment panel holds the 5/8" headed bolt's table from the insert selector; then a cast-in anchor that
+        /// is no bolt (group 3, family 21) is chosen, whose row gives hnom 5, hef 4.5, hmin 6, cmin 3 and smin 4.5.
+        /// Switching torque on (the loads panel's notification) leaves those values: the bolt formulas do not run
+        /// on the bolt table left from before.
+        /// </summary>
+        [Fact]
+        public void TorqueChangeLeavesTheEmbedmentOfACastInAnchorThatIsNoBolt()
+        {
+            BaseMountedDesign.Instance = null;
+            BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
+            var panel = new DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.userControlHnomViewModel();
+            AnchorFamily bolt = LoadLookupValues.GetAnchorsForCBP(AnchorTypes.CastInPlaceAnchors, 1, Globals.Default.SelectedDesignMethod.Value, (int)Globals.Default.DesignType, Globals.Default.BaseMaterialId)
+                .Tables[0].ToObservableCollection<AnchorFamily>().First(a => a.AnchorFamilyName == "BX Headed Bolt");
+            InsertFamilyType family = LoadLookupValues.LoadInsertFamilyTypesForCIPB(bolt.AnchorFamilyID, bolt.AnchorGroupId, bolt.AnchorTypeID)
+                .Tables[0].ToObservableCollection<InsertFamilyType>().First(f => f.InsertFamilyName == "Headed Bolt");
+            var size = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize.LoadAllInsertInsertSizesForCIPB(family.InsertFamilyId, bolt.AnchorFamilyID, bolt.AnchorGroupId).First(s => s.DisplayNominalDiameter == "5/8\"");
+            InsertMaterialType material = InsertMaterialType.LoadAllInsertMaterialTypeForCIPB(family.InsertFamilyId, size.OriginalDiameter, bolt.AnchorGroupId, bolt.AnchorFamilyID).First();
+            // The panel's handler stores the table, then selects an hnom, whose setter also feeds the 3D view (WPF).
+            panel.AdditionalPropertiesOfSelectedCastInPlaceBolt = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize.LoadInsertSizeAdditionalPropertiesForCastInPlaceBolt(bolt, size, material, family);
+
+            // The cast-in anchor and the values its row gives through the hnom setter.
+            design.SelectedAnchor = new AnchorFamily { AnchorFamilyID = 21, AnchorGroupId = 3, AnchorFamilyName = "Cast-in anchor" };
+            typeof(DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.userControlHnomViewModel)
+                .GetField("_selectedHnom", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panel, new Hnom { Name = "5", Value = 5 });
+            panel.Hef = 4.5;
+            panel.Hmin = 6;
+            panel.Cmin = 3;
+            panel.Smin = 4.5;
+            design.IsTorquedAnchor = true;
+            Messenger.Default.Send(true, "ChangesTriggeredForCastInPlaceBolts");
+
+            Assert.Equal(new double?[] { 4.5, 6, 3, 4.5 }, new double?[] { design.Hef, design.Hmin, design.A_Cmin, design.A_Smin });
+        }
+
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
         internal static string ReportText(XtraReport report, object design)
         {

@@ -152,14 +152,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         }
         
         /// <summary>
-        /// Returns unless the anchor is in group 3 and its family is 20, 36, 37 or 38, which is the
-        /// cast-in bolt case. Only those bolts derive Cmin, Smin and Hmin from torque, cover base
-        /// and cover edge.
+        /// Returns unless the BaseMounted preset is active and the anchor is in group 3 with family
+        /// 20, 36, 37 or 38, which is the cast-in bolt case. Only those bolts derive Cmin, Smin and
+        /// Hmin from torque, cover base and cover edge.
         /// </summary>
         private void OnTorquedAnchorOrBaseConditionOrCoverBaseOrCoverEdgeChanged(bool changed)
         {
-            if (Globals.Default.SelectedDesignPreset == DesignPresets.BaseMounted &&
-                BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId != 3 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 20 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 36 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 37 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 38)
+            if (Globals.Default.SelectedDesignPreset != DesignPresets.BaseMounted ||
+                BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId != 3 || (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 20 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 36 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 37 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 38))
             {
                 return;
             }
