@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DALRONO.TORMEREX.BusinessLogic.BusinessLogic.CBP.RectangularSlab;
 using DALRONO.TORMEREX.BusinessLogic.BusinessObjects.CBP;
 using DALRONO.TORMEREX.BusinessLogic.CatalogueIds;
@@ -342,6 +343,36 @@ namespace Program.Tests
 
             Assert.Equal(6, force.DCR_V_Breakout_F.Caone_Min_Prime, 6);
             Assert.Equal(8971.91, force.DCR_V_Breakout_F.Vcbg, 2);
+        }
+
+        /// <summary>
+        /// The embedment panel holds the 5/8" headed bolt's table from the insert selector; then a cast-in anchor that
+        /// is no bolt (group 3, family 21) is chosen, whose row gives hnom 5, hef 4.5, hmin 6, cmin 3 and smin 4.5.
+        /// Switching torque on (the actions panel's notification) leaves those values: the bolt formulas do not run
+        /// on the bolt table left from before.
+        /// </summary>
+        [Fact]
+        public void TorqueChangeLeavesTheEmbedmentOfACastInAnchorThatIsNoBolt()
+        {
+            RectangularSlabBusinessObject design = Slab(12, "6", true, Square(3));
+            var panel = new DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.ViewModel.userControlHnomViewModel();
+            Anchor(design, AnchorTypes.CastInPlaceAnchors, "BX Headed Bolt", "5/8\"");
+            Insert(design, "Headed Bolt", "5/8\"", 6);
+            // The panel's handler stores the table, then selects an hnom, whose setter also feeds the 3D view (WPF).
+            panel.AdditionalPropertiesOfSelectedCastInPlaceBolt = design.SelectedInsertSize.InsertSizeAdditionalPropertiesForCastInPlaceBolts;
+
+            // The cast-in anchor and the values its row gives through the hnom setter.
+            design.SelectedAnchor = new AnchorFamily { AnchorFamilyID = 21, AnchorGroupId = 3, AnchorFamilyName = "Cast-in anchor" };
+            typeof(DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.ViewModel.userControlHnomViewModel)
+                .GetField("_selectedHnom", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panel, new Hnom { Name = "5", Value = 5 });
+            panel.Hef = 4.5;
+            panel.Hmin = 6;
+            panel.Cmin = 3;
+            panel.Smin = 4.5;
+            design.IsTorquedAnchor = true;
+            Messenger.Default.Send(true, "ChangesTriggeredForCastInPlaceBolts");
+
+            Assert.Equal(new double?[] { 4.5, 6, 3, 4.5 }, new double?[] { design.Hef, design.Hmin, design.A_Cmin, design.A_Smin });
         }
 
         /// <summary>

@@ -1025,14 +1025,14 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
             if (Globals.Default.SelectedDesignPreset == DesignPresets.RectangularSlab // Rectangular Slab, Curved Slab
                 || Globals.Default.SelectedDesignPreset == DesignPresets.TopOfDeckMember)
             {
-                // Under CB/SC, only group 3 anchors outside families 20, 36, 37 and 38 return
-                // early. All others, and every other preset, go on to the bolt calculation, which
-                // does nothing while the bolt table is null.
+                // Under CB/SC, every anchor but a group 3 bolt (families 20, 36, 37 and 38) returns
+                // early. Every other preset goes on to the bolt calculation, which does nothing
+                // while the bolt table is null.
                 if (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorGroupId != 3
-                    && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 20
+                    || (RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 20
                     && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 36
                     && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 37
-                    && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 38) // Not cast in place
+                    && RectangularSlab.Instance._rectangularSlabBusinessObject.SelectedAnchor.AnchorFamilyID != 38)) // Not a cast in place bolt
                 {
                     return;
                 }
