@@ -460,7 +460,7 @@ namespace DALRONO.TORMEREX.DataAccess
         public static DataSet GetLocations(DesignPresets designPreset)
         {
             ChangeDecimalSeperatorToPeriod();
-            string sqlQuery = string.Empty;
+            string sqlQuery = "Select HoleLocationID as Value, HoleLocationName as Name FROM HoleLocation Where IsSlab = 1 AND IsEnabled = 1";
             if(designPreset == DesignPresets.SoffitOfDeckMember)
             {
                 sqlQuery = "Select HoleLocationID as Value, HoleLocationName as Name FROM HoleLocation Where IsDeck = 1 AND IsSlab = 0 AND IsEnabled = 1";

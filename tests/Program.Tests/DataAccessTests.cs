@@ -87,5 +87,13 @@ namespace Program.Tests
             Assert.Empty(conditions.Tables[0].Rows);
             Assert.False(Utilities.IsDataSetUsable(conditions));
         }
+
+        [Fact]
+        public void HoleLocationsOfAPresetOtherThanTheSoffitAreTheSlabOnes()
+        {
+            DataSet slab = LoadLookupValues.GetLocations(DesignPresets.RectangularSlab);
+
+            Assert.Equal(new[] { "Top of Slab" }, slab.Tables[0].AsEnumerable().Select(row => row.Field<string>("Name")));
+        }
     }
 }
