@@ -301,5 +301,13 @@ namespace Program.Tests
             var stored = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(server.DataFolder, "Designs", request.Identity + ".cbp.json")));
             Assert.Equal(4, (int)stored["AnchorForceData"]["NumberOfAnchors"]);
         }
+
+        /// <summary>The phone number is optional on the profile and activation panels: left unfilled (null) it is not checked.</summary>
+        [Fact]
+        public async System.Threading.Tasks.Task UnfilledPhoneNumberPassesItsCheck()
+        {
+            Assert.Empty(await DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.LoginValidations.ValidatePhoneNumber(null));
+            Assert.Empty(await DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.LoginValidations.ValidatePhoneNumber(null, false));
+        }
     }
 }

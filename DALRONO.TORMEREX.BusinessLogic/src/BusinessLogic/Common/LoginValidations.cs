@@ -63,7 +63,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return Task.Factory.StartNew(() =>
             {
                 List<string> Messages = new List<string>();
-                if (!string.IsNullOrWhiteSpace(phone) || phone.Length > 0)
+                if (!string.IsNullOrEmpty(phone))
                 {
                     // Only 10 to 12 digits are accepted, with no separators or leading plus. For
                     // example, "555-123-4567" fails.
@@ -80,7 +80,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
             return Task.Factory.StartNew(() =>
             {
                 List<string> Messages = new List<string>();
-                if (!Regex.IsMatch(phone, @"^[0-9]{10,12}$"))
+                if (phone != null && !Regex.IsMatch(phone, @"^[0-9]{10,12}$"))
 
                 {
                     if (validate)
