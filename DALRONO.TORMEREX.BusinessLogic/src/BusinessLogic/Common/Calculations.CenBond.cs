@@ -38,6 +38,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
                 else if (anchorForce.SelectedAnchor.AnchorGroupId == (int)AnchorGroups.Adhesive)
                 {
                     d_K2 = anchorForce.SelectedInsertSize.SelectedInsertSizeAdditionalPropertiesForAdhesiveAnchors.KcCracked;
+                    // The catalogue holds the ACI kc; EN 1992-4 takes k_cr,N = 7.7 for a post-installed insert, as CEN_Select_K3 does.
                     d_K2 = 7.7;
                 }
                 return d_K2;
