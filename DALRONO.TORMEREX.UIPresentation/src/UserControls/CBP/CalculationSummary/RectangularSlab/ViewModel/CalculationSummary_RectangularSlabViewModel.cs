@@ -3133,8 +3133,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.CalculationSummary.Re
                     V_ED_Lever = Math.Round(obj.CalculationResult.V_ED_Lever, 2);
                     V_RD_Lever = Math.Round(obj.CalculationResult.V_RD_Lever, 2);
                     Gamma_Lever = Math.Round(obj.CalculationResult.Gamma_Lever, 2);
-                    N_ED_Lever = Math.Round(obj.CalculationResult.Gamma_Lever, 2);
-                    N_RD_Lever = Math.Round(obj.CalculationResult.Gamma_Lever, 2);
+                    N_ED_Lever = Math.Round(obj.CalculationResult.N_ED_Lever, 2);
+                    N_RD_Lever = Math.Round(obj.CalculationResult.N_RD_Lever, 2);
                     M_RK_S_0_Lever = Math.Round(obj.CalculationResult.M0_RK_Lever, 2);
                     M_RK_S_Lever = Math.Round(obj.CalculationResult.M_RK_Lever, 2);
                     Alpha_M_Lever = Math.Round(obj.CalculationResult.Alpha_M, 2);
