@@ -338,6 +338,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorageIntoDeckMembers.
                                 Trigger3DGeometricLayoutHasChanged(Constants.BaseMaterialThickness, InputValue);
                             }
                             SelectedLabel.Selected = false;
+                            SelectedLabel = null;
                         }
 
                         DimPopup.IsOpen = false;
