@@ -2820,7 +2820,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
             Point3D ptPlateCG = new Point3D();
             double dSumX = 0;
             double dSumY = 0;
-            int nSize = listPlatepts.Count();
+            int nSize = listPlatepts.Count() - 1;
 
             for (int i = 0; i < listPlatepts.Count - 1; i++)
             {
@@ -2941,18 +2941,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     }
                 }
 
-                // Collinear outline anchors give a near-zero area, for example a single row of
-                // anchors. The centroid then falls back to the offset grid, or to null.
+                // Collinear outline anchors give a near-zero area, for example two anchors or a
+                // single row of anchors. The centroid is then the mean of the outline anchors.
                 if (Math.Abs(dBoundedArea) < 0.0000001f)
                 {
-                    if (offSetValues != null)
-                    {
-                        return this.ptAnchorGroupCentroid = new Point3D(offSetValues.xOffset, offSetValues.yOffset);
-                    }
-                    else
-                    {
-                        return null;
-                    }
+                    return this.ptAnchorGroupCentroid = this.CalculatePlateCG(listPlatepts);
                 }
 
                 if (dBoundedArea == 0)
