@@ -1711,6 +1711,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 double dPrevVal = double.Parse(m_editedDim.TextString);
 
                 bool bValidEdit = true;
+                // A dimension edit moves the anchors by other means than the offset grid, so the
+                // centroid is recomputed.
+                isEccentricitySetFromGrid = false;
 
                 // The left plate-to-anchor distance grows when anchors move in +X. Changing 50 to
                 // 60 shifts every anchor by +10.
@@ -2953,8 +2956,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     return this.ptAnchorGroupCentroid = new Point3D(offSetValues.xOffset, offSetValues.yOffset);
                 }
 
-                // After TranslateAnchors the centroid is read from the offset grid instead of
-                // being recomputed, so a typed eccentricity is kept exactly. Any action that moves
+                // After a shift typed in the offset grid the centroid is read from the grid instead
+                // of being recomputed, so a typed eccentricity is kept exactly. Any action that moves
                 // anchors by other means resets this flag first.
                 if (isEccentricitySetFromGrid)
                 {
@@ -4300,9 +4303,6 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     }
                 }
 
-                // The shift came from an edited offset, so the next centroid is read back from the
-                // offset grid instead of recomputed.
-                isEccentricitySetFromGrid = true;
                 // No overlap check is needed, because a uniform shift keeps every distance between
                 // holes unchanged.
                 UpdateAnchorLayout(false);

@@ -1330,6 +1330,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 // If the viewport rejects the move, the offset row goes back to the last
                 // eccentricity it accepted. The stored eccentricity is only updated after a
                 // successful move, so the next delta is measured from where the holes really are.
+                // The shift comes from an edited offset, so the next centroid is read back from the
+                // offset grid instead of recomputed.
+                AnchorLayoutViewport.isEccentricitySetFromGrid = true;
                 if (!hole_Viewport.TranslateAnchors(dTranslateX, dTranslateY))
                 {
                     UpdateOffsetDataGrid(m_dXEccentricity, m_dYEccentricity);
