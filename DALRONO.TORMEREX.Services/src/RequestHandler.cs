@@ -1172,15 +1172,16 @@ namespace DALRONO.TORMEREX.Services
             // non-null, licenseInfoObj is ignored even if it is also non-null.
             if (profileObj != null)
             {
-                // Fields copied without a guard replace the cached value even when the incoming
-                // one is null or empty, so a partial server response clears them.
-                profilefInfo.Id = profileObj.Id;
-                profilefInfo.Title = profileObj.Title;
-                profilefInfo.FirstName = profileObj.FirstName;
-                profilefInfo.LastName = profileObj.LastName;
-                profilefInfo.Suffix = profileObj.Suffix;
-                profilefInfo.Phone = profileObj.Phone;
-                profilefInfo.Mobile = profileObj.Mobile;
+                // A user field absent from the incoming profile (null, as in a token-only
+                // response) keeps its cached value. The other fields copied without a guard
+                // replace the cached value even when the incoming one is null or empty.
+                profilefInfo.Id = profileObj.Id ?? profilefInfo.Id;
+                profilefInfo.Title = profileObj.Title ?? profilefInfo.Title;
+                profilefInfo.FirstName = profileObj.FirstName ?? profilefInfo.FirstName;
+                profilefInfo.LastName = profileObj.LastName ?? profilefInfo.LastName;
+                profilefInfo.Suffix = profileObj.Suffix ?? profilefInfo.Suffix;
+                profilefInfo.Phone = profileObj.Phone ?? profilefInfo.Phone;
+                profilefInfo.Mobile = profileObj.Mobile ?? profilefInfo.Mobile;
                 // Blank or whitespace values for password, primary email, secret answer and
                 // remaining days keep the cached value. Token responses do not carry these, and
                 // overwriting would erase them.
@@ -1188,24 +1189,24 @@ namespace DALRONO.TORMEREX.Services
                     profilefInfo.Password = profileObj.Password;
                 if (!string.IsNullOrWhiteSpace(profileObj.PrimaryEmail))
                     profilefInfo.PrimaryEmail = profileObj.PrimaryEmail;
-                profilefInfo.SecondaryEmail = profileObj.SecondaryEmail;
-                profilefInfo.Fax = profileObj.Fax;
-                profilefInfo.AddressLine1 = profileObj.AddressLine1;
-                profilefInfo.AddressLine2 = profileObj.AddressLine2;
-                profilefInfo.City = profileObj.City;
-                profilefInfo.State = profileObj.State;
-                profilefInfo.Zip = profileObj.Zip;
-                profilefInfo.Country = profileObj.Country;
-                profilefInfo.SecretQuestion = profileObj.SecretQuestion;
+                profilefInfo.SecondaryEmail = profileObj.SecondaryEmail ?? profilefInfo.SecondaryEmail;
+                profilefInfo.Fax = profileObj.Fax ?? profilefInfo.Fax;
+                profilefInfo.AddressLine1 = profileObj.AddressLine1 ?? profilefInfo.AddressLine1;
+                profilefInfo.AddressLine2 = profileObj.AddressLine2 ?? profilefInfo.AddressLine2;
+                profilefInfo.City = profileObj.City ?? profilefInfo.City;
+                profilefInfo.State = profileObj.State ?? profilefInfo.State;
+                profilefInfo.Zip = profileObj.Zip ?? profilefInfo.Zip;
+                profilefInfo.Country = profileObj.Country ?? profilefInfo.Country;
+                profilefInfo.SecretQuestion = profileObj.SecretQuestion ?? profilefInfo.SecretQuestion;
                 if (!string.IsNullOrWhiteSpace(profileObj.SecretQuestionAnswer))
                     profilefInfo.SecretQuestionAnswer = profileObj.SecretQuestionAnswer;
-                profilefInfo.PreferredLanguage = profileObj.PreferredLanguage;
-                profilefInfo.OrganizationName = profileObj.OrganizationName;
-                profilefInfo.Industry = profileObj.Industry;
-                profilefInfo.HeadCount = profileObj.HeadCount;
-                profilefInfo.OrganizationType = profileObj.OrganizationType;
-                profilefInfo.RegistrationDate = profileObj.RegistrationDate;
-                profilefInfo.IsActive = profileObj.IsActive;
+                profilefInfo.PreferredLanguage = profileObj.PreferredLanguage ?? profilefInfo.PreferredLanguage;
+                profilefInfo.OrganizationName = profileObj.OrganizationName ?? profilefInfo.OrganizationName;
+                profilefInfo.Industry = profileObj.Industry ?? profilefInfo.Industry;
+                profilefInfo.HeadCount = profileObj.HeadCount ?? profilefInfo.HeadCount;
+                profilefInfo.OrganizationType = profileObj.OrganizationType ?? profilefInfo.OrganizationType;
+                profilefInfo.RegistrationDate = profileObj.RegistrationDate ?? profilefInfo.RegistrationDate;
+                profilefInfo.IsActive = profileObj.IsActive ?? profilefInfo.IsActive;
                 profilefInfo.access_token = profileObj.access_token;
                 profilefInfo.expires_in = profileObj.expires_in;
                 profilefInfo.token_type = profileObj.token_type;

@@ -253,5 +253,29 @@ namespace Program.Tests
 
             Assert.Contains("Pump skid P-4", text);
         }
+
+        /// <summary>
+        /// A design printed with its wind result, then recalculated with wind off, which gives no result: the warnings
+        /// built for the next report are not those of the earlier result.
+        /// </summary>
+        [Fact]
+        public void BaseMountedWarningsOfARecalculationWithoutAResultAreNotTheEarlierOnes()
+        {
+            BaseMountedBusinessObject design;
+            using (new BmeTests())
+            {
+                design = BmeTests.Design(true, false, false);
+                design.EquipmentWeight = 200;
+                DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.WarningsandRemarksforReport.WarningsandRemarksforBME(design);
+                Assert.NotEmpty(design.WarningsandRemarksforReport);
+                design.BMELoadWizard.EQ_Wind_Loading = false;
+                design.EquipmentWeight = 300;
+            }
+            Assert.Null(design.CalculationResult);
+
+            DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common.WarningsandRemarksforReport.WarningsandRemarksforBME(design);
+
+            Assert.Empty(design.WarningsandRemarksforReport);
+        }
     }
 }

@@ -210,6 +210,33 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>A refreshed token whose answer carries the token alone, merged as GetAccessToken merges it: the stored account stays.</summary>
+        [Fact]
+        public void TokenOnlyAnswerKeepsTheStoredAccount()
+        {
+            string profileFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Northwind Fasteners", "PDA", "RestCaller.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(profileFile));
+            File.Delete(profileFile);
+            try
+            {
+                Start(profileFile);
+                Register("gus@example.com", "Secret#1");
+                ApplicationProfile signedIn = JsonConvert.DeserializeObject<ApplicationProfile>(handler.Login("gus@example.com", "Secret#1").Content);
+                new RequestHandler().SetApplicationProfileInformation(signedIn, null);
+
+                new RequestHandler().SetApplicationProfileInformation(JsonConvert.DeserializeObject<ApplicationProfile>("{\"access_token\":\"T2\",\"token_type\":\"bearer\",\"expires_in\":\"86399\"}"), null);
+
+                ApplicationProfile stored = new Repository().DecryptProfile<ApplicationProfile>(profileFile);
+                Assert.Equal("T2", stored.access_token);
+                Assert.Equal(signedIn.Id, stored.Id);
+                Assert.Equal("Ohio", stored.State);
+            }
+            finally
+            {
+                File.Delete(profileFile);
+            }
+        }
+
         [Fact]
         public void StartUpTakesTheProgramVersionThatASavedDesignCarries()
         {

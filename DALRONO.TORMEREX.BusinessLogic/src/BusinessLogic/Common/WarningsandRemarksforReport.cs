@@ -20,12 +20,13 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
     {
         public static void WarningsandRemarksforCBP(RectangularSlabBusinessObject rectangularSlabBusinessObject)
         {
-            // Every exception is caught and logged, and the method returns normally. The list is
-            // assigned only at the end, so a failure midway leaves the report's previous
-            // WarningsandRemarksforReport unchanged rather than a partial list. A null
+            // Every exception is caught and logged, and the method returns normally. The old list
+            // is cleared first and the new one assigned only at the end, so a failure midway
+            // leaves an empty list, neither a partial one nor the previous calculation's. A null
             // SelectedAnchor, for example, ends up here.
             try
             {
+                rectangularSlabBusinessObject.WarningsandRemarksforReport = new List<WarningsforReport>();
                 AnchorForce earthquakeresult = ObjectCopier.Clone(rectangularSlabBusinessObject.CalculationResult);
                 List < WarningsforReport > warnings = new List<WarningsforReport >();
 
@@ -200,6 +201,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         {
             try
             {
+                soffitOfDeckMemberBusinessObject.WarningsandRemarksforReport = new List<WarningsforReport>();
                 AnchorForce earthquakeresult = ObjectCopier.Clone(soffitOfDeckMemberBusinessObject.CalculationResult);
                 List<WarningsforReport> warnings = new List<WarningsforReport>();
 
@@ -283,6 +285,7 @@ namespace DALRONO.TORMEREX.BusinessLogic.BusinessLogic.Common
         {
             try
             {
+                baseMountedBusinessObject.WarningsandRemarksforReport = new List<WarningsforReport>();
                 AnchorForce earthquakeresult = ObjectCopier.Clone(baseMountedBusinessObject.CalculationResult);
                 List<WarningsforReport> warnings = new List<WarningsforReport>();
 
