@@ -252,6 +252,28 @@ namespace Program.Tests
             Assert.Equal(new double?[] { 4.5, 6, 3, 4.5 }, new double?[] { design.Hef, design.Hmin, design.A_Cmin, design.A_Smin });
         }
 
+        /// <summary>
+        /// An insert size whose bolt table, or adhesive table, has no rows: the panel's handler stores the empty table
+        /// and clears the embedment (its hnom setter feeds the 3D view, WPF), as for a missing table. The loads panel's
+        /// change notification (headed bolt) and the torque checkbox (adhesive anchor) then leave the panel cleared.
+        /// </summary>
+        [Fact]
+        public void TorqueChangeAfterAnEmptyTableLeavesTheEmbedmentPanelCleared()
+        {
+            BaseMountedDesign.Instance = null;
+            BaseMountedBusinessObject design = BaseMountedDesign.Instance._baseMountedBusinessObject;
+            var panel = new DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.BaseMounted.userControlHnomViewModel();
+
+            design.SelectedAnchor = new AnchorFamily { AnchorFamilyID = 20, AnchorGroupId = 3 };
+            panel.AdditionalPropertiesOfSelectedCastInPlaceBolt = new System.Collections.ObjectModel.ObservableCollection<InsertSizeAdditionalPropertiesForCastInPlaceBolt>();
+            Messenger.Default.Send(true, "ChangesTriggeredForCastInPlaceBolts");
+            design.SelectedAnchor = new AnchorFamily { AnchorFamilyID = 1, AnchorGroupId = 2 };
+            panel.AdditionalPropertiesOfSelectedAdhesiveAnchor = new System.Collections.ObjectModel.ObservableCollection<InsertSizeAdditionalPropertiesForAdhesiveAnchors>();
+            Messenger.Default.Send(true, "ChangesTriggeredForAdhesiveAnchorsWithTorqueChecked");
+
+            Assert.Null(design.A_Cmin);
+        }
+
         /// <summary>The text of a report bound to a design, read as ReportTests reads it.</summary>
         internal static string ReportText(XtraReport report, object design)
         {

@@ -447,8 +447,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         /// </summary>
         private void CalculateCminForReducedTorqueAdhesiveAnchors()
         {
-            // Uses row 0 only. The list must be non-empty whenever it is non-null.
-            if (AdditionalPropertiesOfSelectedAdhesiveAnchor != null)
+            // Uses row 0 only. An empty list is skipped, as a missing one is.
+            if (AdditionalPropertiesOfSelectedAdhesiveAnchor != null && AdditionalPropertiesOfSelectedAdhesiveAnchor.Count > 0)
             {
                 var adProp = AdditionalPropertiesOfSelectedAdhesiveAnchor[0];
 
@@ -672,7 +672,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
         private void CalculateHefHminCminSminForCastInPlaceBolts()
         {
             // Bolt values come from the first row only. SelectedHnom must be non-null here.
-            if (AdditionalPropertiesOfSelectedCastInPlaceBolt != null)
+            if (AdditionalPropertiesOfSelectedCastInPlaceBolt != null && AdditionalPropertiesOfSelectedCastInPlaceBolt.Count > 0)
             {
                 double? distanceH = AdditionalPropertiesOfSelectedCastInPlaceBolt[0].DistanceH;
                 // Hef = Hnom − DistanceH, rounded to 3 decimals. For example 6.0 − 0.375 gives

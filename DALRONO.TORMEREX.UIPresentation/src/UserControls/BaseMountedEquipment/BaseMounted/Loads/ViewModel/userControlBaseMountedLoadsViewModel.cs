@@ -371,10 +371,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
             get { return _isTorquedAnchor; }
             set
             {
-                // The flag is raised first so that the CoverBase and CoverEdge setters called
-                // below do not each send "ChangesTriggeredForCastInPlaceBolts". One message is
-                // sent at the end instead.
-                _isNotificationToCalculateHefHminCminAndSminHandled = true;
+                // For a changed value the flag is raised first so that the CoverBase and CoverEdge
+                // setters called below do not each send "ChangesTriggeredForCastInPlaceBolts". One
+                // message is sent at the end instead.
+                _isNotificationToCalculateHefHminCminAndSminHandled = value != _isTorquedAnchor;
 
                 if (value != _isTorquedAnchor)
                 {
@@ -433,9 +433,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                     // have sent. The flag is cleared only after it has been sent.
                     Messenger.Default.Send(true, "ChangesTriggeredForCastInPlaceBolts");
 
-                    // The flag is cleared only inside the changed-value branch. Setting the same
-                    // value again leaves it true, and while it is true the cover setters send no
-                    // notification.
+                    // The flag is cleared once the message is sent. Setting the same value again
+                    // never raises it, so later cover edits still send their own notification.
                     _isNotificationToCalculateHefHminCminAndSminHandled = false;
 
 
