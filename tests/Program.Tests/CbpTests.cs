@@ -17,6 +17,7 @@ using devDept.Geometry;
 using Xunit;
 using InsertSize = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSize;
 using AdhesiveProperties = DALRONO.TORMEREX.BusinessLogic.Models.CBP.InsertSizeAdditionalPropertiesForAdhesiveAnchors;
+using HnomPanel = DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.ViewModel.userControlHnomViewModel;
 
 namespace Program.Tests
 {
@@ -373,6 +374,24 @@ namespace Program.Tests
             Messenger.Default.Send(true, "ChangesTriggeredForCastInPlaceBolts");
 
             Assert.Equal(new double?[] { 4.5, 6, 3, 4.5 }, new double?[] { design.Hef, design.Hmin, design.A_Cmin, design.A_Smin });
+        }
+
+        /// <summary>
+        /// The hole condition has no adhesive rows, so the insert selector hands on an empty table; switching reduced
+        /// torque on leaves the panel's cmin empty, with no fault for the installation panel's handler to stop on.
+        /// </summary>
+        [Fact]
+        public void ReducedTorqueWithNoAdhesiveRowsForTheHoleConditionLeavesCminEmpty()
+        {
+            RectangularSlabBusinessObject design = Slab(8, "5", true, Square(3));
+            var panel = new HnomPanel();
+            Anchor(design, AnchorTypes.ChemicalAnchors, "BX Epoxy 500", "1/2\"");
+            // The panel's handler stores the table, then clears the hnom, whose setter also feeds the 3D view (WPF).
+            panel.AdditionalPropertiesOfSelectedAdhesiveAnchor = new System.Collections.ObjectModel.ObservableCollection<AdhesiveProperties>();
+            design.IsReducedTorque = true;
+            Messenger.Default.Send(true, "ChangesTriggeredForAdhesiveAnchorsWithTorqueChecked");
+
+            Assert.Null(design.A_Cmin);
         }
 
         /// <summary>

@@ -37,6 +37,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAncho
         {
             InitializeComponent();
             strUnit = stAnchordata.strUnit;
+            nNumOfRows = stAnchordata.nNumOfRows;
+            nNumOfCols = stAnchordata.nNumOfCols;
+            nYSpacing = stAnchordata.nSpacingRows;
+            nXSpacing = stAnchordata.nSpacinColumns;
+            dEccentrictyX = stAnchordata.dEccentrictyX;
+            dEccentrictyY = stAnchordata.dEccentrictyY;
             textBoxCountRows.Text = stAnchordata.nNumOfRows.ToString();
             textBoxCountColumns.Text = stAnchordata.nNumOfCols.ToString();
             textBoxSpacingRows.Text = stAnchordata.nSpacingRows.ToString();
@@ -107,7 +113,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.PopupWindow.GridAncho
         {
             int nSelectedNum = 0;
              double uSelectedNum = 0;
-            // A box that does not parse keeps the property's earlier value; with Int32 parsing,
+            // A box that does not parse keeps the value the dialog opened with; with Int32 parsing,
             // "2.5" keeps the old column count.
             if (Int32.TryParse(textBoxCountColumns.Text, out nSelectedNum))
                 nNumOfCols = nSelectedNum;

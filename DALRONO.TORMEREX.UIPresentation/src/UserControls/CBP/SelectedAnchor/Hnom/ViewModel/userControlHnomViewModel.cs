@@ -230,7 +230,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                                                                                     AdditionalPropertiesOfSelectedCastInPlaceAnchor.Where
                                                                                     (
                                                                                     t => t.EmbedmentNominal == SelectedHnom.Value &&
-                                                                                    t.Hmin >= baseMaterialThickness
+                                                                                    baseMaterialThickness >= t.Hmin
                                                                                     ).OrderByDescending(X => X.Hmin).FirstOrDefault();
 
                                     if (AdditionalProperties == null)
@@ -238,7 +238,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
                                         AdditionalProperties = AdditionalPropertiesOfSelectedCastInPlaceAnchor.Where
                                                                                  (
                                                                                   t => t.EmbedmentNominal == SelectedHnom.Value &&
-                                                                                  t.Hmin < baseMaterialThickness
+                                                                                  baseMaterialThickness < t.Hmin
                                                                                   ).OrderBy(X => X.Hmin).FirstOrDefault();
                                     }
 
@@ -339,7 +339,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP.SelectedAnchor.Hnom.V
 		/// </summary>
 		private void CalculateCminForReducedTorqueAdhesiveAnchors()
         {
-            if (AdditionalPropertiesOfSelectedAdhesiveAnchor != null)
+            if (AdditionalPropertiesOfSelectedAdhesiveAnchor != null && AdditionalPropertiesOfSelectedAdhesiveAnchor.Count > 0)
             {
                 InsertSizeAdditionalPropertiesForAdhesiveAnchors AdditionalProperties = AdditionalPropertiesOfSelectedAdhesiveAnchor[0];
 

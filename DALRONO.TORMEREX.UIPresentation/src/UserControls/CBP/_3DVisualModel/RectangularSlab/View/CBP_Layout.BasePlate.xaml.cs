@@ -173,10 +173,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                             if (IsCircularCustomStandardBP)
                             {
                                 RemoveEntityFromViewport(BPMesh);
-                                // Unlike the standard branch, standOffType is dereferenced here
-                                // without a null check, so this path expects a standoff type to be
-                                // selected.
-                                if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad))
+                                // As in the standard branch, a missing standoff type draws the
+                                // plate alone.
+                                if (standOffType != null && standOffType.Value == Convert.ToInt16(StandOffType.GroutPad))
                                 {
                                     GountPadMesh = Eyeshot.Entities.Mesh.CreateCylinder(CustomCircularBPSize / 2, standOffDistance, 40);
                                     GountPadMesh.EdgeStyle = Eyeshot.Entities.Mesh.edgeStyleType.None;
@@ -190,7 +189,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                                     ViewportLayout_CBP.Entities.Add(BPMesh);
                                 }
-                                else if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
+                                else if (standOffType != null && (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate)))
                                 {
                                     BPMesh = Eyeshot.Entities.Mesh.CreateCylinder(CustomCircularBPSize / 2, BPThickness, 40);
                                     BPMesh.ApplyMaterial("plateMaterial", textureMappingType.Cubic, 1, 1);
@@ -232,7 +231,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                         else
                         {
                             RemoveEntityFromViewport(BPMesh);
-                            if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad))
+                            if (standOffType != null && standOffType.Value == Convert.ToInt16(StandOffType.GroutPad))
                             {
                                 GountPadMesh = GetStandOffGrountPadMesh(CustomBPPoints);
                                 // The pad builder may return null for custom points; when it does,
@@ -244,7 +243,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
                                     ViewportLayout_CBP.Entities.Add(GountPadMesh, 0, Color.FromArgb(55, EquipmentColor));
                                 }
                             }
-                            if (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate))
+                            if (standOffType != null && (standOffType.Value == Convert.ToInt16(StandOffType.GroutPad) || standOffType.Value == Convert.ToInt16(StandOffType.Pedestal) || standOffType.Value == Convert.ToInt16(StandOffType.BetaPlate)))
                             {
                                 BPLinearPath = new LinearPath(GetPoint3DList(CustomBPPoints));
                                 BPRegion = new AnchorPlateRegion(BPLinearPath);

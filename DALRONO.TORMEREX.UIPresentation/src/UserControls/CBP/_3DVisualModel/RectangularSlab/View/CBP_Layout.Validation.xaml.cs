@@ -534,7 +534,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.CBP._3DVisualModel.Rectan
 
                 if (Component == "BasePlateThickness")
                 {
-                    strength = RectangularSlab.Instance._rectangularSlabBusinessObject.BasePlateThickness;
+                    _basePlateThickness = RectangularSlab.Instance._rectangularSlabBusinessObject.BasePlateThickness;
                     TriggerValidationAlert(Component, IsValidationsIsComplete);
                 }
 
