@@ -226,11 +226,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                        (AnchorFamilyId, AnchorGroupId, AnchorTypeId, MaterialID,
                          AnchorDisplaySize, AnchorBrandId,
                         Embedement, _baseMaterialID, CurrentDesignUnit);
-                        if (additionalValues != null)
+                        // An empty first table skips the candidate, as for mechanical anchors.
+                        if (additionalValues != null && additionalValues.Tables[0].Rows.Count != 0)
                         {
                             additionalPropertiesForCastInPlaceBoltAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.InsertSizeAdditionalPropertiesForCastInPlaceBolt>(additionalValues.Tables[0]);
-                            // Only the first row is used. An empty table throws here and stops the
-                            // loop.
+                            // Only the first row is used.
                             additionalPropertyForCastInPlaceBolt = additionalPropertiesForCastInPlaceBoltAnchors[0];
                             dr.CastInPlaceBoltAdditionalProperties = additionalPropertyForCastInPlaceBolt;
                             dr.Hef = additionalPropertyForCastInPlaceBolt.HefMin;
@@ -260,11 +260,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                        (AnchorFamilyId, AnchorGroupId, AnchorTypeId, MaterialID,
                          AnchorDisplaySize, AnchorBrandId,
                         Embedement, _baseMaterialID, CurrentDesignUnit);
-                            if (additionalValues != null)
+                            if (additionalValues != null && additionalValues.Tables[0].Rows.Count != 0)
                             {
                                 additionalPropertiesForCIPAnchors = DALRONO.TORMEREX.Shared.Utilities.ToObservableCollection<BusinessObjects.BusinessObjects.AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>(additionalValues.Tables[0]);
                                 Double SelectedHnom = 0D;
-                                // An empty table throws here.
                                 SelectedHnom = additionalPropertiesForCIPAnchors[0].EmbedmentNominal;
                                                                    
                                 // This first filter compares against dr.SelectedHnom, not the

@@ -131,6 +131,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
         {
             try
             {
+                IsStandOffDistanceValid = false;
                 // The factor is 1 for IP units and 25.4 otherwise. This converts inch-based limits
                 // to millimetres.
                 double valueConversion = 1.00;
@@ -152,8 +153,8 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                 if (_anchorForceData != null)
                 {
                     // The standoff check runs only when the product permits standoff and the
-                    // preset is Appendix C or D. Otherwise IsStandOffDistanceValid is left as it
-                    // was.
+                    // preset is Appendix C or D. Otherwise IsStandOffDistanceValid stays false, so
+                    // an earlier anchor's failure is not carried over.
                     if (_anchorForceData.IsStandoffPermitted)
                     {
                         if (DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.RectangularSlab || DALRONO.TORMEREX.Shared.Globals.Default.SelectedDesignPreset == Shared.DesignPresets.TopOfDeckMember)

@@ -473,6 +473,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
 
                         //Find Min&Max for all plate and anchors
                         FindAnchorMinMaxPoints();
+                        StoreAnchorReferenceData();
 
                         }                       
                     }
@@ -599,6 +600,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     pt.Y = tempPoint.Y;
                 }
                 FindAnchorMinMaxPoints();
+                StoreAnchorReferenceData();
                 UpdateAnchorLayout();
                 isRotateClicked = false;
             }
@@ -1970,6 +1972,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                                 // drawn in list order.
                                 DeleteNode(m_nSelectedHoleIndex);
                                 FindAnchorMinMaxPoints();
+                                StoreAnchorReferenceData();
                                 isEccentricitySetFromGrid = false;
                                 UpdateAnchorLayout();
                             }
@@ -4294,6 +4297,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 {
                     m_listMatrixAnchorPoints.Add(new AnchorPoint(m_listAnchorPoints[i].X, m_listAnchorPoints[i].Y, m_listAnchorPoints[i].Z));
                 }
+                StoreAnchorReferenceData();
 
                 if (bIsOutSidePlate)
                 {
