@@ -278,12 +278,11 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                                                         , Embedement
                                                                         , _baseMaterialID
                                                                         , CurrentDesignUnit);
-                                if (additionalValues != null)
+                                // An empty first table skips the result, as for mechanical anchors.
+                                if (additionalValues != null && additionalValues.Tables[0].Rows.Count != 0)
                                 {
                                     additionalPropertiesForCastInPlaceBoltAnchors = additionalValues.Tables[0].ToObservableCollection<InsertSizeAdditionalPropertiesForCastInPlaceBolt>();
                                     // Only the first returned row is used for these bolt families.
-                                    // An empty table throws here, and the error is logged by the
-                                    // outer catch.
                                     additionalPropertyForCastInPlaceBolt = additionalPropertiesForCastInPlaceBoltAnchors[0];
                                     dr.CastInPlaceBoltAdditionalProperties = additionalPropertyForCastInPlaceBolt;
                                     dr.Hef = additionalPropertyForCastInPlaceBolt.HefMin;
@@ -329,7 +328,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
                                                                         , Embedement
                                                                         , _baseMaterialID
                                                                         , CurrentDesignUnit);
-                                if (additionalValues != null)
+                                if (additionalValues != null && additionalValues.Tables[0].Rows.Count != 0)
                                 {
                                     additionalPropertiesForCIPAnchors = additionalValues.Tables[0].ToObservableCollection<AnchorSizeAdditionalPropertiesForCastInPlaceAnchors>();
                                     double SelectedHnom = 0;

@@ -594,20 +594,20 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.BaseMountedEquipment.Base
                             else if (BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorGroupId == 3 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 20 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 36 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 37 && BaseMounted.Instance._baseMountedBusinessObject.SelectedAnchor.AnchorFamilyID != 38)
                             {
                                 // Row choice for cast-in anchors: first the row with the largest
-                                // Hmin that is still at least the thickness. Failing that, the row
-                                // with the smallest Hmin below the thickness. Failing that, any
+                                // Hmin that the thickness still meets. Failing that, the row
+                                // with the smallest Hmin above the thickness. Failing that, any
                                 // row for this Hnom. If no row matches at all, addProp is null and
                                 // the next line throws.
                                 var addProp =
                                     AdditionalPropertiesOfSelectedCastInPlaceAnchor
-                                        .Where(t => t.EmbedmentNominal == SelectedHnom.Value && t.Hmin >= baseMaterialThickness)
+                                        .Where(t => t.EmbedmentNominal == SelectedHnom.Value && baseMaterialThickness >= t.Hmin)
                                         .OrderByDescending(X => X.Hmin)
                                         .FirstOrDefault();
                                 if (addProp == null)
                                 {
                                     addProp =
                                         AdditionalPropertiesOfSelectedCastInPlaceAnchor
-                                            .Where(t => t.EmbedmentNominal == SelectedHnom.Value && t.Hmin < baseMaterialThickness)
+                                            .Where(t => t.EmbedmentNominal == SelectedHnom.Value && baseMaterialThickness < t.Hmin)
                                             .OrderBy(X => X.Hmin)
                                             .FirstOrDefault();
                                 }
