@@ -519,8 +519,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls.AnchorCalculateAll.ViewMo
             {
                 ShowLoadingPanel = true;
                 CalculateButtonIsEnable = false;
-                // If LoadNVIValues throws, the two lines below are skipped. The loading panel then
-                // stays visible and the Calculate button stays disabled.
+                // LoadNVIValues catches and logs its own errors, so the two lines below always run.
                 await LoadNVIValues();
                 ShowLoadingPanel = false;
                 CalculateButtonIsEnable = true;
