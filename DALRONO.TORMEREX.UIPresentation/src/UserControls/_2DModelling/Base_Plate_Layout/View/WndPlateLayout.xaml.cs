@@ -1047,9 +1047,12 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2DModelling.Base_Plate_L
                 PdfPCell cellY = new PdfPCell(new Phrase("Y"));
                 cellY.BackgroundColor = new BaseColor(240, 240, 240);
                 table.AddCell(cellY);
-                // Rows come from m_listNodeData as shown in the grid.
+                // Rows come from m_listNodeData as shown in the grid; the "Add Node" row and the
+                // blank filler rows are not nodes and are left out.
                 foreach (NodeData data in m_listNodeData)
                 {
+                    if (data.No == null || data.X == "Add Node")
+                        continue;
                     table.AddCell(data.No.ToString());
                     table.AddCell(data.X.ToString());
                     table.AddCell(data.Y.ToString());

@@ -790,6 +790,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                 table.AddCell(yHeader);
                 foreach (NodeData node in m_listNodeData)
                 {
+                    // The "Add Hole" row and the blank rows below it are not holes.
+                    if (node.nodeNum == null || node.nodeXCoord == "Add Hole")
+                        continue;
                     table.AddCell(node.nodeNum.ToString());
                     table.AddCell(node.nodeXCoord.ToString());
                     table.AddCell(node.nodeYCoord.ToString());
