@@ -2906,8 +2906,10 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     offSetValues = (OffsetVals)m_AppMainWnd.OffsetGrid.Items[0];
                 }
 
-                //To Rearrange point wise
-                listPlatepts.Sort(this.SortNodesClockwise);
+                //To Rearrange point wise, by angle about the mean of the outline anchors, so that a
+                // group away from the origin still gives a simple outline
+                Point3D ptMean = new Point3D(listPlatepts.Average(p => p.X), listPlatepts.Average(p => p.Y));
+                listPlatepts.Sort((A, B) => this.SortNodesClockwise(new Point3D(A.X - ptMean.X, A.Y - ptMean.Y), new Point3D(B.X - ptMean.X, B.Y - ptMean.Y)));
                 listPlatepts.Add(listPlatepts.First());
 
                 for (int i = 0; i < listPlatepts.Count; i++)
@@ -3248,7 +3250,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                     }
                     else
                     {
+                        int nCount = m_listAnchorPoints.Count;
                         bRetFlag = PutHoleOnViewPort(m_listAnchorPoints[nCnt], nCnt + 1, bValidateForOverlap);
+                        // A hole rejected as overlapping is removed from the list, so the next
+                        // anchor now sits at this index and is drawn next.
+                        if (m_listAnchorPoints.Count < nCount)
+                        {
+                            --nCnt;
+                            continue;
+                        }
                     }
                     if ((int)Globals.Default.DesignType == 3)
                     {
@@ -3874,9 +3884,9 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
         {
             try
             {
-                // This is integer division. 5 anchors give 72 degrees between holes. With 0
-                // anchors it throws, and the catch below returns false.
-                double nPhi = 360 / nNumOfAnchors;
+                // 5 anchors give 72 degrees between holes, 7 give about 51.43, so the holes are
+                // evenly spaced.
+                double nPhi = 360.0 / nNumOfAnchors;
                 double nTheta = 0;
                 List<AnchorPoint> listTempAnchors = new List<AnchorPoint>();
                 List<AnchorHole> listTempCircle = new List<AnchorHole>();
@@ -4064,7 +4074,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                                                 if ((nCntCols <= 0 || nCntCols >= (nNumOfCols-1)) ||
                                                   (i <= 0 || i >= (nNumOfRows-1)) )
                                                 {
-                                                    AnchorPoint TempPt = new AnchorPoint(dX, dY, 0.0, false, false);
+                                                    AnchorPoint TempPt = TempPoint;
                                                     if (m_AnchorPlate == null)
                                                     {
                                                         bIsOutSidePlate = true;
@@ -4098,7 +4108,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                                         {
                                             if (((i != (nNumOfRows - 1)) || (nCntCols != (nNumOfCols - 1))))
                                             {
-                                                AnchorPoint TempPt = new AnchorPoint(dX, dY, 0.0, false, false);
+                                                AnchorPoint TempPt = TempPoint;
                                                 if (m_AnchorPlate == null)
                                                 {
                                                     bIsOutSidePlate = true;
@@ -4124,7 +4134,7 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                                 if (nCntCols <= 0 || nCntCols >= (nNumOfCols - 1) ||
                                   i <= 0 || i >= (nNumOfRows - 1))
                                 {
-                                    AnchorPoint TempPt = new AnchorPoint(dX, dY, 0.0, false, false);
+                                    AnchorPoint TempPt = TempPoint;
                                     if (m_AnchorPlate == null)
                                     {
                                         
@@ -4159,6 +4169,15 @@ namespace DALRONO.TORMEREX.UIPresentation.UserControls._2D_Modelling.Anchor_Hole
                             // First and last row points, first and last column points will be used to generate
                             // dimensions later. They are also required for calculating centroid of all anchors
                             // present in anchor plate.
+                            // They hold the anchors themselves, so the eccentricity applied below
+                            // and later moves reach them. A corner that a corner-free pattern drops
+                            // stays as the end of its row and column spacing, and takes the
+                            // eccentricity here.
+                            if (!ReferenceEquals(listTempAnchors.LastOrDefault(), TempPoint))
+                            {
+                                TempPoint.X += dEcceInX;
+                                TempPoint.Y += dEcceInY;
+                            }
                             if (nCntCols == 0)
                             {
                                 listFirstRowPoints.Add(TempPoint);
