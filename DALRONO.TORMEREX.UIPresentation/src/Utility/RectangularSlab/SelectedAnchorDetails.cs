@@ -206,9 +206,8 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                     }
                     else if (obj.SelectedAnchorSize != null)
                     {
-                        // The imperial path chooses criteria by whether an insert material is set.
-                        // The metric path always reads SelectedInsertMaterialType, so a null
-                        // insert material throws there and the catch returns null.
+                        // Both unit paths choose criteria by whether an insert material is set.
+                        // Without one, the anchor material id constrains material.
                         if (Globals.Default.CurrentDesignUnit == DesignUnit.Imperial)
                         {
                             if (obj.SelectedInsertMaterialType != null)
@@ -222,7 +221,10 @@ namespace DALRONO.TORMEREX.UIPresentation.Utility.RectangularSlab
                         }
                         else
                         {
-                            selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.Embedement == obj.SelectedHnom.Value && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
+                            if (obj.SelectedInsertMaterialType != null)
+                                selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.MaterialGrade == obj.SelectedInsertMaterialType.MaterialGrade && x.MaterialSteelID == obj.SelectedInsertMaterialType.MaterialSteelID && x.Embedement == obj.SelectedHnom.Value && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
+                            else
+                                selectedItem = dt.Where(x => x.AnchorGroupId == obj.SelectedAnchor.AnchorGroupId && x.AnchorFamilyId == obj.SelectedAnchor.AnchorFamilyID && x.MaterialID == obj.SelectedAnchorMaterial.MaterialID && x.Embedement == obj.SelectedHnom.Value && x.AnchorDisplaySize == obj.SelectedAnchorSize.AnchorDisplaySize).FirstOrDefault();
                         }
 
                     }
